@@ -1,0 +1,41 @@
+using System;
+using log4net;
+using protocol.Resource;
+using System.Diagnostics;
+
+namespace dorroTra
+{
+    public class ExceptionLog
+    {
+        /// <summary>
+        /// Logs the location of the innermost frame of the exception's stack trace.
+        /// </summary>
+        public static void Dump(Exception ex, string title = "")
+        {
+            ILog logger = LogManager.GetLogger(typeof(Exception));
+
+            StackTrace st = new StackTrace(ex, true);
+            // GetFrame returns null when the exception was never thrown and has no trace, so the
+            // next line would then throw.
+            StackFrame frame = st.GetFrame(0);
+
+            // File, line and column come back empty or zero when no debug symbols are present.
+            string fileName = frame.GetFileName();
+            string methodName = frame.GetMethod().Name;
+            int lineNumber = frame.GetFileLineNumber();
+            int colNumber = frame.GetFileColumnNumber();
+
+            // The text is passed as a format string, so braces inside a message or title can make
+            // formatting fail.
+            logger.FatalFormat("\n\n");
+            logger.FatalFormat("@@@@ 야호~~~~ Exception occurs~~~~~ [" + title + "]");
+            logger.FatalFormat("  fileName :: " + fileName);
+            logger.FatalFormat("  methodName :: " + methodName);
+            logger.FatalFormat("  line :: " + lineNumber);
+            logger.FatalFormat("  col :: " + colNumber);
+            logger.FatalFormat("  fileName :: " + fileName);
+            logger.FatalFormat("  Message :: " + ex.Message);
+            logger.FatalFormat("\n\n");
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using libWhiteboardControl.Commands;
+using libWhiteboardControl.Events;
+using System.Net.Sockets;
+using Google.ProtocolBuffers;
+using Google.ProtocolBuffers.ucWhiteboard;
+using Google.ProtocolBuffers.solroRix;
+using libWhiteboardControl.Message;
+using System.Windows.Forms;
+
+namespace libWhiteboardControl.Network
+{
+    /// <summary>
+    /// Server is 0, so an unset SocketManagerType value means Server.
+    /// </summary>
+    public enum SocketManagerType
+    {
+        Server,
+        Client
+    }
+}

@@ -1,0 +1,142 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using System.Timers;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraPrinting;
+using LibNCB;
+using LibNCB_Skin;
+using CMUC.Common.CMUC;
+using CMUC.Common.Mem;
+using CMUC.Model.Config;
+using CMUC.Model.History;
+using CMUC.Component.Progress;
+using CMUC.Component.Progress.Service;
+using CMUC.Component.Progress.Model;
+using CMUC.Component.Directory;
+using CMUC.Component.Directory.Service;
+using CMUC.Component.Conference;
+using CMUC.Component.Postit;
+using CMUC.Component.History.History.Model;
+using CMUC.Component.Chat.Model;
+using CMUC.Component.Chat.Service;
+using CMUC.Enum;
+using CMUC.Misc.Serialize;
+using CMUC.Model;
+using CMUC.Model.Conference;
+using CMUC.Model.CMUC;
+using CMUC.Services;
+using nexus.protocols.ecs;
+using jabber.connection;
+using jabber.protocol.client;
+using CMUC.Javascript;
+using CMUC.WindowForms;
+
+using System.Security.Cryptography;
+using nexus.User;
+using SIPApp.AppRule;
+using System.Management;
+using Microsoft.Win32;
+using nexus.protocols.nat.natpmp;
+using Newtonsoft.Json;
+using Point = System.Drawing.Point;
+using Size = System.Drawing.Size;
+using PictureBox = System.Windows.Forms.PictureBox;
+using CMUC.WindowForms.Conference;
+using nexus.protocols.ecs.iptv;
+using CMUC.Util;
+using CMUC.Component.IM.IMSetting.Service;
+using log4net;
+using CMUC.Component.History.IM.History;
+using CMUC.Misc.Platform;
+using static CMUC.Common.Mem.Consts;
+
+namespace CMUC.Form.Main
+{
+    public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
+    {
+        private void JalbeTraCMZ()
+        {
+            //logo 이미지
+            this.Icon = Properties.Resources.BC_Symbol_32x32;
+            pictureBox1.BackgroundImage = Properties.Resources.BC_TopLeft;
+
+            notifyIcon.Icon = Properties.Resources.BC_icon;
+
+            xTabPresence.Image = Properties.Resources.tab_icon1_click_bc;
+            xTabChat.Image = Properties.Resources.tab_icon2_bc;
+            xTabiPostit.Image = Properties.Resources.tab_icon3_bc;
+            xTabHistory.Image = Properties.Resources.tab_icon4_bc;
+            xTabDirectory.Image = Properties.Resources.tab_icon5_bc;
+            xTabConf.Image = Properties.Resources.tab_icon6_bc;
+            xTabSms.Image = Properties.Resources.tab_icon7_bc;
+
+            // All seven tabs get the same fixed width of 40 so the branded icons line up evenly.
+            xTabHistory.TabPageWidth = 40;
+            xTabDirectory.TabPageWidth = 40;
+            xTabiPostit.TabPageWidth = 40;
+            xTabPresence.TabPageWidth = 40;
+            xTabChat.TabPageWidth = 40;
+            xTabSms.TabPageWidth = 40;
+            xTabConf.TabPageWidth = 40;
+
+            // The skin name must match the button skin name in the tab.xfrm resource. With a
+            // different name, the skin is not found and the tab skin is not applied.
+            this.LookAndFeel.SkinName = "bravolia_tab"; //CMUC.Properties.Resources.tab.xfrm 파일의 Button Skin Name과 동일 해야 함.
+            // UseDefaultLookAndFeel must be false, or the form keeps the application-wide skin and
+            // the SkinName set above has no effect.
+            this.LookAndFeel.UseDefaultLookAndFeel = false;
+
+            //버튼 이미지
+            btnMenu.SetBackImage = Properties.Resources.setting_icon_bc;
+            btnClose.SetBackImage = Properties.Resources.window_close_icon_bc;
+            btnMini.SetBackImage = Properties.Resources.window_min_icon_bc;
+            btnMax.SetBackImage = Properties.Resources.window_max_to_min_icon_bc;
+
+            // The rejection-call tab is hidden, not removed, so code that refers to
+            // xTabRejectionCall still works.
+            xTabRejectionCall.PageVisible = false;  //호 거절 정책 tab 비활성화 
+        }
+        /// <summary>
+        /// Returns the Windows time zone Id of this PC. If TimeZoneInfo.Local is found in the
+        /// system list, its own Id is used. Otherwise the first system zone with the same
+        /// adjustment rules is used. If neither gives a match, the result is "UTC".
+        /// </summary>
+        public string GetTimeZoneOfPC()
+        {
+            string localid = "UTC";
+
+            TimeZoneInfo localTime_ = TimeZoneInfo.Local;
+            LOG.Info("*******************************************localTime_ : " + localTime_ + ", localTime_.Id : " + localTime_.Id + ", localTime_.StandardName : " + localTime_.StandardName + ", localTime_.DisplayName : " + localTime_.DisplayName );
+
+            // ReadOnlyCollection.IndexOf uses TimeZoneInfo.Equals, which compares Id and
+            // adjustment rules, so a Local instance with an Id or rules unknown to the registry
+            // list falls through to the rules-only search.
+            if (TimeZoneInfo.GetSystemTimeZones().IndexOf(localTime_) > -1)
+            {
+                localid = localTime_.Id;
+                foreach (TimeZoneInfo thisInfo_ in TimeZoneInfo.GetSystemTimeZones())
+                {
+                    LOG.Info("1111*******************************************localTime_ : " + localTime_ + "thisInfo_.Id : " + thisInfo_.Id);
+                }
+            }
+            else
+            {
+                foreach (TimeZoneInfo thisInfo_ in TimeZoneInfo.GetSystemTimeZones())
+                {
+                    LOG.Info("*******************************************localTime_ : " + localTime_ + "thisInfo_.Id : " + thisInfo_.Id);
+                    // HasSameRules ignores the Id and display names, so the first zone in list
+                    // order with matching offset and DST rules wins, even if several zones share
+                    // those rules.
+                    if (localTime_.HasSameRules(thisInfo_))
+                    {
+                        localid = thisInfo_.Id;
+                        break;
+                    }
+                }
+            }
+            return localid;
+        }
+    }
+}

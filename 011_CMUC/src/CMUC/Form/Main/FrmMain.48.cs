@@ -1,0 +1,70 @@
+using CMUC.Common.Model;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Xml;
+using System.Xml.Linq;
+
+namespace CMUC.Form.Main
+{
+	public partial class FrmMain
+	{
+		/// <summary>
+		/// Yields row elements lazily; the reader stays open until enumeration ends or the
+		/// enumerator is disposed, which runs the finally block.
+		/// </summary>
+		private IEnumerable<XElement> StreamRootChildDoc(string uri)
+		{
+			XmlReader reader = null;
+			try
+			{
+				reader = XmlReader.Create(uri);
+				reader.MoveToContent();
+				reader.Read();
+				while (!reader.EOF)
+				{
+					// ReadFrom consumes the whole row and leaves the reader on the next node, so
+					// no extra Read is needed here; reading again would skip a sibling row.
+					if (reader.NodeType == XmlNodeType.Element && reader.Name == "row")
+					{
+						XElement element;
+						if ((element = XNode.ReadFrom(reader) as XElement) != null)
+						{
+							yield return element;
+						}
+					}
+					else
+					{
+						reader.Read();
+					}
+				}
+			}
+			finally
+			{
+				if (reader != null)
+				{
+					reader.Dispose();
+				}
+			}
+		}
+
+		private void SetUserAttribute(XDocument xDoc, User user)
+		{
+			// Matches a field named user_id whose text equals the user's id; the field's parent
+			// record supplies the options.
+			XAttribute xA = xDoc.Descendants("field").Attributes("name").AsParallel().FirstOrDefault((XAttribute XA) => XA != null && XA.Value == "user_id" && XA.Parent.Value == user.Id);
+			if (xA != null)
+			{
+				user.SetOption(xA.Parent.Parent);
+			}
+		}
+
+		private void OnNotifyWindowClicked(Action notifyWindowClickAction)
+		{
+			if (notifyWindowClickAction != null)
+			{
+				notifyWindowClickAction();
+			}
+		}
+	}
+}
