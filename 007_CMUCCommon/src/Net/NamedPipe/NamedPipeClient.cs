@@ -8,7 +8,11 @@ namespace CMUC.Common.Net.NamedPipe
     public enum NamedPipeCommand
     {
         WakeUp, // 깨우기
-        Login  // 로그인
+        Login,  // 로그인
+        OpenAuthUi,
+        // The names the launcher and the client send and handle: bring the window forward, or log in.
+        MaximizeWindow = WakeUp, ShowForm = WakeUp, ShowMainForm = WakeUp, Message = WakeUp,
+        UCELogin = Login, UCECALL = Login
     }
 
     // Named Pipe Client
