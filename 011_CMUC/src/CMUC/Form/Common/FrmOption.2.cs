@@ -1,17 +1,7 @@
-using CMUC.AddrSearch;
-using CMUC.Class.ClickToCall;
 using CMUC.Common;
 using CMUC.Class.Common;
-using CMUC.Class.ExcelControl;
-using CMUC.Class.Organization;
-using CMUC.Class.Smartphone.Bluetooth;
-using CMUC.DefinedClass;
 using CMUC.DefineClass;
-using CMUC.DefineClass.ConfigClass;
 using CMUC.DefineClass.INI;
-using CMUC.DefineClass.Media;
-using CMUC.DefinedClass.Packet;
-using Common.CommShapes;
 using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

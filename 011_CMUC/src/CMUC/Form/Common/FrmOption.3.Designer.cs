@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CMUC.Manager.Common;
-using CMUC.Manager.Service;
 using System.Drawing;
 namespace CMUC.Form.Common
 {

@@ -10,7 +10,6 @@ using CMUC.Services.Impl;
 using DirectShowLib;
 using CMUC.DefineClass.INI;
 using CMUC.Class.Common;
-using CMUC.Lib;
 using System.Collections.Generic;
 using CMUC.Form.Main;
 using CMUC.Class.Lib;
@@ -38,12 +37,6 @@ namespace CMUC.Form.Common
         private System.ComponentModel.IContainer components = null;
         private List<DataRow> tempselectedMemberList = new List<DataRow>();
         DataRow ctrlSelectDataRow = null;
-        public CMUC.Form.Main.FrmMain frmMain;
-        public CMUC.Form.Login.FrmLogin frmLogin;
-        private System.Windows.Forms.RadioButton[] radioCodecCallKinds;
-        private System.Windows.Forms.RadioButton[] radioCodecVideoKinds;
-        private IOptionService optionService;
-        private IMenuService menuService;
         
         /// <summary>
         /// The parameterless constructor runs before the overloaded one and sets up the services,

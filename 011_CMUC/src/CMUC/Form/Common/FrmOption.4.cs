@@ -8,39 +8,14 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
 using CMUC.Class.Common;
-using CMUC.Class.Setting;
-using CMUC.KeyboardMouseMacro.Action.Keyboard;
-using CMUC.Class.UIComponent;
 using CMUC.Class.Lib;
-using CMUC.Class.ProtocolTest;
 using LibNCB_Notifier;
 
-using requesterProtocol;
-using net.velvivo.quicktestapp;
-using displayProtocol;
-using callProtocol;
-using CMUC.Form.Call;
 
-using CMUC.Form.PrivateBook;
-using CMUC.Form.Auth;
-using ralvania.ucmp.presence;
-using CMUC.Class.Http;
-using FFTranscodingTest;
 using NAudio.Wave;
-using CMUC.Class.Temp;
-using CMUC.Class.Chat;
-using CMUC.Form.MailView;
-using CMUC.Class.Addrbook;
-using CMUC.Class.Sqlite;
-using CMUC.Class.Useful;
-using ArtisanCode.Log4NetMessageEncryptor;
 
-using CMUC.Class.CTI;
 using System.Timers;
 
-using CMUC.Class.Command;
-using CMUC.Form.Command;
-using CMUC.Class.Mobile;
 
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;

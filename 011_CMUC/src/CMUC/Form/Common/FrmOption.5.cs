@@ -13,13 +13,9 @@ using DevExpress.XtraEditors.Controls;
 using CMUC.Class.Common;
 using CMUC.DefineClass.INI;
 using CMUC.Extensions;
-using CMUC.Models;
-using CMUC.Presenter.Common;
-using CMUC.Repository.Common;
 using CMUC.Services;
 
 using dorroTra;
-using AddinModel;
 
 namespace CMUC.Form.Common
 {

@@ -7,17 +7,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraScheduler;
 
 using CMUC;
-using CMUC.Car;
-using CMUC.Model;
 using CMUC.Services;
-using CMUC.Protocol;
 
 using NAudio.Mixer;
 
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
 
-using NexusForum;
 
 namespace CMUC.Form.Common
 {
@@ -84,6 +79,11 @@ namespace CMUC.Form.Common
         /// InvalidOperationException if RunWorkerAsync is called on it again.
         /// </summary>
         private System.ComponentModel.BackgroundWorker UploadAddrThreadAsync;
+        /// <summary>
+        /// The inactive header font uses GDI charset 129, the Hangul charset, while the active
+        /// header uses charset 0. The leading spaces in the caption pad it inside the left-hand
+        /// header.
+        /// </summary>
         private DevExpress.XtraTab.XtraTabPage TabPageGeneral;
         private DevExpress.XtraTab.XtraTabPage TabPageAudio;
         private DevExpress.XtraTab.XtraTabPage TabPageVideo;
@@ -92,16 +92,31 @@ namespace CMUC.Form.Common
         /// A Windows Forms timer raises Tick on the UI thread. Whatever a tick handler does, such
         /// as grabbing and showing a camera frame, blocks the dialog until it returns, so the
         /// interval has to stay longer than one frame's work.
+        /// Created with the form's components container, so it is disposed when that container is
+        /// disposed.
         /// </summary>
         private System.Windows.Forms.Timer TimerCamera;
         private DevExpress.XtraTab.XtraTabPage TabPageNetwork;
+        /// <summary>
+        /// The General tab stacks its three groups with no gap. This group sits at y=8 with height
+        /// 218, so the file group starts at 226, and 226+44=270 is where the language group starts.
+        /// Changing one height means moving every group below it by the same amount.
+        /// </summary>
         private DevExpress.XtraEditors.GroupControl GroupBoxAccount;
         private DevExpress.XtraEditors.CheckEdit CheckEditAutoStart;
         private DevExpress.XtraEditors.LabelControl lblServerAddress;
         private DevExpress.XtraEditors.GroupControl GroupBoxVolume;
+        /// <summary>
+        /// The track bar gets BeginInit on both the control and its Properties, unlike most editors
+        /// here, where only Properties gets it. Both calls need a matching EndInit.
+        /// </summary>
         private DevExpress.XtraEditors.TrackBarControl trackBarMicrophone;
         private DevExpress.XtraEditors.ComboBoxEdit cbMicrophone;
         private DevExpress.XtraEditors.ComboBoxEdit cbSpeaker;
+        /// <summary>
+        /// Initialised the same way as trackBarMicrophone: BeginInit on both the control and its
+        /// Properties.
+        /// </summary>
         private DevExpress.XtraEditors.TrackBarControl trackBar;
         private DevExpress.XtraEditors.LabelControl lblMicrophone;
         private DevExpress.XtraEditors.LabelControl lblSpeaker;
@@ -110,6 +125,8 @@ namespace CMUC.Form.Common
         /// <summary>
         /// Preview surface for camera frames. It shows whatever image was last assigned, so a
         /// stopped camera leaves the last frame visible until the image is cleared.
+        /// The OpenCvSharp picture box implements ISupportInitialize. It gets BeginInit with the
+        /// other editors, so its EndInit must follow as well.
         /// </summary>
         private OpenCvSharp.UserInterface.PictureBoxIpl PictureBoxIplCam;
         private DevExpress.XtraEditors.LabelControl lblCamSelect;
@@ -122,6 +139,10 @@ namespace CMUC.Form.Common
         private DevExpress.XtraEditors.GroupControl GroupBoxSIPSet;
         private DevExpress.XtraEditors.GroupControl groupControl5;
         private DevExpress.XtraEditors.LabelControl labelControl5;
+        /// <summary>
+        /// Read-only, so the user cannot type a path. It changes through
+        /// btnRootFileDirectoryChange, whose Click handler is wired in InitializeComponent.
+        /// </summary>
         private DevExpress.XtraEditors.TextEdit textEditFilePath;
         private DevExpress.XtraTab.XtraTabPage TabPageETC;
         private DevExpress.XtraEditors.GroupControl GroupBoxGoogleId;
@@ -183,12 +204,19 @@ namespace CMUC.Form.Common
         private DevExpress.XtraEditors.TextEdit txtNumSSDP;
         /// <summary>
         /// Grid listing numbers that are edited with btnNumAdd and btnNumDel.
+        /// A plain WinForms DataGridView among DevExpress editors. Its BeginInit is called on the
+        /// control itself, not on a Properties object.
         /// </summary>
         private System.Windows.Forms.DataGridView dataGridNum;
 
         private DevExpress.XtraTab.XtraTabPage TabPageCodec;
         private DevExpress.XtraEditors.GroupControl groupControl3;
         private DevExpress.XtraEditors.GroupControl groupControl4;
+        /// <summary>
+        /// WinForms radio buttons exclude each other only within one parent container. The three
+        /// call codec buttons and the two video codec buttons must keep different parents, or
+        /// picking a video codec clears the call codec choice.
+        /// </summary>
         private System.Windows.Forms.RadioButton radioCodecCallKind1;
         private System.Windows.Forms.RadioButton radioCodecVideoKind2;
         private System.Windows.Forms.RadioButton radioCodecVideoKind1;
@@ -196,6 +224,11 @@ namespace CMUC.Form.Common
         private System.Windows.Forms.RadioButton radioCodecCallKind2;
         /// <summary>
         /// Public so callers can choose which tab is active before showing the dialog.
+        /// Public, unlike the other controls, so code outside the form can reach the tab control.
+        /// The order in TabPages.AddRange sets the header order down the left side, and
+        /// TabPageGeneral is selected when the form opens. A page switch raises
+        /// SelectedPageChanging, which can cancel the switch through its event arguments, before
+        /// SelectedPageChanged.
         /// </summary>
         public DevExpress.XtraTab.XtraTabControl TabPageControl;
         private DevExpress.XtraEditors.CheckEdit chkNotiScheduler;
@@ -258,6 +291,10 @@ namespace CMUC.Form.Common
         private DevExpress.XtraEditors.TextEdit txtEditChatFontPreview;
         private DevExpress.XtraEditors.LabelControl labelControl31;
         private DevExpress.XtraEditors.ComboBoxEdit cbChatFontSize;
+        /// <summary>
+        /// The pl* panels flow one after another. A panel that is hidden takes no space, so the
+        /// rows below move up instead of leaving a gap.
+        /// </summary>
         private System.Windows.Forms.FlowLayoutPanel fpSIPSet;
         private System.Windows.Forms.Panel plBLA_DN;
         private System.Windows.Forms.Panel plDISPLAY_NAME;
@@ -302,6 +339,11 @@ namespace CMUC.Form.Common
         private DevExpress.XtraEditors.CheckEdit chkNotiPopUpView;
         private DevExpress.XtraEditors.TextEdit TextEditServerPort;
         private DevExpress.XtraEditors.TextEdit TextEditServerAddress;
+        /// <summary>
+        /// AllowFocus is false, so clicking the button leaves keyboard focus on the current editor.
+        /// Its press and hover handling comes from the shared WhiteMouseDown, WhiteMouseEnter and
+        /// WhiteMouseLeave handlers.
+        /// </summary>
         public LibNCB_Skin.MySimpleButton btnRootFileDirectoryChange;
         public LibNCB_Skin.MySimpleButton btnCameraOption;        
         public LibNCB_Skin.MySimpleButton btnNumAdd;
@@ -311,6 +353,8 @@ namespace CMUC.Form.Common
         /// <summary>
         /// Image combo for picking the server address, alongside the free-text
         /// TextEditServerAddress.
+        /// The designer preselects EditValue 2 and shows at most 8 drop-down rows. Any value
+        /// assigned while loading replaces the 2.
         /// </summary>
         private DevExpress.XtraEditors.ImageComboBoxEdit cbEditServerAddress;
         private DevExpress.XtraEditors.LabelControl labelControlLanguage;
@@ -367,6 +411,10 @@ namespace CMUC.Form.Common
 
         // SMS 수신시 팝업창 띄우기 옵션 추가
         private DevExpress.XtraEditors.CheckEdit chkNotiSms2;
+        /// <summary>
+        /// The only account check box with a CheckedChanged handler wired in this method. Toggling
+        /// it, including from code while loading, runs chEditDisplayCheckBox_CheckedChanged.
+        /// </summary>
         private DevExpress.XtraEditors.CheckEdit chEditDisplayCheckBox;
 
         // 클릭투콜 옵션
@@ -414,6 +462,11 @@ namespace CMUC.Form.Common
         private DevExpress.XtraGrid.Columns.GridColumn colMobilePhone2;
         private DevExpress.XtraGrid.Columns.GridColumn colHomePhone2;
         private DevExpress.XtraGrid.Columns.GridColumn colFaxNumber2;
+        /// <summary>
+        /// FieldName "Email" must match a member name on the bound rows. If either side is renamed,
+        /// the column stays empty and no error is raised. Sorting is allowed, but the auto filter
+        /// row and the filter menu are both off.
+        /// </summary>
         private DevExpress.XtraGrid.Columns.GridColumn colEmail2;
         private DevExpress.XtraGrid.Columns.GridColumn colPhone;
         private DevExpress.XtraGrid.Columns.GridColumn colFax;
@@ -432,6 +485,11 @@ namespace CMUC.Form.Common
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand2;
         private DevExpress.XtraGrid.Views.BandedGrid.GridBand gridBand4;
         private DevExpress.XtraEditors.CheckEdit chkCallEndAlert;
+        /// <summary>
+        /// DisableTextEditor limits the value to entries in the list. SelectedIndexChanged also
+        /// fires when the selection is set from code, so filling or preselecting the list while
+        /// loading runs the handler.
+        /// </summary>
         private DevExpress.XtraEditors.ComboBoxEdit cbMultiLanguage;
         private DevExpress.XtraTab.XtraTabPage TabPageClickToCall;
         private System.Windows.Forms.Label labelShortKey;

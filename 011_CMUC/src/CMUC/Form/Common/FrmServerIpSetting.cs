@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CMUC.Class.Lib;
-using CMUC.Class.Logs;
 using CMUC.Services;
 using CMUC.Services.Impl;
 using CMUC.Form.Login;
@@ -16,7 +15,6 @@ using CMUC.Form.Main;
 using CMUC.DefineClass.INI;
 using DevExpress.XtraEditors.Controls;
 using CMUC.Class.Common;
-using CMUC.DefineClass.Resource;
 
 namespace CMUC.Form.Common
 {

@@ -11,8 +11,6 @@ using System.Runtime.InteropServices;
 
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
-using CMUC.Form.Interface;
-using CMUC.DBClass.Lib;
 using CMUC.DefineClass.INI;
 
 using System.IO;

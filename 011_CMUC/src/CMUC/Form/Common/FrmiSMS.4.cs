@@ -1,10 +1,6 @@
 using CMUC;
 using CMUC.Class.Common;
-using CMUC.Class.Configs;
-using CMUC.Class.Enum;
-using CMUC.Class.Exception;
 using CMUC.Class.Lib;
-using CMUC.Class.Logs;
 using CMUC.Net.ChatFile;
 using CMUC.Services;
 using DevExpress.Utils;

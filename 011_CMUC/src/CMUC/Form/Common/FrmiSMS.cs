@@ -15,7 +15,6 @@ using System.Xml.Linq;
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
 using CMUC.DefineClass.INI;
-using CMUC.Security;
 using CMUC.Services;
 using CMUC.Services.Impl;
 using DevExpress.XtraBars.Helpers;
@@ -26,7 +25,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using log4net;
-using nexus.client.ucpaas.restapi;
 using CMUC.Form.Main;
 using LibNCB_Skin;
 using DevExpress.XtraRichEdit.API.Native;
@@ -72,7 +70,6 @@ namespace CMUC.Form.Common
         private int restorePositionX = 0;
         private int restorePositionY = 0;
 
-        private System.ComponentModel.IContainer components = null;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
         private PanelControl pcCheckEditGroup;
         private CheckEdit checkEditPre;

@@ -10,20 +10,16 @@ using System.Windows.Forms;
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
 using CMUC.DefineClass.INI;
-using CMUC.Form.UnifiedCommunicator;
 using LibNCB_Skin;
 using Microsoft.Win32;
 using dorroTra;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using CMUC.DefineClass.CommonDefine;
 using Ionic.Zip;
 using System.Drawing.Imaging;
 using Image = System.Drawing.Image;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using CMUC.Class.NetWork;
-using CMUC.DataClass;
 using System.Text;
 namespace CMUC.Form.Common
 {

@@ -20,8 +20,6 @@ using DevExpress.XtraGrid.Views.Card;
 using System.Xml;
 using CMUC.DefineClass.INI;
 using CMUC.DefineClass;
-using CMUC.Class.Report;
-using CMUC.Chat.Broadcast;
 
 namespace CMUC.Form.Notice
 {

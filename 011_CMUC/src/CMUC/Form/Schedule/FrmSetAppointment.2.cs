@@ -6,76 +6,14 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraTreeList.Nodes;
 using System.Resources;
 using CMUC.Class.Common;
-using CMUC.ProtocolHandler;
 using CMUC.Class.Lib;
 using DevExpress.Utils;
-using CMUC.Class.State;
 using LibNCB_Skin;
 
 namespace CMUC.Form.Schedule
 {
     public partial class FrmSetAppointment : DevExpress.XtraEditors.XtraForm, IDragDropCompleted
     {
-        public DevExpress.XtraGrid.GridControl schedulerGridControl;
-        public DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView advScheduler;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn3;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn colUserViewPrivate;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn8;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn Delete_Image;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn10;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn11;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn12;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn13;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn14;
-        private DevExpress.XtraEditors.TextEdit UUID;
-        private System.Windows.Forms.Label label3;
-        public LibNCB_Skin.MySimpleButton btnDelete;
-        private System.Windows.Forms.Label lblMyStatus;
-        private System.Windows.Forms.Label lblMembers;
-        private System.Windows.Forms.Label lblDescription;
-        private DevExpress.XtraEditors.TextEdit txLocation;
-        private System.Windows.Forms.Label label1;
-        private DevExpress.XtraEditors.CheckEdit checkAllDay;
-        private DevExpress.XtraEditors.DateEdit dtTo;
-        private DevExpress.XtraEditors.DateEdit dtFrom;
-        private System.Windows.Forms.Label lblEnd;
-        private System.Windows.Forms.Label lblStart;
-        private DevExpress.XtraEditors.TextEdit txSubject;
-        private System.Windows.Forms.Label lblSubject;
-        public LibNCB_Skin.MySimpleButton btnCancel;
-        public LibNCB_Skin.MySimpleButton btnOK;
-        private System.Windows.Forms.GroupBox groupRadioOpenFlag;
-        private DevExpress.XtraEditors.MemoEdit rtbDescription;
-        private DevExpress.XtraEditors.TextEdit txtWriter;
-        private System.Windows.Forms.Label lblWriter;
-        public LibNCB_Skin.MySimpleButton btnAlarmAdd;
-        public LibNCB_Skin.MySimpleButton btnAlarmPaenlDtlRm5;
-        public LibNCB_Skin.MySimpleButton btnAlarmPaenlDtlRm4;
-        public LibNCB_Skin.MySimpleButton btnAlarmPaenlDtlRm3;
-        public LibNCB_Skin.MySimpleButton btnAlarmPaenlDtlRm2;
-        public LibNCB_Skin.MySimpleButton btnAlarmPaenlDtlRm1;
-        public DevExpress.XtraEditors.ImageComboBoxEdit cbAlarmTime1;
-        private DevExpress.XtraEditors.ImageComboBoxEdit cbAlarmTime2;
-        private DevExpress.XtraEditors.ImageComboBoxEdit cbAlarmTime3;
-        private DevExpress.XtraEditors.ImageComboBoxEdit cbAlarmTime4;
-        private DevExpress.XtraEditors.ImageComboBoxEdit cbAlarmTime5;
-        private System.Windows.Forms.Label lblAlram;
-        private DevExpress.XtraEditors.TextEdit timeToMin;
-        private DevExpress.XtraEditors.TextEdit textEdit2;
-        private DevExpress.XtraEditors.TextEdit timeFromMin;
-        private DevExpress.XtraEditors.TextEdit textEdit3;
-        private DevExpress.XtraEditors.TextEdit timeToHour;
-        private DevExpress.XtraEditors.TextEdit timeFromHour;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn blank1;
-        private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn blank2;
-        private DevExpress.XtraEditors.TimeEdit tEFromTime;
-        private DevExpress.XtraEditors.TimeEdit tEToTime;
-        private DevExpress.XtraEditors.CheckEdit checkEditPre;
-        private DevExpress.XtraEditors.CheckEdit checkEditOrg;
-        private DevExpress.XtraEditors.CheckEdit checkEditStatus;
-        private DevExpress.XtraEditors.CheckEdit checkEditStatusBusy;
-        public LibNCB_Skin.MySimpleButton btnModify;
-        private DevExpress.XtraEditors.MemoEdit memoEditDragDrop;
         /// <summary>
         /// Gives every label, editor, button and grid column of the dialog one font family, taken
         /// from the "font_language" resource of the current language, so each language can name a

@@ -17,25 +17,12 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data;
 using DevExpress.XtraBars;
-using CMUC.Class.File;
-using CMUC.Class.IM;
-using CMUC.Class.MA;
-using CMUC.Class.MyComparer;
-using CMUC.Class.PacketData;
-using CMUC.Class.Session;
-using CMUC.Class.SWS;
 using CMUC.Class.Common;
-using CMUC.Class.NCBInterface;
-using BRAVOLIA;
 using CMUCPresence;
 using CMUC.Form.Main;
-using CMUC.Form.Talk;
-using CMUC.Class.Network;
 using LibNCB_Skin;
 using System.Net.Sockets;
 using log4net;
-using BRAVOLIA_UCE;
-using CMUC.Class.Util;
 
 
 

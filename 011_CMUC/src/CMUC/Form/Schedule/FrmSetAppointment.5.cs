@@ -28,10 +28,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using LibNCB_Skin;
 using dorroTra;
 using CMUC.Class.Common;
-using CMUC.Config;
-using CMUC.Menu;
 using CMUC.Properties;
-using CMUC.Form.General;
 
 namespace CMUC.Form.Schedule
 {

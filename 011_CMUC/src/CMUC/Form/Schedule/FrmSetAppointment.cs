@@ -11,13 +11,9 @@ using System.Drawing.Drawing2D;
 using CMUC.Common;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Layout;
-using CMUC.Main;
 using LibNCB_Skin;
-using CMUCPresence.PresenceString;
-using CMUCPresence.PresenceDB;
 using CMUCPresence;
 using CMUC.Form.Main;
-using nexusDBGolobal;
 
 
 namespace CMUC.Form.Schedule {

@@ -10,7 +10,7 @@ using DevExpress.XtraBars;
 using DevExpress;
 using System.Resources;
 
-namespace GARVAREN.Form.Common
+namespace CMUC.Form.Common
 {
     public partial class FrmOption : DevExpress.XtraEditors.XtraForm
     {

@@ -1,5 +1,5 @@
-using GARVAREN.Class.Common;
-using GARVAREN.Extensions;
+using CMUC.Class.Common;
+using CMUC.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -8,41 +8,31 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using log4net;
-using GARVAREN.Services;
-using GARVAREN.Properties;
+using CMUC.Services;
+using CMUC.Properties;
 using DevExpress.XtraGrid.Columns;
-using GARVAREN.Data.Repository.DAO;
-using GARVAREN.Data.Repository.DAO.Impl;
-using GARVAREN.DefineClass.INI;
-using GARVAREN.Data.Class;
-using GARVAREN.Services.Impl;
+using CMUC.DefineClass.INI;
+using CMUC.Services.Impl;
 using DevExpress.XtraEditors.Controls;
 using NAudio.Mixer;
-using GARVAREN.Controls;
-using GARVAREN.Extensions.Infragistics.Windows.Helpers;
-using GARVAREN.Form.Common.ColumnEditor;
-using GARVAREN.Controls.ColumnEditor;
+using CMUC.Controls;
 using System.Diagnostics.Eventing.Reader;
 using System.ComponentModel;
-using GARVAREN.Data.Model;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.Data;
 using DevExpress.XtraEditors;
-using GARVAREN.Form.Common;
+using CMUC.Form.Common;
 using DirectShowLib;
-using GARVAREN.Class.Common;
+using CMUC.Class.Common;
 using System.Web.UI;
-using GARVAREN.Class.WebService;
-using GARVAREN.Form.Main;
-using GARVAREN.Form.Login;
+using CMUC.Form.Main;
+using CMUC.Form.Login;
 using dorroTra;
 using DevExpress.XtraGrid.Rows;
-using GARVAREN.outlook;
-using Interop.Outlook;
 using System.Linq.Expressions;
 
-namespace GARVAREN.Form.Common
+namespace CMUC.Form.Common
 {
 	public partial class FrmOption : global::DevExpress.XtraEditors.XtraForm
 	{

@@ -3,20 +3,16 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-using GARVAREN.Services;
-using GARVAREN.DefineClass.DB;
-using GARVAREN.DefineClass.INI;
-using GARVAREN.Class.Common;
-using GARVAREN.Class.Lib;
-using GARVAREN.Class.Notify;
-using GARVAREN.Class.Mondago;
-using GARVAREN.DefineClass.WBTS_NAVER;
-using GARVAREN.Class.Naver;
+using CMUC.Services;
+using CMUC.DefineClass.INI;
+using CMUC.Class.Common;
+using CMUC.Class.Lib;
+using CMUC.Class.Mondago;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.IO.Ports;
 
-namespace GARVAREN.Form.Common
+namespace CMUC.Form.Common
 {
     public partial class FrmOption : DevExpress.XtraEditors.XtraForm
     {
@@ -209,7 +205,7 @@ namespace GARVAREN.Form.Common
                     // The authentication code shown is the MAC address of the adapter bound to the
                     // user's local IP, with colons removed and in lower case; for example
                     // 00:1A:2B:3C:4D:5E becomes 001a2b3c4d5e.
-                    string mac = NetworkUtil.GetMACAddressByIP(frmMain.m_garvarenUser_info.LOCAL_IP).Replace(":", "").ToLower();
+                    string mac = NetworkUtil.GetMACAddressByIP(frmMain.m_cmucUser_info.LOCAL_IP).Replace(":", "").ToLower();
                     this.textAuthenticationCode.Text = mac;
 
                     //////////////////  SyncGoogleCalendar ////////////////////////////////

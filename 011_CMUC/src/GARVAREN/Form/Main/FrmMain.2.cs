@@ -37,28 +37,28 @@ using DevExpress.XtraBars;
 using DevExpress.LookAndFeel.Design;
 using DevExpress.LookAndFeel.Html;
 
-using GARVAREN.Class;
-using GARVAREN.Class.Common;
-using GARVAREN.Class.DB;
-using GARVAREN.Class.Serialize;
-using GARVAREN.Class.XML;
-using GARVAREN.Class.File;
-using GARVAREN.Class.Transfer;
-using GARVAREN.Class.DataReport2;
-using GARVAREN.Class.IM.Chat;
-using GARVAREN.Class.IM.Conference;
-using GARVAREN.DefineClass.INI;
-using GARVAREN.Class.Login;
-using GARVAREN.Class.Presence;
-using GARVAREN.Class.Version;
+using CMUC.Class;
+using CMUC.Class.Common;
+using CMUC.Class.DB;
+using CMUC.Class.Serialize;
+using CMUC.Class.XML;
+using CMUC.Class.File;
+using CMUC.Class.Transfer;
+using CMUC.Class.DataReport2;
+using CMUC.Class.IM.Chat;
+using CMUC.Class.IM.Conference;
+using CMUC.DefineClass.INI;
+using CMUC.Class.Login;
+using CMUC.Class.Presence;
+using CMUC.Class.Version;
 
-using GARVAREN.UC_Object;
-using GARVAREN.Form.Main;
-using GARVAREN.Form.Main.DB;
-using GARVAREN.Form.Main.AddressBook;
-using GARVAREN.Form.IStart;
+using CMUC.UC_Object;
+using CMUC.Form.Main;
+using CMUC.Form.Main.DB;
+using CMUC.Form.Main.AddressBook;
+using CMUC.Form.IStart;
 
-using GARVAREN.Skin;
+using CMUC.Skin;
 
 using dorroTra;
 using dorroTra.Controls;
@@ -67,24 +67,24 @@ using NexusAudioLib;
 using NexusVoipLib;
 using nexus.core;
 using nexus.device;
-using GARVAREN.Controls;
-using GARVAREN.Controls.Extensions;
+using CMUC.Controls;
+using CMUC.Controls.Extensions;
 using System.ServiceProcess;
 using System.Windows.Documents;
 using DevExpress.XtraBars.Docking;
 using System.Web;
-using GARVAREN.DefineClass.CTI_LIB;
+using CMUC.DefineClass.CTI_LIB;
 using DevExpress.XtraScheduler;
-using GARVAREN.Class.WEB;
-using GARVAREN.Form.Main.Meeting;
+using CMUC.Class.WEB;
+using CMUC.Form.Main.Meeting;
 using System.Security.Policy;
-using GARVAREN.Class.Conference;
+using CMUC.Class.Conference;
 using System.Reflection.Emit;
 using WhiteboardControl;
 using WhiteboardControl.Pen;
-using GARVAREN.Services.Interface;
+using CMUC.Services.Interface;
 using System.Timers;
-using GARVAREN.Services;
+using CMUC.Services;
 using System.IO.Compression;
 using Ionic.Zip;
 using System.Security.Cryptography;
@@ -93,10 +93,10 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using RvSipLib;
 
-using GARVAREN.Form.Main.Common;
-using GARVAREN.Form.Main.Controls.Window;
+using CMUC.Form.Main.Common;
+using CMUC.Form.Main.Controls.Window;
 using DevExpress.XtraWaitForm;
-using GARVAREN.Class.Common.Security;
+using CMUC.Class.Common.Security;
 using SecurityManager;
 using System.Web.UI.WebControls;
 using DevExpress.XtraBars.Alerter;
@@ -106,26 +106,26 @@ using Google.Apis.Calendar.v3.Data;
 using DevExpress.XtraBars.ToastNotifications.Native;
 using ProtocolTest;
 using DevExpress.Skins.XtraForm;
-using GARVAREN.Controls.XtraGrid.ViewInfo;
-using GARVAREN.Services.Impl;
-using GARVAREN.Form.Main.Option;
+using CMUC.Controls.XtraGrid.ViewInfo;
+using CMUC.Services.Impl;
+using CMUC.Form.Main.Option;
 using System.Net.Sockets;
 using System.IO.Pipes;
 using CoreAudioApi;
 using DevExpress.Office.History;
-using GARVAREN.Class.XML.AdminNoticeMessages;
-using GARVAREN.Services.Aladdin;
-using GARVAREN.Class.Login.ResResultClass;
-using GARVAREN.Class.Login.ReqParamClass;
-using GARVAREN.Controls.XtraGrid;
-using GARVAREN.Class.File.AttachFile;
+using CMUC.Class.XML.AdminNoticeMessages;
+using CMUC.Services.Aladdin;
+using CMUC.Class.Login.ResResultClass;
+using CMUC.Class.Login.ReqParamClass;
+using CMUC.Controls.XtraGrid;
+using CMUC.Class.File.AttachFile;
 using DevExpress.XtraGrid.Columns;
 using RemoteClientController;
 using DevExpress.Mvvm.POCO;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using System.Web.UI.Design;
 
-namespace GARVAREN.Form.Main
+namespace CMUC.Form.Main
 {
     public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
     {
@@ -348,11 +348,11 @@ namespace GARVAREN.Form.Main
 
                 INI.iniControl.set_userOptionString("CTI_INFO", "CTI_SERVER_IP", serverIP, userOptionINI_path);
                 INI.iniControl.set_userOptionString("CTI_INFO", "CTI_SERVER_PORT", serverPort, userOptionINI_path);
-                INI.iniControl.set_userOptionString("CTI_INFO", "CTI_DN", m_garvarenUser_info.EXTENTION_ID, userOptionINI_path);
+                INI.iniControl.set_userOptionString("CTI_INFO", "CTI_DN", m_cmucUser_info.EXTENTION_ID, userOptionINI_path);
 
-                bool connectResult = ctiService.OpenServer(false, serverIP, serverPort, m_garvarenUser_info.EXTENTION_ID, m_garvarenUser_info.EXTENTION_MADN);
+                bool connectResult = ctiService.OpenServer(false, serverIP, serverPort, m_cmucUser_info.EXTENTION_ID, m_cmucUser_info.EXTENTION_MADN);
 
-                LOG.InfoFormat("CTI Service OpenServer IP:{0} Port:{1} DN:{2} MADN={3} ==> Result:[{4}]", serverIP, serverPort, m_garvarenUser_info.EXTENTION_ID, m_garvarenUser_info.EXTENTION_MADN, connectResult);
+                LOG.InfoFormat("CTI Service OpenServer IP:{0} Port:{1} DN:{2} MADN={3} ==> Result:[{4}]", serverIP, serverPort, m_cmucUser_info.EXTENTION_ID, m_cmucUser_info.EXTENTION_MADN, connectResult);
 
                 return connectResult;
             }
@@ -374,7 +374,7 @@ namespace GARVAREN.Form.Main
                                     FirstOrDefault(D => D.Field<int>("Media_Type") == 1);
             if (drMedia != null)
             {
-                m_garvarenUser_info.SIP_IP = drMedia.GetStringFieldWithTrim("Media_IP");
+                m_cmucUser_info.SIP_IP = drMedia.GetStringFieldWithTrim("Media_IP");
             }
             return drMedia;
         }
@@ -503,11 +503,11 @@ namespace GARVAREN.Form.Main
                 mainToolTipController.SetToolTip(btnMax, MultiLanguageUtil.m_ResourceManager.GetString("text_restore_window_size"));
                 if(bIsJalbeTra)
                 {
-                    this.btnMax.SetBackImage = GARVAREN.Properties.Resources.window_max_icon_bc;
+                    this.btnMax.SetBackImage = CMUC.Properties.Resources.window_max_icon_bc;
                 }
                 else
                 {
-                    this.btnMax.SetBackImage = GARVAREN.Properties.Resources.window_max_icon1;
+                    this.btnMax.SetBackImage = CMUC.Properties.Resources.window_max_icon1;
                 }
                 
                 if(DisplayCheckBox)
@@ -544,7 +544,7 @@ namespace GARVAREN.Form.Main
             int nAutoLogoutInterval = 0;
             try
             {
-                foreach (GARVAREN.Services.Option option in e.Options)
+                foreach (CMUC.Services.Option option in e.Options)
                 {
 
                     switch (option.KeyName)
@@ -642,15 +642,15 @@ namespace GARVAREN.Form.Main
                                         {
                                             organizerTreeInitViewer.SetMyOrgarnizerRootExpanded();
                                             // 내 사용자까지 스크롤 되도록 한다
-                                            organizerTreeInitViewer.SetFocusNodeVisible(m_garvarenUser_info.USER_ID);
+                                            organizerTreeInitViewer.SetFocusNodeVisible(m_cmucUser_info.USER_ID);
                                         }
                                         if (!this.ShowUserThumbnailAtOrganizer)
                                         {
-                                            garvarenPresence.UnThumnailDisplay();
+                                            cmucPresence.UnThumnailDisplay();
                                         }
                                         else
                                         {
-                                            garvarenPresence.ThumnailDisplay();
+                                            cmucPresence.ThumnailDisplay();
                                         }
 
                                         this.PresenceAllGroupMaking();
@@ -720,7 +720,7 @@ namespace GARVAREN.Form.Main
                         // before the shutdown, so others do not see the user as online while the
                         // client closes.
                         UpdateMyIM("99");
-                        UpdateUsersStatus(m_garvarenUser_info.USER_ID, "1", m_garvarenUser_info.PRESENCE_CALL, m_garvarenUser_info.PRESENCE_VIDEO, "");
+                        UpdateUsersStatus(m_cmucUser_info.USER_ID, "1", m_cmucUser_info.PRESENCE_CALL, m_cmucUser_info.PRESENCE_VIDEO, "");
                         break;
                     default:
                         break;

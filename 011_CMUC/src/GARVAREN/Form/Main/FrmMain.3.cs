@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using GARVAREN.Model;
+using CMUC.Model;
 using DevExpress.XtraEditors;
 using System;
-using GARVAREN.Controller;
-using GARVAREN.Properties;
-using GARVAREN.Manager;
-using GARVAREN.Services;
-using GARVAREN.Utils;
+using CMUC.Controller;
+using CMUC.Properties;
+using CMUC.Manager;
+using CMUC.Services;
+using CMUC.Utils;
 using System.ComponentModel;
 using System.Drawing;
 
@@ -31,26 +31,26 @@ using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.XtraTreeList.ViewInfo;
 using System.Management;
 
-using GARVAREN.Form.Main;
-using GARVAREN.Manager.Theme;
-using GARVAREN.Form.Address;
-using GARVAREN.Form.Message;
-using GARVAREN.Form.Etc;
+using CMUC.Form.Main;
+using CMUC.Manager.Theme;
+using CMUC.Form.Address;
+using CMUC.Form.Message;
+using CMUC.Form.Etc;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using GARVAREN.Common;
-using GARVAREN.Form.Address.Controller;
-using GARVAREN.Form.Message.Isms;
+using CMUC.Common;
+using CMUC.Form.Address.Controller;
+using CMUC.Form.Message.Isms;
 using DevExpress.XtraEditors.ViewInfo;
 
 using System.Net.NetworkInformation;
 using log4net;
 using DevExpress.XtraNavBar;
-using GARVAREN.CmiLibrary.Xmpp;
-using GARVAREN.Form.Main.TreeControls;
+using CMUC.CmiLibrary.Xmpp;
+using CMUC.Form.Main.TreeControls;
 
-namespace GARVAREN.Form.Main
+namespace CMUC.Form.Main
 {
     public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
     {

@@ -14,24 +14,24 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Nodes;
 
-using GARVAREN;
-using GARVAREN.Form.Common;
-using GARVAREN.Class.Common;
-using GARVAREN.Class.Control;
-using GARVAREN.Class.DB;
-using GARVAREN.Class.Lib;
-using GARVAREN.DefineClass;
-using GARVAREN.Extensions;
-using GARVAREN.Form.MainForm.NAMIM;
-using GARVAREN.Properties;
-using GARVAREN.Form.Common.WhiteBoardForm;
+using CMUC;
+using CMUC.Form.Common;
+using CMUC.Class.Common;
+using CMUC.Class.Control;
+using CMUC.Class.DB;
+using CMUC.Class.Lib;
+using CMUC.DefineClass;
+using CMUC.Extensions;
+using CMUC.Form.MainForm.NAMIM;
+using CMUC.Properties;
+using CMUC.Form.Common.WhiteBoardForm;
 
 using dorroTra;
-using GARVAREN.Form.MainForm.ShareWhiteBoard;
+using CMUC.Form.MainForm.ShareWhiteBoard;
 
-namespace GARVAREN.Form.Main
+namespace CMUC.Form.Main
 {
-    public partial class FrmMain : BaseForm, GARVAREN.Services.IChatHistoryService, IMainTabChanger, GARVAREN.Services.IXmppService
+    public partial class FrmMain : BaseForm, CMUC.Services.IChatHistoryService, IMainTabChanger, CMUC.Services.IXmppService
     {
 
         #region Storage 업데이트 정의
@@ -853,7 +853,7 @@ namespace GARVAREN.Form.Main
             // append members not already present, matched by user id and group name.
             try
             {
-                string savingFullPath = GARVAREN.Class.Lib.UceLibrary.GetRootPrivateAddrFolder();
+                string savingFullPath = CMUC.Class.Lib.UceLibrary.GetRootPrivateAddrFolder();
                 savingFullPath = Path.Combine(savingFullPath, "PrivateAddr");
                 string applyFileFullPath = savingFullPath + ".dat";
 

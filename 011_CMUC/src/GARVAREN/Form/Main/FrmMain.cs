@@ -7,12 +7,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using GARVAREN.Class.Common;
-using GARVAREN.Controls.Extensions;
-using GARVAREN.DefineClass.INI;
-using GARVAREN.Form.IStart;
+using CMUC.Class.Common;
+using CMUC.Controls.Extensions;
+using CMUC.DefineClass.INI;
+using CMUC.Form.IStart;
 
-namespace GARVAREN.Form.Main
+namespace CMUC.Form.Main
 {
     public partial class FrmMain
     {
@@ -310,7 +310,7 @@ namespace GARVAREN.Form.Main
                                 string groupId = null;
 
                                 // No chat is opened with oneself or with an empty user ID.
-                                if (string.IsNullOrWhiteSpace(selectedUser) || selectedUser == this.m_garvarenUser_info.USER_ID.Trim())
+                                if (string.IsNullOrWhiteSpace(selectedUser) || selectedUser == this.m_cmucUser_info.USER_ID.Trim())
                                 {
                                     return;
                                 }
@@ -321,7 +321,7 @@ namespace GARVAREN.Form.Main
                                 }
 
                                 DataRow existChatHistoryRow = null;
-                                string[] currentUserIdArray = new[] { selectedUser, m_garvarenUser_info.USER_ID };
+                                string[] currentUserIdArray = new[] { selectedUser, m_cmucUser_info.USER_ID };
                                 // Each chat history row's UserList is split on commas and compared
                                 // in order against { selected user, current user }, so a history
                                 // matches only when it holds exactly these two IDs in exactly that
@@ -617,7 +617,7 @@ namespace GARVAREN.Form.Main
             }
             catch (Exception ex)
             {
-                LOG.Error("garvarenPresence_SelectedMembers Exception", ex);
+                LOG.Error("cmucPresence_SelectedMembers Exception", ex);
             }
         }
 
@@ -785,7 +785,7 @@ namespace GARVAREN.Form.Main
             }
             catch (Exception ex)
             {
-                LOG.Error("garvarenPresence_SelectedMembers Exception", ex);
+                LOG.Error("cmucPresence_SelectedMembers Exception", ex);
             }
         }
 

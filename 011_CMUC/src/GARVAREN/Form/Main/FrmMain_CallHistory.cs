@@ -13,12 +13,12 @@ using System.Collections.Generic;
 using nexusCOM;
 using nexusCOM.DataAttribute;
 using nexusXMPP;
-using GARVAREN.DefineClass.INI;
-using GARVAREN.DefineClass.Userinfo;
-using GARVAREN.Class;
-using GARVAREN.Class.Common;
-using GARVAREN.Class.Lib;
-using GARVAREN.Common;
+using CMUC.DefineClass.INI;
+using CMUC.DefineClass.Userinfo;
+using CMUC.Class;
+using CMUC.Class.Common;
+using CMUC.Class.Lib;
+using CMUC.Common;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -28,12 +28,12 @@ using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraNavBar;
-using GARVAREN.Class.DB;
+using CMUC.Class.DB;
 using System.Resources;
-using GARVAREN.DefineClass.ConstValues;
-using GARVAREN.Model;
+using CMUC.DefineClass.ConstValues;
+using CMUC.Model;
 
-namespace GARVAREN.Form.Main
+namespace CMUC.Form.Main
 {
     #region CallHistory
     public partial class FrmMain : BaseForm
@@ -275,7 +275,7 @@ namespace GARVAREN.Form.Main
                     // The panels stay hidden while the request is outstanding.
                     SetCallHistoryListPanelsVisible(false);
 
-                    string requestUrl = Services.Impl.UCServiceManager.SharedManager.CallHistoryService.CallHistoryServiceUrl + "/0/" + nexusXMPP.nexusJid.nexusUnescapeNode(m_garvarenUser_info.USER_ID);
+                    string requestUrl = Services.Impl.UCServiceManager.SharedManager.CallHistoryService.CallHistoryServiceUrl + "/0/" + nexusXMPP.nexusJid.nexusUnescapeNode(m_cmucUser_info.USER_ID);
                     LOG.Info("requestUrl -- " + requestUrl);
                     request = HttpWebRequest.Create(requestUrl) as HttpWebRequest;
                     // This callback runs on a thread-pool thread once the response arrives, and it
@@ -291,7 +291,7 @@ namespace GARVAREN.Form.Main
                             using (StreamReader sr = new StreamReader(_response.GetResponseStream()))
                             {
                                 string strJson = sr.ReadToEnd();
-                                var callHistoryInfomations = Newtonsoft.Json.JsonConvert.DeserializeObject<GARVAREN.Model.CallHistoryInfomations>(strJson);
+                                var callHistoryInfomations = Newtonsoft.Json.JsonConvert.DeserializeObject<CMUC.Model.CallHistoryInfomations>(strJson);
 
                                 // When everything is being deleted, the fetched list is not
                                 // merged. Only PhoneCallTabNonVisibleDB runs, with the current
@@ -338,21 +338,21 @@ namespace GARVAREN.Form.Main
             }
         }
 
-        private void CallHistoryAddHandler(GARVAREN.Model.CallHistoryInfomations callHistoryInfomations, bool bAllDelete)
+        private void CallHistoryAddHandler(CMUC.Model.CallHistoryInfomations callHistoryInfomations, bool bAllDelete)
         {
             // The HTTP callback runs off the UI thread. BeginInvoke queues this method on the UI
             // thread without waiting for it.
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new Action<GARVAREN.Model.CallHistoryInfomations, bool>(CallHistoryAddHandler), callHistoryInfomations, bAllDelete);
+                this.BeginInvoke(new Action<CMUC.Model.CallHistoryInfomations, bool>(CallHistoryAddHandler), callHistoryInfomations, bAllDelete);
             }
             else
             {
                 // The UI culture is reset from the SELECT_LANGUAGE setting on every call, before
                 // any localized strings are fetched below.
-                ResourceManager resourceManager = new ResourceManager("GARVAREN.MultiLanguage.MultiLanguage", Assembly.GetExecutingAssembly());
+                ResourceManager resourceManager = new ResourceManager("CMUC.MultiLanguage.MultiLanguage", Assembly.GetExecutingAssembly());
 
-                System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo(GARVAREN.DefineClass.INI.iniControl.get_iniProfileString("SELECT_LANGUAGE", "", "UI"));
+                System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo(CMUC.DefineClass.INI.iniControl.get_iniProfileString("SELECT_LANGUAGE", "", "UI"));
                 System.Threading.Thread.CurrentThread.CurrentUICulture = ci;
 
                 #region CallHistory
@@ -513,12 +513,12 @@ namespace GARVAREN.Form.Main
                                 // instead of the number.
                                 if (closedTelephone.Equals("Y"))
                                 {
-                                    newRow["OtherParty"] = GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_hidden");
+                                    newRow["OtherParty"] = CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_hidden");
                                 }
 
                                 if (String.IsNullOrEmpty(userName))
                                 {
-                                    newRow["OtherUserName"] = GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_call_history_not_found");
+                                    newRow["OtherUserName"] = CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_call_history_not_found");
                                 }
                                 else
                                 {
@@ -553,19 +553,19 @@ namespace GARVAREN.Form.Main
 
                                 switch (callHistoryInfomations[i].CallHistoryType)
                                 {
-                                    case GARVAREN.Model.CallHistoryInfo.CallHistoryTypes.Incoming:
+                                    case CMUC.Model.CallHistoryInfo.CallHistoryTypes.Incoming:
                                         newRow["CallType"] = "수신";
                                         newRow["CallType_Image"] = Properties.Resources.ib_call.Clone();
                                         break;
-                                    case GARVAREN.Model.CallHistoryInfo.CallHistoryTypes.Outgoing:
+                                    case CMUC.Model.CallHistoryInfo.CallHistoryTypes.Outgoing:
                                         newRow["CallType"] = "발신";
                                         newRow["CallType_Image"] = Properties.Resources.ob_call.Clone();
                                         break;
-                                    case GARVAREN.Model.CallHistoryInfo.CallHistoryTypes.Miss:
+                                    case CMUC.Model.CallHistoryInfo.CallHistoryTypes.Miss:
                                         newRow["CallType"] = "부재중";
                                         newRow["CallType_Image"] = Properties.Resources.missed_call.Clone();
                                         break;
-                                    case GARVAREN.Model.CallHistoryInfo.CallHistoryTypes.Rejection:
+                                    case CMUC.Model.CallHistoryInfo.CallHistoryTypes.Rejection:
                                         newRow["CallType"] = "거절";
                                         newRow["CallType_Image"] = Properties.Resources.dnd_call.Clone();
                                         break;
@@ -589,7 +589,7 @@ namespace GARVAREN.Form.Main
                                     // shows the localized "today" text instead of a date.
                                     if (DateTime.Now.ToString("yyyy-MM-dd").Equals(dt.ToString("yyyy-MM-dd")))
                                     {
-                                        newRow["CallDate"] = GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_today");
+                                        newRow["CallDate"] = CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_today");
                                     }
                                     else
                                     {

@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
-using GARVAREN.Model;
-using GARVAREN.Controller;
-using GARVAREN.Manager;
-using GARVAREN.Utils;
+using CMUC.Model;
+using CMUC.Controller;
+using CMUC.Manager;
+using CMUC.Utils;
 using DevExpress.XtraEditors;
 using System.Drawing.Drawing2D;
 using DevExpress.Utils.Drawing;
@@ -18,32 +18,32 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraTreeList.Nodes;
-using GARVAREN.Manager.Theme;
-using GARVAREN.Utils.Config;
-using GARVAREN.Properties;
-using GARVAREN.Utils.Resource;
+using CMUC.Manager.Theme;
+using CMUC.Utils.Config;
+using CMUC.Properties;
+using CMUC.Utils.Resource;
 using System.Runtime;
-using GARVAREN.Form.Etc;
-using GARVAREN.Form.Message;
-using GARVAREN.Form.Address;
-using GARVAREN.Utils.Log;
-using GARVAREN.Form.Main;
+using CMUC.Form.Etc;
+using CMUC.Form.Message;
+using CMUC.Form.Address;
+using CMUC.Utils.Log;
+using CMUC.Form.Main;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraBars;
 using System.Threading;
 using System.Net.NetworkInformation;
-using GARVAREN.CmiLibrary.Xmpp;
-using GARVAREN.Common;
+using CMUC.CmiLibrary.Xmpp;
+using CMUC.Common;
 using nexUCPresence;
-using GARVAREN.Utils.XMLUtils;
-using GARVAREN.Utils.FileUtils;
-using GARVAREN.Form.Main.TreeControls;
-using GARVAREN.Form.Management;
-using GARVAREN.Model.Address;
+using CMUC.Utils.XMLUtils;
+using CMUC.Utils.FileUtils;
+using CMUC.Form.Main.TreeControls;
+using CMUC.Form.Management;
+using CMUC.Model.Address;
 using System.Management;
-using GARVAREN.Control;
+using CMUC.Control;
 
-namespace GARVAREN.Form.Main
+namespace CMUC.Form.Main
 {
     public partial class FrmMain : BaseForm
     {
@@ -167,12 +167,12 @@ namespace GARVAREN.Form.Main
         /// Unlike the main-menu copy, this box has its own TextChanged handler and no
         /// TextBoxKeyDown handler. Typed text is kept because IsAutoTextClear is false.
         /// </summary>
-        private GARVAREN.Control.ToolStripTextBoxButton contMenuCallStatusSetForwardDetailTrayIcon;
+        private CMUC.Control.ToolStripTextBoxButton contMenuCallStatusSetForwardDetailTrayIcon;
         private System.Windows.Forms.ContextMenuStrip contMenuCallStatus;
         private System.Windows.Forms.ToolStripMenuItem contMenuCallStatusSetDND;
         private System.Windows.Forms.ToolStripMenuItem contMenuCallStatusReleaseDND;
         private System.Windows.Forms.ToolStripMenuItem contMenuCallStatusSetForward;
-        private GARVAREN.Control.ToolStripTextBoxButton contMenuCallStatusSetForwardDetail;
+        private CMUC.Control.ToolStripTextBoxButton contMenuCallStatusSetForwardDetail;
         private DevExpress.XtraGrid.Views.BandedGrid.BandedGridColumn bandedGridColumn13;
         private DevExpress.LookAndFeel.DefaultLookAndFeel defaultLookAndFeel1;
         private DevExpress.Utils.ImageCollection imageCollection1;

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using DevExpress.XtraScheduler;
-using GARVAREN.Class.Common;
+using CMUC.Class.Common;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils.Menu;
 
-namespace GARVAREN.Form.Schedule
+namespace CMUC.Form.Schedule
 { 
     public partial class FrmSetAppointment : DevExpress.XtraEditors.XtraForm, IDragDropCompleted
     {

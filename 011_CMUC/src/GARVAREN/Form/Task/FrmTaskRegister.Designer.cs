@@ -1,4 +1,4 @@
-namespace GARVAREN.Form.Task
+namespace CMUC.Form.Task
 {
     partial class FrmTaskRegister
     {

@@ -10,10 +10,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using System.Threading;
-using GARVAREN.Form.Main;
-using GARVAREN.Form.Schedule;
+using CMUC.Form.Main;
+using CMUC.Form.Schedule;
 
-namespace GARVAREN.Form.Task
+namespace CMUC.Form.Task
 {
     public partial class FrmTaskRegister : XtraForm, IDragDropCompleted
     {
@@ -28,7 +28,7 @@ namespace GARVAREN.Form.Task
         private FrmMain m_mainFrm;
         FrmSetAppointment frmAppointment;
 
-        private GARVAREN.Services.IMenuService menuService;
+        private CMUC.Services.IMenuService menuService;
 
         /// <summary>
         /// 아이포스트잇 등록
@@ -50,7 +50,7 @@ namespace GARVAREN.Form.Task
         /// <summary>
         /// 아이포스트잇 Member Maxcount
         /// </summary>
-        public int m_iPostitMaxCount = GARVAREN.Class.Common.Commons.m_iPostitMemberMaxCount;
+        public int m_iPostitMaxCount = CMUC.Class.Common.Commons.m_iPostitMemberMaxCount;
 
         private int iPostitHeight = 0;
 
@@ -67,43 +67,43 @@ namespace GARVAREN.Form.Task
         private void SetAllFontChange()
         {
             // 버튼
-            sbtCancel.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
-            sbtRegister.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
+            sbtCancel.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
+            sbtRegister.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
             
             //내용
-            description.Properties.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            labelDescription.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            description.Properties.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            labelDescription.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
 
             //Subject
-            textSubject.Properties.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
-            textEdit1.Properties.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
-            labelControl1.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            textSubject.Properties.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
+            textEdit1.Properties.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
+            labelControl1.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
             
             //공유자
-            memoEditDragDrop.Properties.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            iPostitGridControl.EmbeddedNavigator.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            iPostitGridControl.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            memoEditDragDrop.Properties.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            iPostitGridControl.EmbeddedNavigator.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            iPostitGridControl.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
             
-            advIPostit.Appearance.BandPanel.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            advIPostit.Appearance.FocusedRow.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            advIPostit.Appearance.Row.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            advIPostit.Appearance.SelectedRow.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            colThumbNailURI_Image.AppearanceCell.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            colUser_Name.AppearanceCell.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            colDelete.AppearanceCell.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            colUser_OrganizerName.AppearanceCell.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            colUser_Position.AppearanceCell.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            colUser_Id.AppearanceCell.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            colUser_OrganizerId.AppearanceCell.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            advIPostit.Appearance.BandPanel.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            advIPostit.Appearance.FocusedRow.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            advIPostit.Appearance.Row.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            advIPostit.Appearance.SelectedRow.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            colThumbNailURI_Image.AppearanceCell.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            colUser_Name.AppearanceCell.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            colDelete.AppearanceCell.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            colUser_OrganizerName.AppearanceCell.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            colUser_Position.AppearanceCell.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            colUser_Id.AppearanceCell.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            colUser_OrganizerId.AppearanceCell.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
 
             //즐겨찾기, 조직도
-            checkEditPre.Properties.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
-            checkEditOrg.Properties.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
-            labelWithMember.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
-            labelSubject.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9.75f), FontStyle.Bold);
+            checkEditPre.Properties.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
+            checkEditOrg.Properties.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9), FontStyle.Regular, GraphicsUnit.Point, 0);
+            labelWithMember.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            labelSubject.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9.75f), FontStyle.Bold);
 
             //전체 폼
-            this.Appearance.Font = new Font(GARVAREN.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
+            this.Appearance.Font = new Font(CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("font_language"), Class.Lib.DpiFontSize.DpiFontSizeChange(9));
         }
 
         private void UpdateUI()
@@ -136,10 +136,10 @@ namespace GARVAREN.Form.Task
 
             // The skin and icon are switched only when Customize/IsJalbeTra in the INI file is
             // "1".
-            Boolean isJalbeTra = GARVAREN.DefineClass.INI.iniControl.get_iniProfileString("IsJalbeTra", "0", "Customize") == "1";
+            Boolean isJalbeTra = CMUC.DefineClass.INI.iniControl.get_iniProfileString("IsJalbeTra", "0", "Customize") == "1";
             if (isJalbeTra)
             {
-                this.Icon = GARVAREN.Properties.Resources.VelbeLio_32x32;
+                this.Icon = CMUC.Properties.Resources.VelbeLio_32x32;
                 this.LookAndFeel.SkinName = "bravolia_tab";
                 this.LookAndFeel.UseDefaultLookAndFeel = false;
             }
@@ -159,7 +159,7 @@ namespace GARVAREN.Form.Task
             this.Owner = argMainForm;
             m_mainFrm = argMainForm;
 
-            menuService = GARVAREN.Services.Impl.UCServiceManager.SharedManager.MenuService;
+            menuService = CMUC.Services.Impl.UCServiceManager.SharedManager.MenuService;
 
             iPostioPanelControlDragDropVisible();
             
@@ -403,7 +403,7 @@ namespace GARVAREN.Form.Task
             string otherString = string.Empty;
             // The config flag picks which value follows the name. For example, "Kim" with position
             // "Manager" in "Sales" gives "Kim Manager/Sales".
-            if (GARVAREN.DefineClass.INI.iniControl.g_ServerinfoConfig_911)
+            if (CMUC.DefineClass.INI.iniControl.g_ServerinfoConfig_911)
             {
                 otherString = userRows[0]["User_Class"].ToString();
             }
@@ -414,7 +414,7 @@ namespace GARVAREN.Form.Task
 
             row["OtherName"] = userRows[0]["User_Name"] + " " + otherString + "/" + userRows[0]["User_OrganizerName"];
             row["ThumbNailURI_Image"] = m_mainFrm.ImageLoading("organizer",userRows[0]["ThumbNailURI"].ToString(), "");
-            row["Delete_Image"] = GARVAREN.Properties.Resources.delete_btn_1;
+            row["Delete_Image"] = CMUC.Properties.Resources.delete_btn_1;
 
             
             iPostitUsersTable.Rows.Add(row);
@@ -745,7 +745,7 @@ namespace GARVAREN.Form.Task
                     if (this.iPostitListMemeber.Count == 1)
                     {
                         this.m_mainFrm.DialingStatus = FrmMain.DIALING_STATUS.DIALING_REQUEST;
-                        string dn = GARVAREN.Class.Lib.UriUtility.GetUserDN(this.iPostitListMemeber.First(), this.m_mainFrm.m_dsMaster);
+                        string dn = CMUC.Class.Lib.UriUtility.GetUserDN(this.iPostitListMemeber.First(), this.m_mainFrm.m_dsMaster);
                         istart = new Form.IStart.FrmIStart(
                             this.m_mainFrm,
                             "1.0.1.0.0",
