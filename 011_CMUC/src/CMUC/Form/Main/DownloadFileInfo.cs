@@ -1,6 +1,5 @@
 using CMUC.Class.Lib;
 using System;
-using CMUC.Utils.Log;
 using System.IO;
 
 namespace CMUC.Form.Main

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CMUC.Class.Common;
 using dorroTra;
 using nexusXMPP;
-using nexusEvents;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors;
 using DevExpress.LookAndFeel;

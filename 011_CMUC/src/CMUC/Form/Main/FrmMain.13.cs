@@ -17,10 +17,7 @@ using libRemote = libRemoteServer;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 using CMUC.DefineClass;
-using CMUC.Class.UIHelper.ExplorerBar;
-using CMUC.Class.SIP;
 using DevExpress.XtraNavBar;
-using CMUC.Class.Whiteboard;
 using CMUC.Class.Common;
 using System.Drawing;
 using DevExpress.Skins;
@@ -37,37 +34,23 @@ using CMUC.Services;
 
 using CMUCPresence;
 using ProtocolTest;
-using RemoteClientController;
 using Microsoft.Win32;
 
-using ArtisanCode.Log4NetMessageEncryptor;
 using System.Web.UI.WebControls.WebParts;
 using CMUC.Services.Impl;
 using DevExpress.XtraBars.Docking;
 using System.Windows.Forms.Integration;
 using log4net;
-using DesktopEdit;
-
-using CMUC.Form.Edit;
 
 
-using libWhiteboardControl_ScrMirror;
+
 
 using DevExpress.XtraBars.Commands;
-using libLicense;
-using CMUC.Chat;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.Services;
 
-using CMUC.Calendar;
-using CMUC.SMS;
-using CMUC.Push;
-using CMUC.Services.Dto;
 using System.Timers;
 using Google.Apis.Calendar.v3.Data;
-using CMUC.Service.DoNotDisturb;
-using CMUC.ServiceProxy.DoNotDisturbService;
-using CMUC.ServiceProxy.ChatHistoryService;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraEditors.ButtonPanel;
 

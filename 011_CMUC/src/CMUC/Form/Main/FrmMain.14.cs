@@ -23,26 +23,9 @@ using Microsoft.Win32;
 using CMUC.Class;
 using CMUC.Class.Common;
 using CMUC.Controls.Extensions;
-using CMUC.Controls.Handler;
-using CMUC.DefineClass.Chat;
-using CMUC.DefineClass.Common;
-using CMUC.DefineClass.Config;
 using CMUC.DefineClass.INI;
 using CMUC.Form.IStart;
-using CMUC.Form.Notifier;
-using CMUC.Form.Presence;
-using CMUC.Handler;
 using CMUC.Services;
-using BRAVOLIA_UCE_skin1;
-using CMUC.dorroTra.Monitor;
-using CMUC.dorroTra.Protocol;
-using CMUC.Protocol.Action;
-using CMUC.UCControls.Chat;
-using CMUC.UCControls.Chat.Room;
-using CMUC.UCControls.Controller;
-using CMUC.UCControls.Email;
-using CMUC.UCControls.Notice;
-using CMUC.Whiteboard;
 using CMUCPresence;
 using CMUC.DefineClass.Userinfo;
 using MouseKeyboardActivityMonitor.WinApi;
@@ -54,7 +37,6 @@ using DevExpress.XtraWaitForm;
 using dorroTra;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using static CMUC.Class.Common.ImageProcess;
 namespace CMUC.Form.Main {
     public partial class FrmMain :  BaseForm , IChatHistoryService , IMainTabChanger , IXmppService {
 

@@ -24,57 +24,20 @@ using DevExpress.XtraEditors.Controls;
 
 
 using CMUCPresence;
-using CMUC.Util;
-using CMUC.Form.Call;
-using CMUC.Form.Chat;
 using CMUC.DefineClass;
-using CMUC.DefineClass.Common.Crypto;
-using CMUC.DefineClass.Recorder;
-using CMUC.DefineClass.MessageClass;
 using CMUC.DefineClass.Userinfo;
-using CMUC.DefineClass.DBAccess;
-using CMUC.DefineClass.DBAccess.Entities;
-using CMUC.DefineClass.DBAccess.User;
-using CMUC.DefineClass.DBAccess.Configuration;
-using CMUC.DefineClass.DBAccess.Conferences;
-using CMUC.DefineClass.DBAccess.SmsHistory;
-using CMUC.DefineClass.DBAccess.FileHistory;
-using CMUC.DefineClass.DBAccess.CallHistory;
-using CMUC.DefineClass.DBAccess.ChatHistory;
-using CMUC.DefineClass.DBAccess.WebLocationHistory;
-using CMUC.DefineClass.DBAccess.ReceiveCallHistory;
-using CMUC.Class.AutoUpdate;
-using CMUC.Form.Popup;
 using CMUC.Form.Common;
-using CMUC.Form.Common.MediaService;
-using CMUC.Form.Call.Receive;
-using CMUC.Form.Call.Calls.Adapter;
 using CMUC.Form.IStart;
-using CMUC.Form.PMS;
-using CMUC.Form.TrayMessage;
 using CMUC.Form.Conference;
-using CMUC.Form.WebLocationVisible;
-using CMUC.Form.FileTransfer;
 using dorroTra;
-using dorroTra.ucAVPanel;
-using dorroTra.ConferenceManager;
-using dorroTra.ReceiveBoard;
-using dorroTra.MMRService.Adapter;
 using CMUC.Class.Common;
-using CMUC.Class.Common.CalendarService;
-using CMUC.Class.Common.XmlService;
-using CMUC.Form.Whiteboard;
-using CMUC.DefineClass.DBAccess.Resv;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Services;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
 using System.Web;
-using CMUC.Controls.RealTimeLogView;
 using DevExpress.XtraNavBar.ViewInfo;
-using CMUC.Class.Common.CalendarService;
 using CMUC.Controls.Extensions;
-using CMUC.Globalization.Culture;
 
 namespace CMUC.Form.Main
 {

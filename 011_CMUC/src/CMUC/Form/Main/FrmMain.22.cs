@@ -22,13 +22,6 @@ namespace CMUC.Form.Main
     /// </summary>
 	public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
     {
-        #region Member Variables & Constants
-
-        private const int PBT_APMQUERYSUSPEND = 0x0;
-        private const int PBT_APMSUSPEND = 0x4;
-        private const int PBT_APMRESUMESUSPEND = 0x7;
-
-        #endregion
 
         #region Properties
 

@@ -1,7 +1,6 @@
 using CMUC.Services;
 using DevExpress.XtraBars;
 using DevExpress.XtraRichEdit.Forms;
-using CMUC.User;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -17,17 +16,15 @@ using DevExpress.XtraScheduler;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using System.Text;
-using CMUC.XMPP;
 using DevExpress.XtraScheduler.Outlook;
 using DevExpress.XtraScheduler.Outlook.Native;
-using UCECommon;
 using LogManager = UCECommon.LogManager;
 using DevExpress.XtraScheduler.Localization.Data;
 using log4net.Core;
 
 namespace CMUC.Form.Main
 {
-    public partial class FrmMain : Class.BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
+    public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
     {
         #region 로딩 전에 라벨 및 툴팁 설정해주는 부분 [ UpdateUI() ]
         /// <summary>

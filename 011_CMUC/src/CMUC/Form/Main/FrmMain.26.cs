@@ -12,7 +12,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using CMUC.Class.Common;
 using CMUC.Class.DB;
-using CMUC.Class.Global;
 using CMUC.Common;
 using CMUC.Common.Net.NamedPipe;
 using CMUC.Controls;
@@ -22,10 +21,7 @@ using CMUC.Extensions;
 using CMUC.Form.Login;
 using CMUC.Properties;
 using CMUC.Services;
-using CMUC.Services.CallService;
-using CMUC.Services.Extensions;
 using CMUC.Services.Impl;
-using CMUC.Services.MenuService;
 using CMUCPresence;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
@@ -44,10 +40,7 @@ using MouseKeyboardActivityMonitor.WinApi;
 using nexusXMPP;
 using dorroTra;
 using CMUC.Controls.OrganizerInitViewer;
-using CMUC.Class.Util;
 using CMUC.Class.Mondago;
-using CMUC.Controls.CombinedMessage;
-using CMUC.Fx.Util;
 
 namespace CMUC.Form.Main
 {

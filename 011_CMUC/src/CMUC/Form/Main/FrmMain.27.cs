@@ -11,23 +11,17 @@ using DevExpress.XtraSplashScreen;
 using log4net.Core;
 
 using BrabeVan;
-using BrabeVan.Model.Message;
 
 using NexusSipLib;
 using NexusVoipLib;
 using CMUC.Services;
 using CMUC.Class.Login;
-using CMUC.DefineClass.UcMessage;
 
-using LibNCB_Notifier.Data;
 using LibNCB_Notifier;
 using log4net.Util;
 
-using CMUCPresence.DefineClass;
-using NexusEPML_LIB;
 using DevExpress.XtraBars;
 using CMUC.Services.Impl;
-using CMUC.Services.Impl.Mediator.Mdeia;
 using CMUC.Class.Common;
 using ProtocolTest;
 
@@ -39,153 +33,6 @@ namespace CMUC.Form.Main
     /// </summary>
     public partial class FrmMain : BaseForm, CMUC.Services.IChatHistoryService, IMainTabChanger, CMUC.Services.IXmppService
     {
-        /// <summary>
-        /// 경로 상수.
-        /// ex)C://XMppData//
-        /// </summary>
-        public const String UCE = @"\UCE";
-
-        /// <summary>
-        /// CTI서비스 핸들러.
-        /// BRABEVAN 를 이용하여 만든 핸들러.
-        /// </summary>
-        public BrabeVan.CtiService ctiService;
-
-        /// <summary>
-        /// SIP Register 서비스 핸들러.
-        /// NEXUSLIB 을 이용하여 만들 Register 용 핸들러.
-        /// </summary>
-        private NexusSipRegControler regControler;
-
-        /// <summary>
-        /// SIP 통화 서비스 핸들러.
-        /// NEXUSLIB 을 이용하여 만든 통화 제어 용 핸들러.
-        /// </summary>
-        public NexusSipCallControler callControler;
-
-        /// <summary>
-        /// SIP 단말 프레즌스 핸들러.
-        /// NEXUSLIB 을 이용하여 만든 단말 프레즌스 용 핸들러.
-        /// </summary>
-        public NexusSipSubControler subControler;
-
-        /// <summary>
-        /// 메뉴 서비스 핸들러.
-        /// </summary>
-        IMenuService menuService;
-
-        #region Form Design 파일 init
-
-        /// <summary>
-        /// 채팅 화상 통화 상태 표시.
-        /// 화상 통화 중일 경우 화상 이미지를 활성화 시킴.
-        /// </summary>
-        private DevExpress.XtraEditors.PictureEdit pePrivateVideoStatus;
-
-        /// <summary>
-        /// 메뉴 - 파일전송 Context Menu.
-        /// </summary>
-        private ToolStripMenuItem tsmiStorage;
-
-        /// <summary>
-        /// 공용 주소록 탭
-        /// </summary>
-        private DevExpress.XtraTab.XtraTabPage xTabPublic;
-
-        /// <summary>
-        /// 개인 주소록 탭
-        /// </summary>
-        private DevExpress.XtraTab.XtraTabPage xTabPrivate;
-
-        /// <summary>
-        /// 채팅 상대 화상 통화 상태 표시.
-        /// 화상 통화 중일 경우 화상 이미지를 활성화 시킴.
-        /// </summary>
-        private DevExpress.XtraEditors.PictureEdit pePrivateCallStatus;
-
-        /// <summary>
-        /// 회의 탭.
-        /// </summary>
-        public DevExpress.XtraTab.XtraTabPage xTabConf;
-
-        /// <summary>
-        /// 최근이력 탭.
-        /// </summary>
-        public DevExpress.XtraTab.XtraTabPage xTabHistory;
-
-        /// <summary>
-        /// i포스트잇 탭.
-        /// </summary>
-        public DevExpress.XtraTab.XtraTabPage xTabiPostit;
-
-        /// <summary>
-        /// 스케쥴 컨트롤 패널.
-        /// </summary>
-        private System.Windows.Forms.Panel plTopToolbarSchedule;
-
-        /// <summary>
-        /// 전화걸기 패널.
-        /// </summary>
-        private DevExpress.XtraEditors.PanelControl panelCallNumber;
-
-        /// <summary>
-        /// 화상전화 버튼.
-        /// </summary>
-        private LibNCB_Skin.SkinButton sButtonBottomVideo;
-
-        /// <summary>
-        /// 전화 버튼.
-        /// </summary>
-        private LibNCB_Skin.SkinButton sButtonBottomCall;
-
-        /// <summary>
-        /// 블루투스 활성화 이미지
-        /// </summary>
-        private DevExpress.XtraEditors.PictureEdit bluetoothAct;
-
-        /// <summary>
-        /// 보관함 버튼
-        /// </summary>
-        public LibNCB_Skin.SkinButton btnFile;
-
-        /// <summary>
-        /// 이메일 버튼
-        /// </summary>
-        private LibNCB_Skin.SkinButton btnMail;
-
-        /// <summary>
-        /// 일정 버튼
-        /// </summary>
-        public LibNCB_Skin.SkinButton btnSchedual;
-
-        /// <summary>
-        /// 공지사항 버튼
-        /// </summary>
-        private LibNCB_Skin.SkinButton btnNotice;
-
-        /// <summary>
-        /// SMS 버튼
-        /// </summary>
-        private LibNCB_Skin.SkinButton btnSms;
-        #endregion
-
-        /// <summary>
-        /// 서버 접속실패 시 메시지
-        /// </summary>
-        public string m_msg_main_memo_0008 = "";
-
-        public string m_msg_main_loginout_0001 = "";
-
-        /// <summary>
-        /// LOG4NET 초기화
-        /// </summary>
-        private log4net.ILog LOG = log4net.LogManager.GetLogger(typeof(FrmMain));
-         
-        /// <summary>
-        /// 사용자 정보
-        /// </summary>
-        public CMUC.DefineClass.Userinfo.CUserinfo m_cmucUser_info;
-        
         #region 로그인 시 필요한 함수
 
         /// <summary>
@@ -483,27 +330,6 @@ namespace CMUC.Form.Main
         }
         #endregion
 
-        BarButtonItem PopUpBtnItem_SendEmail;
-
-        BarButtonItem PopUpBtnItem_mail_group;
-
-        BarButtonItem PopUpBtnItem_organizer_mail_group;
-
-        BarButtonItem PopUpBtnItem_iPostit_Schedule;
-
-        BarSubItem barSubItemEmail;
-
-        /// <summary>
-        /// UserOption.INI 파일의 경로.
-        /// </summary>
-        public string userOptionINI_path;
-
-        #region 운영자 강제종료 이벤트 핸들링 0 : 사용할 수 없음, 1 : 사용할 수 있음.
-        /// <summary>
-        /// 운영자 강제종료 이벤트 핸들링 0 : 사용할 수 없음, 1 : 사용할 수 있음.
-        /// </summary>
-        private bool doXmppMainConnectionEventHandliing = false; //사용할 수 없음.
-        #endregion
 
         /// <summary>
         /// 블루투스 정보 설정 (사용여부, 블루투스 서버주소)

@@ -17,12 +17,8 @@ namespace CMUC.Form.Main
     using CMUC.Controls;
     using CMUC.Controls.Extensions;
     using CMUC.DefineClass.Userinfo;
-    using CMUC.DefineClass.NIOS;
     using CMUC.DefineClass.INI;
-    using CMUC.Form.NCSCall;
-    using CMUC.Form.NCSCall.Contents;
     using CMUC.Form.IStart;
-    using CMUC.Form.NoticeDetail;
     using CMUC.Properties;
     using dorroTra;
     using CMUC.Common;
@@ -32,14 +28,10 @@ namespace CMUC.Form.Main
     using System.ComponentModel;
     using CMUC.Services.Impl;
     using CMUC.NexusLib;
-    using CMUC.Kakao_DB;
-    using CMUC.SkyPager;
-    using CMUC.NCS.Src.Agent;
     using System.Text.RegularExpressions;
     using log4net.Config;
     using System.Threading;
     using MouseKeyboardActivityMonitor.WinApi;
-    using CMUC.NCS.Src.Util;
     using CMUC.Class.Common;
     using CMUC.Class.DB;
     using MouseKeyboardActivityMonitor;

@@ -16,33 +16,15 @@ using System.Windows.Forms;
 using CMUC;
 using CMUC.Class;
 using CMUC.Class.Common;
-using CMUC.Class.Conference;
-using CMUC.Class.DBUtil;
-using CMUC.Class.DefineClass;
-using CMUC.Class.DefineClass.INI;
 using CMUC.Class.Lib;
 using CMUC.Class.Login;
-using CMUC.Class.Notice;
-using CMUC.Class.OgranizationTree;
 using CMUC.Controls.Extensions;
 using CMUC.Form.Common;
 using CMUC.Form.Conference;
 using CMUC.Form.Login;
 using CMUC.Form.Notice;
-using CMUC.Form.Organizer.App;
-using CMUC.Form.Problem;
 using CMUC.Form.Schedule;
-using CMUC.Form.System;
-using CMUC.Handler;
-using CMUC.ini;
 using CMUC.Services;
-using CMUC.Services.Contracts;
-using CMUC.Services.Contracts.Organizer;
-using CMUC.Services.ParameterObjects;
-using CMUC.Services.Responses;
-using CMUC.Services.Responses.Schedule;
-using CMUCPresence.Class.Presence;
-using CMUC.Class.Lib.Data;
 
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -52,7 +34,6 @@ using log4net;
 
 using MouseKeyboardActivityMonitor;
 
-using MyControls;
 
 using Newtonsoft.Json.Linq;
 using ProtocolTest;
@@ -60,8 +41,6 @@ using ProtocolTest;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraRichEdit;
-using CMUC.Form.ISMS;
-using CMUC.Delegates;
 
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography;
@@ -71,7 +50,6 @@ using System.Net.Security;
 using libWhiteboardControl;
 
 using System.Collections.Concurrent;
-using CMUC.Popup;
 using DevExpress.XtraScheduler;
 
 #endregion

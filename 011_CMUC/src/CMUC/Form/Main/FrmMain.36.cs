@@ -7,12 +7,9 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 using CMUC.Class.Common;
-using CMUC.Event;
-using CMUC.Event.EventArgs;
 using CMUC.Form.Common;
 using CMUC.Properties;
 using CMUC.Services;
-using CMUC.Services.Model.ChatHistory;
 
 namespace CMUC.Form.Main
 {

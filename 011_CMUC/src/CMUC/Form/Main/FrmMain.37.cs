@@ -12,7 +12,6 @@ using CMUC.Common;
 using CMUC.Form;
 using CMUC.Services;
 using CMUC.Properties;
-using nexCMUC.Form;
 
 namespace CMUC.Form.Main
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Security.Principal;
 using System.Windows.Forms;
 using CMUC.Common;
-using CMUC.Common.CustomDevControl;
 using CMUC.Properties;
 using CMUC.Services;
 using DevExpress.Utils;

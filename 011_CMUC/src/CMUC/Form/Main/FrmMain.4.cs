@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using log4net;
 
 using CMUC.DefineClass;
-using CMUC.DefineClass.VarClass;
 using CMUC.Services;
 using Ionic.Zip;
 using CMUC.Services.Impl;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using CMUC.Core;
 using CMUC.Services;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

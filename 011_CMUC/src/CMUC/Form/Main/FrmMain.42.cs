@@ -14,9 +14,6 @@ using CMUC.DefineClass;
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
 using CMUC.DefineClass.INI;
-using CMUC.DefineClass.Notify;
-using CMUC.DefineClass.Put;
-using CMUC.DefineClass.Get;
 using CMUC.Services;
 using CMUC.Services.Impl;
 using DevExpress.XtraNavBar;
@@ -24,10 +21,6 @@ using DevExpress.XtraBars.Navigation;
 
 using CMUCPresence;
 using DevExpress.XtraBars;
-using CMUC.ManagerAdmin;
-using CMUC.Class.Packet.PutRequests;
-using CMUC.Class.Packet.PutResponses;
-using CMUC.DefineClass.Roster;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
@@ -50,50 +43,25 @@ using DevExpress.XtraScheduler.Drawing;
 using DevExpress.XtraScheduler.Services.Implementation;
 using dorroTra;
 using System.Security.Cryptography;
-using CMUC.Class.Update;
 using log4net;
 using CMUC.Form.Common;
-using CMUC.ChatClient;
 using DevExpress.Utils;
 using LibNCB_Notifier;
-using CMUC.AppShare;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Calendar.v3.Data;
-using CMUC.Class.Googlecalendar;
-using CMUC.Group;
-using CMUC.Local;
-using CMUC.CustomGroup;
-using CMUC.CustomGroupFolder;
-using CMUC.CustomFolderGroupLink;
-using CMUC.Event;
-using CMUC.Scheduler;
-using CMUC.Form.EventPopup;
-using CMUC.Custom;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraSplashScreen;
-using CMUC.NexusForward;
-using CMUC.ChatDetailView;
-using CMUC.Form.SignUp;
-using CMUC.Form.ChangePassword;
 using System.Collections.Concurrent;
 using DevExpress.XtraRichEdit;
-using CMUC.Class.Clouds;
 using CMUC.DefineClass.Userinfo;
-using CMUC.Form.Main.Clouds;
-using CMUC.CheckUpdate;
-using CMUC.Chat_Room;
 using DevExpress.XtraRichEdit.Fields;
-using CMUC.DefineClass.ChatRoom;
 using System.Security.AccessControl;
-using nexusCrypt;
 using MouseKeyboardActivityMonitor;
 using MouseKeyboardActivityMonitor.WinApi;
-using FFmpeg.AutoGen;
-using RemoteClientController;
 
 namespace CMUC.Form.Main
 {
-    public partial class FrmMain : BaseForm , CMUC.Services.IChatHistoryService, CMUC.Form.Main.IMainTabChanger, CMUC.Services.IXmppService
+    public partial class FrmMain : BaseForm , CMUC.Services.IChatHistoryService, CMUC.Services.IMainTabChanger, CMUC.Services.IXmppService
     {
         public void SetSelectCamera()
         {

@@ -25,42 +25,18 @@ using DevExpress.XtraBars;
 
 using CMUC.DefineClass.INI;
 using CMUC.DefineClass.Userinfo;
-using CMUC.Shared;
-using CMUC.Shared.Win32;
 using CMUC.Class.Common;
-using CMUC.Class.Form.MainTree;
-using CMUC.Class.Form.MainTabControl;
-using CMUC.Class.Form.DataBinding;
 using CMUC.Class.Lib;
-using CMUC.Login;
-using CMUC.Login.Login;
 using CMUC.NexusLib;
 using CMUC.Services;
 using CMUC.Services.Impl;
-using CMUC.Services.Observers;
-using CMUC.PresenceStatus;
 using CMUC.Form;
-using CMUC.Form.User;
-using CMUC.Form.Auth;
-using CMUC.Form.Memo;
 using CMUC.Form.Common;
 using CMUC.Form.Main;
-using CMUC.Form.Main.Filter;
-using CMUC.Form.ChatLog;
-using CMUC.Form.Message;
-using CMUC.Form.WhiteBoard;
-using CMUC.Form.Search;
 using CMUC.Form.Conference;
-using CMUC.Form.Queue;
 using CMUC.Form.IStart;
-using CMUC.Form.IMPromptAlert;
-using CMUC.Form.MyProfile;
-using CMUC.Form.CallLog;
-using CMUC.Form.UPMSearch;
-using CMUC.Form.ExtLogin;
 
 using dorroTra;
-using LibNCB.Event;
 using CMUCPresence;
 
 using log4net;
@@ -73,7 +49,7 @@ using ucUserInfo = dorroTra.ReceiveConference.ucUserInfo;
 
 namespace CMUC.Form.Main
 {
-    public partial class FrmMain : BaseForm, IChatHistoryService, CMUC.NexusLib.IMainTabChanger, CMUC.Services.IXmppService
+    public partial class FrmMain : BaseForm, IChatHistoryService, CMUC.Services.IMainTabChanger, CMUC.Services.IXmppService
     {
         #region 컨퍼런스 그리드뷰 이벤트
         private void gridControlPublicAddress_MouseUp(object sender, MouseEventArgs e)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CMUC.Controls.ChatLog;
 using CMUC.Controls.Extensions;
 using CMUC.Controls.OrganizerInitViewer;
 using CMUC.DefineClass.Userinfo;
@@ -16,7 +15,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Lotus.Lib;
 using log4net;
 using TopMostMessageBox;
 using DevExpress.XtraEditors;
@@ -24,10 +22,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraRichEdit.API.Native;
-using CMUC.Forms;
-using CMUC.Class.FileControl;
-using libRemoteServer;
-using Lotus.Lib.XML;
 
 
 

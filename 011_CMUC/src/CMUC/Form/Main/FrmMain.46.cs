@@ -1,15 +1,6 @@
 using CMUC.DefineClass;
-using CMUC.DefineClass.Database;
 using CMUC.DefineClass.INI;
-using CMUC.DefineClass.Logger;
-using CMUC.DefineClass.Logger.LogManager;
-using CMUC.DefineClass.PresenceProvider;
-using CMUC.DefineClass.UCControlService;
 using CMUC.Form.Main;
-using CMUC.Form.Main.UCPresence;
-using CMUC.Form.Main.UCPresence.PresenceExtension;
-using CMUC.Form.Main.UCStatus;
-using CMUC.Form.Main.WhiteBoard;
 using CMUC.Services;
 using CMUCPresence;
 using DevExpress.XtraEditors;
@@ -21,10 +12,8 @@ using DevExpress.XtraTab;
 using Google.Apis.Calendar.v3.Data;
 using MouseKeyboardActivityMonitor.WinApi;
 using dorroTra;
-using dorroTra.SourceProvider;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
-using RemoteClientController.VideoRenderer;
 using System;
 using System.Data;
 using System.Drawing;
@@ -34,16 +23,12 @@ using System.Threading;
 using System.Timers;
 using System.Windows;
 using System.Windows.Forms;
-using WorkTimer;
 using WhiteboardSourceProvider = CMUC.Form.Main.WhiteBoard.WhiteboardSourceProvider;
 using Size = System.Drawing.Size;
-using WindowsFormsApplication1;
 
 
-using CMUC.Chat.ChatDetailView;
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
-using CMUC.DefineClass.CallManager;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
@@ -52,8 +37,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraScheduler;
 using Ionic.Zip;
-using FFmpeg.AutoGen;
-using RemoteClientController;
 
 using System.Net.NetworkInformation;
 using Microsoft.Win32;
@@ -67,13 +50,11 @@ using System.Web;
 
 
 using System.Diagnostics.Eventing.Reader;
-using CMUC.Form.Main.WhiteBoard.EventHandler;
 
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraBars;
 using Newtonsoft.Json.Linq;
-using BRAVOLIA_UCE_skin1;
 
 namespace CMUC.Form.Main
 {

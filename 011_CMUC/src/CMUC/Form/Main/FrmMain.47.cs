@@ -12,26 +12,14 @@ using System.Windows.Forms;
 using System.Windows.Media.Animation;
 using CMUC.Class.Common;
 using CMUC.Class.DB;
-using CMUC.Classes.Common;
-using CMUC.Classes.Forms;
-using CMUC.Common.Extensions;
 using CMUC.Common.Model;
-using CMUC.Common.Util;
 using CMUC.Controls.Extensions;
-using CMUC.Controls.Reactives;
 using CMUC.DefineClass;
-using CMUC.DefineClass.Logger;
-using CMUC.Form.AddDialog;
 using CMUC.Form.Common;
 using CMUC.Form.Conference;
-using CMUC.Form.Desktop;
 using CMUC.Form.IStart;
-using CMUC.Form.SetupDialog;
 using CMUC.Form.Task;
-using CMUC.Form.WhiteBoard;
-using CMUC.Presentation.ViewModels;
 using CMUC.Properties;
-using CMUC.Repositories;
 using CMUC.Services;
 using CMUCPresence;
 using DevExpress.XtraBars;
@@ -39,19 +27,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using FFmpeg.AutoGen;
 using Ionic.Zip;
 using log4net;
 using MouseKeyboardActivityMonitor;
 using MouseKeyboardActivityMonitor.WinApi;
 using Newtonsoft.Json;
-using nexusXMPP.LibXMPP.XEP.Disco;
-using nexusXMPP.LibXMPP.XEP.XEP_0060;
-using nexusXMPP.LibXMPP.XEP.XEP_0277;
-using nexusXMPP.Utils.Extensions;
 using dorroTra;
 using OpenCvSharp.UserInterface;
-using RemoteClientController;
 using Color = System.Drawing.Color;
 using Control = System.Windows.Forms.Control;
 using Point = System.Drawing.Point;
@@ -65,9 +47,6 @@ namespace CMUC.Form.Main
     /// </summary>
     public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
     {
-        #region 필드
-        String m_selectedUser = string.Empty;
-        #endregion
 
         #region 이벤트 핸들러
 

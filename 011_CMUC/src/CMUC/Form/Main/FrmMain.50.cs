@@ -1,11 +1,6 @@
-using CMUC.BuddyList;
-using CMUC.CmucReport;
 using CMUC.Common;
 using CMUC.Form.Conference;
-using CMUC.Form.Options;
 using CMUC.NexusSipLib.SessionService;
-using CMUC.UCP;
-using CMUC.XmppLib;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
@@ -13,12 +8,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavigation;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraTreeList.Nodes;
-using ModernAppLib;
 using NAudio.Wave;
 using NexusSipLib;
-using nM;
-using NexusMessenger;
-using nxChatter.TabMessageWindow.Message;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
 using OpenCvSharp.UserInterface;
@@ -29,8 +20,6 @@ using System.Runtime.ExceptionServices;
 using System.Security;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using XMPPEventManager.Event_Manage;
-using XMPPEventManager.Security;
 
 namespace CMUC.Form.Main
 {
@@ -48,19 +37,6 @@ namespace CMUC.Form.Main
 			}
 		}
 
-		/// <summary>
-		/// Matches DataRows whose User_Id equals nodeText exactly. The comparison is ordinal and
-		/// case-sensitive, and a null nodeText matches only rows with a null User_Id.
-		/// </summary>
-		private sealed class UserIdFilter
-		{
-			public string nodeText;
-
-			public bool Matches(System.Data.DataRow D)
-			{
-				return System.Data.DataRowExtensions.Field<string>(D, "User_Id") == this.nodeText;
-			}
-		}
 
 		/// <summary>
 		/// Tracks what a pending dial is waiting for: nothing, a retrieve of a held call, or a new

@@ -1,6 +1,4 @@
-using CMUC.InterFace.Chatting;
 using CMUC.Services;
-using CMUC.Skin;
 using DevExpress.XtraEditors;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraTreeList.Columns;
@@ -11,22 +9,11 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CMUC.Form.Etc;
-using CMUC.Class.Util;
-using CMUC.Class.Manager;
 using CMUC.Form.Common;
 using CMUC.Class.Common;
-using CMUC.Form.ChatNew;
-using CMUC.Form.Chat;
-using CMUC.DefineClass.Conference;
-using CMUC.DefineClass.File;
 using CMUC.DefineClass.INI;
 using CMUC.Form.Conference;
-using CMUC.Form.Presence;
 using CMUC.Form.Task;
-using CMUC.Form.Todo;
-using CMUC.Class.Task.Common;
-using CMUC.Form.Music;
 
 namespace CMUC.Form.Main
 {

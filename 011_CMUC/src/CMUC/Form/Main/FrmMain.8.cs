@@ -9,37 +9,22 @@ using CMUC.Form.IStart;
 using CMUC.Properties;
 using CMUC.Class.Common;
 using System.Data;
-using CMUC.Class.Util;
 using CMUC.Class.Lib;
 using System.Diagnostics;
-using CMUC.Class.Device;
-using CMUC.Class.SIP;
-using CMUC.DefineClass.Contact;
-using CMUC.Form.Properties;
-using CMUC.Form.KeySetting;
 
 using CMUC.Class.Cache;  /* User Info for SSO에서 사용 */
 
 using dorroTra;
-using dorroTra.Packets;
 using System.IO;
 
 
-using CMUC.Form.Properties;
 using CMUC.ErrorCode;
 using DevExpress.XtraGrid.Columns;
 using nexusXMPP;
 using DevExpress.XtraGrid;
-using CMUC.Class.Common.Structure;
-using CMUC.Class.RC;
-using CMUC.Form.RemoteClient;
-using CMUC.Class.Extention;
-using LibNCB_notifier;
-using CMUC.Class.Cache;
 using CMUC.Controls;
 using log4net;
 using System.Windows.Controls;
-using CMUC.Class.Common.Json;
 
 namespace CMUC.Form.Main
 {

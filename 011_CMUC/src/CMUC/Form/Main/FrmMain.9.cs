@@ -11,31 +11,14 @@ using System.Windows.Threading;
 
 using dorroTra;
 using ProtocolTest.protocol;
-using CMUC.Class.AudioControl;
 using CMUC.Class.Common;
-using CMUC.Class.Log;
 using CMUC.DefineClass;
-using CMUC.DefineClass.Conference;
-using CMUC.DefineClass.Contact;
 using CMUC.DefineClass.INI;
-using CMUC.DefineClass.MouseKeyboard;
-using CMUC.DefineClass.Navbar;
-using CMUC.DefineClass.Navbar.Sms;
-using CMUC.DefineClass.Navbar.Vca;
-using CMUC.DefineClass.Navbar.Webnet;
 using CMUC.DefineClass.Userinfo;
 using CMUC.Form.Common;
 using CMUC.Form.Conference;
-using CMUC.Form.Contact;
-using CMUC.Form.Log;
-using CMUC.Form.Logon;
 using CMUC.Form.Notice;
-using CMUC.Form.Option;
-using CMUC.Form.QosTest;
-using CMUC.Form.Request;
 using CMUC.Form.Task;
-using CMUC.Form.Work;
-using CMUC.kr.co.torneno;
 using CMUC.Properties;
 
 using log4net;
@@ -68,54 +51,16 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.DragDrop;
 using DevExpress.XtraTreeList.Nodes;
-using MouseActivityMonitor;
-using MouseActivityMonitor.WinFormsUI;
 using NAudio.Wave;
 using OpenCvSharp;
 using OpenCvSharp.Extensions;
 using OpenCvSharp.UserInterface;
 
-using ExceptionReportingForm;
-using WhiteboardControlLibrary;
 
 namespace CMUC.Form.Main
 {
     public partial class FrmMain : BaseForm, CMUC.Services.IChatHistoryService, IMainTabChanger, CMUC.Services.IXmppService
     {
-        // 알림음 변경에 따른 코드 추가 (#42094) _S
-        #region services
-        private CMUC.Services.IUCSoundService soundService;
-        private CMUC.Services.INoticeService noticeService;
-        #endregion
-        // 알림음 변경에 따른 코드 추가 (#42094) _E
-
-        #region fields
-        public System.Data.DataSet m_dsMaster;
-
-        public CMUC.Form.Notice.FrmNotice frmNotice;
-
-        private DevExpress.XtraTab.XtraTabControl main_tab;
-        public XtraTabPage xTabiPostit;
-
-        public NavbarControlUCE navBarControlSms;
-
-        private dorroTra.ReceiveIsms lastISMS;
-
-        private log4net.ILog LOG = log4net.LogManager.GetLogger
-            (System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
-        #endregion
-
-        #region property
-        public CUserinfo m_cmucUser_info;
-        public List<FrmiSMS> m_iSmsFormList = new List<FrmiSMS>();
-
-        public string userOptionINI_path;
-
-        #endregion
-
-        public int iSMSCount = 0;
-
-        private bool bLoadingCheck = false;
         #region delegate
         private void ReceiveIsms_Thread(object obj)
         {

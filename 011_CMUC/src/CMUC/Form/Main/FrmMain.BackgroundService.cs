@@ -13,39 +13,23 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Http;
 using System.Threading.Tasks;
 
-using FFmpeg.AutoGen;
 using dorroTra;
-using dorroTra.Connection;
 using protocol;
 using ProtocolTest.protocol;
 
 using CMUC.Class.Common;
-using CMUC.Class.Common.CMUCWebAPI.Class.Response;
-using CMUC.Class.Common.CMUCWebAPI.HTTPAPI;
-using CMUC.Class.Common.CMUCWebAPI.HTTPAPI.API.Common;
-using CMUC.Class.Common.CMUCWebAPI.HTTPAPI.Request;
-using CMUC.Class.Common.CMUCWebAPI.HTTPAPI.Response;
-using CMUC.Class.ControlVO;
 using CMUC.Class.Lib;
 using CMUC.Class.Login;
-using CMUC.Class.MainControlService;
-using CMUC.Class.MainControlService.Message;
 using CMUC.Class.Mondago;
-using CMUC.Class.Services.Sound;
 using CMUC.Common;
 using CMUC.Controls;
 using CMUC.Controls.Extensions;
 using CMUC.DefineClass;
 using CMUC.DefineClass.INI;
-using CMUC.Delegate;
-using CMUC.Forms;
-using CMUC.Interface;
-using CMUC.Popup;
 using CMUC.Services;
 using CMUC.Services.Impl;
 
 using CMUCPresence;
-using CMUCPresence.ServiceInfo;
 
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;

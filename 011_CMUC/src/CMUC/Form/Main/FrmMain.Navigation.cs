@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using RemoteClientController;
 
 using System.Xml.Linq;
 using System.Security;
@@ -32,31 +31,14 @@ using CMUC.Properties;
 using System.Drawing;
 using System.Text;
 
-using CMUC.Class.Db;
-using CMUC.Class.OpenApi;
 using CMUC.Class.Lib;
-using CMUC.Class.Sys;
-using CMUC.Class.Ext;
-using CMUC.Class.Base;
-using CMUC.Class.Service;
 using CMUC.Class.Common;
-using CMUC.View.BasePopup;
 using System.Collections.Concurrent;
 using MouseKeyboardActivityMonitor;
 using MouseKeyboardActivityMonitor.WinApi;
-using LibFENNERIO.Control.Notifier;
-using CMUC.Const;
-using CMUC.Class.Webx;
-using CMUC.Class.Phone;
 using CMUC.Model;
 using System.Linq;
-using CMUC.Exception;
-using CMUC.Class.Process;
 using System.Data.SQLite;
-using CMUC.Class.Db.Library;
-using CMUC.Class.Agent;
-using CMUC.Class.Webx.Library;
-using static CMUC.Form.Main.FrmMain.MakeSaveFileFolderResult;
 using ProtocolTest;
 
 namespace CMUC.Form.Main

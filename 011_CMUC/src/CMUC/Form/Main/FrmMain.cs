@@ -195,14 +195,6 @@ namespace CMUC.Form.Main
         static extern int AllocConsole();
 
 
-        /// <summary>
-        /// Sets the process working set bounds. The int parameters are pointer-sized in the native
-        /// signature, so on a 64-bit process the marshalled values would not line up with the
-        /// native ones.
-        /// </summary>
-        [DllImport("kernel32.dll", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        static extern int SetProcessWorkingSetSize(IntPtr process, int minimumWorkingSetSize, int maximumWorkingSetSize);
-
         #endregion - Console Consts / functions / variables -
 
         #region - Loading form variables -

@@ -7,14 +7,10 @@ using DevExpress.XtraEditors;
 using CMUC.Class.Lib;
 using CMUC.Class.Common;
 using CMUC.DefineClass.INI;
-using CMUC.Class.Configuration;
 using System.IO;
 using CMUC.Form.Main;
-using CMUC.Form.Config;
 using log4net;
 using CMUC.Properties;
-using DataLib;
-using NexusService;
 using LibNCB_Notifier;
 using LibNCB_Skin;
 

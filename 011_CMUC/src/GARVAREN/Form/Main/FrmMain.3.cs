@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using CMUC.Model;
 using DevExpress.XtraEditors;
 using System;
-using CMUC.Controller;
 using CMUC.Properties;
-using CMUC.Manager;
 using CMUC.Services;
-using CMUC.Utils;
 using System.ComponentModel;
 using System.Drawing;
 
@@ -32,23 +29,15 @@ using DevExpress.XtraTreeList.ViewInfo;
 using System.Management;
 
 using CMUC.Form.Main;
-using CMUC.Manager.Theme;
-using CMUC.Form.Address;
-using CMUC.Form.Message;
-using CMUC.Form.Etc;
 
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using CMUC.Common;
-using CMUC.Form.Address.Controller;
-using CMUC.Form.Message.Isms;
 using DevExpress.XtraEditors.ViewInfo;
 
 using System.Net.NetworkInformation;
 using log4net;
 using DevExpress.XtraNavBar;
-using CMUC.CmiLibrary.Xmpp;
-using CMUC.Form.Main.TreeControls;
 
 namespace CMUC.Form.Main
 {

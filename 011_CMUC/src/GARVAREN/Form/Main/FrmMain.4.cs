@@ -17,17 +17,13 @@ using DevExpress.XtraTreeList.Nodes;
 using CMUC;
 using CMUC.Form.Common;
 using CMUC.Class.Common;
-using CMUC.Class.Control;
 using CMUC.Class.DB;
 using CMUC.Class.Lib;
 using CMUC.DefineClass;
 using CMUC.Extensions;
-using CMUC.Form.MainForm.NAMIM;
 using CMUC.Properties;
-using CMUC.Form.Common.WhiteBoardForm;
 
 using dorroTra;
-using CMUC.Form.MainForm.ShareWhiteBoard;
 
 namespace CMUC.Form.Main
 {

@@ -10,8 +10,6 @@ using System.Threading;
 using System.Reflection;
 using System.Collections.Generic;
 
-using nexusCOM;
-using nexusCOM.DataAttribute;
 using nexusXMPP;
 using CMUC.DefineClass.INI;
 using CMUC.DefineClass.Userinfo;
@@ -30,7 +28,6 @@ using DevExpress.XtraGrid.Blending;
 using DevExpress.XtraNavBar;
 using CMUC.Class.DB;
 using System.Resources;
-using CMUC.DefineClass.ConstValues;
 using CMUC.Model;
 
 namespace CMUC.Form.Main

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using CMUC.Model;
-using CMUC.Controller;
-using CMUC.Manager;
-using CMUC.Utils;
 using DevExpress.XtraEditors;
 using System.Drawing.Drawing2D;
 using DevExpress.Utils.Drawing;
@@ -18,30 +15,15 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.ViewInfo;
 using DevExpress.XtraTreeList.Nodes;
-using CMUC.Manager.Theme;
-using CMUC.Utils.Config;
 using CMUC.Properties;
-using CMUC.Utils.Resource;
 using System.Runtime;
-using CMUC.Form.Etc;
-using CMUC.Form.Message;
-using CMUC.Form.Address;
-using CMUC.Utils.Log;
 using CMUC.Form.Main;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraBars;
 using System.Threading;
 using System.Net.NetworkInformation;
-using CMUC.CmiLibrary.Xmpp;
 using CMUC.Common;
-using nexUCPresence;
-using CMUC.Utils.XMLUtils;
-using CMUC.Utils.FileUtils;
-using CMUC.Form.Main.TreeControls;
-using CMUC.Form.Management;
-using CMUC.Model.Address;
 using System.Management;
-using CMUC.Control;
 
 namespace CMUC.Form.Main
 {
