@@ -1,0 +1,172 @@
+// Stands in for the DevExpress WinForms suite (not served): DevExpress.Utils, written from the callers in this repository.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum HKeyPrefix { Default, None, Show, Hide }
+    public enum ToolTipLocation { Default, BottomLeft, BottomCenter, BottomRight, TopLeft, TopCenter, TopRight, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, Fixed }
+    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
+        public HKeyPrefix HotkeyPrefix { get; set; }
+
+        /// <summary>The string format these options describe.</summary>
+        public StringFormat GetStringFormat()
+        {
+            var f = new StringFormat();
+            f.Alignment = Map(HAlignment);
+            f.LineAlignment = VAlignment == VertAlignment.Top ? StringAlignment.Near : VAlignment == VertAlignment.Bottom ? StringAlignment.Far : StringAlignment.Center;
+            if (WordWrap != WordWrap.Wrap) f.FormatFlags |= StringFormatFlags.NoWrap;
+            if (Trimming == Trimming.EllipsisCharacter) f.Trimming = StringTrimming.EllipsisCharacter;
+            return f;
+        }
+
+        static StringAlignment Map(HorzAlignment h) => h == HorzAlignment.Center ? StringAlignment.Center : h == HorzAlignment.Far ? StringAlignment.Far : StringAlignment.Near;
+
+        /// <summary>The content alignment of a Windows Forms control for these options.</summary>
+        public ContentAlignment ToContentAlignment()
+        {
+            int col = HAlignment == HorzAlignment.Center ? 1 : HAlignment == HorzAlignment.Far ? 2 : 0;
+            int row = VAlignment == VertAlignment.Top ? 0 : VAlignment == VertAlignment.Bottom ? 2 : 1;
+            return (ContentAlignment)(1 << (row * 4 + col));
+        }
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseBackColor { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseFont { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseImage { get; set; }
+    }
+
+    /// <summary>Colours, font and text layout of an element; when it belongs to a control, colours and font go to that control.</summary>
+    public class AppearanceObject
+    {
+        Control owner;
+        Color backColor, foreColor;
+        Font font;
+        public AppearanceObject() { }
+        public AppearanceObject(Control owner) { this.owner = owner; }
+        public event EventHandler Changed;
+        public Color BackColor { get => backColor; set { backColor = value; Options.UseBackColor = true; if (owner != null && !value.IsEmpty) owner.BackColor = value; OnChanged(); } }
+        public Color ForeColor { get => foreColor; set { foreColor = value; Options.UseForeColor = true; if (owner != null && !value.IsEmpty) owner.ForeColor = value; OnChanged(); } }
+        public Font Font { get => font ?? owner?.Font ?? Control.DefaultFont; set { font = value; Options.UseFont = true; if (owner != null && value != null) owner.Font = value; OnChanged(); } }
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public Image Image { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public AppearanceObject Normal => this;
+        protected void OnChanged() => Changed?.Invoke(this, EventArgs.Empty);
+        public void Reset() { backColor = foreColor = Color.Empty; font = null; }
+        public void Assign(AppearanceObject a) { if (a == null) return; if (!a.backColor.IsEmpty) BackColor = a.backColor; if (!a.foreColor.IsEmpty) ForeColor = a.foreColor; if (a.font != null) Font = a.font; }
+        public Brush GetBackBrush(object cache) => new SolidBrush(backColor.IsEmpty ? SystemColors.Window : backColor);
+        public Brush GetForeBrush(object cache) => new SolidBrush(foreColor.IsEmpty ? SystemColors.ControlText : foreColor);
+        public void DrawString(Drawing.GraphicsCache cache, string s, Rectangle r) => cache.Graphics.DrawString(s, Font, GetForeBrush(cache), r, TextOptions.GetStringFormat());
+        public void DrawString(Drawing.GraphicsCache cache, string s, Rectangle r, Brush b) => cache.Graphics.DrawString(s, Font, b, r, TextOptions.GetStringFormat());
+        public void FillRectangle(Drawing.GraphicsCache cache, Rectangle r) => cache.Graphics.FillRectangle(GetBackBrush(cache), r);
+        public SizeF CalcTextSize(Graphics g, string s, int width) => g.MeasureString(s, Font, width);
+    }
+
+    /// <summary>A tooltip provider over the Windows Forms ToolTip.</summary>
+    public class ToolTipController : Component
+    {
+        readonly ToolTip tip = new ToolTip();
+        public ToolTipController() { }
+        public ToolTipController(IContainer container) { container?.Add(this); }
+        public static ToolTipController DefaultController { get; } = new ToolTipController();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
+        public ToolTipType ToolTipType { get; set; }
+        public ToolTipLocation ToolTipLocation { get; set; }
+        public ToolTipIconType IconType { get; set; }
+        public bool ShowBeak { get; set; }
+        public bool Rounded { get; set; }
+        public int RoundRadius { get; set; }
+        public bool AllowHtmlText { get; set; }
+        public bool CloseOnClick { get; set; }
+        public bool KeepWhileHovered { get; set; }
+        public object ImageList { get; set; }
+        public bool Active { get => tip.Active; set => tip.Active = value; }
+        public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
+        public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
+        public int ReshowDelay { get => tip.ReshowDelay; set => tip.ReshowDelay = value; }
+        public void SetToolTip(Control c, string text) => tip.SetToolTip(c, text);
+        public string GetToolTip(Control c) => tip.GetToolTip(c);
+        public void SetTitle(Control c, string title) => tip.ToolTipTitle = title;
+        public void SetToolTipIconType(Control c, ToolTipIconType t) { }
+        public void SetSuperTip(Control c, SuperToolTip s) => tip.SetToolTip(c, s?.ToString());
+        public void ShowHint(string text, Point screen) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(screen)); }
+        public void ShowHint(string text, Control c) => tip.Show(text, c);
+        public void ShowHint(string text, string title, Control c) { tip.ToolTipTitle = title; tip.Show(text, c); }
+        public void HideHint() { foreach (Form f in Application.OpenForms) tip.Hide(f); }
+        protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
+    }
+
+    public class ToolTipItem { public string Text { get; set; } public Image Image { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+    public class ToolTipTitleItem : ToolTipItem { }
+    public class ToolTipSeparatorItem : ToolTipItem { }
+
+    /// <summary>A tooltip made of items; its text is the items' text, line by line.</summary>
+    public class SuperToolTip
+    {
+        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
+        public bool AllowHtmlText { get; set; }
+        public int MaxWidth { get; set; }
+        public override string ToString() => string.Join("\n", Items.ConvertAll(i => i.Text).FindAll(t => !string.IsNullOrEmpty(t)));
+    }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Wraps the Graphics that a custom draw paints on.</summary>
+    public class GraphicsCache : IDisposable
+    {
+        public GraphicsCache(Graphics g) { Graphics = g; }
+        public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; PaintArgs = e; }
+        public Graphics Graphics { get; }
+        public PaintEventArgs PaintArgs { get; }
+        public Brush GetSolidBrush(Color c) => new SolidBrush(c);
+        public Pen GetPen(Color c) => new Pen(c);
+        public Pen GetPen(Color c, int width) => new Pen(c, width);
+        public void FillRectangle(Brush b, Rectangle r) => Graphics.FillRectangle(b, r);
+        public void FillRectangle(Color c, Rectangle r) { using (var b = new SolidBrush(c)) Graphics.FillRectangle(b, r); }
+        public void DrawRectangle(Pen p, Rectangle r) => Graphics.DrawRectangle(p, r);
+        public void DrawString(string s, Font f, Brush b, Rectangle r, StringFormat sf) => Graphics.DrawString(s, f, b, r, sf);
+        public void DrawImage(Image i, Rectangle r) => Graphics.DrawImage(i, r);
+        public void DrawImage(Image i, int x, int y) => Graphics.DrawImage(i, x, y);
+        public SizeF CalcTextSize(string s, Font f, StringFormat sf, int width) => Graphics.MeasureString(s, f, width, sf);
+        public void Dispose() { }
+    }
+
+    public enum ObjectState { Normal = 0, Hot = 1, Pressed = 2, Disabled = 4, Selected = 8 }
+
+    public class ObjectInfoArgs
+    {
+        public ObjectInfoArgs() { }
+        public ObjectInfoArgs(GraphicsCache cache) { Cache = cache; }
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics => Cache?.Graphics;
+        public Rectangle Bounds { get; set; }
+        public ObjectState State { get; set; }
+    }
+}
