@@ -282,14 +282,6 @@ namespace SYRANIX
         DYNAMIC_ID = 1,
     }
 
-    public enum ctmpMode_Def
-    {
-        ctmpV_None     = 0,
-        ctmpV_Manual   = 1,
-        ctmpV_External = 2,
-        ctmpV_Internal = 3,
-    }
-
     public enum ctmpMonitor_Def
     {
         ctmpV_MonitorStart      = 0,
@@ -399,19 +391,6 @@ namespace SYRANIX
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = (24))]
         public string deviceID;				//Agent Extension
         public ctmpConnectionID_Def devIDType;	    //Extension Type(Static =0, Dynamic = 1)
-    }
-    public enum ctmpLocalConnectState_Def
-    {
-        ctmpV_LCNone                    = 0,		//None
-        ctmpV_Null                      = 1,		//Null
-        ctmpV_Initiate                  = 2,		//Start
-        ctmpV_Alerting                  = 3,		//Ringing
-        ctmpV_Connected                 = 4,		//Connected
-        ctmpV_Hold                      = 5,		//Hold
-        ctmpV_Queued                    = 6,		//Queue
-        ctmpV_Fail                      = 7,		//Faill
-        ctmpV_Participating             = 8,		//바지인
-        ctmpV_ByMonitorHold             = 9		   //Monitor Hold
     }
     public struct ctmpCallState
     {

@@ -43,7 +43,11 @@ namespace SYRANIX
         /// base type would shift every later field.
         /// </summary>
         ctmpV_Off = 0,     /* Off State */
-        ctmpV_On = 1      /* On State */
+        ctmpV_On = 1,      /* On State */
+        ctmpV_None     = 0,
+        ctmpV_Manual   = 1,
+        ctmpV_External = 2,
+        ctmpV_Internal = 3,
     }
 
     // 데이터 경호 방향에 대한 열거형
@@ -130,7 +134,17 @@ namespace SYRANIX
 	    ctmpES_Connect = 3, 		/*		Voice call in progress */
 	    ctmpES_Hold = 4,			/*		Voice call on hold */
 	    ctmpES_Queued = 5,			/*		Voice call in queue */
-	    ctmpES_Fail = 6
+	    ctmpES_Fail = 6,
+        ctmpV_LCNone                    = 0,		//None
+        ctmpV_Null                      = 1,		//Null
+        ctmpV_Initiate                  = 2,		//Start
+        ctmpV_Alerting                  = 3,		//Ringing
+        ctmpV_Connected                 = 4,		//Connected
+        ctmpV_Hold                      = 5,		//Hold
+        ctmpV_Queued                    = 6,		//Queue
+        ctmpV_Fail                      = 7,		//Faill
+        ctmpV_Participating             = 8,		//바지인
+        ctmpV_ByMonitorHold             = 9		   //Monitor Hold
     }
 
     public enum ctmpMaintenanceFilter_Def : int

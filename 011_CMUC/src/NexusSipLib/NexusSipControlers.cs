@@ -1,0 +1,167 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace NexusSipLib
+{
+    /// <summary>
+    /// Registration of this client with the SIP server. The callback field keeps the delegate
+    /// referenced while the native stack may call it.
+    /// </summary>
+    public class NexusSipRegControler
+    {
+        public enum NEXUS_UA_WAITING_STATE { }
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RegCallback(uaRegEv evtData);
+
+        public RegCallback regCallBack;
+
+        public void SetRegCallBack(RegCallback callback)
+        {
+            NexusSipLibApi.nexusApiAppSetRegCallBack(callback);
+        }
+
+        public void RegisterInit(string user, string privateIdentity, string password, string madn, string registrar)
+        {
+            NexusSipLibApi.nexusApiRegisterInit(user, privateIdentity, password, madn, registrar);
+        }
+
+        public void SetTransport(RvSipTransport transport)
+        {
+            NexusSipLibApi.nexusApiSetTransport(transport);
+        }
+
+        public void SetUserAgent(string userAgent)
+        {
+            NexusSipLibApi.nexusApiSetUserAgent(userAgent);
+        }
+
+        public int Register()
+        {
+            return NexusSipLibApi.nexusApiRegister();
+        }
+
+        public int UnRegister()
+        {
+            return NexusSipLibApi.nexusApiUnRegister();
+        }
+    }
+
+    /// <summary>
+    /// Call legs and their media. Calls are named by the call index the stack reports.
+    /// </summary>
+    public class NexusSipCallControler
+    {
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void CallCallback(uaCallEv evtData);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void ReferCallback(uaReferEv evtData);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void CallMediaCallback(uaCallMediaEv evtData);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void ReinviteCallback(uaReinviteEv evtData);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void RtpReceiveCallback(uaRtpReceiveEv evtData);
+
+        public CallCallback callCallBack;
+        public ReferCallback referCallBack;
+        public CallMediaCallback callMediaCallBack;
+        public ReinviteCallback reinviteCallBack;
+        public RtpReceiveCallback rtpReceiveCallBack;
+
+        public void SetCallCallBack(CallCallback callback)
+        {
+            NexusSipLibApi.nexusApiAppSetCallCallBack(callback);
+        }
+
+        public void SetReferCallBack(ReferCallback callback)
+        {
+            NexusSipLibApi.nexusApiAppSetReferCallBack(callback);
+        }
+
+        public void SetMediaCallBack(CallMediaCallback callback)
+        {
+            NexusSipLibApi.nexusApiAppSetCallMediaEventCallBack(callback);
+        }
+
+        public void SetReinviteCallBack(ReinviteCallback callback)
+        {
+            NexusSipLibApi.nexusApiAppSetReinviteCallBack(callback);
+        }
+
+        public void SetRtpReceiveCallBack(RtpReceiveCallback callback)
+        {
+            NexusSipLibApi.nexusApiAppSetRtpReceiveCallBack(callback);
+        }
+
+        public void SetCodecs(UaCodecType[] codecs)
+        {
+            NexusSipLibApi.nexusApiSetCodecs(codecs, codecs.Length);
+        }
+
+        public void SetVideoCodecs(UaCodecType[] codecs)
+        {
+            NexusSipLibApi.nexusApiSetVideoCodecs(codecs, codecs.Length);
+        }
+
+        /// <summary>
+        /// Starts a call; the stack reports it through the call callback, INVITING first.
+        /// Returns the call index, or -1 when the call could not be started.
+        /// </summary>
+        public int MakeCall(string remoteParty, UaCallMediaType mediaType)
+        {
+            return NexusSipLibApi.nexusApiMakeCall(remoteParty, mediaType);
+        }
+
+        public int SendRtpPacket(int callIndex, byte[] buffer, uint length, RvBool marker)
+        {
+            return NexusSipLibApi.nexusApiSendRtpPacket(callIndex, buffer, length, marker);
+        }
+    }
+
+    /// <summary>
+    /// Subscriptions (call info, do-not-disturb, forwarding) and the shared line state they report.
+    /// </summary>
+    public class NexusSipSubControler
+    {
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void SubCallback(uaSubsEv evtData);
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void SubNotifyCallback(uaSubsNotifyEv evtData);
+
+        public SubCallback subCallBack;
+        public SubNotifyCallback subNotifyCallBack;
+
+        public UaBLAState BLA_State = UaBLAState.UA_BLA_UNDEFINED;
+
+        public void SetSubCallBack(SubCallback callback)
+        {
+            NexusSipLibApi.nexusApiAppSetSubCallBack(callback);
+        }
+
+        public void SetSubNotifyCallBack(SubNotifyCallback callback)
+        {
+            NexusSipLibApi.nexusApiAppSetSubNotifyCallBack(callback);
+        }
+
+        public int SubscriptionCallInfo(RvBool subscribe, RvBool isMADN)
+        {
+            return NexusSipLibApi.nexusApiSubscription("call-info", subscribe, isMADN, "");
+        }
+
+        public int SubscriptionDND(RvBool subscribe, RvBool isMADN)
+        {
+            return NexusSipLibApi.nexusApiSubscription("dnd", subscribe, isMADN, "");
+        }
+
+        public int SubscriptionFWD(RvBool subscribe, CallforwordType forwardType, string forwardNumber, RvBool isMADN)
+        {
+            return NexusSipLibApi.nexusApiSubscription("forward", subscribe, isMADN, forwardType + ":" + forwardNumber);
+        }
+    }
+}
