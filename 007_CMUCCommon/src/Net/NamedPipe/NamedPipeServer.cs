@@ -32,15 +32,19 @@ namespace CMUC.Common.Net.NamedPipe
                 return;
 
             try {
-                // 파이프 보안 설정 - 모두 허용한다.
-                var pipeSecurity = new PipeSecurity();
-                pipeSecurity.AddAccessRule(new PipeAccessRule("Everyone", PipeAccessRights.ReadWrite, System.Security.AccessControl.AccessControlType.Allow));
+                // 파이프 보안 설정 - 모두 허용한다. (ACL은 Windows에만 있으므로 다른 플랫폼에서는 기본 보안)
+                PipeSecurity pipeSecurity = null;
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                {
+                    pipeSecurity = new PipeSecurity();
+                    pipeSecurity.AddAccessRule(new PipeAccessRule("Everyone", PipeAccessRights.ReadWrite, System.Security.AccessControl.AccessControlType.Allow));
+                }
 
                 // 서버 스트림 초기화하기 
                 serverStream = new NamedPipeServerStream(PIPENAME,
                     PipeDirection.In, // 명령을 읽기 위해
                     254, // 드문 케이스이나, 매우매우 많은 동시접근을 대비한 것
-                    PipeTransmissionMode.Message, // 명령을 읽어 들여야하므로
+                    PipeTransmissionMode.Byte, // 명령과 데이터는 길이가 앞에 붙어 오므로 바이트 모드로 읽는다 (메시지 모드는 Windows 전용)
                     PipeOptions.Asynchronous,
                     2048, 2048,
                     pipeSecurity,

@@ -1,0 +1,60 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
+using CMUC.Common.Update;
+using Xunit;
+
+public class ApplicationUpdaterTests
+{
+    // Answers one update check on loopback with the given text and returns what the updater makes of it.
+    static UpdateCheckInfo Check(string currentVersion, string answer)
+    {
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        using (var listener = new HttpListener())
+        {
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            string path = null;
+            var serve = Task.Run(() =>
+            {
+                var context = listener.GetContext();
+                path = context.Request.Url.AbsolutePath;
+                var body = Encoding.UTF8.GetBytes(answer);
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+            var info = new ApplicationUpdater("127.0.0.1", currentVersion, "http", port.ToString()).GetUpdateCheckInfo(5000);
+            serve.Wait();
+            Assert.Equal("/xml/client/version/pc/" + currentVersion, path);
+            return info;
+        }
+    }
+
+    [Fact]
+    public void NewerServerVersionOffersTheUpdate()
+    {
+        var info = Check("A-UCE-Rls1908-4.2.2", "PC|A-UCE-Rls1908-4.2.10|0A1B|http://x/SetupUCE.msi|NORMAL");
+        Assert.True(info.UpdateAvailable);
+        Assert.Equal("0A1B", info.UpdateFileHashCode);
+        Assert.False(Check("A-UCE-Rls1908-4.2.2", "PC|A-UCE-Rls1908-4.2.2|0A1B|http://x/SetupUCE.msi|NORMAL").UpdateAvailable);
+    }
+
+    [Fact]
+    public void FmxAnswerTurnsOnFmxModeWithoutAnUpdate()
+    {
+        var info = Check("A-UCE-Rls1908-4.2.2", "PC|A-UCE-Rls1908-4.3.0|0A1B|http://x/SetupUCE.msi|FMX|1");
+        Assert.True(info.IsFMXMode);
+        Assert.False(info.UpdateAvailable);
+    }
+
+    [Fact]
+    public void VersionsOfOtherLengthOrPlatformAreNotTaken()
+    {
+        Assert.False(new UpdateCheckInfo("PC|A-UCE-4.3|H|u|NORMAL", "A-UCE-4.2.2").UpdateAvailable);
+        Assert.Throws<System.ArgumentException>(() => new UpdateCheckInfo("MAC|A-UCE-4.3.0|H|u", "A-UCE-4.2.2"));
+    }
+}

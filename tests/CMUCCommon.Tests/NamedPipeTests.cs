@@ -1,0 +1,29 @@
+using System.Text;
+using System.Threading;
+using CMUC.Common.Net.NamedPipe;
+using Xunit;
+
+public class NamedPipeTests
+{
+    [Fact]
+    public void SentCommandReachesTheRunningServerWithItsData()
+    {
+        using (var server = new NamedPipeServer())
+        using (var received = new ManualResetEventSlim())
+        {
+            NamedPipeCommandReceivedEventArgs args = null;
+            System.Exception thrown = null;
+            server.ExceptionThrown += (s, e) => thrown = e.Exception;
+            server.NamedPipeCommandReceived += (s, e) => { args = e; received.Set(); };
+            server.Start();
+            Assert.True(server.IsStarted, thrown?.ToString());
+
+            using (var client = new NamedPipeClient())
+                Assert.True(client.Send(NamedPipeCommand.UCECALL, Encoding.UTF8.GetBytes("/id:user1 /pw:secret")));
+
+            Assert.True(received.Wait(5000));
+            Assert.Equal(NamedPipeCommand.UCELogin, args.Command);
+            Assert.Equal("/id:user1 /pw:secret", Encoding.UTF8.GetString(args.Data));
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System.Xml;
+using protocol;
+using Xunit;
+
+public class MessageParsingTests
+{
+    static long Parse(string text, out CUCXMLMessageType message)
+    {
+        var document = new XmlDocument();
+        document.LoadXml(text);
+        message = new CUCXMLMessageType();
+        return message.Parsing(document);
+    }
+
+    [Fact]
+    public void ServerInfoReplyParsesIntoHeaderReplyAndPayload()
+    {
+        long result = Parse("<UcBody><ResponseMessage><Header Verb=\"RESPONSE\" Noun=\"Login\" Context=\"ucLogin\"><InvokeId>7</InvokeId><UserId>user1</UserId></Header>"
+            + "<Reply><ReplyCode>0</ReplyCode><Error></Error></Reply>"
+            + "<Payload><ucServerInfo><ucUser><Id>user1</Id><Name>User One</Name></ucUser></ucServerInfo></Payload></ResponseMessage></UcBody>", out var message);
+
+        Assert.Equal(0, result);
+        Assert.Equal("ucLogin", message.GetHeaderType().GetAttributeData("Context"));
+        Assert.Equal("7", message.GetHeaderType().GetInvokeId());
+        Assert.Equal("0", message.GetReplyType().GetReplyCode());
+        Assert.Equal("User One", message.GetPayloadType().ucServerInfo.GetUserType().GetName());
+    }
+
+    [Fact]
+    public void UnknownMessageNameAndOtherRootAreRejected()
+    {
+        Assert.Equal(-1, Parse("<UcBody><OtherMessage><Header Context=\"ucLogin\"/></OtherMessage></UcBody>", out _));
+        Assert.Equal(-1, Parse("<Body><RequestMessage><Header Context=\"ucLogin\"/></RequestMessage></Body>", out _));
+    }
+}
