@@ -38,6 +38,7 @@ namespace CMUC.Net.ChatFile {
 
         public string UserId { get; private set; }
         public string OrganizerId { get; private set; }
+        public ChatFileTransferStatus Status { get; internal set; }
 
         public bool IsDownload {
             get {

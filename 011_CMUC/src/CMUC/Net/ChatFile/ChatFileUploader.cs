@@ -48,6 +48,8 @@ namespace CMUC.Net.ChatFile
 
         public string OrganizerId { get; private set; }
 
+        public ChatFileTransferStatus Status { get; internal set; }
+
         public bool IsDownload { get { return false; } }
 
         public bool IsUpload { get { return true; } }

@@ -8,7 +8,6 @@ using System.IO;
 using System.Net;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using CMUC.NSUtil;
 
 namespace CMUC.Services.Impl
 {

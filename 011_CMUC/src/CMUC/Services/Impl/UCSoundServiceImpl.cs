@@ -60,7 +60,7 @@ namespace CMUC.Services.Impl
         /// </summary>
         public void PlayRingTone()
         {
-            if (INI.iniControl.iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
+            if (INI.iniControl.get_iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
 
             try
             {
@@ -89,7 +89,7 @@ namespace CMUC.Services.Impl
             // Cleared before the settings check so a restart blocked in InitPlayer stays blocked
             // even when the sound switch is off.
             ringing = false;
-            if (INI.iniControl.iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
+            if (INI.iniControl.get_iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
             if (ringTonePlayer == null || ringTonePlayer.PlaybackState == PlaybackState.Stopped) return;
             // Must be detached before Stop, or the stopped event would call PlayRingTone and start
             // the tone again.
@@ -158,7 +158,7 @@ namespace CMUC.Services.Impl
         /// </summary>
         public void PlayRingbackTone()
         {
-            if (INI.iniControl.iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
+            if (INI.iniControl.get_iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
             try
             {
                 ringing = true;
@@ -183,7 +183,7 @@ namespace CMUC.Services.Impl
 
         public void StopRingbackTone()
         {
-            if (INI.iniControl.iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
+            if (INI.iniControl.get_iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
             if (ringBackTonePlayer == null) return;
             LOG.Info("====================================StopRingbackTone : 555555 : " + ringBackTonePlayer.PlaybackState);
             if (ringBackTonePlayer.PlaybackState == PlaybackState.Stopped) return;
@@ -217,7 +217,7 @@ namespace CMUC.Services.Impl
         /// </summary>
         public void PlayNewEvent(int eventType = 0)
         {
-            if (INI.iniControl.iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
+            if (INI.iniControl.get_iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
             // Raised only so InitPlayer will build the missed-call player; lowered once Play
             // returns, since WaveOut plays asynchronously.
             ringing = true;
@@ -240,7 +240,7 @@ namespace CMUC.Services.Impl
 
         public void StopNewEvent()
         {
-            if (INI.iniControl.iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
+            if (INI.iniControl.get_iniProfileString("UseSoundService", "1", "DEBUG") != "1") return;
             eventPlayer.Stop();
             eventPlayerForMissCall.Stop();
         }

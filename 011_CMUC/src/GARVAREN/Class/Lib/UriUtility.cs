@@ -3,14 +3,10 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Windows.Forms;
-using GARVAREN.Common.Components;
 using System.Security.Cryptography;
-using GARVAREN.Class.Common;
-using GARVAREN.Container;
-using GARVAREN.Core;
-using GARVAREN.Type;
+using CMUC.Class.Common;
 
-namespace GARVAREN.Class.Lib
+namespace CMUC.Class.Lib
 {
     public static class UriUtility
     {

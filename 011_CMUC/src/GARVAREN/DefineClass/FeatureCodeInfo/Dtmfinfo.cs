@@ -1,4 +1,4 @@
-namespace GARVAREN.DefineClass.FeatureCodeInfo
+namespace CMUC.DefineClass.FeatureCodeInfo
 {
     /// <summary>
     /// Holds the SIP dial strings for call park and call pickup; both stay null until set.

@@ -1,12 +1,12 @@
 using System;
 using System.Text;
 using System.Runtime.InteropServices;
-using GARVAREN.Class.Lib;
+using CMUC.Class.Lib;
 using System.IO;
 using dorroTra;
 
 
-namespace GARVAREN.DefineClass.INI
+namespace CMUC.DefineClass.INI
 {
     /// <summary>
     /// Static helper over the Win32 private-profile API. Program-wide settings go to setup.ini

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace GARVAREN.DefineClass.Userinfo
+namespace CMUC.DefineClass.Userinfo
 {
     /// <summary>
     /// Holds the signed-in user's server, extension, presence and connection details. Only

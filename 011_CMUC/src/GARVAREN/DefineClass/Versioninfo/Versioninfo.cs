@@ -1,4 +1,4 @@
-namespace GARVAREN.DefineClass.Versioninfo
+namespace CMUC.DefineClass.Versioninfo
 {
     /// <summary>
     /// The client version, kept as a number, so a value like 3.10 would compare equal to 3.1.

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 
-namespace GARVAREN.Services.Impl
+namespace CMUC.Services.Impl
 {
     /// <summary>
     /// 메뉴레벨 변경을 위한 extension method

@@ -1,0 +1,11 @@
+namespace CMUC.Class.Login
+{
+    /// <summary>
+    /// 서버 로그아웃 결과
+    /// </summary>
+    public enum LogoutResults
+    {
+        Success,
+        Fail,
+    }
+}

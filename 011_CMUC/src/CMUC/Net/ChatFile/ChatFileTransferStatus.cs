@@ -1,0 +1,8 @@
+namespace CMUC.Net.ChatFile {
+
+    public enum ChatFileTransferStatus {
+        Ready,
+        Started,
+        Finished,
+    }
+}

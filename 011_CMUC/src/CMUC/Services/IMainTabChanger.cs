@@ -1,0 +1,9 @@
+namespace CMUC.Services
+{
+    /// <summary>
+    /// 메인 탭을 가진 메인 화면
+    /// </summary>
+    public interface IMainTabChanger
+    {
+    }
+}
