@@ -67,7 +67,7 @@ namespace CMUC.Form.Common
         }
         #endregion
 
-        public FrmServerIpSetting(string argType, FrmLogin arglogin, FrmMain argMain)
+        public FrmServerIpSetting(string argType, FrmLogin arglogin, FrmMain argMain = null)
         {
             InitializeComponent();
 

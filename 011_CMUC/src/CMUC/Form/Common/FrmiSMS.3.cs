@@ -233,22 +233,22 @@ namespace CMUC.Form.Common
         {
             // The box is shown from a thread-pool task with no owner window, and WaitAll blocks
             // the calling thread until the user closes it.
-            Task showMessageBox = Task.Factory.StartNew(() =>
+            System.Threading.Tasks.Task showMessageBox = System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 MessageBox.Show(message, title, MessageBoxButtons.OK, icon);
             });
-            Task.WaitAll(showMessageBox);
+            System.Threading.Tasks.Task.WaitAll(showMessageBox);
         }
 
         private bool SpecialMessageBoxYesNo(string title, string message)
         {
             // The Yes/No box runs the same way; only Yes returns true, and closing it any other
             // way counts as No.
-            Task<DialogResult> showMessageBox = Task.Factory.StartNew<DialogResult>(() =>
+            System.Threading.Tasks.Task<DialogResult> showMessageBox = System.Threading.Tasks.Task.Factory.StartNew<DialogResult>(() =>
             {
                 return MessageBox.Show(message, title, MessageBoxButtons.YesNo, MessageBoxIcon.Information);
             });
-            Task.WaitAll(showMessageBox);
+            System.Threading.Tasks.Task.WaitAll(showMessageBox);
 
             return (showMessageBox.Result == DialogResult.Yes);
         }

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using LibNCB_Skin;
 using dorroTra;
-using dorroTra.ReceiveIsms;
+using static dorroTra.ReceiveIsms;
 using System;
 using System.Collections.Generic;
 using System.Data;

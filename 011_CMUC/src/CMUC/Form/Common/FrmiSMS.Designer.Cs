@@ -60,7 +60,7 @@ namespace CMUC.Form.Common
             this.textEditSendName = new DevExpress.XtraEditors.TextEdit();
             this.panelDescriptionInfo = new DevExpress.XtraEditors.PanelControl();
             this.pcISMSDescription = new DevExpress.XtraEditors.PanelControl();
-            this.description = new CMUC.Form.Common.MyMemoEdit();
+            this.description = new CMUC.Form.MyMemoEdit();
             this.labelDescription = new DevExpress.XtraEditors.LabelControl();
             this.sbtCancel = new LibNCB_Skin.MySimpleButton();
             this.sbtRegister = new LibNCB_Skin.MySimpleButton();

@@ -1825,7 +1825,7 @@ namespace CMUC.Form.Task
 
 		private void sbtISms_Click(object sender, EventArgs e)
 		{
-			m_mainFrm.CreateISmsForm(null, iPostitListMemeber);
+			m_mainFrm.CreateISmsForm(null, iPostitListMemeber, null, false);
 		}
 
 		// 그룹통화 버튼 클릭

@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using GARVAREN.NexusLib;
+using CMUC.NexusLib;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
@@ -15,12 +15,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using FFmpeg.AutoGen;
 
-namespace GARVAREN.Form.IStart
+namespace CMUC.Form.IStart
 {
-    using GARVAREN.Form.Main;
-    using GARVAREN.NexusLib.SipClient;
-    using GARVAREN.NexusLib.VideoCall;
-    using GARVAREN.Properties;
+    using CMUC.Form.Main;
+    using CMUC.Properties;
     using Interop = global::Interop;
 
     public partial class FrmIStart : DevExpress.XtraEditors.XtraForm, INotifyPropertyChanged, IDragDropCompleted

@@ -709,7 +709,7 @@ namespace CMUC.Form.Task
         private void sbtISms_Click(object sender, EventArgs e)
         {
             // I Start 에서 IMS 버튼을 클릭한 경우
-            m_mainFrm.CreateISmsForm(null, this.iPostitListMemeber);
+            m_mainFrm.CreateISmsForm(null, this.iPostitListMemeber, null, false);
         }
 
         /// <summary>
