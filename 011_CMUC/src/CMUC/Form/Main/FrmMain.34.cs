@@ -62,7 +62,7 @@ namespace CMUC.Form.Main
 
         /// <summary>
         /// Wraps one organizer id and its sub id in a one-entry presence list and sends it as a
-        /// REQUEST; the reply arrives in m_dorroTra_ReceiveOrganizerPresences.
+        /// get; the reply arrives in m_dorroTra_ReceiveOrganizerPresences.
         /// </summary>
         public void RequestOrganizerPresences(string oid, string sub)
         {
@@ -73,11 +73,11 @@ namespace CMUC.Form.Main
             OPresence.Sub = sub;
             OPresences.List.Add(OPresence);
 
-            m_dorroTra.SendMsg(MessageVerbType.REQUEST, OPresences);
+            m_dorroTra.SendMsg(MessageVerbType.get, OPresences);
         }
         /// <summary>
         /// Bulk form of RequestOrganizerPresences. Each key is an organizer id and its value is
-        /// that organizer's sub id, all sent in one REQUEST. An empty dictionary still sends a
+        /// that organizer's sub id, all sent in one get. An empty dictionary still sends a
         /// message, with an empty list.
         /// </summary>
         public void RequestOrganizerPresencesWithList(Dictionary<string, string> oids)
@@ -91,12 +91,12 @@ namespace CMUC.Form.Main
                 OPresence.Sub = item.Value;
                 OPresences.List.Add(OPresence);
             }
-            m_dorroTra.SendMsg(MessageVerbType.REQUEST, OPresences);
+            m_dorroTra.SendMsg(MessageVerbType.get, OPresences);
         }
 
         /// <summary>
-        /// Asks for notifier updates for one organizer. This message goes out with the RESPONSE
-        /// verb, not REQUEST, so keep the verb as it is unless the server side changes too.
+        /// Asks for notifier updates for one organizer. This message goes out with the put
+        /// verb, not get, so keep the verb as it is unless the server side changes too.
         /// </summary>
         public void RequestOrganizerNotifiers(string oid, string sub)
         {
@@ -107,17 +107,17 @@ namespace CMUC.Form.Main
             OPresence.Sub = sub;
             ONotifiers.List.Add(OPresence);
 
-            m_dorroTra.SendMsg(MessageVerbType.RESPONSE, ONotifiers);
+            m_dorroTra.SendMsg(MessageVerbType.put, ONotifiers);
         }
 
         /// <summary>
-        /// One REQUEST_CANCEL with the "all" notifier message cancels every organizer notifier
+        /// One delete with the "all" notifier message cancels every organizer notifier
         /// subscription at once. No ids are needed.
         /// </summary>
         public void RequestOrganizerNotifiersStopAll()
         {
             ucOrganizerNotifiersAll ONotifiersAll = new ucOrganizerNotifiersAll();
-            m_dorroTra.SendMsg(MessageVerbType.REQUEST_CANCEL, ONotifiersAll);
+            m_dorroTra.SendMsg(MessageVerbType.delete, ONotifiersAll);
 
         }
 
@@ -154,7 +154,7 @@ namespace CMUC.Form.Main
 
         /// <summary>
         /// Bulk form of RequestOrganizerNotifiers. The key is the organizer id and the value is the
-        /// sub id, sent in one RESPONSE-verb message.
+        /// sub id, sent in one put-verb message.
         /// </summary>
         public void RequestOrganizerNotifiersWithList(Dictionary<string, string> oids)
         {
@@ -167,7 +167,7 @@ namespace CMUC.Form.Main
                 OPresence.Sub = item.Value;
                 Onotifiers.List.Add(OPresence);
             }
-            m_dorroTra.SendMsg(MessageVerbType.RESPONSE, Onotifiers);
+            m_dorroTra.SendMsg(MessageVerbType.put, Onotifiers);
 
         }
 
@@ -185,7 +185,7 @@ namespace CMUC.Form.Main
                     // organizer tables may not be filled yet.
                     if (!m_bLoginSuccess) return;
 
-                    ucOrganizerPresences ResponseOPresences = (ucOrganizerPresences)args.Data;
+                    ucOrganizerPresences ResponseOPresences = ((dorroTra.ResponseClass.ReceiveOrganizerPresences)args.eventor).Data;
                     AppendMessageToLogConsole("m_dorroTra_ReceiveOrganizerPresences In", dorroTraConsoleLineType.Receive, true);
 
                     if (ResponseOPresences != null && ResponseOPresences.List != null && ResponseOPresences.List.Count > 0)
@@ -267,7 +267,7 @@ namespace CMUC.Form.Main
             {
                 try
                 {
-                    ucOrganizerNotifiers ResponseONotifiers = (ucOrganizerNotifiers)args.Data;
+                    ucOrganizerNotifiers ResponseONotifiers = ((dorroTra.ResponseClass.ReceiveOrganizerNotifiers)args.eventor).Data;
                     AppendMessageToLogConsole("m_dorroTra_ReceiveOrganizerNotifiers In", dorroTraConsoleLineType.Receive, false);
 
                     if (ResponseONotifiers != null && ResponseONotifiers.List != null && ResponseONotifiers.List.Count > 0)
@@ -324,7 +324,7 @@ namespace CMUC.Form.Main
             if (userIDs == null) return;
             foreach (var ids in userIDs.Where(UID => !string.IsNullOrEmpty(UID)).Distinct().ToArray().Split(20))
             {
-                m_dorroTra.SendRequestSomeData(RequestContextEnum.PRESENCE_NOTIFY_CANCEL, ids.ToArray());
+                m_dorroTra.SendRequestSomeData(RequestContextEnum.ucDeletePresenceNotify, ids.ToArray());
             }
         }
 
@@ -403,7 +403,7 @@ namespace CMUC.Form.Main
         }
 
         /// <summary>
-        /// Clears every user's local flag first. It then sends a single REQUEST_CANCEL covering all
+        /// Clears every user's local flag first. It then sends a single delete covering all
         /// presence notifications.
         /// </summary>
         public void RequestPresenceNotificationStopAll()
@@ -417,7 +417,7 @@ namespace CMUC.Form.Main
             m_dsMaster.Tables["MA_USERS"].EndLoadData();
 
             ucPresenceNotifyAll PresenceNotifyAll = new ucPresenceNotifyAll();
-            m_dorroTra.SendMsg(MessageVerbType.REQUEST_CANCEL, PresenceNotifyAll);
+            m_dorroTra.SendMsg(MessageVerbType.delete, PresenceNotifyAll);
         }
 
         #endregion
@@ -433,7 +433,7 @@ namespace CMUC.Form.Main
             {
                 try
                 {
-                    ucTaskIsHiddenForRev IsHidden = (ucTaskIsHiddenForRev)args.Data;
+                    ucTaskIsHidden IsHidden = ((dorroTra.ResponseClass.ReceiveTaskIsHidden)args.eventor).Data;
 
                     for (int i = 0; i < IsHidden.IsHiddenFlags.FlagInfos.Count; i++)
                     {
@@ -466,14 +466,14 @@ namespace CMUC.Form.Main
         }
 
         /// <summary>
-        /// Sends one hidden flag for one task UUID, with the RESPONSE verb.
+        /// Sends one hidden flag for one task UUID, with the put verb.
         /// </summary>
         public void RequestTaskIsHidden(string uuid, int flag)
         {
             ucTaskIsHiddenForSend IstartSend = new ucTaskIsHiddenForSend();
             FlagInfo IsHiddenInfo = new FlagInfo() { IsFlag = flag, UUID = uuid };
             IstartSend.IsHiddenFlags.FlagInfos.Add(IsHiddenInfo);
-            m_dorroTra.SendMsg(MessageVerbType.RESPONSE, IstartSend);
+            m_dorroTra.SendMsg(MessageVerbType.put, IstartSend);
         }
         #endregion User Is Hidden Task
 
@@ -489,7 +489,7 @@ namespace CMUC.Form.Main
             {
                 try
                 {
-                    ucTaskIsReadForRev IsRead = (ucTaskIsReadForRev)args.Data;
+                    ucTaskIsRead IsRead = ((dorroTra.ResponseClass.ReceiveTaskIsReaded)args.eventor).Data;
                     for (int i = 0; i < IsRead.IsReadFlags.FlagInfos.Count; i++)
                     {
                         if (IsRead.IsReadFlags.FlagInfos[i].UUID == iStartHelper.UUID1)
@@ -516,14 +516,14 @@ namespace CMUC.Form.Main
         }
 
         /// <summary>
-        /// Sends one read flag for one task UUID, with the RESPONSE verb.
+        /// Sends one read flag for one task UUID, with the put verb.
         /// </summary>
         public void RequestTaskIsReaded(string uuid, int flag)
         {
             ucTaskIsReadForSend IstartSend = new ucTaskIsReadForSend();
             FlagInfo IsReadedInfo = new FlagInfo() { IsFlag = flag, UUID = uuid };
             IstartSend.IsReadFlags.FlagInfos.Add(IsReadedInfo);
-            m_dorroTra.SendMsg(MessageVerbType.RESPONSE, IstartSend);
+            m_dorroTra.SendMsg(MessageVerbType.put, IstartSend);
         }
 
         #endregion User Is Reading Task

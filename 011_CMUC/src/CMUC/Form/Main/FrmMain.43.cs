@@ -178,7 +178,7 @@ namespace CMUC.Form.Main
             string[] argsstring = { "" };
             // The request is sent with a single empty argument; the result arrives later through
             // m_dorroTra, not as a return value.
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.RequestConferenceRoomList, argsstring);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucConferenceRoomSelect, argsstring);
         }
 
         private void sbt_makeroom_Click(object sender, EventArgs e)

@@ -122,7 +122,7 @@ namespace CMUC.Form.Main
         {
             string[] strScheduleInfos = new string[] { "post", strMaster, strMembers, strSchedulerDatePeriod, strSchedulerTimePeriod, strAlarms };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.RequestSchedule, strScheduleInfos, strScheduleData, startUtcTime, endUtcTime);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucSchedule, strScheduleInfos, strScheduleData, startUtcTime, endUtcTime);
         }
 
         /// <summary>
@@ -138,13 +138,13 @@ namespace CMUC.Form.Main
         {
             string[] strScheduleInfos = new string[] { "put", strMaster, strMembers, strSchedulerDatePeriod, strSchedulerTimePeriod, strAlarmCount, UUID, strAlarms };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.RequestSchedule, strScheduleInfos, strScheduleData, startUtcTime, endUtcTime);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucSchedule, strScheduleInfos, strScheduleData, startUtcTime, endUtcTime);
         }
 
         public void RequestSchedulerDelete(string strScheduleUUID, string strScheduleDateFrom, string strScheduleDateTo, string strScheduleDateTimezone, string startUtcTime = "", string endUtcTime = "")
         {
             string[] strScheduleInfos = new string[] { "delete", strScheduleUUID, strScheduleDateFrom, strScheduleDateTo, strScheduleDateTimezone };
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.RequestSchedule, strScheduleInfos, null, startUtcTime, endUtcTime);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucSchedule, strScheduleInfos, null, startUtcTime, endUtcTime);
         }
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace CMUC.Form.Main
         public void RequestSchedulerSelect(string strscheduleUUID, string strFrom, string strTo, string strTimezone, string startUtcTime = "", string endUtcTime = "")
         {
             string[] strScheduleInfos = new string[] { "get", strscheduleUUID, strFrom, strTo, strTimezone };
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.RequestSchedule, strScheduleInfos, null, startUtcTime, endUtcTime);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucSchedule, strScheduleInfos, null, startUtcTime, endUtcTime);
         }
 
         private void ReceiveSchedule(object source, dorroTra.UCEventArgs args)

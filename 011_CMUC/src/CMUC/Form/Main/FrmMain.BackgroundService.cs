@@ -987,7 +987,7 @@ namespace CMUC.Form.Main
             // SetChatAlarm.
             req.NotiFlags.FlagInfos.Add(finfo);
 
-            m_dorroTra.SendMsg(dorroTra.RequestClass.MessageVerbType.GET, req, null, null);
+            m_dorroTra.SendMsg(dorroTra.RequestClass.MessageVerbType.get, req, null, null);
         }
 
         /// <summary>

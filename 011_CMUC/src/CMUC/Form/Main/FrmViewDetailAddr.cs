@@ -494,7 +494,7 @@ namespace CMUC.Form.Main
             // final field.
             string[] args = { "post", m_selectedUser, m_OrganizerId, ev.Item.Caption, "".ToString() };
 
-            m_mainFrm.m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.PostPresence, args);
+            m_mainFrm.m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserRelation, args);
         }
 
         private void PopUpBtnItem_ImgUpdate_ItemClick(object sender, ItemClickEventArgs ev)

@@ -794,7 +794,7 @@ namespace CMUC.Form.Main
             {
                 string[] resultArr = new string[] { "post", "", "", DEFAULT_FAVORITE_GROUP_NAME };
 
-                m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.convert_group, resultArr);
+                m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserRelation, resultArr);
             }
         }
         #endregion

@@ -107,21 +107,21 @@ namespace CMUC.Form.Main
         {
             string[] param = { "get", "", "", "100" };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUserRelationInfos, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserRelationInfos, param);
         }
 
         public void RequestUserRelationDelete(string userRelationUUID)
         {
             string[] param = { "delete", userRelationUUID };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUserRelationSetting, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserRelation, param);
         }
 
         public void RequestUserRelationModify(string userRelationUUID, string userRelationOrder, string selectedUser, string organizerId, string groupName)
         {
             string[] param = { "put", userRelationUUID, userRelationOrder, selectedUser, organizerId, groupName };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUserRelationSetting, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserRelation, param);
         }
 
         //개인주소록 부서주소록추가
@@ -129,13 +129,13 @@ namespace CMUC.Form.Main
         {
             string[] param = { "post", selectedUser, organizerId, groupName, orgFlag };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUserRelationSetting, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserRelation, param);
         }
 
         //개인주소록 순서변경
         public void RequestUserRelationUpdateRelationOrder(string[] userRelations)
         {
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUserAddressBookSync, userRelations);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserRelations, userRelations);
         }
 
         #endregion
@@ -145,7 +145,7 @@ namespace CMUC.Form.Main
 
         public void RequestOrganizers(string organizerCount = "50")
         {
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestOrganizers, organizerCount);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucOrganizer, organizerCount);
         }
 
         #region AddressBook & UserSearch
@@ -155,7 +155,7 @@ namespace CMUC.Form.Main
         {
             string[] param = { "get", whoIsAddressBook };
             
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestAddressBooks, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucAddressBooks, param);
         }
 
         // 주소록 "delete"
@@ -163,7 +163,7 @@ namespace CMUC.Form.Main
         {
             string[] param = { "delete", "private", selectedUser, dataLink_Option};
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestAddressBooks, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucAddressBooks, param);
         }
 
         // 주소록 "post"
@@ -171,7 +171,7 @@ namespace CMUC.Form.Main
         {
             string[] param = { "post", "private", strAddressData };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestAddressBooks, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucAddressBooks, param);
         }
 
         // 주소록(친구)->저장
@@ -179,7 +179,7 @@ namespace CMUC.Form.Main
         {
             string[] param = { "put", "private", strAddressData };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestAddressBooks, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucAddressBooks, param);
         }
 
         #endregion
@@ -209,7 +209,7 @@ namespace CMUC.Form.Main
             // The first parameter is always "1". The organizer filter travels in the second.
             param[0] = "1"; //all user
             param[1] = organizerId;
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUsers, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUsers, param);
         }
         #endregion
 
@@ -227,7 +227,7 @@ namespace CMUC.Form.Main
                                , presenceCall
                                , presenceVideo
                              };
-            return m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestPresenceSet, param);
+            return m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucPresence, param);
             
         }
 
@@ -248,7 +248,7 @@ namespace CMUC.Form.Main
 
             foreach (var TempCidArray in temp_CidAList)
             {
-                m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestPresenceNotify, TempCidArray.ToArray());
+                m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucPresenceNotify, TempCidArray.ToArray());
             }
         }
 
@@ -259,22 +259,22 @@ namespace CMUC.Form.Main
 
         public void RequestTaskSelect(string len, string userType, string uuid)
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestTaskSelect, new string[] { len, userType, uuid });
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucTaskSelectList, new string[] { len, userType, uuid });
         }
 
         public void RequestiSMSCount(string from, string to)
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestIsmsCount, new string[] { from, to });
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucISMSCount, new string[] { from, to });
         }
 
         public void RequestTaskCount(string from, string to, string taskId, string maxCount, string userType)
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestTaskCount, new string[] { from, to, taskId, maxCount, userType });
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucTaskCount, new string[] { from, to, taskId, maxCount, userType });
         }
 
         public void RequestTaskDelete(params string[] taskIDs)
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestTaskDelete, taskIDs);
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucTaskDelete, taskIDs);
         }
 
         public void RequestTaskCreate(
@@ -288,7 +288,7 @@ namespace CMUC.Form.Main
             , string members
             )
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestTaskCreate, new string[] { title, description, isComplete, startDate, endDate, masters, members });
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucTaskCreate, new string[] { title, description, isComplete, startDate, endDate, masters, members });
         }
 
         public void RequestTaskUpdate(
@@ -303,7 +303,7 @@ namespace CMUC.Form.Main
             , string members
             )
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestTaskUpdate, new string[] { taskId, title, description, isComplete, isHidden, startDate, endDate, masters, members });
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucTaskUpdate, new string[] { taskId, title, description, isComplete, isHidden, startDate, endDate, masters, members });
         }
 
         #endregion
@@ -314,7 +314,7 @@ namespace CMUC.Form.Main
         ///  회의실 조회
         public void RequestConferenceRoomList()
         {
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestConferenceRoomList, string.Empty);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucConferenceRoomSelect, string.Empty);
         }
 
         // createWay = 1 즉시회의, createWay = 0 예약회의
@@ -328,7 +328,7 @@ namespace CMUC.Form.Main
             , string members
             , string utcTime)
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestConferenceRoomCreate, new string[] {
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucConferenceRoomCreate, new string[] {
                                                             createWay,              // 회의실 생성 타입
                                                             reservedDate,           // 예약 날짜
                                                             roomName,               // 회의실 이름
@@ -343,25 +343,25 @@ namespace CMUC.Form.Main
         // 회의 문자 전달
         public void RequestSendMobileSMS(string sender, string description, string memberMobilPhone)
         {
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestSendMobileSMS, new string[] { sender, description, memberMobilPhone });
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucMobileSMS, new string[] { sender, description, memberMobilPhone });
         }
 
         /// 회의실 제거
         public void RequestConferenceRoomRemove(string roomName, string password)
         {
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestConferenceRoomRemove, new string[] { roomName, password });
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucConferenceRoomRemove, new string[] { roomName, password });
         }
 
         /// 회의실정보 찾기
         public void RequestConferenceRoomInfoSearch(string groupNum, string password)
         {
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestConferenceRoomSearch, new string[] { groupNum, password });
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucConferenceRoomInfoSearch, new string[] { groupNum, password });
         }
 
         /// 외부발신전화번호를 조회한다.
         public void RequestGetCallInfo()
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestGetCallInfo);
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucConferenceCallInfo);
         }
 
         /// 외부발신전화번호를 동기식으로 조회한다.
@@ -386,7 +386,7 @@ namespace CMUC.Form.Main
 
             try
             {
-                m_dorroTra.SendRequestSomeData(RequestContextEnum.requestGetCallInfo);
+                m_dorroTra.SendRequestSomeData(RequestContextEnum.ucConferenceCallInfo);
                 // The boolean result of WaitOne is ignored. A timeout is seen only as a null
                 // return.
                 callInfoMre.WaitOne(millisecondsTimeout);
@@ -439,7 +439,7 @@ namespace CMUC.Form.Main
 
         public void RequestChatGroupInfo(string uuid = "", string len = "300")
         {
-            m_dorroTra.SendRequestSomeData(RequestContextEnum.requestChatGroupList, new string[] { uuid, len });
+            m_dorroTra.SendRequestSomeData(RequestContextEnum.ucChatGroupInfo, new string[] { uuid, len });
         }
 
         /// <summary>
@@ -451,7 +451,7 @@ namespace CMUC.Form.Main
         {
             string[] param = { groupUUID, type, userId, userOrganizerId, userName };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestChatMemberOut, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucChatMemberOut, param);
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace CMUC.Form.Main
         public void RequestChatRoomTitleChange(string strGroupUUID, string strTitle)
         {
             string[] param = { strGroupUUID, strTitle };
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUpdateChatRoomSubject, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucChatRoomTitleChange, param);
         }
 
         /// <summary>
@@ -471,7 +471,7 @@ namespace CMUC.Form.Main
         public void RequestChatMemberOutMulti(string userId, string userOrganizerId, string userName, params string[] groupUUID)
         {
             string[] param = { userId, userOrganizerId, userName };
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestChatMemberOutMulti, param.Concat(groupUUID).ToArray());
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucChatMemberOutMulti, param.Concat(groupUUID).ToArray());
         }
                 
         #endregion
@@ -492,7 +492,7 @@ namespace CMUC.Form.Main
             // The leading "1" is sent unchanged as the first field of every room message.
             string[] param = { "1", string.Join('\u0001'.ToString(), _selectedLists), message};
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestChatRoomMessage, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucChatMsgExt, param);
         }
 
         public void RequestChatMsgExtFile(string message, params string[] userIDs)
@@ -501,7 +501,7 @@ namespace CMUC.Form.Main
 
         public void RequestChatReadNoti(params string[] chatUUIDs)
         {
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestChatMessageRead, chatUUIDs);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucChatReadNoti, chatUUIDs);
         }
         #endregion
 
@@ -512,21 +512,21 @@ namespace CMUC.Form.Main
         {
             string[] param = { "get", strFrom, strTo, strIsNotRead, strMaxCount };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestIsms, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucISMS, param);
         }
 
         public void RequestIsmsGet(string maxCount, string lastUUID, string includeIsRead)
         {
             string[] param = { "get", maxCount, lastUUID, includeIsRead };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestIsms, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucISMS, param);
         }
 
         public void RequestIsmsReaded(string uuid)
         {
             string[] param = { "put", uuid };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestIsmsRead, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucISMSIsRead, param);
         }
 
         public void RequestIsmsNew(string strSubject
@@ -540,7 +540,7 @@ namespace CMUC.Form.Main
         {
             string[] param = { "post", strSubject, strDescription, strMembers, strCreateTime, userName, cause, files };
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestIsms, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucISMS, param);
         }
 
         public void RequestIsmsDelete(string UUID, string strSelectedForm)
@@ -549,7 +549,7 @@ namespace CMUC.Form.Main
 
             // The server delete is always sent. The local table and view are updated only when the
             // caller is FrmiSMS.
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestIsms, param);
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucISMS, param);
 
             if (strSelectedForm.Equals("FrmiSMS"))
             {
@@ -578,7 +578,7 @@ namespace CMUC.Form.Main
             // request.
             if (!string.IsNullOrWhiteSpace(groupUUID))
             {
-                m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestChatSavedMessage, new string[] { groupUUID, messageUUID, length, sortBy });
+                m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucChatSavedMessage, new string[] { groupUUID, messageUUID, length, sortBy });
             }
         }
         #endregion
@@ -619,7 +619,7 @@ namespace CMUC.Form.Main
             LOG.Debug("[RequestUserInfo] index:" + tableUserIndex + " userId:" + userId + " organizerId:" + organizerId);
 
             //get request contents
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUserInfo, new string[] { userId, organizerId });
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserInfo, new string[] { userId, organizerId });
 
             return true;
         }
@@ -630,7 +630,7 @@ namespace CMUC.Form.Main
             // table to fill. Only one user-option request can be pending per table name at a time.
             requestUserOptionTableName = requestTableName;
 
-            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.requestUserOption, new string[] { userId, organizerId});
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserOption, new string[] { userId, organizerId});
 
             return true;
         }
