@@ -1,6 +1,5 @@
 using nexusXMPP;
 using nexusXMPP.nexusnet;
-using nexusXMPP.nexusprotocol.nexusBase;
 using nexusXMPP.nexusprotocol.nexusclient;
 using nexusXMPP.nexusprotocol.nexusiq.nexusagent;
 using nexusXMPP.nexusprotocol.nexusiq.nexusregister;

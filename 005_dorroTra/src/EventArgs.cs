@@ -33,4 +33,11 @@ namespace dorroTra
 	{
 		bool SetData(protocol.CUCXMLMessageType data);
 	}
+
+	/// <summary>
+	/// A context that sends requests and raises the parsed replies; Connection is one.
+	/// </summary>
+	public interface IContext
+	{
+	}
 }

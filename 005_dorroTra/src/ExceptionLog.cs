@@ -1,6 +1,5 @@
 using System;
 using log4net;
-using protocol.Resource;
 using System.Diagnostics;
 
 namespace dorroTra

@@ -46,7 +46,7 @@ namespace dorroTra
 				// ends with false.
 				if (payload.ucISMSIsRead != null)
 				{
-					protocol.CUCiSmsIsReadType arrUcInfoType = payload.ucISMSIsRead;
+					ProtocolTest.protocol.CUCiSmsIsReadType arrUcInfoType = payload.ucISMSIsRead;
 
 					if (arrUcInfoType != null)
 					{

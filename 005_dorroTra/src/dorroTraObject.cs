@@ -157,7 +157,7 @@ namespace dorroTra
         /// <param name="enReq"></param>
         /// <param name="param"></param>
         /// <returns></returns>
-        public Int64 SendRequestSomeData(ProtocolTest.RequestContextEnum enReq, params string[] param)
+        public Int64 SendRequestSomeData(RequestContextEnum enReq, params string[] param)
         {
             try { return this.m_Connect.SendRequest(enReq, param); }
             catch { return -1; }
@@ -168,7 +168,7 @@ namespace dorroTra
         /// <param name="enReq"></param>
         /// <param name="param"></param>
         /// <returns></returns>
-        public Int64 SendRequestSomeData(ProtocolTest.RequestContextEnum enReq, string[] param, string[] param2, string param3, string param4)
+        public Int64 SendRequestSomeData(RequestContextEnum enReq, string[] param, string[] param2, string param3, string param4)
         {
             try { return this.m_Connect.SendRequest(enReq, param, param2, param3, param4); }
             catch { return -1; }
@@ -192,7 +192,7 @@ namespace dorroTra
             // case, such as ucChangeInformation or ucOrganizerInfo, is dropped without any event
             // being raised. In every case, the event fires only when SetData parses the message
             // successfully and at least one handler is subscribed.
-            switch (((ProtocolTest.protocol.CUCTypeElement)e.data.GetHeaderType()).GetAttributeData("Context"))
+            switch (((protocol.CUCTypeElement)e.data.GetHeaderType()).GetAttributeData("Context"))
             {
                 case "ucLogin":
                     ReceiveLogin rLogin = new ReceiveLogin();
@@ -250,7 +250,7 @@ namespace dorroTra
                         // an unsolicited server push. The root element name tells them apart:
                         // "EventMessage" raises the ...Event variant and anything else raises the
                         // reply event.
-                        if (((ProtocolTest.protocol.CUCTypeElement)e.data).Name == "EventMessage") // Event
+                        if (((protocol.CUCTypeElement)e.data).Name == "EventMessage") // Event
                         {
                             if (ReceiveUserRelationEvent != null) ReceiveUserRelationEvent(this, new UCEventArgs(rUserRelation));
                         }
@@ -270,7 +270,7 @@ namespace dorroTra
                         // Same split as ucUserRelation: a pushed "EventMessage" goes to
                         // ReceiveUserRelationInfosEvent and a reply goes to
                         // ReceiveUserRelationInfos.
-                        if (((ProtocolTest.protocol.CUCTypeElement)e.data).Name == "EventMessage") // Event
+                        if (((protocol.CUCTypeElement)e.data).Name == "EventMessage") // Event
                         {
                             if (ReceiveUserRelationInfosEvent != null) ReceiveUserRelationInfosEvent(this, new UCEventArgs(rUserRelationInfos));
                         }
