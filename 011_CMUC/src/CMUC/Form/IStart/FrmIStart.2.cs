@@ -19,15 +19,12 @@ using System.Data;
 using CMUC.Class.Common;
 using CMUC.Class.DB;
 using CMUC.Class.Lib;
-using CMUC.Form.Conf;
-using CMUC.Form.Conf.Call;
 using System.Drawing;
 using CMUC.DefineClass.INI;
 using dorroTra;
 using CMUC.Form.Main;
 using nexusXMPP;
 using CMUC.Services.Impl;
-using CMUC.Class.DB.Item;
 
 namespace CMUC.Form.IStart
 {
@@ -414,7 +411,7 @@ namespace CMUC.Form.IStart
                 // GetHashCode on an int returns the value itself, so this sends the numeric enum
                 // value as text.
                 string[] reqArray = { GroupUUID, ((int)ENUM_CHAT_TYPE.ENUM_MESSAGE_MEMBER_IN).GetHashCode().ToString(), entryNewUserID };
-                m_frmMain.m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.image_str_inall_invitation_member_group_image, reqArray);
+                m_frmMain.m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucChatMemberInPut, reqArray);
 
                 XButtonHideForMember();
             }
@@ -537,7 +534,7 @@ namespace CMUC.Form.IStart
 
 
             // 일반적인 경우
-            m_frmMain.m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.image_str_send_chatmsg_standard_group_image,
+            m_frmMain.m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucChatMessage,
                 new string[] { GroupUUID, imputChatMessage, ((int)ENUM_CHAT_TYPE.ENUM_MESSAGE_CHAT).GetHashCode().ToString() });
 
             ChatImputTextEditClear();

@@ -2,17 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CallService;
-using CallService.Lib;
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
-using CMUC.CommonLibClass;
 using CMUC.DefineClass;
 using CMUC.Form.Main;
 using CMUC.NexusLib;
-using CMUC.Object;
 using CMUC.Properties;
-using CMUC.Sip.Event;
-using CMUC.Sip.Lib;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -27,7 +22,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
 using System.Threading;
-using CMUC.Level1;
 using System.Globalization;
 using System.Linq;
 using dorroTra;
@@ -36,21 +30,16 @@ using System.Security.Cryptography;
 using System.Net.Security;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Drawing;
-using bc_MediaClientAPI;
-using CMUC.Define.Common;
 using System.Collections.Generic;
 using DevExpress.LookAndFeel;
 using Ionic.Zip;
 using System.Net.Sockets;
-using Socket_Vuc;
-using CommonLibrary;
 using NexusVoipLib;
 using libRemoteServer;
 using CMUC.DefineClass.INI;
 using MyChatXtraGrid;
 using System.ComponentModel;
 using System.Windows.Forms.Integration;
-using Presence;
 using System.Timers;
 using FFmpeg.AutoGen;
 
@@ -539,8 +528,8 @@ namespace CMUC.Form.IStart
         /// <summary>
         /// The media state and type start as undefined or not set until a call reports its media.
         /// </summary>
-        public NexusSipLib.UaCallMediaState currentMediaState = NexusSipLib.UaCallMediaState.UA_MEDIA_UNDEFINED;
-        public NexusSipLib.UaCallMediaType currentMediaType = NexusSipLib.UaCallMediaType.SDP_CALL_MEDIATYPE_NOTSET;
+        public global::NexusSipLib.UaCallMediaState currentMediaState = global::NexusSipLib.UaCallMediaState.UA_MEDIA_UNDEFINED;
+        public global::NexusSipLib.UaCallMediaType currentMediaType = global::NexusSipLib.UaCallMediaType.SDP_CALL_MEDIATYPE_NOTSET;
 
         public string voiceLocalPort = string.Empty;
         public string voiceRemotePort = string.Empty;

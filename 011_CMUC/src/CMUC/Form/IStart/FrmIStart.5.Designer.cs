@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.StyleFormatConditions;
-using BRAVOLIA_UCE_skin1;
 using LibNCB_Notifier;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,3 @@
-using CMUC.BizLogic;
-using CMUC.Databases;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using CMUC.Class.Common;
-using CMUC.Class.Config;
-using CMUC.Class.Protocol;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -16,8 +14,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using LibNCB_Skin;
 using System.Collections.Generic;
-using NexusCallLib;
-using CMUC.Protocol.Rest;
 using Newtonsoft.Json;
 
 namespace CMUC.Form.IStart

@@ -1,15 +1,9 @@
 using CallService;
-using CallService.Contacts;
 using CMUC.Common;
-using CMUC.Common.LOG;
 using CMUC.Form.Main;
-using CMUC.Form.MessageForm;
-using CMUC.Log4Net;
 using CMUC.Net.ChatFile;
 using CMUC.NexusSipLib.SessionService;
 using CMUCPresence;
-using CMUCPresence.InstantMessage;
-using CMUCPresence.LocalMessage;
 using DirectShowLib;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid;

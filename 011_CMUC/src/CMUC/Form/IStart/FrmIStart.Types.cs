@@ -11,6 +11,16 @@ namespace CMUC.Form.IStart
         [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void CallMediaCallback(global::NexusSipLib.uaCallMediaEv evtData);
 
+        /// <summary>
+        /// Field 3 of ScreenMode: what the window shares.
+        /// </summary>
+        public enum SharedMode
+        {
+            None = 0,
+            Desktop = 1,
+            WhiteBoard = 2,
+        }
+
         private enum ENUM_CHANGE_MEDIA_TYPE : uint
         {
             NULL = 0,
