@@ -1,4 +1,4 @@
-namespace LibFENNERIO_Notifier
+namespace LibNCB_Notifier
 {
     [global::System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCode]

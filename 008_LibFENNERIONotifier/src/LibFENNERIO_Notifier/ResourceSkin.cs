@@ -1,4 +1,4 @@
-namespace LibFENNERIO_Notifier
+namespace LibNCB_Notifier
 {
     /// <summary>
     ///     Noti 팝업창 이미지 Enum

@@ -11,11 +11,11 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
-using LibFENNERIO_Notifier.DefineClass.INI;
+using LibNCB_Notifier.DefineClass.INI;
 
 #endregion
 
-namespace LibFENNERIO_Notifier.Noti
+namespace LibNCB_Notifier.Noti
 {
     /// <summary>
     /// Always-on-top popup notifier that fades in, holds, fades out and closes; hovering pauses it
