@@ -12,6 +12,7 @@ using CMUC.Services;
 using CMUC.Services.Impl;
 using CMUC.Form.Login;
 using CMUC.Form.Main;
+using INI = CMUC.DefineClass.INI;
 using CMUC.DefineClass.INI;
 using DevExpress.XtraEditors.Controls;
 using CMUC.Class.Common;

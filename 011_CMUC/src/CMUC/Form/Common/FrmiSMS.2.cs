@@ -11,6 +11,7 @@ using System.Runtime.InteropServices;
 
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
+using INI = CMUC.DefineClass.INI;
 using CMUC.DefineClass.INI;
 
 using System.IO;

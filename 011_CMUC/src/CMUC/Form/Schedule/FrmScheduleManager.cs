@@ -215,7 +215,7 @@ namespace CMUC.Form.Schedule
             schedulerStorageMain.Appointments.CustomFieldMappings.Add(new AppointmentCustomFieldMapping("UUID", "UUID"));
             // The Google ID is read once at construction. Changes to the options apply only to a
             // new window.
-            goolge_userId = DefineClass.INI.iniControl.get_userOptionString(configName: "MAIL_INFO", key: "GID", defaultValue: "", configFile: argMainForm.userOptionINI_path).ToString().Trim();
+            goolge_userId = DefineClass.INI.iniControl.get_userOptionString(lpAppName: "MAIL_INFO", lpKeyName: "GID", lpDefault: "", insertFilePath: argMainForm.userOptionINI_path).ToString().Trim();
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace CMUC.Form.Schedule
             // The first load always requests the current month from day 1, at midnight.
             SchedulerSelect(Convert.ToDateTime(System.DateTime.Now.ToString("yyyy-MM-01 00:00")));
             #region Google Calendar 동기화
-            string sync = DefineClass.INI.iniControl.get_userOptionString(configName: "MAIL_INFO", key: "SyncGoogleCalendar", defaultValue: "0", configFile: m_frmMain.userOptionINI_path).ToString().Trim();
+            string sync = DefineClass.INI.iniControl.get_userOptionString(lpAppName: "MAIL_INFO", lpKeyName: "SyncGoogleCalendar", lpDefault: "0", insertFilePath: m_frmMain.userOptionINI_path).ToString().Trim();
             if (sync.CompareTo("1") == 0)
             {
                 LOG.Debug("syncGoogleCalendar Start");
@@ -865,7 +865,7 @@ namespace CMUC.Form.Schedule
             DateTime selectDate = Convert.ToDateTime(dateTimeString);
             SchedulerSelect(selectDate);
             #region Google Calendar 동기화
-            string sync = DefineClass.INI.iniControl.get_userOptionString(configName: "MAIL_INFO", key: "SyncGoogleCalendar", defaultValue: "0", configFile: m_frmMain.userOptionINI_path).ToString().Trim();
+            string sync = DefineClass.INI.iniControl.get_userOptionString(lpAppName: "MAIL_INFO", lpKeyName: "SyncGoogleCalendar", lpDefault: "0", insertFilePath: m_frmMain.userOptionINI_path).ToString().Trim();
             if (sync.CompareTo("1") == 0) UpdateGoogleCalendar(selectDate);
             #endregion
             RefreshScheduler();
