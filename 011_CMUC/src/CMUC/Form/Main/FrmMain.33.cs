@@ -560,7 +560,7 @@ namespace CMUC.Form.Main
             if (frmViewDetail2 != null)
                 frmViewDetail2.Close();
 
-            frmViewDetail2 = new FrmViewDetail(this, strArgs);
+            frmViewDetail2 = new FrmViewDetailAddr(this, strArgs);
             leftCenterLine_Click(frmViewDetail2); // 폼 위치 수정
             frmViewDetail2.TopMost = true;
             frmViewDetail2.TopMost = false;

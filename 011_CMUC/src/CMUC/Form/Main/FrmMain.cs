@@ -397,7 +397,7 @@ namespace CMUC.Form.Main
         private ReceiveServerInfo serverInfo = null;
 
         public FrmiSMS frmISMS;
-        public FrmViewDetail frmViewDetail = null;
+        public FrmViewDetailAddr frmViewDetail = null;
         public FrmViewDetailAddr frmViewDetailAddr = null;
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace CMUC.Form.Main
         private NexusReInviteCallEventHandler reInviteCallEventHandler;
         private NexusRtpReceivePacketEventHandler rtpReceivePacketEventHandler;
         private NexusCallStateEventHandler callStateEventHandler;
-        public FrmViewDetail frmViewDetail2;
+        public FrmViewDetailAddr frmViewDetail2;
         public FrmSms frmSms;
 
         #region - Winform Controls declaration Area -

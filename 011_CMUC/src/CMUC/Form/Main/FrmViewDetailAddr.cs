@@ -23,7 +23,7 @@ namespace CMUC.Form.Main
     public partial class FrmViewDetailAddr : XtraForm
     {
         #region Members Variable
-        private ILog LOG = LogManager.GetLogger(typeof(FrmViewDetail));
+        private ILog LOG = LogManager.GetLogger(typeof(FrmViewDetailAddr));
 
         private FrmMain m_mainFrm;
         private string userid = string.Empty;
@@ -36,6 +36,7 @@ namespace CMUC.Form.Main
         private string m_mode = string.Empty;
         private bool relationMember = false;
         private IMenuService menuService;
+        private PictureBox pePresence;
         #endregion
 
         [DllImport("user32", EntryPoint = "HideCaret")]
@@ -479,6 +480,58 @@ namespace CMUC.Form.Main
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// Shows a photo the main window has already scaled and framed.
+        /// </summary>
+        public void RestPhoto(Image img)
+        {
+            panelControl_photo.ContentImage = img;
+        }
+
+        /// <summary>
+        /// Gives the card back the height the designer set, after Show has laid it out.
+        /// </summary>
+        public void SettingFormSize()
+        {
+            ClientSize = new Size(ClientSize.Width, FrmHeight);
+        }
+
+        /// <summary>
+        /// Shows the IM presence icon of the user on the card, left of the name.
+        /// </summary>
+        public void userIM_status(string imeStatus)
+        {
+            if (pePresence == null)
+            {
+                pePresence = new PictureBox();
+                pePresence.Size = new Size(16, 16);
+                pePresence.Location = new Point(lblName.Left - 20, lblName.Top + 8);
+                pePresence.SizeMode = PictureBoxSizeMode.Zoom;
+                panelInfo.Controls.Add(pePresence);
+            }
+            pePresence.Image = m_mainFrm.get_ime_image(imeStatus);
+        }
+
+        /// <summary>
+        /// A presence change of the user this card shows.
+        /// </summary>
+        public void UserIMStatusUpdate(string userId, string imeStatus)
+        {
+            if (userId == m_selectedUser)
+                userIM_status(imeStatus);
+        }
+
+        /// <summary>
+        /// A favourites change of the user this card shows: the bookmark follows whether the user
+        /// still stands in a favourites group.
+        /// </summary>
+        public void ChangeRelationStar(string targetUserId)
+        {
+            if (targetUserId != m_selectedUser)
+                return;
+            ChangeMemberBtn(m_mainFrm.m_dsMaster.Tables["MA_RELATIONINFO"].AsEnumerable().Any(R => R.Field<string>("Relation_TargetUserId") == targetUserId));
         }
 
         private void PopUpBtnItem_PresenceAdd_ItemClick(object sender, ItemClickEventArgs ev)
