@@ -81,7 +81,7 @@ namespace CMUC.Form.Common
             }
             else
             {
-                if (!IsNumeric(serverPort))
+                if (IsNumeric(serverPort))
                 {
                     iniControl.set_iniProfileString("SERVERPORT", serverPort);
                 }

@@ -212,7 +212,7 @@ namespace CMUC.Form.Common
                 if (chBuf >= '0' && chBuf <= '9')
                     blnResult = false;
                 else
-                    blnResult = true;
+                    return true;
             }
             return blnResult;
         }

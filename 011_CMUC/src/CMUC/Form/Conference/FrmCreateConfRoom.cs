@@ -22,7 +22,6 @@ using CMUC.DefineClass.INI;
 using DevExpress.XtraGrid.Views.Grid;
 using CMUC.Services.Impl;
 using CMUC.Form.Main;
-using LibNCB_Skin.Popup;
 using CMUC.Services;
 using log4net;
 
