@@ -73,9 +73,56 @@ namespace NexusSipLib
         public ReinviteCallback reinviteCallBack;
         public RtpReceiveCallback rtpReceiveCallBack;
 
+        /// <summary>
+        /// The call event as the stack passes it: its strings as pointers, read into uaCallEv's
+        /// one-element arrays before the application's callback gets it.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        public struct NativeCallEv
+        {
+            public RvBool bInComing;
+            public RvSipCallLegState state;
+            public int callIndex;
+            public IntPtr callId;
+            public int responseCode;
+            public IntPtr remoteParty;
+            public IntPtr user;
+            public IntPtr displayName;
+            public IntPtr asserted;
+            public IntPtr busyService;
+            public UaCallMediaType mediaType;
+            public IntPtr diversion;
+        }
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void NativeCallCallback(NativeCallEv evtData);
+
+        private CallCallback appCallCallBack;
+        private NativeCallCallback nativeCallCallBack;
+
         public void SetCallCallBack(CallCallback callback)
         {
-            NexusSipLibApi.nexusApiAppSetCallCallBack(callback);
+            appCallCallBack = callback;
+            nativeCallCallBack = new NativeCallCallback(OnNativeCallEvent);
+            NexusSipLibApi.nexusApiAppSetCallCallBack(nativeCallCallBack);
+        }
+
+        private void OnNativeCallEvent(NativeCallEv native)
+        {
+            uaCallEv evtData = new uaCallEv();
+            evtData.bInComing = native.bInComing;
+            evtData.state = native.state;
+            evtData.callIndex = native.callIndex;
+            evtData.callId = new string[] { Marshal.PtrToStringAnsi(native.callId) };
+            evtData.responseCode = native.responseCode;
+            evtData.remoteParty = new string[] { Marshal.PtrToStringAnsi(native.remoteParty) };
+            evtData.user = new string[] { Marshal.PtrToStringAnsi(native.user) };
+            evtData.displayName = new string[] { Marshal.PtrToStringAnsi(native.displayName) };
+            evtData.asserted = new string[] { Marshal.PtrToStringAnsi(native.asserted) };
+            evtData.busyService = native.busyService;
+            evtData.mediaType = native.mediaType;
+            evtData.diversion = native.diversion;
+            appCallCallBack(evtData);
         }
 
         public void SetReferCallBack(ReferCallback callback)

@@ -56,7 +56,7 @@ namespace NexusSipLib
         public static extern int nexusApiUnRegister();
 
         [DllImport(NEXUS_SIP_DLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern void nexusApiAppSetCallCallBack([MarshalAs(UnmanagedType.FunctionPtr)] NexusSipCallControler.CallCallback callback);
+        public static extern void nexusApiAppSetCallCallBack([MarshalAs(UnmanagedType.FunctionPtr)] NexusSipCallControler.NativeCallCallback callback);
 
         [DllImport(NEXUS_SIP_DLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void nexusApiAppSetReferCallBack([MarshalAs(UnmanagedType.FunctionPtr)] NexusSipCallControler.ReferCallback callback);
