@@ -3,10 +3,8 @@ using System.Drawing;
 using libWhiteboardControl.Events;
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.ucWhiteboard;
-using Google.ProtocolBuffers.solroRix;
 using System.Windows.Forms;
 using System.Collections.Concurrent;
-using Callisto.BasicDataConverter;
 
 
 namespace DrawingObjects

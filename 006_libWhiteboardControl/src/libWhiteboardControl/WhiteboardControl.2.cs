@@ -1,7 +1,6 @@
 using DrawingObjects;
 using System.Windows.Forms;
 using libWhiteboardControl.Message;
-using libWhiteboardControl.Commands;
 using libWhiteboardControl.Network;
 using libWhiteboardControl.Events;
 using Google.ProtocolBuffers.ucWhiteboard;

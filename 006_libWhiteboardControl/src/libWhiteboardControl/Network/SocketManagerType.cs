@@ -1,9 +1,7 @@
-using libWhiteboardControl.Commands;
 using libWhiteboardControl.Events;
 using System.Net.Sockets;
 using Google.ProtocolBuffers;
 using Google.ProtocolBuffers.ucWhiteboard;
-using Google.ProtocolBuffers.solroRix;
 using libWhiteboardControl.Message;
 using System.Windows.Forms;
 

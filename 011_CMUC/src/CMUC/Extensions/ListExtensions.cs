@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using CMUC.Extensions.Base;
 using CMUC.NexusLib;
 
 namespace CMUC.Extensions

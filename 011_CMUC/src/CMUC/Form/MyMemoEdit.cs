@@ -2,11 +2,7 @@ namespace CMUC.Form
 {
     using System.Windows.Forms;
 
-    using CMUC.Model.Object;
-
     using log4net;
-
-    using UCE.Object;
 
     internal class MyMemoEdit : DevExpress.XtraEditors.MemoEdit
     {

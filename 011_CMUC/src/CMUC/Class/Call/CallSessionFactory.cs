@@ -1,5 +1,4 @@
 using CMUC.Class;
-using CMUC.Class.Log;
 using CMUC.NexusLib;
 using CMUCPresence;
 using CMUC;

@@ -4,6 +4,8 @@ using DevExpress.XtraEditors;
 
 namespace CMUC.Class.Common
 {
+    using Form = System.Windows.Forms.Form;
+
 	/// <summary>
 	/// Places popup forms relative to a main form, then clamps the result to the top-left of the
 	/// primary screen.

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using CMUC.Class.Common;
-using CMUC.Controller;
 using CMUC.DefineClass;
 using dorroTra;
 using log4net;

@@ -1,5 +1,4 @@
 using CMUC.Form.Main;
-using CMUC.Plugin;
 using CMUC.Properties;
 using Microsoft.Office.Interop.Outlook;
 using dorroTra;

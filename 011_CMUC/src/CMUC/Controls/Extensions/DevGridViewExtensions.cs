@@ -1,4 +1,3 @@
-using CMUC.Controls.Grid.DataGridService.Model;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Scrolling;
 using DevExpress.XtraGrid.Views.Grid;

@@ -4,6 +4,8 @@ using DevExpress.XtraEditors;
 
 namespace CMUC.Controls.Extensions
 {
+    using Form = System.Windows.Forms.Form;
+
     public static class DevTextEditExtensions
     {
         /// <summary>

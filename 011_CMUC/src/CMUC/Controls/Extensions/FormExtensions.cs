@@ -8,6 +8,8 @@ using System.Threading;
 
 namespace CMUC.Controls.Extensions
 {
+    using Form = System.Windows.Forms.Form;
+
     public static class FormExtensions
     {
         private static log4net.ILog LOG = log4net.LogManager.GetLogger(typeof(FormExtensions));

@@ -238,4 +238,20 @@ namespace CMUC.Net.Sip
         /// </summary>
         public Exception Exception { get; set; }
     }
+
+    /// <summary>
+    /// 인증서 4개의 다운로드가 모두 끝났음을 알림 (모두 성공이면 true)
+    /// </summary>
+    public delegate void TlsCertificateDownloadCompleted(bool success, List<TlsCertificateDownloadResult> results);
+
+    /// <summary>
+    /// 다운로드하는 인증서 파일의 종류
+    /// </summary>
+    public enum TlsCertificateDownloadFileType
+    {
+        RootCA,
+        ChainCA,
+        LocalCA,
+        LocalKey,
+    }
 }

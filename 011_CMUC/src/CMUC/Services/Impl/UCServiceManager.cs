@@ -211,7 +211,7 @@ namespace CMUC.Services.Impl
             }
 
             // Screensharing information for Server URL, Certificate code, Method
-            if (serverInfo.UPRISMinfo != default(ReceiveServerInfo.UPRISM))
+            if (serverInfo.UPRISMinfo != default(ProtocolTest.protocol.UPRISMinfo))
             {
                 this.UPrismURL = serverInfo.UPRISMinfo.URL;
                 this.UPrismCertCode = serverInfo.UPRISMinfo.KEY;
