@@ -35,7 +35,6 @@ using MouseKeyboardActivityMonitor;
 using MouseKeyboardActivityMonitor.WinApi;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using System.Windows.Forms.Integration;
 using DevExpress.XtraScheduler.Localization;
 using CMUC.Services;
 

@@ -39,7 +39,6 @@ using Microsoft.Win32;
 using System.Web.UI.WebControls.WebParts;
 using CMUC.Services.Impl;
 using DevExpress.XtraBars.Docking;
-using System.Windows.Forms.Integration;
 using log4net;
 
 

@@ -6,7 +6,6 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using System.Windows.Automation;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;

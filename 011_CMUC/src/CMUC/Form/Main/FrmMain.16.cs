@@ -23,7 +23,6 @@ using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraBars.Customization;
 using BrabeVan;
 using Microsoft.Win32;
-using System.Windows.Forms.Integration;
 using System.Text;
 using Newtonsoft.Json;
 using nexusBindings = nexusXMPP.Bindings;

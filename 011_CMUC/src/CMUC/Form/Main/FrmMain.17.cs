@@ -25,7 +25,6 @@ using CMUC.Class.Common;
 using CMUC.DefineClass;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraBars;
-using System.Threading.Tasks.Schedulers;
 using CMUC.Services.Impl;
 using CMUC.Services;
 using DevExpress.XtraTabbedMdi;

@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using System.Web.Services;
-using System.Web.Services.Protocols;
 
 using System.Security;
 
@@ -31,7 +29,6 @@ using System.Collections.Concurrent;
 using MouseKeyboardActivityMonitor;
 using MouseKeyboardActivityMonitor.WinApi;
 using CMUC.Model;
-using System.Data.SQLite;
 using ProtocolTest;
 using Newtonsoft.Json;
 

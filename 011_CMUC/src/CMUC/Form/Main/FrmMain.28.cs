@@ -14,7 +14,6 @@ using Google.Apis.Services;
 using Google.Apis.Util.Store;
 using DevExpress.XtraScheduler;
 using Microsoft.Win32;
-using Google.Apis.Gmail.v1;
 using CMUC.Services;
 using DevExpress.XtraBars.ViewInfo;
 using CMUC.Class;

@@ -40,7 +40,6 @@ using System.Data.SqlClient;
 using CMUC.LordaTia;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraLayout;
-using System.Windows.Forms.Integration;
 using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraScheduler.Localization;
 using NAudio.CoreAudioApi;

@@ -37,7 +37,6 @@ using System.Security.Cryptography.X509Certificates;
 using CMUC.Services;
 using DevExpress.XtraGrid.Views.Layout;
 using LiteDB;
-using System.Net.Json;
 using Newtonsoft.Json;
 using System.Net.Http;
 

@@ -13,7 +13,6 @@ using Google.Apis.Calendar.v3.Data;
 using MouseKeyboardActivityMonitor.WinApi;
 using dorroTra;
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
 using System;
 using System.Data;
 using System.Drawing;

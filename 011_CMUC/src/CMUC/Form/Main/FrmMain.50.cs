@@ -11,8 +11,6 @@ using DevExpress.XtraTreeList.Nodes;
 using NAudio.Wave;
 using NexusSipLib;
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
-using OpenCvSharp.UserInterface;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -12,7 +12,6 @@ using System.Data;
 using CMUC.Class.Lib;
 using System.Diagnostics;
 
-using CMUC.Class.Cache;  /* User Info for SSO에서 사용 */
 
 using dorroTra;
 using System.IO;
@@ -24,7 +23,6 @@ using nexusXMPP;
 using DevExpress.XtraGrid;
 using CMUC.Controls;
 using log4net;
-using System.Windows.Controls;
 
 namespace CMUC.Form.Main
 {

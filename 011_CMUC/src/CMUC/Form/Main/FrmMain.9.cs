@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Web;
 using System.Windows.Forms;
-using System.Windows.Threading;
 
 using dorroTra;
 using ProtocolTest.protocol;
@@ -53,8 +52,6 @@ using DevExpress.XtraTreeList.DragDrop;
 using DevExpress.XtraTreeList.Nodes;
 using NAudio.Wave;
 using OpenCvSharp;
-using OpenCvSharp.Extensions;
-using OpenCvSharp.UserInterface;
 
 
 namespace CMUC.Form.Main

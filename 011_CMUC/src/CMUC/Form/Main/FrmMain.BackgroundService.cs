@@ -10,7 +10,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Resources;
 using System.Runtime.Remoting.Channels;
-using System.Runtime.Remoting.Channels.Http;
 using System.Threading.Tasks;
 
 using dorroTra;

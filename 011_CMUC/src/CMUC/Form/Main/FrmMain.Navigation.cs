@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data;
-using System.Web.Services;
-using System.Web.Services.Protocols;
 
 using System.Xml.Linq;
 using System.Security;
@@ -38,7 +36,6 @@ using MouseKeyboardActivityMonitor;
 using MouseKeyboardActivityMonitor.WinApi;
 using CMUC.Model;
 using System.Linq;
-using System.Data.SQLite;
 using ProtocolTest;
 
 namespace CMUC.Form.Main

@@ -1094,7 +1094,6 @@ namespace CMUC.Form.Main
         public FrmCreateConfRoom frmCreateConfRoom;
         public FrmCreateConfRoom confRoom;
         private Schedule.FrmSetAppointment frmAppointment;
-        EventHandler RequestStorageUpdate;
         public FrmTask frmIPostitDetail;
         private int scrollPosition;
 

@@ -6,7 +6,6 @@ using System.Text;
 using System.Drawing;
 using System.Xml.Serialization;
 using System.Diagnostics;
-using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Threading;
 using System.Collections;
@@ -53,7 +52,6 @@ using NexusVoipLib;
 using CMUC.Controls;
 using CMUC.Controls.Extensions;
 using System.ServiceProcess;
-using System.Windows.Documents;
 using DevExpress.XtraBars.Docking;
 using System.Web;
 using DevExpress.XtraScheduler;
@@ -949,7 +947,7 @@ namespace CMUC.Form.Main
                 {
                     if (frmViewDetail != null)
                         frmViewDetail.Close();
-                    frmViewDetail = new FrmViewDetail(this, pInnerParam);
+                    frmViewDetail = new FrmViewDetailAddr(this, pInnerParam);
                     if (pMainTreetype.Equals("MA_USERS"))
                     {
                         frmViewDetail.Userid = foundRow[0].Row.Field<string>("User_Id");

@@ -25,6 +25,8 @@ using CMUC.Properties;
 
 using dorroTra;
 
+using DownloadMember = CMUC.Form.Common.FrmStorage.MemberInfo;
+
 namespace CMUC.Form.Main
 {
     public partial class FrmMain : BaseForm, CMUC.Services.IChatHistoryService, IMainTabChanger, CMUC.Services.IXmppService
