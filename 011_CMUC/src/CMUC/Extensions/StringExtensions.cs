@@ -53,7 +53,7 @@ namespace CMUC.Extensions
 		/// Matching is case-sensitive, so only lowercase escapes such as "%2f" are decoded, not
 		/// "%2F".
 		/// </summary>
-		public static string ToEscapeCharactorString(string strTempEscapeCharactor)
+		public static string ToEscapeCharactorString(this string strTempEscapeCharactor)
 		{
 			var strReturnCharactor = strTempEscapeCharactor.Replace("%21", "!").Replace("%22", "\"").Replace("%23", "#").Replace("%24", "$").Replace("%25", "%").Replace("%26", "&").Replace("%27", "'").Replace("%28", "(").Replace("%29", ")").Replace("%2a", "*").Replace("%2b", "+").Replace("%2c", ",").Replace("%2d", "-").Replace("%2e", ".").Replace("%2f", "/");
 			return strReturnCharactor;

@@ -10,6 +10,11 @@ namespace CMUC.Services
     {
         string ServiceUri { get; }
 
+        /// <summary>
+        /// 마지막 응답의 개인정보 처리방침
+        /// </summary>
+        string Terms2 { get; }
+
         void SetUrlInfo(string serviceUri, string userId);
 
         void RequestTerms(Action<TermsList, Exception> requestTermsCallback);

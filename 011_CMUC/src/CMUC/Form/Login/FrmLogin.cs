@@ -41,6 +41,7 @@ using nexusXMPP;
 using dorroTra;
 using CMUC.ErrorCode;
 using CMUC.Properties;
+using INI = CMUC.DefineClass.INI;
 
 namespace CMUC.Form.Login
 {
@@ -1011,51 +1012,51 @@ namespace CMUC.Form.Login
 
                 switch (xmppMessageType)
                 {
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_UNKNOWN_HOST:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_ErrorOccurs:
                         msg = m_msg_login_memo_1001;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_CONNESSION_REFUSED:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_Error:
                         msg = m_msg_login_memo_1002;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_NETWORK_UNREACHABLE:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_Disconnected:
                         msg = m_msg_login_memo_1003;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_SOCKET_TIMEOUT_EXCEPTION:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_SessionFail:
                         msg = m_msg_login_memo_1004;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_SOCKET_CLOSED:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_SocketError:
                         msg = m_msg_login_memo_1005;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_SOCKET_CONNECTED:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_Close:
                         msg = m_msg_login_memo_1006;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_CONNECTION_IS_NOT_BOUND:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_ResourceNullOrEmpty:
                         msg = m_msg_login_memo_1007;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_CONNECTION_IO_ERR:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_UceServerFail:
                         msg = m_msg_login_memo_1008;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_CONNECTION_HOST_UNKHOWN:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_ServerInfoNull:
                         msg = m_msg_login_memo_1009;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_CONNECTION_SSL_EXCEPTION:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_JabberInfoNull:
                         msg = m_msg_login_memo_1010;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_SASL_RESPONSE_FAILURE:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_AuthError:
                         msg = m_msg_login_memo_1011;
 
                         RequestLoginFail();
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_FEATURES_ERROR_CONDITION:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_AuthenticatedFail:
                         msg = m_msg_login_memo_1012;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_NOT_CONNECT_STATE:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_RegisterError:
                         msg = m_msg_login_memo_1013;
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_FEATURE_BIND_IS_FALSE:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_DuplicateLogin:
                         msg = m_msg_login_memo_1014;            //서버에서 BIND가 없음
                         break;
-                    case Connection.ENUM_XMPP_MSG_TYPE.XMPP_RECV_ERROR:
+                    case Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_UceServerNoResponse:
                         msg = m_msg_login_memo_1015;
                         break;
                 }
@@ -1251,7 +1252,7 @@ namespace CMUC.Form.Login
                 loginRetryTimer.Change(interval, -1);
             }
 
-            if (connectServerIpsQueue.Count > 0 && xmppMessageType == Connection.ENUM_XMPP_MSG_TYPE.XMPP_SOCKET_CLOSED)
+            if (connectServerIpsQueue.Count > 0 && xmppMessageType == Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_SocketError)
             {
                 UCELogin();
             }

@@ -18,6 +18,8 @@ namespace CMUC.Services.Impl
 
         public string UserId { get; private set; }
 
+        public string Terms2 { get; private set; }
+
         public void SetUrlInfo(string serviceUri, string userId)
         {
             this.ServiceUri = serviceUri;
@@ -76,12 +78,13 @@ namespace CMUC.Services.Impl
             if (versionElement == default(XElement))
                 throw new InvalidDataException(string.Format("version node not found. XML=[{0}]", xmlDoc));
 
+            this.Terms2 = this.GetElementValue(xmlDoc, "terms2");
             return new TermsList
             {
                 Agreedate = this.GetElementValue(xmlDoc, "agreedate"),
                 Version = versionElement.Value,
                 Terms1 = this.GetElementValue(xmlDoc, "terms1"),
-                Terms2 = this.GetElementValue(xmlDoc, "terms2")
+                Terms2 = this.Terms2
             };
         }
 

@@ -6,6 +6,7 @@ using CMUC.Class.Common;
 using CMUC.DefineClass;
 using log4net;
 using NAudio.Wave;
+using INI = CMUC.DefineClass.INI;
 
 namespace CMUC.Services.Impl
 {
