@@ -326,7 +326,7 @@ namespace CMUC.Form.IStart
                     // Only rows of Type "0" can be invited, and users for whom getUserEnable is
                     // false are left out.
                     if (row["Type"].ToString().Trim() != "0") continue;
-                    if (getUserEnable(row["User_Id"].ToString().Trim()) == false) continue;
+                    if (m_frmMain.getUserEnable(row["User_Id"].ToString().Trim()) == false) continue;
                     
                     // Each member record is written as fields separated by '\x02' and ended with
                     // '\x01'. In this branch the order is id, name, organizer id.
@@ -398,7 +398,7 @@ namespace CMUC.Form.IStart
                         MessageBox.Show(m_msg_im_memo_0201, MultiLanguageUtil.m_ResourceManager.GetString("text_notice"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                     }
-                    else if (getUserEnable(User_Id) == true)
+                    else if (m_frmMain.getUserEnable(User_Id) == true)
                     {
                         // Here the order is id, organizer id, name, which differs from the
                         // new-room branch above.

@@ -151,7 +151,7 @@ namespace CMUC.Form.IStart
                         }
                     }
                     SetSkinButtonStatus(this.btnCallTransfer, true, true);
-                    btnCallReject.Visible = getUserEnable(remoteUuId);
+                    btnCallReject.Visible = m_frmMain.getUserEnable(remoteUuId);
                     SetSkinButtonStatus(this.btnTransferConsult, true, false);
                     SetSkinButtonStatus(this.btnTransferBlind, true, false);
                     SetSkinButtonStatus(this.btnTransferOK, true, true);
@@ -462,7 +462,7 @@ namespace CMUC.Form.IStart
                     SetSkinButtonStatus(btnCallAnswer, true);
                     SetSkinButtonStatus(btnCallHold, false);
                     SetSkinButtonStatus(btnCallMute, false);
-                    btnCallReject.Visible = getUserEnable(remoteUuId);
+                    btnCallReject.Visible = m_frmMain.getUserEnable(remoteUuId);
                     // While offering, hold and mute are both disabled and hidden until the call
                     // connects.
                     btnCallHold.Visible = false;
