@@ -2,7 +2,7 @@
 //   message Points     { int32 x = 1; int32 y = 2; }
 //   message PenObj     { repeated Points points = 1; }                            EraserObj alike
 //   message RectObj    { Points point = 1; int32 width = 2; int32 height = 3; }   CircleObj alike
-//   message ObjectData { ObjType obj_type = 1; MouseState mouse_state = 2; int32 x = 3; int32 y = 4; }
+//   message ObjectData { ObjType obj_type = 1; MouseState mouse_state = 2; Points point = 3; }
 //   message CommonData { string guid = 1; MessageType message_type = 2; ObjectData object_data = 3;
 //                        PenObj pen_obj = 4; EraserObj eraser_obj = 5; RectObj rect_obj = 6; CircleObj circle_obj = 7; }
 using System.Collections.Generic;
@@ -182,15 +182,13 @@ namespace Google.ProtocolBuffers.ucWhiteboard
 
         public Types.ObjType ObjType { get; private set; }
         public Types.MouseState MouseState { get; private set; }
-        public int X { get; private set; }
-        public int Y { get; private set; }
+        public Points Point { get; private set; }
 
         public override void WriteTo(CodedOutputStream output)
         {
             WriteInt32(output, 1, (int)ObjType);
             WriteInt32(output, 2, (int)MouseState);
-            WriteInt32(output, 3, X);
-            WriteInt32(output, 4, Y);
+            WriteMessage(output, 3, Point);
         }
 
         public sealed class Builder : GeneratedBuilderLite<ObjectData, Builder>
@@ -207,15 +205,9 @@ namespace Google.ProtocolBuffers.ucWhiteboard
                 return this;
             }
 
-            public Builder SetX(int value)
+            public Builder SetPoint(Points.Builder value)
             {
-                result.X = value;
-                return this;
-            }
-
-            public Builder SetY(int value)
-            {
-                result.Y = value;
+                result.Point = value.Build();
                 return this;
             }
 
@@ -225,8 +217,7 @@ namespace Google.ProtocolBuffers.ucWhiteboard
                 {
                     case 1: result.ObjType = (Types.ObjType)input.ReadInt32(); break;
                     case 2: result.MouseState = (Types.MouseState)input.ReadInt32(); break;
-                    case 3: result.X = input.ReadInt32(); break;
-                    case 4: result.Y = input.ReadInt32(); break;
+                    case 3: result.Point = ReadMessage<Points, Points.Builder>(input); break;
                     default: input.SkipLastField(); break;
                 }
             }

@@ -57,16 +57,17 @@ namespace libWhiteboardControl.Session
                 return;
             }
 
+            Points point = objData.Point;
             switch (objData.MouseState)
             {
                 case ObjectData.Types.MouseState.MouseDown:
-                    toolBase.OnMouseDown(objData.X, objData.Y);
+                    toolBase.OnMouseDown(point.X, point.Y);
                     break;
                 case ObjectData.Types.MouseState.MouseMove:
-                    toolBase.OnMouseMove(objData.X, objData.Y);
+                    toolBase.OnMouseMove(point.X, point.Y);
                     break;
                 case ObjectData.Types.MouseState.MouseUp:
-                    toolBase.OnMouseUp(objData.X, objData.Y);
+                    toolBase.OnMouseUp(point.X, point.Y);
                     break;
             }
         }
@@ -79,7 +80,7 @@ namespace libWhiteboardControl.Session
                 return;
             }
 
-            ObjectData objData = ObjectData.CreateBuilder().SetObjType(tool).SetMouseState(mouseState).SetX(e.X).SetY(e.Y).Build();
+            ObjectData objData = ObjectData.CreateBuilder().SetObjType(tool).SetMouseState(mouseState).SetPoint(Points.CreateBuilder().SetX(e.X).SetY(e.Y)).Build();
             Send(CommonData.CreateBuilder().SetObjectData(objData).SetMessageType(CommonData.Types.MessageType.SEND_OBJ_TO_SERVER));
         }
 
