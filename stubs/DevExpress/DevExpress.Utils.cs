@@ -17,6 +17,24 @@ namespace DevExpress.Utils
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 
+    /// <summary>Mouse arguments that a handler may mark handled.</summary>
+    public class DXMouseEventArgs : MouseEventArgs
+    {
+        public DXMouseEventArgs(MouseButtons b, int clicks, int x, int y, int delta) : base(b, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+        public bool IsHMouseWheel { get; set; }
+        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) => e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
+        public static DXMouseEventArgs GetMouseArgs(Control c, EventArgs e)
+        {
+            if (e is MouseEventArgs m) return GetMouseArgs(m);
+            var p = c.PointToClient(Control.MousePosition);
+            return new DXMouseEventArgs(Control.MouseButtons, 1, p.X, p.Y, 0);
+        }
+    }
+
+    public enum FormatType { None, Numeric, DateTime, Custom }
+    public class FormatInfo { public FormatType FormatType { get; set; } public string FormatString { get; set; } }
+
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
@@ -101,6 +119,7 @@ namespace DevExpress.Utils
         public ToolTipIconType IconType { get; set; }
         public bool ShowBeak { get; set; }
         public bool Rounded { get; set; }
+        public bool ShowShadow { get; set; }
         public int RoundRadius { get; set; }
         public bool AllowHtmlText { get; set; }
         public bool CloseOnClick { get; set; }
@@ -116,6 +135,7 @@ namespace DevExpress.Utils
         public void SetToolTipIconType(Control c, ToolTipIconType t) { }
         public void SetSuperTip(Control c, SuperToolTip s) => tip.SetToolTip(c, s?.ToString());
         public void ShowHint(string text, Point screen) { var f = Form.ActiveForm; if (f != null) tip.Show(text, f, f.PointToClient(screen)); }
+        public void ShowHint(string text, ToolTipLocation location, Point screen) => ShowHint(text, screen);
         public void ShowHint(string text, Control c) => tip.Show(text, c);
         public void ShowHint(string text, string title, Control c) { tip.ToolTipTitle = title; tip.Show(text, c); }
         public void HideHint() { foreach (Form f in Application.OpenForms) tip.Hide(f); }

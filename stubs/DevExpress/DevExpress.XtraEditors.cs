@@ -79,7 +79,3 @@ namespace DevExpress.XtraEditors
     }
 }
 
-namespace DevExpress.XtraEditors.Controls
-{
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-}

@@ -1,0 +1,172 @@
+// Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraGrid.Views.BandedGrid, written from the callers in this repository.
+// Bands group columns; the stand-in lays a band's visible columns side by side, bands in their visible order.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class BandedGridColumn : GridColumn
+    {
+        public GridBand OwnerBand { get; internal set; }
+        public int RowIndex { get; set; }
+        public int ColVIndex { get; set; }
+        public int RowCount { get; set; } = 1;
+        public bool AutoFillDown { get; set; }
+        internal override void CopyFrom(GridColumn s)
+        {
+            base.CopyFrom(s);
+            if (s is BandedGridColumn b) { RowIndex = b.RowIndex; ColVIndex = b.ColVIndex; RowCount = b.RowCount; AutoFillDown = b.AutoFillDown; }
+        }
+    }
+
+    public class OptionsBand
+    {
+        public bool AllowSize { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowPress { get; set; } = true;
+        public bool AllowHotTrack { get; set; } = true;
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; } = true;
+    }
+
+    /// <summary>A band: a header over a set of columns.</summary>
+    public class GridBand : System.ComponentModel.Component
+    {
+        bool visible = true;
+        public GridBand() { Columns = new BandedGridColumnCollection(this); Children = new GridBandCollection(null, this); }
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get => visible; set { visible = value; View?.OnLayoutChanged(); } }
+        public int VisibleIndex { get; set; }
+        public int Width { get; set; }
+        public int MinWidth { get; set; }
+        public int RowCount { get; set; } = 1;
+        public int Index => Collection == null ? -1 : Collection.IndexOf(this);
+        public Columns.FixedStyle Fixed { get; set; }
+        public string ToolTip { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public OptionsBand OptionsBand { get; } = new OptionsBand();
+        public BandedGridColumnCollection Columns { get; }
+        public GridBandCollection Children { get; }
+        public GridBand ParentBand { get; internal set; }
+        internal GridBandCollection Collection;
+        public BandedGridView View => Collection?.View ?? ParentBand?.View;
+        public bool HasChildren => Children.Count > 0;
+        public string GetCaption() => Caption ?? Name;
+        public override string ToString() => GetCaption();
+    }
+
+    public class BandedGridColumnCollection : List<BandedGridColumn>
+    {
+        readonly GridBand band;
+        public BandedGridColumnCollection(GridBand band) { this.band = band; }
+        public BandedGridColumn this[string name] => Find(c => c.Name == name) ?? Find(c => c.FieldName == name);
+        public new void Add(BandedGridColumn c) { c.OwnerBand?.Columns.Remove(c); base.Add(c); c.OwnerBand = band; band.View?.OnLayoutChanged(); }
+        public new bool Remove(BandedGridColumn c) { bool r = base.Remove(c); if (r) c.OwnerBand = null; return r; }
+        public void AddRange(BandedGridColumn[] cols) { foreach (var c in cols) Add(c); }
+        public int VisibleColumnCount => this.Count(c => c.Visible);
+    }
+
+    /// <summary>Bands of a view (or a band's children); a name finds a band by its Name, then its Caption.</summary>
+    public class GridBandCollection : List<GridBand>
+    {
+        internal readonly BandedGridView View;
+        readonly GridBand parent;
+        public GridBandCollection(BandedGridView view, GridBand parent = null) { View = view; this.parent = parent; }
+        public GridBand this[string name] => Find(b => b.Name == name) ?? Find(b => b.Caption == name);
+        public new void Add(GridBand b) { base.Add(b); b.Collection = this; b.ParentBand = parent; (View ?? parent?.View)?.OnLayoutChanged(); }
+        public GridBand Add() { var b = new GridBand(); Add(b); return b; }
+        public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption, Name = caption }; Add(b); return b; }
+        public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
+        public int VisibleBandCount => this.Count(b => b.Visible);
+        public IEnumerable<GridBand> Ordered() => this.Where(b => b.Visible).OrderBy(b => b.VisibleIndex < 0 ? int.MaxValue : b.VisibleIndex).ThenBy(IndexOf);
+    }
+
+    public class BandedGridView : GridView
+    {
+        public BandedGridView() { Bands = new GridBandCollection(this); }
+        public BandedGridView(GridControl grid) : this() { GridControl = grid; }
+        public GridBandCollection Bands { get; }
+        public new GridColumnCollection Columns => base.Columns;
+        public int BandPanelRowHeight { get; set; }
+        public int MinBandPanelRowCount { get; set; }
+        public override GridColumn CreateColumn() => new BandedGridColumn();
+        public event BandHeaderCustomDrawEventHandler CustomDrawBandHeader;
+
+        internal override IEnumerable<GridColumn> VisibleColumnsInOrder()
+        {
+            var seen = new HashSet<GridColumn>();
+            foreach (var col in LeafBands(Bands).SelectMany(b => b.Columns.Where(c => c.Visible).OrderBy(c => c.RowIndex).ThenBy(c => c.ColVIndex)))
+                if (seen.Add(col)) yield return col;
+        }
+        static IEnumerable<GridBand> LeafBands(GridBandCollection bands) => bands.Ordered().SelectMany(b => b.HasChildren ? LeafBands(b.Children) : new[] { b });
+
+        public new BandedGridHitInfo CalcHitInfo(Point p)
+        {
+            var h = CalcHitInfo(new BandedGridHitInfo(), p);
+            h.Band = (h.Column as BandedGridColumn)?.OwnerBand;
+            return h;
+        }
+        public new BandedGridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
+        protected override GridViewInfo CreateViewInfo() => new BandedGridViewInfo(this);
+
+        /// <summary>Copies columns, bands (by the names of their columns) and options of another banded view.</summary>
+        public override void Assign(DevExpress.XtraGrid.Views.Base.BaseView v, bool copyEvents)
+        {
+            base.Assign(v, copyEvents);
+            if (!(v is BandedGridView s)) return;
+            Bands.Clear();
+            foreach (var b in s.Bands) Bands.Add(CloneBand(b));
+        }
+        GridBand CloneBand(GridBand s)
+        {
+            var b = new GridBand { Name = s.Name, Caption = s.Caption, VisibleIndex = s.VisibleIndex, Width = s.Width, MinWidth = s.MinWidth, Fixed = s.Fixed, Tag = s.Tag };
+            b.Visible = s.Visible;
+            b.OptionsBand.FixedWidth = s.OptionsBand.FixedWidth; b.OptionsBand.AllowSize = s.OptionsBand.AllowSize;
+            b.AppearanceHeader.Assign(s.AppearanceHeader);
+            foreach (var c in s.Columns) { int i = s.View == null ? -1 : s.View.Columns.IndexOf(c); if (i >= 0 && i < Columns.Count && Columns[i] is BandedGridColumn mine) b.Columns.Add(mine); }
+            foreach (var ch in s.Children) b.Children.Add(CloneBand(ch));
+            return b;
+        }
+    }
+
+    public class AdvBandedGridView : BandedGridView
+    {
+        public AdvBandedGridView() { }
+        public AdvBandedGridView(GridControl grid) : base(grid) { }
+        protected override GridViewInfo CreateViewInfo() => new AdvBandedGridViewInfo(this);
+    }
+
+    public class BandHeaderCustomDrawEventArgs : EventArgs
+    {
+        public GridBand Band { get; set; }
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics => Cache?.Graphics;
+        public Rectangle Bounds { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool Handled { get; set; }
+    }
+    public delegate void BandHeaderCustomDrawEventHandler(object sender, BandHeaderCustomDrawEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
+{
+    public class BandedGridHitInfo : GridHitInfo
+    {
+        public GridBand Band { get; set; }
+        public bool InBandPanel => HitTest == GridHitTest.BandPanel || HitTest == GridHitTest.Band;
+    }
+    public class BandedGridViewInfo : GridViewInfo { public BandedGridViewInfo(BandedGridView v) : base(v) { } }
+    public class AdvBandedGridViewInfo : BandedGridViewInfo { public AdvBandedGridViewInfo(AdvBandedGridView v) : base(v) { } }
+}
