@@ -39,8 +39,6 @@ namespace CMUC.Form.IStart
         private object m_FirstSession = null;
         private List<string> m_FirstUserIds = null;
 
-        private System.Windows.Forms.Timer busyWaitingTimer = null;
-        private System.Windows.Forms.Timer hangupButtonEnableTimer = null;
         private bool isMicMute = false;
         #endregion
 
