@@ -89,11 +89,14 @@ namespace LibNCB_Skin
             }
         }
 
-        /// <summary>The part of the skin image that holds the picture of the given state.</summary>
+        /// <summary>
+        /// The part of the skin image that holds the picture of the given state; an image without
+        /// that picture gives its normal one.
+        /// </summary>
         protected Rectangle GetStateRectangle(int state)
         {
             int cut = (int)Math.Max(1, SetBackImageCut);
-            int index = Math.Min(state, cut - 1);
+            int index = state < cut ? state : StateNormal;
             if (SetBackImageArrange)
             {
                 int width = SetBackImage.Width / cut;
