@@ -45,8 +45,22 @@ namespace Interop.Plantronics
         BaseButton_DialPad,
     }
 
+    public enum DeviceHeadsetButton
+    {
+        HeadsetButton_Unknown,
+        HeadsetButton_Talk,
+    }
+
+    public enum DeviceChangeState
+    {
+        DeviceState_Unknown,
+        DeviceState_Added,
+        DeviceState_Removed,
+    }
+
     public class COMStateDeviceEventArgs
     {
+        public DeviceChangeState DeviceState { get; set; }
     }
 
     public class COMCallEventArgs
@@ -89,7 +103,7 @@ namespace Interop.Plantronics
         public DeviceBaseButton BaseButton { get; set; }
         public int DialedKey { get; set; }
         public int BaseStateChange { get; set; }
-        public int HeadsetButton { get; set; }
+        public DeviceHeadsetButton HeadsetButton { get; set; }
         public int HeadsetStateChange { get; set; }
     }
 
@@ -166,5 +180,21 @@ namespace Interop.Plantronics
 
     public class COMSessionManager
     {
+        public void Unregister(COMSession session)
+        {
+        }
+    }
+
+    public interface COMContact
+    {
+        string Email { get; set; }
+        string FriendlyName { get; set; }
+        string HomePhone { get; set; }
+        int Id { get; set; }
+        string MobilePhone { get; set; }
+        string Name { get; set; }
+        string Phone { get; set; }
+        string SipUri { get; set; }
+        string WorkPhone { get; set; }
     }
 }

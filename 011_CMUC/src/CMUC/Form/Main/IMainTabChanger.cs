@@ -1,4 +1,4 @@
-namespace CMUC.Services
+namespace CMUC.Form.Main
 {
     /// <summary>
     /// 메인 탭을 가진 메인 화면
