@@ -645,7 +645,7 @@ namespace CMUC.Form.Main
             // Only "row" elements with a positive "count" attribute are processed. The int
             // conversion throws if a row has no "count" attribute, and the catch below then ends
             // the load with false.
-            var elementRows = StreamRootUserDoc(Path.Combine(_rootFolder, MASTER_FILE_EXTENSION))
+            var elementRows = StreamRootChildDoc(Path.Combine(_rootFolder, MASTER_FILE_EXTENSION))
                 .Where(el => (int)el.Attribute("count") > 0);
 
             DataRow dr = null;
@@ -1135,5 +1135,184 @@ namespace CMUC.Form.Main
             // Accepting changes makes the removals final and marks every merged row as unchanged.
             m_dsMaster.Tables["MA_RELATIONINFO"].AcceptChanges();
         }
+    
+
+        #region Master download
+
+        /// <summary>
+        /// Master file fields and the MA_ORGANIZER / MA_USERS columns they fill.
+        /// </summary>
+        private static readonly Dictionary<string, string> organizerFieldColumns = new Dictionary<string, string>
+        {
+            { "organizer_id", "Organizer_Id" }, { "organizer_name", "Organizer_Name" }, { "parent_id", "Organizer_ParentId" },
+            { "organizer_option", "Organizer_Option" }, { "description", "Organizer_Description" }, { "modification_date", "Organizer_ModificationDate" }
+        };
+
+        private static readonly Dictionary<string, string> userFieldColumns = new Dictionary<string, string>
+        {
+            { "user_id", "User_Id" }, { "organizer_id", "User_OrganizerId" }, { "user_name", "User_Name" }, { "company", "User_CompanyName" },
+            { "position_name", "User_Position" }, { "class_name", "User_Class" }, { "nickname", "User_Nick" }, { "joindate_today", "User_Today" },
+            { "user_logoff", "User_LogOff" }, { "user_type", "User_Type" }, { "user_status", "User_Enable" }, { "email", "User_Email" },
+            { "user_option", "User_Option" }, { "internal_phone", "Em_Num" }, { "detail_description", "Detail_Desc" }, { "mobile_phone", "MobilePhone" },
+            { "sort_order", "Sort_Order" }, { "extension_id", "Extension_id" }, { "extension_type", "Extension_type" }, { "thumnail_uri", "ThumbNailURI" }
+        };
+
+        /// <summary>
+        /// Fetches the master files the server info names into MasterLoad\Temp and loads them off
+        /// the UI thread; the organizer tree is drawn once they are in.
+        /// </summary>
+        private void MasterDownloadGoing()
+        {
+            downloadMasterInfoList = new List<DownloadFileInfo>();
+            DataRow media = m_dsMaster.Tables["MA_MEDIAINFO"].AsEnumerable().FirstOrDefault(R => !string.IsNullOrEmpty(R.Field<string>("DownMasterOrganizer")));
+            if (media != null)
+            {
+                foreach (string column in new string[] { "DownMasterOrganizer", "DownMasterUser", "DownMasterUserOption", "DownMasterExtension", "DownMasterRelation", "DownMasterPublic", "DownMasterPrivate" })
+                {
+                    if (string.IsNullOrEmpty(media.Field<string>(column)))
+                        continue;
+                    Uri masterUri = new Uri(media.Field<string>(column));
+                    downloadMasterInfoList.Add(new DownloadFileInfo(masterUri.GetLeftPart(UriPartial.Authority) + "/", masterUri.AbsolutePath.TrimStart('/')));
+                }
+            }
+
+            fileLoaderThreadAsync = new System.ComponentModel.BackgroundWorker();
+            fileLoaderThreadAsync.WorkerReportsProgress = true;
+            fileLoaderThreadAsync.DoWork += fileLoaderThreadAsync_DoWork;
+            fileLoaderThreadAsync.ProgressChanged += fileLoaderThreadAsync_ProgressChanged;
+            fileLoaderThreadAsync.RunWorkerCompleted += fileLoaderThreadAsync_RunWorkerCompleted;
+            fileLoaderThreadAsync.RunWorkerAsync();
+        }
+
+        private void fileLoaderThreadAsync_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            string masterFolder = Path.Combine(Class.Lib.UceLibrary.GetRootFolder(), "MasterLoad", "Temp");
+            Directory.CreateDirectory(masterFolder);
+            using (System.Net.WebClient webClient = new System.Net.WebClient())
+            {
+                foreach (DownloadFileInfo downloadFileInfo in downloadMasterInfoList)
+                {
+                    try
+                    {
+                        webClient.DownloadFile(downloadFileInfo.DownloadFullURL, downloadFileInfo.SavedFullFileName);
+                        downloadFileInfo.StatusDownload = true;
+                    }
+                    catch (Exception ex)
+                    {
+                        downloadFileInfo.StatusDownload = false;
+                        downloadFileInfo.ExceptionDownload = ex;
+                        LOG.Error(downloadFileInfo.ToString(), ex);
+                    }
+                }
+            }
+
+            foreach (DataRow organizerRow in MasterFileRows(Path.Combine(masterFolder, MASTER_FILE_ORGANIZER), "uc_organizer", m_dsMaster.Tables["MA_ORGANIZER"], organizerFieldColumns))
+                m_dsMaster.Tables["MA_ORGANIZER"].Rows.Add(organizerRow);
+
+            userDictionary = new Dictionary<string, DataRow>();
+            foreach (DataRow userRow in MasterFileRows(Path.Combine(masterFolder, MASTER_FILE_USER), "uc_user", m_dsMaster.Tables["MA_USERS"], userFieldColumns))
+                userDictionary[userRow.Field<string>("User_Id")] = userRow;
+
+            if (File.Exists(Path.Combine(masterFolder, MASTER_FILE_USER_OPTION)))
+                UserOptionLoader(masterFolder);
+            UserRowInsertToTable();
+            ExtensionLoader(masterFolder);
+            UserImageLoader(masterFolder);
+            UserRelationLoader(masterFolder);
+            PublicAddrLoader(masterFolder);
+            UserAddrLoader(masterFolder);
+        }
+
+        /// <summary>
+        /// The rows of a master file (a "table" of "row"s of named "field"s) as new rows of
+        /// targetTable, not yet added to it.
+        /// </summary>
+        private List<DataRow> MasterFileRows(string filePath, string tableName, DataTable targetTable, Dictionary<string, string> fieldColumns)
+        {
+            List<DataRow> rows = new List<DataRow>();
+            if (!File.Exists(filePath))
+                return rows;
+
+            XmlDocument xDoc = new XmlDocument();
+            xDoc.Load(filePath);
+            if (xDoc.DocumentElement.Name != "table" || xDoc.DocumentElement.GetAttribute("name") != tableName)
+                return rows;
+
+            foreach (XmlElement xRowElem in xDoc.DocumentElement.GetElementsByTagName("row"))
+            {
+                DataRow dr = targetTable.NewRow();
+                foreach (XmlElement xInElem in xRowElem.GetElementsByTagName("field"))
+                {
+                    string columnName;
+                    if (fieldColumns.TryGetValue(xInElem.GetAttribute("name"), out columnName))
+                        dr[columnName] = xInElem.InnerText;
+                }
+                rows.Add(dr);
+            }
+            fileLoaderThreadAsync.ReportProgress(1, new ReportAsync(tableName, rows.Count));
+            return rows;
+        }
+
+        private void fileLoaderThreadAsync_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)
+        {
+            ReportAsync report = (ReportAsync)e.UserState;
+            LOG.InfoFormat("Master loading [{0}] {1} of {2}", report.name, e.ProgressPercentage, report.totalCount);
+        }
+
+        /// <summary>
+        /// Draws the organizer tree from the loaded masters and opens the main window.
+        /// </summary>
+        private void fileLoaderThreadAsync_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                LOG.Fatal("Master loading Exception", e.Error);
+
+            uctreeOrg.BeginUnboundLoad();
+            OrganizerTreeKeyMake(m_dsMaster.Tables["MA_ORGANIZER"].AsEnumerable(), m_dsMaster.Tables["MA_USERS"].AsEnumerable(), "");
+            uctreeOrg.EndUnboundLoad();
+            OrganizerTreeDrawing();
+            organizerTreeInitViewer.InitView();
+
+            FrmMainLoadingEnd();
+            RemainRequestAfterMasterDownload();
+        }
+
+        /// <summary>
+        /// Adds under the node of organizerId (the top of the tree for "") the organizers whose
+        /// parent it is, and theirs below them.
+        /// </summary>
+        private void OrganizerTreeKeyMake(EnumerableRowCollection<DataRow> organizers, EnumerableRowCollection<DataRow> users, string organizerId)
+        {
+            foreach (DataRow organizer in organizers.Where(O => (O.Field<string>("Organizer_ParentId") ?? "") == organizerId).ToList())
+            {
+                string childId = organizer.Field<string>("Organizer_Id");
+                if (uctreeOrg.FindNodeByFieldValue("TreeKey", childId) == null)
+                {
+                    int memberCount = users.Count(U => U.Field<string>("User_OrganizerId") == childId) + organizers.Count(O => O.Field<string>("Organizer_ParentId") == childId);
+                    TreeListNode organizerNode = AddOrganizerToOrganizerTree(organizerId, childId, organizer.Field<string>("Organizer_Name"), memberCount);
+                    if (organizerNode != null)
+                        organizerNode.Tag = "1:" + childId + ":Y";
+                }
+                OrganizerTreeKeyMake(organizers, users, childId);
+            }
+        }
+
+        /// <summary>
+        /// Adds to the node of organizerId its users that are not in the tree yet.
+        /// </summary>
+        private void OrganizerTreeDrawingFast(EnumerableRowCollection<DataRow> users, string organizerId)
+        {
+            foreach (DataRow user in users.Where(U => U.Field<string>("User_OrganizerId") == organizerId).ToList())
+            {
+                if (uctreeOrg.FindNodeByFieldValue("TreeKey", user.Field<string>("User_Id")) != null)
+                    continue;
+                TreeListNode userNode = AddUserToOrganizerTree(organizerId, user.Field<string>("User_Id"), user.Field<string>("User_Name"), user.Field<string>("User_Position"),
+                                                               user.Field<string>("User_Today"), user.Field<string>("User_Name_Hangle_Initial"), "Member", user.Field<string>("ClosedTelephone"));
+                if (userNode != null)
+                    userNode.Tag = "2::Y";
+            }
+        }
+
+        #endregion
     }
 }

@@ -104,5 +104,28 @@ namespace CMUC.Form.Main
             }
             return localid;
         }
+
+        /// <summary>
+        /// A server time with its zone offset ("2019-08-30T10:00:00+09:00") as the lists show it,
+        /// in local time: "2019-08-30 10:00:00" on a PC in that zone. A time without an offset is
+        /// taken as local, so ToUCEDateTime3 shows the server's local times the same way.
+        /// </summary>
+        public string ToUCEDateTime(string tzDateTime)
+        {
+            return DateTime.Parse(tzDateTime, System.Globalization.CultureInfo.InvariantCulture).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// A UTC time without an offset, shown in local time.
+        /// </summary>
+        public string ToUCEDateTime2(string utcDateTime)
+        {
+            return DateTime.Parse(utcDateTime, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AssumeUniversal).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        public string ToUCEDateTime3(string localDateTime)
+        {
+            return ToUCEDateTime(localDateTime);
+        }
     }
 }

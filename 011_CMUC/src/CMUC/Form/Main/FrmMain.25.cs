@@ -514,6 +514,16 @@ namespace CMUC.Form.Main
         private string mainBottomNoticeText = string.Empty;
 
         /// <summary>
+        /// Left edge of the running notice text in the bottom bar, in pixels.
+        /// </summary>
+        private int mainBottomNoticeTextPosition = 0;
+
+        /// <summary>
+        /// Invoke id of my password change request while its answer is awaited.
+        /// </summary>
+        private string passwordChangeInvokeId = null;
+
+        /// <summary>
         /// 그룹으로 이동
         /// </summary>
         private bool bPrivateAddr = false;

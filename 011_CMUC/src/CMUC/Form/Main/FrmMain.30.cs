@@ -261,6 +261,39 @@ namespace CMUC.Form.Main {
         }
 
         /// <summary>
+        /// Presence of the users this client subscribed to, as a reply or pushed on each change:
+        /// my own entry sets my state, every entry updates the organizer tree and the favourites.
+        /// </summary>
+        private void ReceivePresenceNotify(object source, dorroTra.UCEventArgs args)
+        {
+            this.BeginInvoke(new nxCMUCdelegate(ReceivePresenceNotify_Thread), new object[] { args.eventor });
+        }
+
+        private void ReceivePresenceNotify_Thread(object obj)
+        {
+            try
+            {
+                dorroTra.ReceivePresenceNotify ev = (dorroTra.ReceivePresenceNotify)obj;
+                if (ev.Presences.P == null)
+                    return;
+
+                foreach (dorroTra.ReceivePresenceNotify.ucP presence in ev.Presences.P)
+                {
+                    UpdateMyStatus(presence.U, presence.I, presence.C, presence.V, presence.DNDMode, presence.ForwardMode, presence.ForwardDN);
+
+                    DataRow userRow = this.m_dsMaster.Tables["MA_USERS"].AsEnumerable().FirstOrDefault(R => R.Field<string>("User_Id") == presence.U);
+                    string todayMessage = (userRow == null) ? "" : userRow.Field<string>("User_Today");
+                    UpdateUsersStatus(presence.U, presence.I, presence.C, presence.V, todayMessage);
+                    UpdatePresenceStatus(presence.U, presence.I, presence.C, presence.V, todayMessage);
+                }
+            }
+            catch (Exception ex)
+            {
+                ExceptionLog.Dump(ex, "ReceivePresenceNotify_Thread");
+            }
+        }
+
+        /// <summary>
         /// 지정한 사용자의 회의 ,상태를 표시한다
         /// </summary>
         /// <param name="userId"></param>

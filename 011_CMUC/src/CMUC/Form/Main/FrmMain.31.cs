@@ -658,6 +658,68 @@ namespace CMUC.Form.Main
             frmNotice.Show();
         }
 
+        /// <summary>
+        /// Asks how many notices are new, then fills MA_NOTICELIST with the latest ones.
+        /// </summary>
+        public void RequestNoticeList()
+        {
+            NoticeCountHandler noticeCountHandler = new NoticeCountHandler();
+            noticeCountHandler.mainForm = this;
+            noticeCountHandler.NOTICE_SERVER_ERROR_NOTICE_TEXT = m_msg_main_notice_0001;
+            noticeCountHandler.NOTICE_EMPTY_TEXT = m_msg_main_notice_0002;
+            noticeService.RequestNewNoticeCount(noticeCountHandler.OnNewNoticeCount);
+        }
+
+        /// <summary>
+        /// The bottom bar runs the subjects of the listed notices; the notice button shows the
+        /// count of new ones.
+        /// </summary>
+        public void SetMainBottomNoticeText(int newNoticeCount)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<int>(SetMainBottomNoticeText), newNoticeCount);
+                return;
+            }
+
+            string[] subjects = m_dsMaster.Tables["MA_NOTICELIST"].AsEnumerable().Select(R => R.Field<string>("Subject")).ToArray();
+            if (subjects.Length > 0)
+                mainBottomNoticeText = string.Join("      ", subjects);
+            lblNotice.Text = mainBottomNoticeText;
+            changeMidMenuImg("noticeMenu", "newNotice", newNoticeCount);
+        }
+
+        /// <summary>
+        /// Each tick moves the notice text two pixels to the left; once it has run out of the
+        /// bar it comes in again from the right.
+        /// </summary>
+        private void mainBottomNoticeTextMovingTimer_Tick(object sender, EventArgs e)
+        {
+            mainBottomNoticeTextPosition -= 2;
+            lblNotice.Invalidate();
+        }
+
+        private void lblNotice_Paint(object sender, PaintEventArgs e)
+        {
+            Size textSize = TextRenderer.MeasureText(lblNotice.Text, lblNotice.Font);
+            if (mainBottomNoticeTextPosition < -textSize.Width)
+                mainBottomNoticeTextPosition = lblNotice.Width;
+            TextRenderer.DrawText(e.Graphics, lblNotice.Text, lblNotice.Font, new Point(mainBottomNoticeTextPosition, (lblNotice.Height - textSize.Height) / 2), lblNotice.ForeColor);
+        }
+
+        /// <summary>
+        /// The text stands still while the pointer rests on it, so that it can be read.
+        /// </summary>
+        private void lblNotice_MouseHover(object sender, EventArgs e)
+        {
+            mainBottomNoticeTextMovingTimer.Enabled = false;
+        }
+
+        private void lblNotice_MouseLeave(object sender, EventArgs e)
+        {
+            mainBottomNoticeTextMovingTimer.Enabled = true;
+        }
+
         #endregion
 
         #region CheckForiStartListCanClose

@@ -594,6 +594,43 @@ namespace CMUC.Form.Main
             }
         }
 
+        /// <summary>
+        /// A user's information changed: the answer to my own password change goes to the
+        /// option window, a today message to the favourites and the organizer tree.
+        /// </summary>
+        private void ReceiveUserInfoChange(object source, dorroTra.UCEventArgs args)
+        {
+            this.BeginInvoke(new nxCMUCdelegate(ReceiveUserInfoChange_Thread), new object[] { args.eventor });
+        }
+
+        private void ReceiveUserInfoChange_Thread(object obj)
+        {
+            try
+            {
+                dorroTra.ReceiveUserInfoChange ev = (dorroTra.ReceiveUserInfoChange)obj;
+                if (ev.InvokeID == passwordChangeInvokeId)
+                {
+                    passwordChangeInvokeId = null;
+                    if (frmOption != null)
+                        frmOption.PasswordChangeSuccess(ev.Reply.ReplyCode, CMUC.ErrorCode.ErrorCode.GetErrorCode(ev.Reply.ErrorMessage));
+                    return;
+                }
+
+                dorroTra.ReceiveUserInfoChange.ucUser user = ev.UserInfoChange.user;
+                if (string.IsNullOrEmpty(user.Id) || user.Today == null)
+                    return;
+
+                DataRow userRow = m_dsMaster.Tables["MA_USERS"].AsEnumerable().FirstOrDefault(R => R.Field<string>("User_Id") == user.Id);
+                if (userRow != null)
+                    UpdateUsersStatus(user.Id, userRow.Field<string>("Ime"), userRow.Field<string>("Call"), userRow.Field<string>("Video"), user.Today);
+                UpdatePresenceTodayMessage(user.Id, user.Today);
+            }
+            catch (Exception ex)
+            {
+                LOG.Error("ReceiveUserInfoChange_Thread Exception", ex);
+            }
+        }
+
         private void textEdit_today_KeyUp(object sender, KeyEventArgs e)
         {
             if (textEdit_today.Text.Length > CMUC.Class.Common.Commons.m_todayMessageLength)

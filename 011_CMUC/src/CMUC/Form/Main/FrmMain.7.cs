@@ -624,6 +624,27 @@ namespace CMUC.Form.Main
         }
         #endregion
 
+        #region "UserRelation"
+
+        /// <summary>
+        /// The server's answer to a favourites create, rename or delete. The change itself comes
+        /// back as an event; the answer only tells of a refusal.
+        /// </summary>
+        private void ReceiveUserRelation(object source, dorroTra.UCEventArgs args)
+        {
+            dorroTra.ReceiveUserRelation receiveData = args.eventor as dorroTra.ReceiveUserRelation;
+            if (receiveData == null || string.IsNullOrEmpty(receiveData.Reply.ReplyCode) || receiveData.Reply.ReplyCode == "0")
+                return;
+
+            this.BeginInvoke(new MethodInvoker(delegate
+            {
+                MessageBox.Show(CMUC.ErrorCode.ErrorCode.GetErrorCode(receiveData.Reply.ErrorMessage), MultiLanguageUtil.m_ResourceManager.GetString("text_notice")
+                    , System.Windows.Forms.MessageBoxButtons.OK);
+            }));
+        }
+
+        #endregion
+
         #region "UserRelations-갱신"
 
         private void ReceiveUserRelations(object source, dorroTra.UCEventArgs args)

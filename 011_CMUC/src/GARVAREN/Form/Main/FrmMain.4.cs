@@ -213,6 +213,18 @@ namespace CMUC.Form.Main
             param[1] = organizerId;
             m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUsers, param);
         }
+
+        // My today message, shown beside my name to the others
+        public void RequestMyUserInfoChange(string todayMessage)
+        {
+            m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserInfoChange, "Today", todayMessage);
+        }
+
+        // My password; the answer goes to FrmOption.PasswordChangeSuccess
+        public void RequestMyPasswordChange(string newPassword)
+        {
+            passwordChangeInvokeId = m_dorroTra.SendRequestSomeData(dorroTra.RequestContextEnum.ucUserInfoChange, "Password", newPassword).ToString();
+        }
         #endregion
 
 
