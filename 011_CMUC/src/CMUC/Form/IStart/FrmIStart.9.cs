@@ -1254,7 +1254,7 @@ namespace CMUC.Form.IStart
             isMicMute = isMute;
             DeviceUtil.SetMicMute(isMute);
             if (isMute)
-                btnCallMute.buttonInactive();
+                btnCallMute.buttonClick();
             else
                 btnCallMute.buttonNomal();
         }
@@ -1730,7 +1730,7 @@ namespace CMUC.Form.IStart
             if (button == null) return;
 
             if (isActive)
-                button.buttonInactive();
+                button.buttonClick();
             else
                 button.buttonNomal();
         }
@@ -1744,9 +1744,9 @@ namespace CMUC.Form.IStart
             }
             skinButtonAlarm.Visible = true;
             if (m_frmMain.GetChatAlarm(GroupUUID))
-                skinButtonAlarm.buttonNomal();
+                skinButtonAlarm.buttonClick();
             else
-                skinButtonAlarm.buttonInactive();
+                skinButtonAlarm.buttonNomal();
         }
 
         private void skinButtonAlarm_Click(object sender, EventArgs e)
