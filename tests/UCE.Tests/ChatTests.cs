@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using CMUC.DefineClass.Userinfo;
+using CMUC.Form.IStart;
+using CMUC.Form.Main;
+using dorroTra;
+using MyChatXtraGrid;
+using Xunit;
+
+namespace UCE.Tests
+{
+    /// <summary>
+    /// The chat jobs of the chat window, through its own handlers. The main window is an empty
+    /// FrmMain holding only the user and the protocol object the chat window reads.
+    /// </summary>
+    public class ChatTests
+    {
+        private const string Room = "room-1";
+
+        private static object Call(object target, string name, params object[] args)
+        {
+            MethodInfo method = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(M => M.Name == name && M.GetParameters().Length == args.Length);
+            return method.Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        internal static FrmIStart NewChatWindow(string groupUUID)
+        {
+            // The first control of the thread installs the context the window posts its events to.
+            new Control().Dispose();
+            FrmMain main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
+            main.m_cmucUser_info = new CUserinfo { USER_ID = "me", USER_NAME = "Me" };
+            main.m_dorroTra = new dorroTraObject("1.0", "2026-01-01");
+
+            FrmIStart form = new FrmIStart();
+            form.m_frmMain = main;
+            Call(form, "InitEntryTable");
+            Call(form, "InitUserTable");
+            form.gridUsers.DataSource = form.dt_iStartEntry;
+            Call(form, "IStart_Load", form, EventArgs.Empty);
+            form.dt_iStartEntry.Rows.Add("0", "you", "2002", "2002", "You");
+            form.GroupUUID = groupUUID;
+            return form;
+        }
+
+        private static ReceiveChatMessage ChatLine(string groupUUID, string userId, string message)
+        {
+            ReceiveChatMessage receive = new ReceiveChatMessage();
+            receive.ChatMessage.Chat.GroupUUID = groupUUID;
+            receive.ChatMessage.Chat.UUID = Guid.NewGuid().ToString();
+            receive.ChatMessage.Chat.Type = 1;
+            receive.ChatMessage.Chat.Message = message;
+            receive.ChatMessage.Chat.UnreadCount = 1;
+            receive.ChatMessage.User.Id = userId;
+            receive.ChatMessage.User.Name = userId;
+            return receive;
+        }
+
+        private static List<MyChatRecordList> Lines(FrmIStart form)
+        {
+            return Field<List<MyChatRecordList>>(form, "chatRecordList");
+        }
+
+        [Fact]
+        public void LineTypedInRoom_IsSentAndInputCleared()
+        {
+            FrmIStart form = NewChatWindow(Room);
+            form.memoEditChatInput.Text = "hello";
+
+            Call(form, "simpleButtonChatSend_Click", form, EventArgs.Empty);
+
+            Assert.Equal("", form.memoEditChatInput.Text);
+        }
+
+        [Fact]
+        public void EmptyMessage_IsNotSent()
+        {
+            FrmIStart form = NewChatWindow(Room);
+            form.memoEditChatInput.Text = "   ";
+
+            Call(form, "simpleButtonChatSend_Click", form, EventArgs.Empty);
+
+            Assert.Equal("   ", form.memoEditChatInput.Text);
+        }
+
+        [Fact]
+        public void LineOfThisRoom_IsShown()
+        {
+            FrmIStart form = NewChatWindow(Room);
+
+            Call(form, "ReceiveChatMessageThread", ChatLine(Room, "you", "hi"));
+
+            MyChatRecordList line = Lines(form).Single();
+            Assert.Equal("hi", line.Message);
+            Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.MESSAGE_YOU, line.ChatDisplayType);
+        }
+
+        [Fact]
+        public void LineOfAnotherRoom_IsNotShown()
+        {
+            FrmIStart form = NewChatWindow(Room);
+
+            Call(form, "ReceiveChatMessageThread", ChatLine("room-2", "you", "hi"));
+
+            Assert.Empty(Lines(form));
+        }
+
+        [Fact]
+        public void ReadNotice_LowersUnreadCount()
+        {
+            FrmIStart form = NewChatWindow(Room);
+            ReceiveChatMessage line = ChatLine(Room, "me", "hi");
+            Call(form, "ReceiveChatMessageThread", line);
+            ReceiveChatReadNoti read = new ReceiveChatReadNoti();
+            read.ChatReadNoti.Chat.GroupUUID = Room;
+            read.ChatReadNoti.Chat.UUID = line.ChatMessage.Chat.UUID;
+
+            Call(form, "m_dorroTra_ReceiveChatReadNoti", null, new UCEventArgs(read));
+            Application.DoEvents();
+
+            Assert.Equal(0, Lines(form).Single().UnreadCount);
+        }
+
+        [Fact]
+        public void MemberLeaving_IsRemovedFromMembers()
+        {
+            FrmIStart form = NewChatWindow(Room);
+            ReceiveChatMemberOut memberOut = new ReceiveChatMemberOut();
+            memberOut.ChatMeberOut.Chat.GroupUUID = Room;
+            memberOut.ChatMeberOut.User.Id = "you";
+            memberOut.ChatMeberOut.User.Name = "You";
+
+            Call(form, "m_dorroTra_ReceiveChatMemberOut", null, new UCEventArgs(memberOut));
+            Application.DoEvents();
+
+            Assert.Equal(0, form.dt_iStartEntry.Rows.Count);
+            Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.MEMBER_OUT, Lines(form).Single().ChatDisplayType);
+        }
+
+        [Fact]
+        public void TitleChange_OfThisRoom_SetsTitle()
+        {
+            FrmIStart form = NewChatWindow(Room);
+            ReceiveChatRoomTitleChange title = new ReceiveChatRoomTitleChange();
+            title.ChatRoomTitleChange.GroupUUID = Room;
+            title.ChatRoomTitleChange.Title = "Project";
+
+            Call(form, "m_dorroTra_ReceiveChatRoomTitleChange", null, new UCEventArgs(title));
+            Application.DoEvents();
+
+            Assert.Equal("Project", form.Text);
+        }
+    }
+}
