@@ -442,7 +442,7 @@ namespace CMUC.Form.Main
         /// <summary>
         /// True when the user exists in the MA_USERS table; the User_Enable column is not checked.
         /// </summary>
-        private bool getUserEnable(string userId)
+        public bool getUserEnable(string userId)
         {
          
             bool isEnable = false;

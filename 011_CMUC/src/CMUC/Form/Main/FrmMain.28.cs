@@ -21,6 +21,8 @@ using CMUC.Class.Lib;
 
 namespace CMUC.Form.Main
 {
+    using NexusSipLib = global::NexusSipLib;
+
     /// <summary>
     /// 메신저 메인폼
     /// </summary>

@@ -311,7 +311,7 @@ namespace CMUC.Form.Main
             this.btnpanelDetailX.RadioButton = false;
             this.btnpanelDetailX.SetBackImage = ((System.Drawing.Image)(resources.GetObject("btnpanelDetailX.SetBackImage")));
             this.btnpanelDetailX.SetBackImageArrange = true;
-            this.btnpanelDetailX.SetBackImageCut = CMUC.User.UcButton.BackGroundCut.TLRB;
+            this.btnpanelDetailX.SetBackImageCut = 3;
             this.btnpanelDetailX.Size = new System.Drawing.Size(15, 15);
             this.btnpanelDetailX.TabIndex = 140;
             this.btnpanelDetailX.UseVisualStyleBackColor = false;
@@ -490,7 +490,7 @@ namespace CMUC.Form.Main
             this.btnPresenceSearchX.RadioButton = false;
             this.btnPresenceSearchX.SetBackImage = ((System.Drawing.Image)(resources.GetObject("btnPresenceSearchX.SetBackImage")));
             this.btnPresenceSearchX.SetBackImageArrange = true;
-            this.btnPresenceSearchX.SetBackImageCut = CMUC.User.UcButton.BackGroundCut.TLRB;
+            this.btnPresenceSearchX.SetBackImageCut = 3;
             this.btnPresenceSearchX.Size = new System.Drawing.Size(15, 15);
             this.btnPresenceSearchX.TabIndex = 18;
             this.btnPresenceSearchX.UseVisualStyleBackColor = false;

@@ -61,7 +61,7 @@ using MouseKeyboardActivityMonitor.WinApi;
 
 namespace CMUC.Form.Main
 {
-    public partial class FrmMain : BaseForm , CMUC.Services.IChatHistoryService, CMUC.Services.IMainTabChanger, CMUC.Services.IXmppService
+    public partial class FrmMain : BaseForm , CMUC.Services.IChatHistoryService, CMUC.Form.Main.IMainTabChanger, CMUC.Services.IXmppService
     {
         public void SetSelectCamera()
         {

@@ -49,7 +49,7 @@ using ucUserInfo = dorroTra.ReceiveConference.ucUserInfo;
 
 namespace CMUC.Form.Main
 {
-    public partial class FrmMain : BaseForm, IChatHistoryService, CMUC.Services.IMainTabChanger, CMUC.Services.IXmppService
+    public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, CMUC.Services.IXmppService
     {
         #region 컨퍼런스 그리드뷰 이벤트
         private void gridControlPublicAddress_MouseUp(object sender, MouseEventArgs e)

@@ -173,10 +173,10 @@ namespace CMUC.Form.Main
                                     {
                                         soundService.PlayNewEvent(1);
 
-                                        var callRejectNotifier = new LibNCB_Notifier.Notifier(LibNCB_Notifier.CUBETYPE.WIN7);
+                                        var callRejectNotifier = new LibNCB_Notifier.Notifier(LibNCB_Notifier.CUBETYPE.s);
                                         callRejectNotifier.show(iniControl.get_userOptionString
                                                                ("NOTI", "chkNotiPopUpView", "false", userOptionINI_path),
-                                                               LibNCB_Notifier.MSGTYPE.RECEIVE_TEXT,
+                                                               LibNCB_Notifier.MSGTYPE.nomal,
                                                                MultiLanguageUtil.m_ResourceManager.GetString("text_storage_isms"),
                                                                contentsReplaceString(string.Format("{0}\r\n{1}",
                                                                                                    needNotifyIsms.UserName,

@@ -43,6 +43,8 @@ using Newtonsoft.Json;
 
 namespace CMUC.Form.Main
 {
+    using NexusSipLib = global::NexusSipLib;
+
     public partial class FrmMain : BaseForm, CMUC.Services.IChatHistoryService, IMainTabChanger, IXmppService
     {
         /// <summary>

@@ -86,6 +86,8 @@ using System.Web.UI.Design;
 
 namespace CMUC.Form.Main
 {
+    using NexusSipLib = global::NexusSipLib;
+
     public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
     {
 
