@@ -531,7 +531,7 @@ namespace CMUC.Form.Common
                 // current language.
                 if (btnSelectExcel.Text.Equals(MultiLanguageUtil.m_ResourceManager.GetString("choice")))
                 {
-                    using (OpenFileDialog dlgOpenFile = new OpenFileDialog())
+                    using (System.Windows.Forms.OpenFileDialog dlgOpenFile = new System.Windows.Forms.OpenFileDialog())
                     {
                         dlgOpenFile.Title = MultiLanguageUtil.m_ResourceManager.GetString("text_file_selection");
                         dlgOpenFile.Filter = "All Files (*.xls;*.xlsx)|*.xls;*.xlsx";
