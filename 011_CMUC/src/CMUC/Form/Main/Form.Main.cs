@@ -731,5 +731,104 @@ namespace CMUC.Form.Main
             // After sorting, focus returns to the first row of the public list.
             this.advPublicAddressView.MoveFirst();
         }
+    
+
+        #region "ADDRESSBOOKS_RECEIVE"
+
+        /// <summary>
+        /// Sends one contact of a bulk upload (the \x01-joined fields of the option window); the
+        /// next one goes out when the server has stored this one.
+        /// </summary>
+        public void PrivateAddressBookParsing(string addressBookRecord)
+        {
+            RequestAddressBooksCreate(addressBookRecord);
+        }
+
+        /// <summary>
+        /// The server's address book rows, as an answer or pushed: they are added to, changed in
+        /// or removed from the book's table, and the list is drawn again.
+        /// </summary>
+        private void ReceiveAddressBooks(object source, dorroTra.UCEventArgs args)
+        {
+            this.BeginInvoke(new nxCMUCdelegate(ReceiveAddressBooks_Thread), new object[] { args.eventor });
+        }
+
+        private void ReceiveAddressBooks_Thread(object obj)
+        {
+            try
+            {
+                dorroTra.ReceiveAddressBooks ev = (dorroTra.ReceiveAddressBooks)obj;
+                if (!string.IsNullOrEmpty(ev.Reply.ReplyCode) && ev.Reply.ReplyCode != "0")
+                {
+                    MessageBox.Show(CMUC.ErrorCode.ErrorCode.GetErrorCode(ev.Reply.ErrorMessage), CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_notice"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+                else
+                {
+                    bool isPublic = ev.AddressBookType == "public";
+                    DataTable addressTable = m_dsMaster.Tables[isPublic ? dorroTra.Constants.MA_ADDRESSBOOK_PUBLIC : dorroTra.Constants.MA_ADDRESSBOOK_PRIVATE];
+                    foreach (dorroTra.ucAddressBook addressBook in ev.AddressBooks)
+                    {
+                        DataRow row = addressTable.AsEnumerable().FirstOrDefault(R => R.Field<string>("Key") == addressBook.Key);
+                        if (ev.Verb == "delete")
+                        {
+                            if (row != null)
+                                addressTable.Rows.Remove(row);
+                            continue;
+                        }
+
+                        if (row == null)
+                        {
+                            row = addressTable.NewRow();
+                            addressTable.Rows.Add(row);
+                        }
+                        row["Key"] = addressBook.Key;
+                        row["OwnerUserId"] = addressBook.OwnerUserId;
+                        row["Name"] = addressBook.Name;
+                        row["User_Name_Hangle_Initial"] = HangleInitial(addressBook.Name);
+                        row["Company"] = addressBook.Company;
+                        row["OrganizerName"] = addressBook.OrganizerName;
+                        row["Position"] = addressBook.Position;
+                        row["OfficePhone"] = addressBook.OfficePhone;
+                        row["MobilePhone"] = addressBook.MobilePhone;
+                        row["HomePhone"] = addressBook.HomePhone;
+                        row["FaxNumber"] = addressBook.FaxNumber;
+                        row["OfficeAddress"] = addressBook.OfficeAddress;
+                        row["HomeAddress"] = addressBook.HomeAddress;
+                        row["Email"] = addressBook.Email;
+                        row["Description"] = addressBook.Description;
+                        row["ModificationDate"] = addressBook.ModificationDate;
+                        row["PictureURI"] = addressBook.PictureURI;
+                        row["ThumbNailURI"] = addressBook.ThumbNailURI;
+                    }
+                    addressTable.AcceptChanges();
+
+                    if (isPublic)
+                        ContentsRedraw_ForPublicAddress(string.IsNullOrEmpty(keep_PublicAddressBook));
+                    else
+                        ContentsRedraw_ForPrivateAddress(string.IsNullOrEmpty(keep_PrivateAddressBook));
+                }
+
+                // A bulk upload from the option window sends its contacts one at a time.
+                if (ev.Verb == "post" && addressBookQueue != null)
+                {
+                    if (addressBookQueue.Count > 0)
+                    {
+                        PrivateAddressBookParsing((string)addressBookQueue.Dequeue());
+                    }
+                    else
+                    {
+                        addressBookQueue = null;
+                        if (frmOption != null)
+                            frmOption.SetSplashScreenManagerDesc("Stop");
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                LOG.Error("ReceiveAddressBooks_Thread Exception", ex);
+            }
+        }
+
+        #endregion
     }
 }

@@ -1272,6 +1272,8 @@ namespace CMUC.Form.Main
             uctreeOrg.EndUnboundLoad();
             OrganizerTreeDrawing();
             organizerTreeInitViewer.InitView();
+            ContentsRedraw_ForPublicAddress(true);
+            ContentsRedraw_ForPrivateAddress(true);
 
             FrmMainLoadingEnd();
             RemainRequestAfterMasterDownload();

@@ -715,5 +715,33 @@ namespace CMUC.Form.Main
                 LOG.Error("tabConferenceRoom_MouseDown::fullURL:" + (fullURL ?? string.Empty).Split('?')[0], ex);
             }
         }
+    
+
+        /// <summary>
+        /// The voice and video room lists show the rooms of MA_CONFROOM made for each (CreateWay
+        /// "1" and "2") whose name holds the search text; a hint stands in for an empty list.
+        /// </summary>
+        private void ContentsRedraw_ForConferenceRoom()
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action(ContentsRedraw_ForConferenceRoom));
+                return;
+            }
+
+            string searchText = TextEdit_Conf_Search.Text;
+            btnConferenceSearchX.Visible = !string.IsNullOrEmpty(searchText);
+            GridControlConference.DataSource = m_dsMaster.Tables["MA_CONFROOM"].AsEnumerable()
+                .Where(R => R.Field<string>("CreateWay") == "1" && R.Field<string>("Name").Contains(searchText)).AsDataView();
+            GridControlConfVideo.DataSource = m_dsMaster.Tables["MA_CONFROOM"].AsEnumerable()
+                .Where(R => R.Field<string>("CreateWay") == "2" && R.Field<string>("Name").Contains(searchText)).AsDataView();
+            panelConfVoiceText.Visible = advBGVconfVoice.RowCount == 0;
+            panelConfVideoText.Visible = advBGVconfVideo.RowCount == 0;
+        }
+
+        private void TextEdit_Conf_Search_EditValueChanged(object sender, EventArgs e)
+        {
+            ContentsRedraw_ForConferenceRoom();
+        }
     }
 }

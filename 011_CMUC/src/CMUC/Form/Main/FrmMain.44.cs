@@ -256,5 +256,52 @@ namespace CMUC.Form.Main
         private void txtEditOrganizerSearch_KeyUp(object sender, KeyEventArgs e)
         {
         }
+    
+
+        /// <summary>
+        /// Clearing the search text brings the tab back to how it was before the search.
+        /// </summary>
+        private void txtEditOrganizerSearch_EditValueChanged(object sender, EventArgs e)
+        {
+            btnOrganizerSearchX.Visible = !String.IsNullOrEmpty(txtEditOrganizerSearch.Text);
+            if (String.IsNullOrEmpty(txtEditOrganizerSearch.Text) && !String.IsNullOrEmpty(searchKey_organizerAddressBook))
+                SelectTabPageSearch();
+        }
+
+        /// <summary>
+        /// Focuses the index-th hit of an organizer search (the hits are the member nodes the
+        /// search left visible), brings it into view and shows its place as "3/5".
+        /// </summary>
+        private void SetTopTreeMember(int index)
+        {
+            List<TreeListNode> hits = uctreeOrg.GetVisibleNodes().Where(N => N.IsMemberNode()).ToList();
+            if (index < 0 || index >= hits.Count)
+            {
+                labelSearchCount.Text = string.Format("0/{0}", hits.Count);
+                return;
+            }
+
+            uctreeOrg.SetFocusedNode(hits[index]);
+            uctreeOrg.MakeNodeVisible(hits[index]);
+            labelSearchCount.Text = string.Format("{0}/{1}", index + 1, hits.Count);
+        }
+
+        /// <summary>
+        /// The public address book list shows the whole book when showAll is set, otherwise the
+        /// rows it holds (a search result); the hint stands in for an empty list.
+        /// </summary>
+        private void ContentsRedraw_ForPublicAddress(bool showAll)
+        {
+            if (showAll)
+                gridControlPublicAddress.DataSource = m_dsMaster.Tables["ucAddressBookType_Public"];
+            panelPublicAddrText.Visible = advPublicAddressView.RowCount == 0;
+        }
+
+        private void ContentsRedraw_ForPrivateAddress(bool showAll)
+        {
+            if (showAll)
+                gridControlPrivateAddress.DataSource = m_dsMaster.Tables["ucAddressBookType_Private"];
+            panelPrivateAddrText.Visible = advPrivateAddressView.RowCount == 0;
+        }
     }
 }
