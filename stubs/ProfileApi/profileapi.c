@@ -2,7 +2,9 @@
  * WritePrivateProfileString), which Mono on this host does not have. The .ini file is read and written as
  * Windows does: "[section]" lines, "key=value" lines, names matched without regard to case, blanks around
  * names and values dropped, one pair of surrounding double quotes removed from a value read. Strings come
- * as UTF-8 (Mono marshals the P/Invoke's ANSI strings so). Mapped onto "kernel32" by the exe's .config. */
+ * as UTF-8 (Mono marshals the P/Invoke's ANSI strings so); a file written as UTF-16 (byte order mark FF FE)
+ * is read by dropping its zero bytes, which keeps its ASCII text, and is written back as UTF-8. Mapped onto
+ * "kernel32" by the exe's .config. */
 #include <ctype.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -18,6 +20,21 @@ static char *trim(char *text)
     end = text + strlen(text);
     while (end > text && isspace((unsigned char)end[-1])) *--end = '\0';
     return text;
+}
+
+/* Reads one line (with its newline) into line, leaving out zero bytes and a UTF-16 byte order mark;
+ * returns 0 at the end of the file. */
+static int read_line(FILE *file, char *line, int size)
+{
+    int length = 0, c;
+    while (length < size - 1 && (c = fgetc(file)) != EOF) {
+        if (c == 0) continue;
+        line[length++] = (char)c;
+        if (c == '\n') break;
+    }
+    line[length] = '\0';
+    if ((unsigned char)line[0] == 0xFF && (unsigned char)line[1] == 0xFE) memmove(line, line + 2, length - 1);
+    return length > 0;
 }
 
 /* Returns the section name of a "[name]" line, or NULL. */
@@ -53,7 +70,7 @@ int GetPrivateProfileString(const char *appName, const char *keyName, const char
     if (size <= 0) return 0;
     file = (appName != NULL && keyName != NULL) ? fopen(fileName, "r") : NULL;
     if (file != NULL) {
-        while (found == NULL && fgets(line, sizeof line, file) != NULL) {
+        while (found == NULL && read_line(file, line, sizeof line)) {
             char copy[LINE_MAX_LENGTH], *name, *text;
             strcpy(copy, line);
             name = section_of(copy);
@@ -101,7 +118,7 @@ int WritePrivateProfileString(const char *appName, const char *keyName, const ch
 
     file = fopen(fileName, "r");
     if (file != NULL) {
-        while (fgets(line, sizeof line, file) != NULL) {
+        while (read_line(file, line, sizeof line)) {
             char copy[LINE_MAX_LENGTH], *name, *text;
             size_t lineLength = strlen(line);
             if (lineLength > 0 && line[lineLength - 1] != '\n') strcat(line, "\n");

@@ -1,0 +1,91 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CMUC.Class.Common;
+using CMUC.Form.Login;
+using Xunit;
+
+namespace UCE.Tests
+{
+    /// <summary>
+    /// A login through FrmLogin's own path (its login button) against the stand-in servers.
+    /// </summary>
+    public class LoginTests : IClassFixture<UceFixture>
+    {
+        private const string SeededUserId = "user1";
+        private const string SeededUserPassword = "user1pw";
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        public LoginTests(UceFixture fixture)
+        {
+            fixture.WriteSetup();
+        }
+
+        [Fact]
+        public void SeededUserOpensTheMainWindow()
+        {
+            RunLogin(SeededUserId, SeededUserPassword, login =>
+            {
+                Form mainForm = (Form)Get(login, "mainForm");
+                return !login.Visible && mainForm.Visible;
+            });
+        }
+
+        [Fact]
+        public void WrongPasswordShowsTheErrorOnTheLoginForm()
+        {
+            string expected = MultiLanguageUtil.m_ResourceManager.GetString("msg_fail_to_auth_login");
+            RunLogin(SeededUserId, "wrong" + SeededUserPassword, login =>
+                login.Visible && ((Control)Get(login, "lblLoginDescription")).Text == expected);
+        }
+
+        /// <summary>
+        /// Opens the login window on a UI thread of its own, types the id and password, presses the login
+        /// button and waits up to a minute for the outcome.
+        /// </summary>
+        private static void RunLogin(string userId, string password, Func<FrmLogin, bool> outcome)
+        {
+            FrmLogin login = null;
+            ManualResetEvent shown = new ManualResetEvent(false);
+            Thread uiThread = new Thread(() =>
+            {
+                typeof(FrmLogin).Assembly.GetType("CMUC.DefineClass.INI.iniControl").GetMethod("InitFileFolder").Invoke(null, null);
+                MultiLanguageUtil.SetCultureInfo();
+                login = new FrmLogin(false, false, null, null);
+                login.Shown += (sender, e) => shown.Set();
+                Application.Run(login);
+            });
+            uiThread.SetApartmentState(ApartmentState.STA);
+            uiThread.Start();
+            try
+            {
+                Assert.True(shown.WaitOne(60000), "the login window did not open");
+                login.Invoke(new Action(() =>
+                {
+                    ((Control)Get(login, "txtLoginId")).Text = userId;
+                    ((Control)Get(login, "txtLoginPassWord")).Text = password;
+                    typeof(FrmLogin).GetMethod("sbtnLogin_Click", Members).Invoke(login, new object[] { null, EventArgs.Empty });
+                }));
+
+                bool reached = false;
+                for (int i = 0; i < 600 && !reached; i++)
+                {
+                    Thread.Sleep(100);
+                    reached = (bool)login.Invoke(new Func<bool>(() => outcome(login)));
+                }
+                Assert.True(reached, "the login did not end as expected: " + login.Invoke(new Func<string>(() => ((Control)Get(login, "lblLoginDescription")).Text)));
+            }
+            finally
+            {
+                login.BeginInvoke(new Action(Application.ExitThread));
+                uiThread.Join(10000);
+            }
+        }
+
+        private static object Get(object target, string fieldName)
+        {
+            return target.GetType().GetField(fieldName, Members).GetValue(target);
+        }
+    }
+}
