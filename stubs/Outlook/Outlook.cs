@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Outlook (the Outlook COM interop, not served): the contacts folder
 // types AddOutlookContactsToPricateAddr reads. Outlook is a desktop host this machine does not have, so
 // starting it fails as a COM activation of an unregistered class does (REGDB_E_CLASSNOTREG), and the
-// import reports its failure as it does on a PC without Outlook.
+// import (and OutlookEmailProvider's new mail) reports its failure as it does on a PC without Outlook.
 using System.Collections;
 using System.Runtime.InteropServices;
 
@@ -10,6 +10,11 @@ namespace Microsoft.Office.Interop.Outlook
     public enum OlDefaultFolders
     {
         olFolderContacts = 10,
+    }
+
+    public enum OlItemType
+    {
+        olMailItem = 0,
     }
 
     public class Application
@@ -22,6 +27,17 @@ namespace Microsoft.Office.Interop.Outlook
         }
 
         public NameSpace Session { get; private set; }
+
+        public object CreateItem(OlItemType itemType)
+        {
+            return null;
+        }
+    }
+
+    public interface MailItem
+    {
+        string To { get; set; }
+        void Display(object modal);
     }
 
     public interface NameSpace
