@@ -41,6 +41,8 @@ namespace CMUC.Form.Login
 
         public static FrmSplash splashForm = null;
 
+        private static FileStream instanceLockFile;
+
         public static ILog LOG = log4net.LogManager.GetLogger(typeof(Program));
 
         /// <summary>
@@ -75,6 +77,7 @@ namespace CMUC.Form.Login
 
 
             Mutex mutex = new Mutex(true, MutexKey, out createdNew);
+            createdNew = createdNew && LockInstanceFile();
 
             //중복 실행 방지
             if (createdNew)
@@ -209,6 +212,24 @@ namespace CMUC.Form.Login
                     pClient.Send(NamedPipeCommand.MaximizeWindow, null);
                 }
                 Environment.Exit(-2);
+            }
+        }
+
+        /// <summary>
+        /// Mono 의 이름 있는 Mutex 는 그 프로세스 안에서만 보이므로, UCE 폴더의 파일 잠금으로 다른 UCE 가 실행 중인지 확인한다.
+        /// 잠금은 프로세스가 끝날 때까지 유지된다.
+        /// </summary>
+        private static bool LockInstanceFile()
+        {
+            try
+            {
+                instanceLockFile = new FileStream(Path.Combine(UceLibrary.GetRootFolder(), MutexKey + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                instanceLockFile.Lock(0, 1);
+                return true;
+            }
+            catch (IOException)
+            {
+                return false;
             }
         }
 
