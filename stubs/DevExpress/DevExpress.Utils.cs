@@ -146,6 +146,61 @@ namespace DevExpress.Utils
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : ToolTipItem { }
 
+    /// <summary>Images of one size; an ImageStream is a strip of images, cut in ImageSize-wide tiles.</summary>
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public Images Images { get; } = new Images();
+        public Size ImageSize { get; set; } = new Size(16, 16);
+        public Color TransparentColor { get; set; }
+        public ImageCollectionStreamer ImageStream
+        {
+            get => null;
+            set
+            {
+                if (value?.Strip == null) return;
+                var strip = value.Strip;
+                int w = ImageSize.Width > 0 ? ImageSize.Width : strip.Height, n = Math.Max(1, strip.Width / Math.Max(1, w));
+                for (int i = 0; i < n; i++)
+                {
+                    var b = new Bitmap(Math.Min(w, strip.Width), strip.Height);
+                    using (var g = Graphics.FromImage(b)) g.DrawImage(strip, new Rectangle(0, 0, b.Width, b.Height), new Rectangle(i * w, 0, b.Width, b.Height), GraphicsUnit.Pixel);
+                    Images.Add(b);
+                }
+            }
+        }
+        public void AddImage(Image i) => Images.Add(i);
+        public void AddImage(Image i, string name) { Images.Add(i); Images.Keys.Add(name); }
+        public void Clear() => Images.Clear();
+        public void BeginInit() { }
+        public void EndInit() { }
+        public static Image GetImageListImage(object list, int index) => list is ImageCollection c && index >= 0 && index < c.Images.Count ? c.Images[index] : list is ImageList l && index >= 0 && index < l.Images.Count ? l.Images[index] : null;
+    }
+
+    public class Images : List<Image>
+    {
+        public List<string> Keys { get; } = new List<string>();
+        public Image this[string key] { get { int i = Keys.IndexOf(key); return i >= 0 && i < Count ? this[i] : null; } }
+        public void Add(Image i, string key) { Add(i); Keys.Add(key); }
+        public void AddRange(Image[] images) => base.AddRange(images);
+    }
+
+    /// <summary>The stored images of an ImageCollection: one image strip, read from its bytes.</summary>
+    [Serializable, TypeConverter(typeof(ImageCollectionStreamerConverter))]
+    public class ImageCollectionStreamer
+    {
+        public ImageCollectionStreamer(byte[] data) { Data = data; }
+        public byte[] Data { get; }
+        public Image Strip { get { if (Data == null || Data.Length == 0) return null; try { return Image.FromStream(new System.IO.MemoryStream(Data)); } catch (ArgumentException) { return null; } } }
+    }
+
+    public class ImageCollectionStreamerConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext c, Type t) => t == typeof(byte[]) || t == typeof(string) || base.CanConvertFrom(c, t);
+        public override object ConvertFrom(ITypeDescriptorContext c, System.Globalization.CultureInfo ci, object v) => v is byte[] b ? new ImageCollectionStreamer(b) : v is string s ? new ImageCollectionStreamer(Convert.FromBase64String(s)) : base.ConvertFrom(c, ci, v);
+    }
+
     /// <summary>A tooltip made of items; its text is the items' text, line by line.</summary>
     public class SuperToolTip
     {

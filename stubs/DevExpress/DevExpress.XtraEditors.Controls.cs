@@ -67,6 +67,7 @@ namespace DevExpress.XtraEditors.Controls
     public class EditorButtonCollection : NotifyList<EditorButton> { }
     public class SerializableAppearanceObject : AppearanceObject { }
     public enum ToolTipAnchor { Default, Object, Cursor }
+    public enum DateEditCalendarViewType { MonthInfo, YearInfo, YearsInfo, YearsGroupInfo, QuarterInfo }
     public class KeyShortcut { public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None); public KeyShortcut(Keys k) { Key = k; } public Keys Key { get; } }
 
     public class ButtonPressedEventArgs : EventArgs { public ButtonPressedEventArgs(EditorButton b) { Button = b; } public EditorButton Button { get; } }

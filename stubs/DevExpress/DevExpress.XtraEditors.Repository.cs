@@ -80,6 +80,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseReadOnlyAppearance { get; set; } = true;
         public bool AllowFocusedAppearance { get; set; }
         public object ContextImage { get; set; }
+        public event BeforeShowMenuEventHandler BeforeShowMenu;
+        internal void RaiseBeforeShowMenu(object sender, BeforeShowMenuEventArgs e) => BeforeShowMenu?.Invoke(sender, e);
     }
 
     public class RepositoryItemButtonEdit : RepositoryItemTextEdit

@@ -176,6 +176,8 @@ namespace DevExpress.XtraGrid
         public bool Visible { get; set; }
     }
 
+    public enum FormatConditionEnum { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
+
     public class GridLevelNode
     {
         public string RelationName { get; set; }

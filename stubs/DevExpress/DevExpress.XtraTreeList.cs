@@ -1,0 +1,600 @@
+// Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraTreeList, written from the callers in this repository.
+// TreeList keeps its nodes (with one value per column) and shows the visible ones in a TreeView, by the first visible column's text.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+using DevExpress.XtraTreeList.Nodes.Operations;
+
+namespace DevExpress.XtraTreeList
+{
+    public enum HitInfoType { None, Empty, EmptyRow, Cell, Row, RowIndent, Button, CheckBox, CheckBoxButton, SelectImage, StateImage, Column, ColumnEdge, ColumnPanel, RowIndicator, VScrollBar, HScrollBar, BehindColumn, Band, SummaryFooter }
+    public enum SummaryItemType { None, Sum, Min, Max, Count, Average, Custom }
+    public enum TreeListMultiSelectMode { RowSelect, CellSelect }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+
+    public class TreeListOptionsView
+    {
+        public bool ShowCheckBoxes { get; set; }
+        public bool ShowColumns { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowHorzLines { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public bool ShowRoot { get; set; } = true;
+        public bool ShowButtons { get; set; } = true;
+        public bool ShowFocusedFrame { get; set; } = true;
+        public bool ShowSummaryFooter { get; set; }
+        public bool AutoWidth { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public DefaultBoolean ShowTreeLines { get; set; }
+        public DefaultBoolean ShowHierarchyIndentationLines { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowFilterPanelMode { get; set; }
+        public bool ShowPreview { get; set; }
+        public bool ShowRowFooterSummary { get; set; }
+        public bool ShowBandsMode { get; set; }
+        public DevExpress.XtraTreeList.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public TreeListFocusRectStyle FocusRectStyle { get; set; }
+        public TreeListCheckBoxStyle CheckBoxStyle { get; set; }
+        public bool RootCheckBoxStyle { get; set; }
+    }
+    public enum TreeListFocusRectStyle { Default, None, Cell, Row, RowFullFocus }
+    public enum TreeListCheckBoxStyle { Default, Check, Radio }
+    public class TreeListOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowIndeterminateCheckState { get; set; }
+        public bool AllowRecursiveNodeChecking { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool EnableFiltering { get; set; }
+        public bool ImmediateEditor { get; set; }
+        public bool AllowExpandOnDblClick { get; set; } = true;
+        public bool ExpandNodeOnDrag { get; set; }
+        public bool ShowToolTips { get; set; } = true;
+        public bool AllowIncrementalSearch { get; set; }
+        public bool CloseEditorOnLostFocus { get; set; }
+        public bool KeepSelectedOnClick { get; set; }
+        public bool ResizeNodes { get; set; }
+        public bool AutoChangeParent { get; set; }
+        public bool AllowCopyToClipboard { get; set; }
+        public bool PopulateServiceColumns { get; set; }
+        public bool ShowEditorOnMouseUp { get; set; }
+        public DragNodesMode DragNodesMode { get; set; }
+        public bool SmartMouseHover { get; set; }
+        public bool AllowExpandAnimation { get; set; }
+        public bool AllowPixelScrolling { get; set; }
+    }
+    public enum DragNodesMode { None, Single, Multiple, Standard, Advanced }
+    public class TreeListOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool InvertSelection { get; set; } public bool UseIndicatorForSelection { get; set; } public TreeListMultiSelectMode MultiSelectMode { get; set; } public bool SelectNodesOnRightClick { get; set; } }
+    public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableNodeMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } }
+    public class TreeListOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; public bool AllowBandMoving { get; set; } public bool AllowBandResizing { get; set; } public bool AllowChangeColumnParent { get; set; } public bool ShowBandsInCustomizationForm { get; set; } }
+    public class TreeListOptionsPrint { public bool PrintImages { get; set; } public bool PrintTree { get; set; } public bool PrintHorzLines { get; set; } public bool PrintVertLines { get; set; } public bool PrintTreeButtons { get; set; } public bool PrintPageHeader { get; set; } public bool PrintReportFooter { get; set; } public bool PrintFilledTreeIndent { get; set; } }
+    public class TreeListOptionsFind { public bool AllowFindPanel { get; set; } public bool AlwaysVisible { get; set; } }
+    public class TreeListOptionsFilter { public bool AllowFilterEditor { get; set; } }
+
+    public class TreeListAppearanceCollection
+    {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject TreeLine { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject HotTrackedRow { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupButton { get; } = new AppearanceObject();
+        public AppearanceObject Caption { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A tree of nodes with column values, shown in a TreeView.</summary>
+    public class TreeList : TreeView, ISupportInitialize
+    {
+        int updates;
+        TreeListNode focused;
+        bool syncing;
+        public TreeList()
+        {
+            Nodes = new TreeListNodes(this, null);
+            Columns = new TreeListColumnCollection(this);
+            Selection = new TreeListMultiSelection(this);
+            HideSelection = false;
+            FullRowSelect = true;
+            NodesIterator = new TreeListNodesIterator(this);
+        }
+        public new TreeListNodes Nodes { get; }
+        internal TreeNodeCollection ViewNodes => base.Nodes;
+        public TreeListColumnCollection Columns { get; }
+        public TreeListMultiSelection Selection { get; }
+        public TreeListNodesIterator NodesIterator { get; }
+        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+        public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+        public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
+        public TreeListOptionsMenu OptionsMenu { get; } = new TreeListOptionsMenu();
+        public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
+        public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
+        public TreeListOptionsFind OptionsFind { get; } = new TreeListOptionsFind();
+        public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
+        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public List<StyleFormatConditions.StyleFormatCondition> FormatConditions { get; } = new List<StyleFormatConditions.StyleFormatCondition>();
+        public StyleFormatConditions.StyleFormatConditionCollection StyleFormatConditions { get; } = new StyleFormatConditions.StyleFormatConditionCollection();
+        public new BorderStyles BorderStyle { get; set; }
+        public string KeyFieldName { get; set; } = "ID";
+        public string ParentFieldName { get; set; } = "ParentID";
+        public object RootValue { get; set; } = 0;
+        public object DataSource { get => dataSource; set { dataSource = value; LoadData(); } }
+        object dataSource;
+        public string PreviewFieldName { get; set; }
+        public int ColumnPanelRowHeight { get; set; }
+        public int TreeLevelWidth { get; set; }
+        public int RowHeight { get; set; }
+        public object SelectImageList { get; set; }
+        public object StateImageList { get; set; }
+        public Rectangle CustomizationFormBounds { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public TreeListColumn FocusedColumn { get; set; }
+        public DevExpress.XtraEditors.TextEdit ActiveEditor => null;
+        public object ViewInfo => this;
+        public int AllNodesCount => Nodes.All().Count();
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event NodeEventHandler AfterCheckNode, AfterExpand, AfterCollapse, AfterFocusNode;
+        public event CheckNodeEventHandler BeforeCheckNode;
+        public event BeforeExpandEventHandler BeforeExpand;
+        public event BeforeCollapseEventHandler BeforeCollapse;
+        public event NodeChangedEventHandler NodeChanged;
+        public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
+        public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
+        public event CustomDrawNodeCheckBoxEventHandler CustomDrawNodeCheckBox;
+        public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
+        public event CalcNodeHeightEventHandler CalcNodeHeight;
+        public event EventHandler SelectionChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event GetSelectImageEventHandler GetSelectImage;
+
+        public void BeginInit() { }
+        public void EndInit() { CheckBoxes = OptionsView.ShowCheckBoxes; }
+        public new void BeginUpdate() { updates++; base.BeginUpdate(); }
+        public new void EndUpdate() { base.EndUpdate(); if (updates > 0) updates--; CheckBoxes = OptionsView.ShowCheckBoxes; }
+        public void BeginUnboundLoad() => BeginUpdate();
+        public void EndUnboundLoad() => EndUpdate();
+        public void LockReloadNodes() => BeginUpdate();
+        public void UnlockReloadNodes() => EndUpdate();
+        public void ClearNodes() => Nodes.Clear();
+        public void RefreshDataSource() => LoadData();
+        public void RefreshNode(TreeListNode n) => n?.UpdateView();
+        public void ForceInitialize() { }
+        public void PostEditor() { }
+        public void CloseEditor() { }
+        public void ShowEditor() { }
+        public void BestFitColumns() { }
+        public void ExpandAll() => base.ExpandAll();
+        public new void CollapseAll() => base.CollapseAll();
+        public void MakeNodeVisible(TreeListNode n) { n?.View?.EnsureVisible(); }
+        public void SetFocusedNode(TreeListNode n) => FocusedNode = n;
+        public void SetNodeIndex(TreeListNode n, int index) => n?.Owner.Move(n, index);
+        public int GetNodeIndex(TreeListNode n) => n?.Owner.IndexOf(n) ?? -1;
+        public int VisibleNodesCount => GetVisibleList().Count;
+        public TreeListNode GetNodeByVisibleIndex(int i) { var l = GetVisibleList(); return i >= 0 && i < l.Count ? l[i] : null; }
+        public int GetVisibleIndexByNode(TreeListNode n) => GetVisibleList().IndexOf(n);
+        List<TreeListNode> GetVisibleList() { var r = new List<TreeListNode>(); Walk(Nodes, r); return r; }
+        static void Walk(TreeListNodes ns, List<TreeListNode> r) { foreach (var n in ns) if (n.Visible) { r.Add(n); if (n.Expanded) Walk(n.Nodes, r); } }
+        public TreeListNode FindNodeByFieldValue(string field, object value) => Nodes.All().FirstOrDefault(n => Equals(n.GetValue(field), value) || Convert.ToString(n.GetValue(field)) == Convert.ToString(value));
+        public TreeListNode FindNodeByKeyID(object key) => FindNodeByFieldValue(KeyFieldName, key);
+        public TreeListNode FindNodeByID(int id) => Nodes.All().FirstOrDefault(n => n.Id == id);
+        public List<TreeListNode> GetAllCheckedNodes() => Nodes.All().Where(n => n.Checked).ToList();
+        public void CheckAll() { foreach (var n in Nodes.All()) n.Checked = true; }
+        public void UncheckAll() { foreach (var n in Nodes.All()) n.Checked = false; }
+        public void SetNodeCheckState(TreeListNode n, CheckState s) => SetNodeCheckState(n, s, false);
+        public void SetNodeCheckState(TreeListNode n, CheckState s, bool recursive) { if (n == null) return; n.CheckState = s; if (recursive) foreach (var c in n.Nodes.All()) c.CheckState = s; }
+        public object GetRowCellValue(TreeListNode n, TreeListColumn c) => n?.GetValue(c);
+        public void SetRowCellValue(TreeListNode n, TreeListColumn c, object v) => n?.SetValue(c, v);
+        public string GetRowCellDisplayText(TreeListNode n, TreeListColumn c) => n?.GetDisplayText(c);
+        public object GetDataRecordByNode(TreeListNode n) => n?.Row;
+
+        public TreeListNode AppendNode(object nodeData, TreeListNode parent) => AppendNode(nodeData, parent, null);
+        public TreeListNode AppendNode(object nodeData, TreeListNode parent, object tag)
+        {
+            var n = new TreeListNode(this) { Tag = tag };
+            if (nodeData is object[] values) for (int i = 0; i < values.Length && i < Columns.Count; i++) n.SetValueSilently(Columns[i], values[i]);
+            else if (nodeData is DataRow row) { n.Row = row; }
+            (parent?.Nodes ?? Nodes).Add(n);
+            return n;
+        }
+        public TreeListNode AppendNode(object nodeData, int parentId) => AppendNode(nodeData, FindNodeByID(parentId));
+        public void DeleteNode(TreeListNode n) => n?.Owner?.Remove(n);
+        public void DeleteSelectedNodes() { foreach (var n in Selection.ToList()) DeleteNode(n); }
+
+        void LoadData()
+        {
+            Nodes.Clear();
+            var table = dataSource as DataTable ?? (dataSource as DataView)?.ToTable();
+            if (table == null) return;
+            BeginUpdate();
+            var byKey = new Dictionary<string, TreeListNode>();
+            var pending = new List<(TreeListNode, string)>();
+            foreach (DataRow r in table.Rows)
+            {
+                var n = new TreeListNode(this) { Row = r };
+                string key = table.Columns.Contains(KeyFieldName) ? Convert.ToString(r[KeyFieldName]) : null;
+                string parent = table.Columns.Contains(ParentFieldName) ? Convert.ToString(r[ParentFieldName]) : null;
+                if (key != null) byKey[key] = n;
+                pending.Add((n, parent));
+            }
+            foreach (var (n, parent) in pending) (parent != null && byKey.TryGetValue(parent, out var p) && p != n ? p.Nodes : Nodes).Add(n);
+            EndUpdate();
+        }
+
+        /// <summary>The node under a point: its row cell, check box or image.</summary>
+        public TreeListHitInfo CalcHitInfo(Point p)
+        {
+            var h = new TreeListHitInfo { HitPoint = p };
+            var tn = GetNodeAt(p);
+            if (tn?.Tag is TreeListNode n)
+            {
+                h.Node = n;
+                h.Column = Columns.VisibleColumns.FirstOrDefault();
+                var r = tn.Bounds;
+                h.HitInfoType = p.X >= r.Left ? HitInfoType.Cell : CheckBoxes && p.X >= r.Left - 16 - (ImageList != null ? 18 : 0) && p.X < r.Left - (ImageList != null ? 18 : 0) ? HitInfoType.CheckBoxButton : ImageList != null && p.X >= r.Left - 18 ? HitInfoType.SelectImage : HitInfoType.RowIndent;
+            }
+            else h.HitInfoType = ClientRectangle.Contains(p) ? HitInfoType.EmptyRow : HitInfoType.None;
+            return h;
+        }
+
+        public TreeListNode FocusedNode
+        {
+            get => focused;
+            set
+            {
+                if (focused == value) return;
+                var old = focused;
+                focused = value;
+                if (!syncing) { syncing = true; SelectedNode = value?.View; syncing = false; }
+                if (!OptionsSelection.MultiSelect || value == null) { Selection.ClearCore(); if (value != null) Selection.AddCore(value); }
+                FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value));
+                AfterFocusNode?.Invoke(this, new NodeEventArgs(value));
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        protected override void OnAfterSelect(TreeViewEventArgs e) { base.OnAfterSelect(e); if (!syncing) { syncing = true; FocusedNode = e.Node?.Tag as TreeListNode; syncing = false; } }
+        protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
+        {
+            base.OnBeforeCheck(e);
+            if (syncing || !(e.Node.Tag is TreeListNode n)) return;
+            var a = new CheckNodeEventArgs(n, n.CheckState, e.Node.Checked ? CheckState.Unchecked : CheckState.Checked);
+            BeforeCheckNode?.Invoke(this, a);
+            e.Cancel = !a.CanCheck;
+        }
+        protected override void OnAfterCheck(TreeViewEventArgs e)
+        {
+            base.OnAfterCheck(e);
+            if (syncing || !(e.Node.Tag is TreeListNode n)) return;
+            n.SetCheckFromView(e.Node.Checked);
+            if (OptionsBehavior.AllowRecursiveNodeChecking) foreach (var c in n.Nodes.All()) c.Checked = n.Checked;
+            AfterCheckNode?.Invoke(this, new NodeEventArgs(n));
+        }
+        protected override void OnBeforeExpand(TreeViewCancelEventArgs e) { base.OnBeforeExpand(e); if (!syncing && e.Node.Tag is TreeListNode n) { var a = new BeforeExpandEventArgs(n); BeforeExpand?.Invoke(this, a); e.Cancel = !a.CanExpand; } }
+        protected override void OnBeforeCollapse(TreeViewCancelEventArgs e) { base.OnBeforeCollapse(e); if (!syncing && e.Node.Tag is TreeListNode n) { var a = new BeforeCollapseEventArgs(n); BeforeCollapse?.Invoke(this, a); e.Cancel = !a.CanCollapse; } }
+        protected override void OnAfterExpand(TreeViewEventArgs e) { base.OnAfterExpand(e); if (!syncing && e.Node.Tag is TreeListNode n) { n.SetExpandedFromView(true); AfterExpand?.Invoke(this, new NodeEventArgs(n)); } }
+        protected override void OnAfterCollapse(TreeViewEventArgs e) { base.OnAfterCollapse(e); if (!syncing && e.Node.Tag is TreeListNode n) { n.SetExpandedFromView(false); AfterCollapse?.Invoke(this, new NodeEventArgs(n)); } }
+        protected override void OnMouseDown(MouseEventArgs e) { var tn = GetNodeAt(e.Location); if (tn != null && e.Button == MouseButtons.Right && OptionsSelection.SelectNodesOnRightClick) SelectedNode = tn; base.OnMouseDown(e); }
+
+        internal void Silently(Action a) { bool s = syncing; syncing = true; try { a(); } finally { syncing = s; } }
+        internal void RaiseNodeChanged(TreeListNode n, NodeChangeTypeEnum t) => NodeChanged?.Invoke(this, new NodeChangedEventArgs(n, t));
+        internal void RaiseCellValueChanged(TreeListNode n, TreeListColumn c, object v) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(n, c, v));
+        internal void StyleNode(TreeListNode n)
+        {
+            if (NodeCellStyle == null || n.View == null) return;
+            var a = new GetCustomNodeCellStyleEventArgs(n, Columns.VisibleColumns.FirstOrDefault(), new AppearanceObject());
+            NodeCellStyle(this, a);
+            if (a.Appearance.Options.UseForeColor) n.View.ForeColor = a.Appearance.ForeColor;
+            if (a.Appearance.Options.UseBackColor) n.View.BackColor = a.Appearance.BackColor;
+            if (a.Appearance.Options.UseFont) n.View.NodeFont = a.Appearance.Font;
+        }
+    }
+
+    public class TreeListMultiSelection : List<TreeListNode>
+    {
+        readonly TreeList tree;
+        public TreeListMultiSelection(TreeList t) { tree = t; }
+        public new void Add(TreeListNode n) { AddCore(n); if (tree.FocusedNode == null) tree.FocusedNode = n; }
+        public new void Clear() => ClearCore();
+        public void Set(TreeListNode n) { ClearCore(); Add(n); }
+        public void Add(IEnumerable<TreeListNode> ns) { foreach (var n in ns) Add(n); }
+        public void SelectAll() { foreach (var n in tree.Nodes.All()) AddCore(n); }
+        internal void AddCore(TreeListNode n) { if (n != null && !Contains(n)) { base.Add(n); n.Selected = true; } }
+        internal void ClearCore() { foreach (var n in this) n.Selected = false; base.Clear(); }
+        public TreeListNode First => Count > 0 ? this[0] : null;
+    }
+
+    public class TreeListHitInfo
+    {
+        public Point HitPoint { get; set; }
+        public TreeListNode Node { get; set; }
+        public TreeListColumn Column { get; set; }
+        public HitInfoType HitInfoType { get; set; }
+        public bool InRow => Node != null;
+        public bool InRowCell => HitInfoType == HitInfoType.Cell;
+        public bool InColumn => HitInfoType == HitInfoType.Column;
+    }
+
+    public class FocusedNodeChangedEventArgs : EventArgs { public FocusedNodeChangedEventArgs(TreeListNode old, TreeListNode node) { OldNode = old; Node = node; } public TreeListNode OldNode { get; } public TreeListNode Node { get; } }
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+    public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode n) { Node = n; } public TreeListNode Node { get; } }
+    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
+    public class CheckNodeEventArgs : NodeEventArgs { public CheckNodeEventArgs(TreeListNode n, CheckState prev, CheckState state) : base(n) { PrevState = prev; State = state; } public CheckState PrevState { get; } public CheckState State { get; set; } public bool CanCheck { get; set; } = true; }
+    public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
+    public class BeforeExpandEventArgs : NodeEventArgs { public BeforeExpandEventArgs(TreeListNode n) : base(n) { } public bool CanExpand { get; set; } = true; }
+    public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
+    public class BeforeCollapseEventArgs : NodeEventArgs { public BeforeCollapseEventArgs(TreeListNode n) : base(n) { } public bool CanCollapse { get; set; } = true; }
+    public delegate void BeforeCollapseEventHandler(object sender, BeforeCollapseEventArgs e);
+    public enum NodeChangeTypeEnum { Add, Remove, Expanded, Collapsed, CheckedState, Selected, Tag, User1, User2, User3, ImageIndex, SelectImageIndex, StateImageIndex, Visible, HasChildren }
+    public class NodeChangedEventArgs : NodeEventArgs { public NodeChangedEventArgs(TreeListNode n, NodeChangeTypeEnum t) : base(n) { ChangeType = t; } public NodeChangeTypeEnum ChangeType { get; } }
+    public delegate void NodeChangedEventHandler(object sender, NodeChangedEventArgs e);
+    public class GetCustomNodeCellStyleEventArgs : NodeEventArgs { public GetCustomNodeCellStyleEventArgs(TreeListNode n, TreeListColumn c, AppearanceObject a) : base(n) { Column = c; Appearance = a; } public TreeListColumn Column { get; } public AppearanceObject Appearance { get; } }
+    public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
+    public class CustomDrawNodeCellEventArgs : EventArgs { public TreeListNode Node { get; set; } public TreeListColumn Column { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public string CellText { get; set; } public object CellValue { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public bool Handled { get; set; } public bool Focused { get; set; } public void DefaultDraw() { } }
+    public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
+    public class CustomDrawNodeCheckBoxEventArgs : EventArgs { public TreeListNode Node { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public bool Handled { get; set; } public ObjectInfoArgs ObjectArgs { get; set; } }
+    public delegate void CustomDrawNodeCheckBoxEventHandler(object sender, CustomDrawNodeCheckBoxEventArgs e);
+    public class GetCustomNodeCellEditEventArgs : NodeEventArgs { public GetCustomNodeCellEditEventArgs(TreeListNode n, TreeListColumn c) : base(n) { Column = c; } public TreeListColumn Column { get; } public RepositoryItem RepositoryItem { get; set; } }
+    public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
+    public class CalcNodeHeightEventArgs : NodeEventArgs { public CalcNodeHeightEventArgs(TreeListNode n, int h) : base(n) { NodeHeight = h; } public int NodeHeight { get; set; } }
+    public delegate void CalcNodeHeightEventHandler(object sender, CalcNodeHeightEventArgs e);
+    public class CellValueChangedEventArgs : NodeEventArgs { public CellValueChangedEventArgs(TreeListNode n, TreeListColumn c, object v) : base(n) { Column = c; Value = v; } public TreeListColumn Column { get; } public object Value { get; } }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public class GetSelectImageEventArgs : NodeEventArgs { public GetSelectImageEventArgs(TreeListNode n) : base(n) { } public int NodeImageIndex { get; set; } public bool FocusedNode { get; set; } }
+    public delegate void GetSelectImageEventHandler(object sender, GetSelectImageEventArgs e);
+}
+
+namespace DevExpress.XtraTreeList.Columns
+{
+    public class TreeListOptionsColumn { public bool AllowEdit { get; set; } = true; public bool AllowFocus { get; set; } = true; public bool AllowSize { get; set; } = true; public bool AllowMove { get; set; } = true; public bool AllowSort { get; set; } = true; public bool ReadOnly { get; set; } public bool FixedWidth { get; set; } public bool ShowInCustomizationForm { get; set; } = true; public bool AllowMoveToCustomizationForm { get; set; } = true; public bool ShowCaption { get; set; } = true; public bool Printable { get; set; } = true; public DefaultBoolean AllowFilter { get; set; } }
+
+    public class TreeListColumn : Component
+    {
+        bool visible;
+        public TreeListColumn() { }
+        public TreeList TreeList { get; internal set; }
+        public string Name { get; set; }
+        public string FieldName { get; set; }
+        public string Caption { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get => visible; set { visible = value; if (value && VisibleIndex < 0) VisibleIndex = int.MaxValue; } }
+        public int VisibleIndex { get; set; } = -1;
+        public int Width { get; set; } = 75;
+        public int MinWidth { get; set; }
+        public int AbsoluteIndex => TreeList?.Columns.IndexOf(this) ?? -1;
+        public RepositoryItem ColumnEdit { get; set; }
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
+        public FormatInfo Format { get; } = new FormatInfo();
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public int SortIndex { get; set; } = -1;
+        public SummaryItemType SummaryFooter { get; set; }
+        public string SummaryFooterStrFormat { get; set; }
+        public string GetCaption() => Caption ?? FieldName;
+        public void BestFit() { }
+    }
+
+    public class TreeListColumnCollection : List<TreeListColumn>
+    {
+        readonly TreeList tree;
+        public TreeListColumnCollection(TreeList t) { tree = t; }
+        public TreeListColumn this[string field] => Find(c => c.FieldName == field) ?? Find(c => c.Name == field);
+        public new void Add(TreeListColumn c) { base.Add(c); c.TreeList = tree; }
+        public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
+        public void AddRange(TreeListColumn[] cols) { foreach (var c in cols) Add(c); }
+        public TreeListColumn AddField(string field) { var c = Add(); c.FieldName = field; return c; }
+        public TreeListColumn AddVisible(string field) { var c = AddField(field); c.Visible = true; return c; }
+        public TreeListColumn ColumnByFieldName(string f) => Find(c => c.FieldName == f);
+        public TreeListColumn ColumnByName(string n) => Find(c => c.Name == n);
+        public List<TreeListColumn> VisibleColumns => this.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+    }
+}
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    /// <summary>A node: its values per column, check state, expansion and visibility; View is its TreeNode while shown.</summary>
+    public class TreeListNode
+    {
+        readonly Dictionary<TreeListColumn, object> values = new Dictionary<TreeListColumn, object>();
+        bool expanded, visible = true, isChecked, selected;
+        CheckState checkState;
+        object tag;
+        static int nextId;
+        public TreeListNode(TreeList tree) { TreeList = tree; Nodes = new TreeListNodes(tree, this); Id = nextId++; }
+        public TreeList TreeList { get; }
+        public TreeListNodes Nodes { get; }
+        public TreeListNodes Owner { get; internal set; }
+        public TreeListNode ParentNode { get; internal set; }
+        public TreeListNode RootNode => ParentNode?.RootNode ?? this;
+        public int Id { get; }
+        public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
+        public bool HasChildren => Nodes.Count > 0;
+        public DataRow Row { get; internal set; }
+        internal TreeNode View;
+        public object Tag { get => tag; set { tag = value; TreeList.RaiseNodeChanged(this, NodeChangeTypeEnum.Tag); } }
+        public int ImageIndex { get; set; } = -1;
+        public int SelectImageIndex { get; set; } = -1;
+        public int StateImageIndex { get; set; } = -1;
+        public bool Focused => TreeList.FocusedNode == this;
+        public bool Selected { get => selected; set { selected = value; } }
+        public TreeListNode PrevNode { get { int i = Owner?.IndexOf(this) ?? -1; return i > 0 ? Owner[i - 1] : null; } }
+        public TreeListNode NextNode { get { int i = Owner?.IndexOf(this) ?? -1; return i >= 0 && i + 1 < Owner.Count ? Owner[i + 1] : null; } }
+        public TreeListNode FirstNode => Nodes.FirstNode;
+        public TreeListNode LastNode => Nodes.LastNode;
+        public TreeListNode PrevVisibleNode { get { int i = TreeList.GetVisibleIndexByNode(this); return TreeList.GetNodeByVisibleIndex(i - 1); } }
+        public TreeListNode NextVisibleNode { get { int i = TreeList.GetVisibleIndexByNode(this); return i < 0 ? null : TreeList.GetNodeByVisibleIndex(i + 1); } }
+
+        public object this[object key] { get => GetValue(key); set => SetValue(key, value); }
+        TreeListColumn ColumnOf(object key) => key as TreeListColumn ?? (key is int i && i >= 0 && i < TreeList.Columns.Count ? TreeList.Columns[i] : key is string s ? TreeList.Columns[s] : null);
+        public object GetValue(object key)
+        {
+            var c = ColumnOf(key);
+            if (c != null && values.TryGetValue(c, out var v)) return v;
+            string field = c?.FieldName ?? key as string;
+            return Row != null && field != null && Row.Table.Columns.Contains(field) ? Row[field] : null;
+        }
+        public string GetDisplayText(object key) { var c = ColumnOf(key); var v = GetValue(key); return c?.ColumnEdit != null ? c.ColumnEdit.GetDisplayText(v) : Convert.ToString(v); }
+        public void SetValue(object key, object value)
+        {
+            var c = ColumnOf(key);
+            if (c == null) return;
+            SetValueSilently(c, value);
+            UpdateView();
+            TreeList.RaiseCellValueChanged(this, c, value);
+        }
+        internal void SetValueSilently(TreeListColumn c, object value)
+        {
+            values[c] = value;
+            if (Row != null && c.FieldName != null && Row.Table.Columns.Contains(c.FieldName)) Row[c.FieldName] = value ?? DBNull.Value;
+        }
+
+        public bool Expanded
+        {
+            get => expanded;
+            set { expanded = value; if (View != null) TreeList.Silently(() => { if (value) View.Expand(); else View.Collapse(); }); TreeList.RaiseNodeChanged(this, value ? NodeChangeTypeEnum.Expanded : NodeChangeTypeEnum.Collapsed); }
+        }
+        internal void SetExpandedFromView(bool e) => expanded = e;
+        public void ExpandAll() { Expanded = true; foreach (var n in Nodes) n.ExpandAll(); }
+        public void CollapseAll() { Expanded = false; foreach (var n in Nodes) n.CollapseAll(); }
+
+        public bool Checked { get => isChecked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
+        public CheckState CheckState
+        {
+            get => checkState;
+            set { checkState = value; isChecked = value == CheckState.Checked; if (View != null) TreeList.Silently(() => View.Checked = isChecked); TreeList.RaiseNodeChanged(this, NodeChangeTypeEnum.CheckedState); }
+        }
+        internal void SetCheckFromView(bool c) { isChecked = c; checkState = c ? CheckState.Checked : CheckState.Unchecked; }
+
+        /// <summary>A hidden node leaves the TreeView; shown again, it returns among its visible siblings.</summary>
+        public bool Visible
+        {
+            get => visible;
+            set { if (visible == value) return; visible = value; Owner?.SyncVisibility(this); TreeList.RaiseNodeChanged(this, NodeChangeTypeEnum.Visible); }
+        }
+
+        internal TreeNode CreateView()
+        {
+            View = new TreeNode { Tag = this };
+            UpdateView();
+            View.Checked = isChecked;
+            foreach (var c in Nodes) if (c.visible) View.Nodes.Add(c.CreateView());
+            if (expanded) View.Expand();
+            return View;
+        }
+        internal void UpdateView()
+        {
+            if (View == null) return;
+            var col = TreeList.Columns.VisibleColumns.FirstOrDefault() ?? TreeList.Columns.FirstOrDefault();
+            View.Text = col == null ? Convert.ToString(tag) : GetDisplayText(col);
+            View.ImageIndex = ImageIndex; View.SelectedImageIndex = SelectImageIndex >= 0 ? SelectImageIndex : ImageIndex;
+            TreeList.StyleNode(this);
+        }
+    }
+
+    public class TreeListNodes : List<TreeListNode>
+    {
+        readonly TreeList tree;
+        readonly TreeListNode parent;
+        public TreeListNodes(TreeList tree, TreeListNode parent) { this.tree = tree; this.parent = parent; }
+        public TreeList TreeList => tree;
+        public TreeListNode ParentNode => parent;
+        public TreeListNode FirstNode => Count > 0 ? this[0] : null;
+        public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
+        public int LastNodeId => LastNode?.Id ?? -1;
+        TreeNodeCollection ViewCollection => parent == null ? tree.ViewNodes : parent.View?.Nodes;
+
+        public TreeListNode Add(object[] values) => tree.AppendNode(values, parent);
+        public new void Add(TreeListNode n)
+        {
+            n.Owner?.Remove(n);
+            base.Add(n);
+            n.Owner = this; n.ParentNode = parent;
+            if (n.Visible && ViewCollection != null) tree.Silently(() => ViewCollection.Add(n.CreateView()));
+            tree.RaiseNodeChanged(n, NodeChangeTypeEnum.Add);
+        }
+        public new bool Remove(TreeListNode n)
+        {
+            if (!base.Remove(n)) return false;
+            if (n.View != null) tree.Silently(() => n.View.Remove());
+            n.View = null; n.Owner = null;
+            if (tree.FocusedNode == n) tree.FocusedNode = null;
+            tree.Selection.Remove(n);
+            tree.RaiseNodeChanged(n, NodeChangeTypeEnum.Remove);
+            return true;
+        }
+        public new void Clear() { foreach (var n in ToArray()) Remove(n); }
+        public void Move(TreeListNode n, int index)
+        {
+            if (!base.Remove(n)) return;
+            Insert(Math.Max(0, Math.Min(index, Count)), n);
+            if (n.View != null) tree.Silently(() => n.View.Remove());
+            n.View = null;
+            SyncVisibility(n);
+        }
+        internal void SyncVisibility(TreeListNode n)
+        {
+            var coll = ViewCollection;
+            if (coll == null) return;
+            tree.Silently(() =>
+            {
+                if (!n.Visible) { n.View?.Remove(); n.View = null; return; }
+                if (n.View != null) return;
+                int at = this.TakeWhile(x => x != n).Count(x => x.Visible && x.View != null);
+                coll.Insert(at, n.CreateView());
+            });
+        }
+        /// <summary>All nodes under this collection, depth first.</summary>
+        public IEnumerable<TreeListNode> All() { foreach (var n in ToArray()) { yield return n; foreach (var c in n.Nodes.All()) yield return c; } }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Nodes.Operations
+{
+    public abstract class TreeListOperation
+    {
+        public abstract void Execute(TreeListNode node);
+        public virtual bool NeedsVisitChildren(TreeListNode node) => true;
+        public virtual bool CanContinueIteration(TreeListNode node) => true;
+        public virtual bool NeedsFullIteration => true;
+    }
+    public delegate void TreeListOperationDelegate(TreeListNode node);
+
+    public class TreeListNodesIterator
+    {
+        readonly TreeList tree;
+        public TreeListNodesIterator(TreeList t) { tree = t; }
+        public void DoOperation(TreeListOperation op) => DoLocalOperation(op, tree.Nodes);
+        public void DoOperation(TreeListOperationDelegate op) => DoLocalOperation(op, tree.Nodes);
+        public void DoLocalOperation(TreeListOperation op, TreeListNodes nodes) { foreach (var n in nodes.ToArray()) { if (!op.CanContinueIteration(n)) return; op.Execute(n); if (op.NeedsVisitChildren(n)) DoLocalOperation(op, n.Nodes); } }
+        public void DoLocalOperation(TreeListOperationDelegate op, TreeListNodes nodes) { foreach (var n in nodes.All()) op(n); }
+    }
+}
+
+namespace DevExpress.XtraTreeList.StyleFormatConditions
+{
+    public class StyleFormatCondition { public AppearanceObject Appearance { get; } = new AppearanceObject(); public TreeListColumn Column { get; set; } public object Value1 { get; set; } public object Value2 { get; set; } public bool ApplyToRow { get; set; } public DevExpress.XtraGrid.FormatConditionEnum Condition { get; set; } public string Expression { get; set; } }
+    public class StyleFormatConditionCollection : List<StyleFormatCondition> { public void AddRange(StyleFormatCondition[] c) => base.AddRange(c); }
+}
