@@ -86,8 +86,8 @@ namespace CMUC.Form.Main
                     // myImage and userImage both start as the same 40x40 default picture.
                     // userImage stays the fallback for any member or sender without a usable
                     // thumbnail.
-                    Image myImage = ResizeImage(CMUC.Properties.Resources.chat_pic, 40, 40);
-                    Image userImage = ResizeImage(CMUC.Properties.Resources.chat_pic, 40, 40);
+                    Image myImage = ResizeBitmap(CMUC.Properties.Resources.chat_pic, 40, 40);
+                    Image userImage = ResizeBitmap(CMUC.Properties.Resources.chat_pic, 40, 40);
                     List<Image> memberImage = new List<Image>();
                     List<Image> userImageList = new List<Image>();
                     List<string> memberPostition = new List<string>();

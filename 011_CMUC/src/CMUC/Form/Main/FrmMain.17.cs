@@ -305,6 +305,25 @@ LOG.DebugFormat("+++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++
             return ran.Next(1, top);
         }
 
+        /// <summary>
+        /// The call service's registration result: the line is idle once registered and cannot
+        /// be used otherwise.
+        /// </summary>
+        private void sipServiceOnRegistrationEventThread(RegistrationEventArgs e)
+        {
+            LOG.DebugFormat("@@@@ sipServiceOnRegistrationEventThread ==> e.Type:{0}", e.Type);
+            if (e.Type == RegistrationEventTypes.REGISTRATION_OK)
+            {
+                this.BLA_REG_State = BLA_REG_STATE.BLA_DN_REG;
+                this.BLA_State = BLA_STATE.IDLE;
+            }
+            else
+            {
+                this.BLA_REG_State = BLA_REG_STATE.NONE;
+                this.BLA_State = BLA_STATE.NONE;
+            }
+        }
+
         private void sipServiceOnInviteEventThread(InviteEventArgs e)
         {
             if (e == null)

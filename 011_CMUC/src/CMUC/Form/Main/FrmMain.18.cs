@@ -196,7 +196,7 @@ namespace CMUC.Form.Main
                                         this.userOptionINI_path) == "true")
                                     {
                                         istart.WindowState = FormWindowState.Minimized;
-                                        istart.Shown += this.istart_WindowShow;
+                                        istart.Shown += this.MinimizeFirstShowen;
                                     }
 
                                     istart.Show();

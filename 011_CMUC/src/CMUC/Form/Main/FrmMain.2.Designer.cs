@@ -179,8 +179,8 @@ namespace CMUC.Form.Main
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colDate, DevExpress.Data.ColumnSortOrder.Descending)});
             this.advBGViPostitMy.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.advBGViPostitMy_CustomDrawCell);
             this.advBGViPostitMy.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.advBGViPostitMy_CustomColumnDisplayText);
-            this.advBGViPostitMy.MouseMove += new System.Windows.Forms.MouseEventHandler(this.advBGViPostitMy_MouseMove);
-            this.advBGViPostitMy.MouseLeave += new System.EventHandler(this.advBGViPostitMy_MouseLeave);
+            this.advBGViPostitMy.MouseMove += new System.Windows.Forms.MouseEventHandler(this.advBandedGridView_MouseMove);
+            this.advBGViPostitMy.MouseLeave += new System.EventHandler(this.advBandedGridView_MouseLeave);
             this.advBGViPostitMy.DoubleClick += new System.EventHandler(this.advBGViPostit_MouseDoubleClick);
             // 
             // gridBand1
@@ -500,8 +500,8 @@ namespace CMUC.Form.Main
             this.advBGViPostitOther.RowHeight = 25;
             this.advBGViPostitOther.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colUpdateDate, DevExpress.Data.ColumnSortOrder.Descending)});
-            this.advBGViPostitOther.MouseMove += new System.Windows.Forms.MouseEventHandler(this.advBGViPostitOther_MouseMove);
-            this.advBGViPostitOther.MouseLeave += new System.EventHandler(this.advBGViPostitOther_MouseLeave);
+            this.advBGViPostitOther.MouseMove += new System.Windows.Forms.MouseEventHandler(this.advBandedGridView_MouseMove);
+            this.advBGViPostitOther.MouseLeave += new System.EventHandler(this.advBandedGridView_MouseLeave);
             this.advBGViPostitOther.DoubleClick += new System.EventHandler(this.advBGViPostit_MouseDoubleClick);
             // 
             // gridBand11

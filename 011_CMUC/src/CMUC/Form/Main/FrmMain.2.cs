@@ -1267,16 +1267,26 @@ namespace CMUC.Form.Main
             if (e.Error != null)
                 LOG.Fatal("Master loading Exception", e.Error);
 
-            uctreeOrg.BeginUnboundLoad();
-            OrganizerTreeKeyMake(m_dsMaster.Tables["MA_ORGANIZER"].AsEnumerable(), m_dsMaster.Tables["MA_USERS"].AsEnumerable(), "");
-            uctreeOrg.EndUnboundLoad();
-            OrganizerTreeDrawing();
+            OrganizerTreeMake(m_dsMaster.Tables["MA_ORGANIZER"].AsEnumerable(), m_dsMaster.Tables["MA_USERS"].AsEnumerable(), this.UserInfo.USER_ORGANIZERID);
             organizerTreeInitViewer.InitView();
             ContentsRedraw_ForPublicAddress(true);
             ContentsRedraw_ForPrivateAddress(true);
 
             FrmMainLoadingEnd();
             RemainRequestAfterMasterDownload();
+        }
+
+        /// <summary>
+        /// Builds the organizer tree: every organizer, then every user under its organizer. The
+        /// tree opens at myOrganizerId, which is the first to get its users.
+        /// </summary>
+        private void OrganizerTreeMake(EnumerableRowCollection<DataRow> organizers, EnumerableRowCollection<DataRow> users, string myOrganizerId)
+        {
+            uctreeOrg.BeginUnboundLoad();
+            OrganizerTreeKeyMake(organizers, users, "");
+            OrganizerTreeDrawingFast(users, myOrganizerId);
+            uctreeOrg.EndUnboundLoad();
+            OrganizerTreeDrawing();
         }
 
         /// <summary>

@@ -733,6 +733,15 @@ namespace CMUC.Form.Main
             }
         }
 
+        /// <summary>
+        /// The banded list the user last pointed at; null before any, or when lastPointed is not
+        /// set.
+        /// </summary>
+        private DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView Get_AdvBandedGridView(bool lastPointed)
+        {
+            return lastPointed ? advBandedGridViewSelected : null;
+        }
+
         private IEnumerable<DataRow> GetAllDataRows()
         {
             var adv = Get_AdvBandedGridView(true);

@@ -753,5 +753,49 @@ namespace CMUC.Form.Main
         }
 
         #endregion
+    
+
+        /// <summary>
+        /// Shows the main window, now loaded, in its saved size and window state.
+        /// </summary>
+        private void MainFormDrawing()
+        {
+            this.SetSizeFromSavedSize("Main");
+            Visible = true;
+            SetMax();
+        }
+
+        /// <summary>
+        /// Fetches the company logo the server info names into MasterLoad\logo; the callback gets
+        /// its file name, or the error.
+        /// </summary>
+        private void DownloadMainLogoImageAsyc(Action<string, Exception> downloadCompleted)
+        {
+            DataRow media = m_dsMaster.Tables["MA_MEDIAINFO"].AsEnumerable().FirstOrDefault(R => !string.IsNullOrEmpty(R.Field<string>("MainLogoImg")));
+            if (media != null)
+                DownloadImageAsync(media.Field<string>("MainLogoImg"), System.IO.Path.Combine(UceLibrary.GetRootFolder(), "MasterLoad", "logo"), downloadCompleted);
+        }
+
+        /// <summary>
+        /// Fetches the icons of the favourite links into image\urllink, one callback per icon.
+        /// </summary>
+        private void DownloadUrlLinkImageAsyc(Action<string, Exception> downloadCompleted)
+        {
+            foreach (DataRow favorite in m_dsMaster.Tables["MA_SERVERINFO_FAVORITE"].AsEnumerable().Where(R => !string.IsNullOrEmpty(R.Field<string>("FavoriteIcon"))))
+                DownloadImageAsync(favorite.Field<string>("FavoriteIcon"), System.IO.Path.Combine(UceLibrary.GetRootImageFolder(), "urllink"), downloadCompleted);
+        }
+
+        private void DownloadImageAsync(string imageUrl, string folder, Action<string, Exception> downloadCompleted)
+        {
+            string fileName = GetPureFileName(imageUrl);
+            System.IO.Directory.CreateDirectory(folder);
+            System.Net.WebClient webClient = new System.Net.WebClient();
+            webClient.DownloadFileCompleted += (S, E) =>
+            {
+                webClient.Dispose();
+                downloadCompleted(fileName, E.Error);
+            };
+            webClient.DownloadFileAsync(new Uri(imageUrl), System.IO.Path.Combine(folder, fileName));
+        }
     }
 }

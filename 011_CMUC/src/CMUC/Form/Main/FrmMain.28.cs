@@ -162,13 +162,13 @@ namespace CMUC.Form.Main
             // The memo chat item has the Name "PopUpBtnItem_iPostit_Call", the same as the memo
             // call item below.
             PopUpBtnItem_iPostit_SendMsg.Name = "PopUpBtnItem_iPostit_Call";
-            PopUpBtnItem_iPostit_SendMsg.ItemClick += new ItemClickEventHandler(PopUpBtnItem_iPostit_SendMsg_ItemClick);
+            PopUpBtnItem_iPostit_SendMsg.ItemClick += new ItemClickEventHandler(PopUpBtnItem_IM_ItemClick);
             PopUpBtnItem_iPostit_Call.Caption = MultiLanguageUtil.m_ResourceManager.GetString("text_call");
             PopUpBtnItem_iPostit_Call.Name = "PopUpBtnItem_iPostit_Call";
             PopUpBtnItem_iPostit_Call.ItemClick += new ItemClickEventHandler(PopUpBtnItem_iPostit_Call_ItemClick);
             PopUpBtnItem_iPostit_SendIsms.Caption = MultiLanguageUtil.m_ResourceManager.GetString("text_send_isms");
             PopUpBtnItem_iPostit_SendIsms.Name = "PopUpBtnItem_iPostit_SendIsms";
-            PopUpBtnItem_iPostit_SendIsms.ItemClick += new ItemClickEventHandler(PopUpBtnItem_iPostit_SendIsms_ItemClick);
+            PopUpBtnItem_iPostit_SendIsms.ItemClick += new ItemClickEventHandler(PopUpBtnItem_SendIsms_ItemClick);
             PopUpBtnItem_iPostit_Schedule.Caption = MultiLanguageUtil.m_ResourceManager.GetString("text_schedule_title");
             PopUpBtnItem_iPostit_Schedule.Name = "PopUpBtnItem_iPostit_Schedule";
             PopUpBtnItem_iPostit_Schedule.ItemClick += new ItemClickEventHandler(PopUpBtnItem_iPostit_Schedule_ItemClick);

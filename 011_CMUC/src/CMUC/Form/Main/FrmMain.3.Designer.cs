@@ -637,7 +637,7 @@ namespace CMUC.Form.Main
             this.tabChatList.TabIndex = 32;
             this.tabChatList.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
             this.xTabChatList});
-            this.tabChatList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabChatList_MouseDown);
+            this.tabChatList.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tctrol_MouseDown);
             // 
             // xTabChatList
             // 
@@ -701,7 +701,7 @@ namespace CMUC.Form.Main
             this.advBGVchatHistory});
             this.gridControlChatHistory.Paint += new System.Windows.Forms.PaintEventHandler(this.gridControl_Paint_bottom);
             this.gridControlChatHistory.MouseClick += new System.Windows.Forms.MouseEventHandler(this.gridControlChatHistory_MouseClick);
-            this.gridControlChatHistory.MouseLeave += new System.EventHandler(this.gridControlChatHistory_MouseLeave);
+            this.gridControlChatHistory.MouseLeave += new System.EventHandler(this.gridControl_MouseLeave);
             // 
             // advBGVchatHistory
             // 

@@ -171,6 +171,24 @@ namespace CMUC.Form.Main
         }
 
         /// <summary>
+        /// Which way a traced protocol message went.
+        /// </summary>
+        private enum dorroTraConsoleLineType
+        {
+            Send,
+            Receive
+        }
+
+        /// <summary>
+        /// Writes a protocol trace line to the process's console (a debugging aid, empty when the
+        /// client runs without one); withTime puts the time in front.
+        /// </summary>
+        private void AppendMessageToLogConsole(string message, dorroTraConsoleLineType lineType, bool withTime)
+        {
+            Console.WriteLine("{0}[{1}] {2}", withTime ? DateTime.Now.ToString("HH:mm:ss.fff ") : "", lineType, message);
+        }
+
+        /// <summary>
         /// Network callback. The work is posted through sc so the DataSet and the nav bar are only
         /// touched on the UI context.
         /// </summary>

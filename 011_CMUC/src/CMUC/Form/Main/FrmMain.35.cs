@@ -223,8 +223,8 @@ namespace CMUC.Form.Main
 
                             string masterInfo = dataTable.Rows[i]["Master_UserId"].ToString();
                             List<string> memberInfo = (List<string>)dataTable.Rows[i]["Members_UserId"];
-                            Image userImage_ = ResizeImage(Properties.Resources.chat_pic, 40, 40);
-                            Image senderImage = ResizeImage(Properties.Resources.chat_pic, 40, 40);
+                            Image userImage_ = ResizeBitmap(Properties.Resources.chat_pic, 40, 40);
+                            Image senderImage = ResizeBitmap(Properties.Resources.chat_pic, 40, 40);
 
                             if (masterInfo.Equals(UserInfo.USER_ID))
                             {
@@ -353,7 +353,7 @@ namespace CMUC.Form.Main
 
                     Image ReloadImages = ChatMeberImageLoading(mArrPhotoReload);
                     if (ReloadImages == null)
-                        row["MembersImg"] = ResizeImage(Properties.Resources.chat_pic, 40, 40);
+                        row["MembersImg"] = ResizeBitmap(Properties.Resources.chat_pic, 40, 40);
                     else
                         row["MembersImg"] = ReloadImages;
                 }
@@ -377,8 +377,8 @@ namespace CMUC.Form.Main
             ///쪽지 Row의 Image탭에 Member의 대화상자 이미지 아이콘을 채워넣자.
 
             DataRow[] dataArray = m_dsMaster.Tables["MA_iSMS"].Select();
-            Image olduserImage = ResizeImage(Properties.Resources.chat_pic, 40, 40);
-            Image senderImage = ResizeImage(Properties.Resources.chat_pic, 40, 40);
+            Image olduserImage = ResizeBitmap(Properties.Resources.chat_pic, 40, 40);
+            Image senderImage = ResizeBitmap(Properties.Resources.chat_pic, 40, 40);
             m_dsMaster.Tables["MA_iSMS"].BeginLoadData();
 
             if (dataArray.Length > 0)

@@ -932,5 +932,39 @@ namespace CMUC.Form.Main
             }
         }
         #endregion //비공유 주소록 영역
+    
+
+        /// <summary>
+        /// The image drawn at the given size; with highQuality it is smoothed (photos), without it
+        /// drawn plainly (icons). The caller owns the returned bitmap.
+        /// </summary>
+        public Bitmap ResizeBitmap(Image image, int width, int height, bool highQuality = false)
+        {
+            Bitmap resized = new Bitmap(width, height);
+            using (Graphics graphics = Graphics.FromImage(resized))
+            {
+                if (highQuality)
+                    graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                graphics.DrawImage(image, 0, 0, width, height);
+            }
+            return resized;
+        }
+
+        /// <summary>
+        /// My photo in the top panel, the default picture when I have none.
+        /// </summary>
+        private void MyThumbNail()
+        {
+            Image myImg = GetLocalImage("organizer", m_cmucUser_info.USER_ID.Trim());
+            panelControl_MyImg.ContentImage = (myImg == null) ? CMUC.Properties.Resources.my_pic : ImageMergeWithBorder(ResizeBitmap(myImg, 60, 60, true), 60);
+        }
+
+        /// <summary>
+        /// A thumbnail URI as the image folders keep it: trimmed, with '/' between its parts.
+        /// </summary>
+        private string ArrangeThumbNail(string thumbNailUri)
+        {
+            return string.IsNullOrWhiteSpace(thumbNailUri) ? "" : thumbNailUri.Trim().Replace('\\', '/');
+        }
     }
 }

@@ -265,7 +265,10 @@ namespace CMUC.Form.Main
         {
             btnOrganizerSearchX.Visible = !String.IsNullOrEmpty(txtEditOrganizerSearch.Text);
             if (String.IsNullOrEmpty(txtEditOrganizerSearch.Text) && !String.IsNullOrEmpty(searchKey_organizerAddressBook))
+            {
+                SetOrganizerSearchCount(false);
                 SelectTabPageSearch();
+            }
         }
 
         /// <summary>
@@ -275,6 +278,7 @@ namespace CMUC.Form.Main
         private void SetTopTreeMember(int index)
         {
             List<TreeListNode> hits = uctreeOrg.GetVisibleNodes().Where(N => N.IsMemberNode()).ToList();
+            SetOrganizerSearchCount(hits.Count > 0);
             if (index < 0 || index >= hits.Count)
             {
                 labelSearchCount.Text = string.Format("0/{0}", hits.Count);
@@ -302,6 +306,25 @@ namespace CMUC.Form.Main
             if (showAll)
                 gridControlPrivateAddress.DataSource = m_dsMaster.Tables["ucAddressBookType_Private"];
             panelPrivateAddrText.Visible = advPrivateAddressView.RowCount == 0;
+        }
+    
+
+        /// <summary>
+        /// The hit counter and its up and down buttons show while an organizer search has hits.
+        /// </summary>
+        private void SetOrganizerSearchCount(bool visible)
+        {
+            labelSearchCount.Visible = visible;
+            btnSearchUp.Visible = visible;
+            btnSearchDown.Visible = visible;
+        }
+
+        /// <summary>
+        /// How many users the organizer tree shows (after a search: its hits).
+        /// </summary>
+        private int GetTreeVisibleMemberCount()
+        {
+            return uctreeOrg.GetVisibleNodes().Count(N => N.IsMemberNode());
         }
     }
 }

@@ -66,5 +66,37 @@ namespace CMUC.Form.Main
 				notifyWindowClickAction();
 			}
 		}
+	
+
+		/// <summary>
+		/// Pops the notifier up when the user's notification option (section NOTI) of this kind
+		/// is on; a click on it runs notifyWindowClickAction. A notice stays until it is closed.
+		/// </summary>
+		private void Notify(string notifyOptionName, string title, string message, Action notifyWindowClickAction, bool isNotice = false)
+		{
+			if (InvokeRequired)
+			{
+				BeginInvoke(new Action<string, string, string, Action, bool>(Notify), notifyOptionName, title, message, notifyWindowClickAction, isNotice);
+				return;
+			}
+
+			if (DefineClass.INI.iniControl.get_userOptionString("NOTI", notifyOptionName, "true", userOptionINI_path) != "true")
+				return;
+
+			LibNCB_Notifier.Notifier notifier = new LibNCB_Notifier.Notifier(LibNCB_Notifier.CUBETYPE.s);
+			notifier.EventNotifierWindowClick += (S, E) => OnNotifyWindowClicked(notifyWindowClickAction);
+			notifier.show(DefineClass.INI.iniControl.get_userOptionString("NOTI", "chkNotiPopUpView", "false", userOptionINI_path), LibNCB_Notifier.MSGTYPE.nomal, title, message, isNotice);
+		}
+
+		/// <summary>
+		/// A window opened for an incoming call or message stays minimized when it is first shown;
+		/// the notifier tells of it.
+		/// </summary>
+		private void MinimizeFirstShowen(object sender, EventArgs e)
+		{
+			System.Windows.Forms.Form shownForm = (System.Windows.Forms.Form)sender;
+			shownForm.Shown -= MinimizeFirstShowen;
+			shownForm.WindowState = System.Windows.Forms.FormWindowState.Minimized;
+		}
 	}
 }

@@ -702,7 +702,7 @@ namespace CMUC.Form.Main
                 foundRow[0]["ViewChatRoomTitle"] = foundRow[0]["UserNameGroup"].ToString();
                 foundRow[0]["UserNameCount"] = "0";
                 foundRow[0]["UserNameCountImg"] = global::CMUC.Properties.Resources.listview_state_no;
-                foundRow[0]["MembersImg"] = ResizeImage(global::CMUC.Properties.Resources.chat_pic, 40, 40);
+                foundRow[0]["MembersImg"] = ResizeBitmap(global::CMUC.Properties.Resources.chat_pic, 40, 40);
             }
             else // 멤버 구성원이 있을 시 채팅방 이름/그룹원 목록 출력
             {

@@ -645,6 +645,15 @@ namespace CMUC.Form.Main
 
         #endregion
 
+        /// <summary>
+        /// The group delete window, when open, lists the groups as they are now.
+        /// </summary>
+        private void frmDeleteGroupDrawDataTable()
+        {
+            if (frmDeleteGroup != null)
+                frmDeleteGroup.drawDataTable(m_dsMaster.Tables[CMUCDataName.Table.MA_RELATIONINFO]);
+        }
+
         #region "UserRelations-갱신"
 
         private void ReceiveUserRelations(object source, dorroTra.UCEventArgs args)

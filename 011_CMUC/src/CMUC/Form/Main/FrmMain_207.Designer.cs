@@ -204,7 +204,7 @@ namespace CMUC.Form.Main
             this.btnMakeChat.TabIndex = 30;
             this.mainToolTipController.SetToolTip(this.btnMakeChat, "채팅방 개설");
             this.btnMakeChat.UseVisualStyleBackColor = false;
-            this.btnMakeChat.Click += new System.EventHandler(this.btnMakeChat_Click);
+            this.btnMakeChat.Click += new System.EventHandler(this.skinButton_iStart_Click);
             // 
             // btnKeypad
             // 

@@ -335,6 +335,25 @@ namespace CMUC.Form.Main
             }
         }
 
+        /// <summary>
+        /// The call history deleted on the server: its rows up to deletedTime (all of them with
+        /// allDelete) leave MA_CALLHISTORY and the lists are drawn again.
+        /// </summary>
+        private void PhoneCallTabNonVisibleDB(DateTime deletedTime, bool allDelete)
+        {
+            lock (m_dsMaster.Tables["MA_CALLHISTORY"])
+            {
+                foreach (DataRow callRow in m_dsMaster.Tables["MA_CALLHISTORY"].Select())
+                {
+                    DateTime callTime;
+                    if (allDelete || (DateTime.TryParse(callRow.Field<string>("Timestamp"), out callTime) && callTime <= deletedTime))
+                        callRow.Delete();
+                }
+                m_dsMaster.Tables["MA_CALLHISTORY"].AcceptChanges();
+            }
+            ContentsRedraw_ForPhoneCall();
+        }
+
         private void CallHistoryAddHandler(CMUC.Model.CallHistoryInfomations callHistoryInfomations, bool bAllDelete)
         {
             // The HTTP callback runs off the UI thread. BeginInvoke queues this method on the UI
