@@ -14,7 +14,6 @@ using CMUC.Class.Lib;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraRichEdit;
@@ -35,7 +34,6 @@ using MouseKeyboardActivityMonitor;
 using MouseKeyboardActivityMonitor.WinApi;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using DevExpress.XtraScheduler.Localization;
 using CMUC.Services;
 
 namespace CMUC.Form.Main

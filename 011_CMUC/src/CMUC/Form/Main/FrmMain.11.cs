@@ -15,7 +15,6 @@ using CMUC.Form.Common;
 using log4net;
 using dorroTra;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraSplashScreen;
 using CMUC.Controls.Extensions;
 using CMUC.Services;

@@ -27,7 +27,6 @@ using System.Runtime.Serialization.Json;
 using CMUC.Class.Lib;
 
 using DevExpress.XtraNavBar.ViewInfo;
-using DevExpress.XtraNavBar.Drawing;
 
 using dorroTra;
 using CMUC.Services;
@@ -38,20 +37,16 @@ using Microsoft.Win32;
 
 using System.Web.UI.WebControls.WebParts;
 using CMUC.Services.Impl;
-using DevExpress.XtraBars.Docking;
 using log4net;
 
 
 
 
-using DevExpress.XtraBars.Commands;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Services;
 
 using System.Timers;
 using Google.Apis.Calendar.v3.Data;
 using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraEditors.ButtonPanel;
 
 using Google.Apis.Auth;
 using CMUC.Extensions;

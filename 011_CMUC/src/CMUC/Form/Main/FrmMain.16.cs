@@ -20,12 +20,10 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraBars;
 using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.XtraBars.Customization;
 using BrabeVan;
 using Microsoft.Win32;
 using System.Text;
 using Newtonsoft.Json;
-using nexusBindings = nexusXMPP.Bindings;
 using OpenCvSharp;
 
 namespace CMUC.Form.Main

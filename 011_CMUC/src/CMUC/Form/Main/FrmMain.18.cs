@@ -27,7 +27,6 @@ using System.Xml.XPath;
 using CMUC.Services; 
 using CMUC.Services.Impl; 
 using PresenceDefine = CMUC.Class.Common.Commons; 
-using TelnetDefine = CMUC.Class.Common.Commons.eTelnet; 
 using UA_WAITING_STATE = NexusSipLib.NexusSipRegControler.NEXUS_UA_WAITING_STATE; 
 
 using log4net;

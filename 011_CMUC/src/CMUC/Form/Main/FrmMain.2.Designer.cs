@@ -180,7 +180,7 @@ namespace CMUC.Form.Main
             this.advBGViPostitMy.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.advBGViPostitMy_CustomDrawCell);
             this.advBGViPostitMy.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.advBGViPostitMy_CustomColumnDisplayText);
             this.advBGViPostitMy.MouseMove += new System.Windows.Forms.MouseEventHandler(this.advBandedGridView_MouseMove);
-            this.advBGViPostitMy.MouseLeave += new System.EventHandler(this.advBandedGridView_MouseLeave);
+            this.advBGViPostitMy.MouseLeave += new System.EventHandler(this.advBandedGridViewHotTrack_MouseLeave);
             this.advBGViPostitMy.DoubleClick += new System.EventHandler(this.advBGViPostit_MouseDoubleClick);
             // 
             // gridBand1
@@ -501,7 +501,7 @@ namespace CMUC.Form.Main
             this.advBGViPostitOther.SortInfo.AddRange(new DevExpress.XtraGrid.Columns.GridColumnSortInfo[] {
             new DevExpress.XtraGrid.Columns.GridColumnSortInfo(this.colUpdateDate, DevExpress.Data.ColumnSortOrder.Descending)});
             this.advBGViPostitOther.MouseMove += new System.Windows.Forms.MouseEventHandler(this.advBandedGridView_MouseMove);
-            this.advBGViPostitOther.MouseLeave += new System.EventHandler(this.advBandedGridView_MouseLeave);
+            this.advBGViPostitOther.MouseLeave += new System.EventHandler(this.advBandedGridViewHotTrack_MouseLeave);
             this.advBGViPostitOther.DoubleClick += new System.EventHandler(this.advBGViPostit_MouseDoubleClick);
             // 
             // gridBand11

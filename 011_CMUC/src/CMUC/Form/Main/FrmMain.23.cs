@@ -1,6 +1,5 @@
 using CMUC.Services;
 using DevExpress.XtraBars;
-using DevExpress.XtraRichEdit.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -17,9 +16,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using System.Text;
 using DevExpress.XtraScheduler.Outlook;
-using DevExpress.XtraScheduler.Outlook.Native;
-using LogManager = UCECommon.LogManager;
-using DevExpress.XtraScheduler.Localization.Data;
 using log4net.Core;
 
 namespace CMUC.Form.Main

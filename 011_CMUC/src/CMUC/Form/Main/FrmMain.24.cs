@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 using DevExpress.LookAndFeel;
-using DevExpress.XtraPrinting;
 using LibNCB_Skin;
 using CMUC.Model;
 using CMUC.Services;

@@ -15,7 +15,6 @@ using Google.Apis.Util.Store;
 using DevExpress.XtraScheduler;
 using Microsoft.Win32;
 using CMUC.Services;
-using DevExpress.XtraBars.ViewInfo;
 using CMUC.Class;
 using CMUC.Class.Lib;
 

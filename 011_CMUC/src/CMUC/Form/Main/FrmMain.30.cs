@@ -23,7 +23,6 @@ namespace CMUC.Form.Main {
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraNavBar;
-    using DevExpress.XtraGrid.Views.Card;
     using CMUC.Class.Common;
     using System.Collections;
     using DevExpress.XtraTreeList;

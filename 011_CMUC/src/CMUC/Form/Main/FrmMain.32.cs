@@ -12,7 +12,6 @@ using CMUC.Form.IStart;
 using CMUC.Form.Task;
 using CMUC.Services;
 using CMUCPresence;
-using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraScheduler;

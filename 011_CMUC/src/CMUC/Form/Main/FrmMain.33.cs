@@ -11,8 +11,6 @@ using CMUC.DefineClass.INI;
 using CMUC.Form.Common;
 using CMUC.Form.IStart;
 using CMUC.Services;
-using DevExpress.Data.Filtering;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using log4net;

@@ -11,7 +11,6 @@ using System.Timers;
 using System.Windows.Forms;
 using CMUC.Common;
 using CMUC.Services;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -19,7 +18,6 @@ using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
@@ -30,10 +28,6 @@ using Ionic.Zip;
 using log4net;
 using MouseKeyboardActivityMonitor;
 using Newtonsoft.Json;
-using Member = CMUC.Form.Main.ViewData.Member;
-using MessageBox = CMUC.XBaseForm.XMessageBox;
-using Settings = CMUC.Common.Settings;
-using WindowInfo = CMUC.BRAVOLIA.Entity.WindowInfo;
 
 
 

@@ -5,9 +5,6 @@ namespace CMUC.Form.Main
     using DevExpress.Utils;
     using DevExpress.Utils.Drawing;
     using DevExpress.XtraBars;
-    using DevExpress.XtraBars.Ribbon;
-    using DevExpress.XtraBars.Ribbon.ViewInfo;
-    using DevExpress.XtraBars.ViewInfo;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Drawing;

@@ -85,10 +85,10 @@ namespace CMUC.Form.Main
             this.advBGVchatHistory.VertScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Always;
             this.advBGVchatHistory.CustomDrawCell += new DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventHandler(this.advBGVchatHistory_CustomDrawCell);
             this.advBGVchatHistory.RowCellStyle += new DevExpress.XtraGrid.Views.Grid.RowCellStyleEventHandler(this.advBGVchatHistory_RowCellStyle);
-            this.advBGVchatHistory.TopRowChanged += new System.EventHandler(this.advBandedGridView_MouseLeave);
+            this.advBGVchatHistory.TopRowChanged += new System.EventHandler(this.advBandedGridViewHotTrack_MouseLeave);
             this.advBGVchatHistory.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.advBGVchatHistory_CustomColumnDisplayText);
             this.advBGVchatHistory.MouseMove += new System.Windows.Forms.MouseEventHandler(this.advBandedGridView_MouseMove);
-            this.advBGVchatHistory.MouseLeave += new System.EventHandler(this.advBandedGridView_MouseLeave);
+            this.advBGVchatHistory.MouseLeave += new System.EventHandler(this.advBandedGridViewHotTrack_MouseLeave);
             this.advBGVchatHistory.DoubleClick += new System.EventHandler(this.advBGVchatHistory_MouseDoubleClick);
             // 
             // gridBand14

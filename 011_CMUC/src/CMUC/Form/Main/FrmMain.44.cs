@@ -19,7 +19,6 @@ using log4net;
 using TopMostMessageBox;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraRichEdit.API.Native;
 

@@ -25,17 +25,13 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Columns;
 using System.Collections;
 
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
-using DeviceTreeNode = CMUC.DefineClass.DeviceTreeNode;
 using nexusXMPP;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Collections.Concurrent;
-using DevExpress.XtraBars.Docking2010;
 using Google.Apis.Calendar.v3;
 using Google.Apis.Auth.OAuth2;
 using System.Security.Cryptography.X509Certificates;
 using CMUC.Services;
-using DevExpress.XtraGrid.Views.Layout;
 using LiteDB;
 using Newtonsoft.Json;
 using System.Net.Http;

@@ -22,18 +22,14 @@ using System.Threading;
 using System.Timers;
 using System.Windows;
 using System.Windows.Forms;
-using WhiteboardSourceProvider = CMUC.Form.Main.WhiteBoard.WhiteboardSourceProvider;
 using Size = System.Drawing.Size;
 
 
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Band;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraScheduler;
 using Ionic.Zip;
 

@@ -5,7 +5,6 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraNavigation;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraTreeList.Nodes;
 using NAudio.Wave;

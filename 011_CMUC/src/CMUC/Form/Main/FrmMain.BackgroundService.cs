@@ -35,7 +35,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Crud;
 
 using TopMostMessageBox;
 

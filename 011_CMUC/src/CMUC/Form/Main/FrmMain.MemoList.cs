@@ -27,7 +27,7 @@ namespace CMUC.Form.Main
         /// <summary>
         /// The pointer left a list: its lit row is put out.
         /// </summary>
-        private void advBandedGridView_MouseLeave(object sender, EventArgs e)
+        private void advBandedGridViewHotTrack_MouseLeave(object sender, EventArgs e)
         {
             gridControl_MouseLeave(((AdvBandedGridView)sender).GridControl, e);
         }

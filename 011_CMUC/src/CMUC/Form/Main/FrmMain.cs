@@ -283,6 +283,8 @@ namespace CMUC.Form.Main
         int imageLoadPosition;
         BackgroundWorker fileLoaderThreadAsync;
 
+        public delegate void ChattingMemberInDelegate(dorroTra.ReceiveChatMemberIn chatMemberIn);
+
         /// <summary>
         /// 그룹방 멤버 삭제하겠다
         /// </summary>
