@@ -103,6 +103,8 @@ namespace DevExpress.Utils
         public void DrawString(Drawing.GraphicsCache cache, string s, Rectangle r, Brush b) => cache.Graphics.DrawString(s, Font, b, r, TextOptions.GetStringFormat());
         public void FillRectangle(Drawing.GraphicsCache cache, Rectangle r) => cache.Graphics.FillRectangle(GetBackBrush(cache), r);
         public SizeF CalcTextSize(Graphics g, string s, int width) => g.MeasureString(s, Font, width);
+        public StringFormat GetStringFormat() => TextOptions.GetStringFormat();
+        public StringFormat GetStringFormat(TextOptions o) => (o ?? TextOptions).GetStringFormat();
     }
 
     /// <summary>A tooltip provider over the Windows Forms ToolTip.</summary>
@@ -129,7 +131,26 @@ namespace DevExpress.Utils
         public int AutoPopDelay { get => tip.AutoPopDelay; set => tip.AutoPopDelay = value; }
         public int InitialDelay { get => tip.InitialDelay; set => tip.InitialDelay = value; }
         public int ReshowDelay { get => tip.ReshowDelay; set => tip.ReshowDelay = value; }
+        /// <summary>Controls whose tooltip text a GetActiveObjectInfo handler gives, by mouse position.</summary>
+        public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo
+        {
+            add { getInfo += value; }
+            remove { getInfo -= value; }
+        }
+        ToolTipControllerGetActiveObjectInfoEventHandler getInfo;
+        object lastInfo;
         public void SetToolTip(Control c, string text) => tip.SetToolTip(c, text);
+        internal void Attach(Control c) { c.MouseMove -= AskInfo; c.MouseMove += AskInfo; }
+        void AskInfo(object sender, MouseEventArgs e)
+        {
+            if (getInfo == null || !(sender is Control c)) return;
+            var a = new ToolTipControllerGetActiveObjectInfoEventArgs(c, e.Location);
+            getInfo(this, a);
+            if (a.Info == null) { if (lastInfo != null) { tip.Hide(c); lastInfo = null; } return; }
+            if (Equals(a.Info.Object, lastInfo)) return;
+            lastInfo = a.Info.Object;
+            tip.Show(a.Info.Text, c, e.X + 12, e.Y + 16);
+        }
         public string GetToolTip(Control c) => tip.GetToolTip(c);
         public void SetTitle(Control c, string title) => tip.ToolTipTitle = title;
         public void SetToolTipIconType(Control c, ToolTipIconType t) { }
@@ -141,6 +162,16 @@ namespace DevExpress.Utils
         public void HideHint() { foreach (Form f in Application.OpenForms) tip.Hide(f); }
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
+
+    public class ToolTipControlInfo { public ToolTipControlInfo(object o, string text) { Object = o; Text = text; } public ToolTipControlInfo(object o, string text, string title) : this(o, text) { Title = title; } public object Object { get; } public string Text { get; set; } public string Title { get; set; } }
+    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    {
+        public ToolTipControllerGetActiveObjectInfoEventArgs(Control c, Point p) { SelectedControl = c; ControlMousePosition = p; }
+        public Control SelectedControl { get; }
+        public Point ControlMousePosition { get; }
+        public ToolTipControlInfo Info { get; set; }
+    }
+    public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     public class ToolTipItem { public string Text { get; set; } public Image Image { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public class ToolTipTitleItem : ToolTipItem { }
@@ -244,4 +275,22 @@ namespace DevExpress.Utils.Drawing
         public Rectangle Bounds { get; set; }
         public ObjectState State { get; set; }
     }
+}
+
+namespace DevExpress.Utils.Animation
+{
+    /// <summary>Runs a control's changes between BeginTransition and EndTransition; the stand-in shows them at once.</summary>
+    public class TransitionManager : Component
+    {
+        public TransitionManager() { }
+        public TransitionManager(IContainer c) { c?.Add(this); }
+        public List<Transition> Transitions { get; } = new List<Transition>();
+        public bool ShowWaitingIndicator { get; set; }
+        public bool IsTransition { get; private set; }
+        public void StartTransition(Control c) { IsTransition = true; c?.SuspendLayout(); }
+        public void EndTransition() => IsTransition = false;
+        public void StartWaitingIndicator(Control c, object props) { }
+        public void StopWaitingIndicator() { }
+    }
+    public class Transition { public Control Control { get; set; } public object TransitionType { get; set; } public bool ShowWaitingIndicator { get; set; } }
 }

@@ -16,6 +16,8 @@ namespace DevExpress.XtraEditors.ViewInfo
         public virtual void CalcViewInfo(Graphics g, System.Windows.Forms.MouseButtons b, Point p, Rectangle r) => Bounds = r;
     }
 
+    public class ScrollBarViewInfo { public Rectangle DecAreaBounds { get; set; } public Rectangle IncAreaBounds { get; set; } public Rectangle ThumbButtonBounds { get; set; } }
+
     public class CheckEditViewInfo : BaseEditViewInfo
     {
         public CheckEditViewInfo(RepositoryItem item) : base(item) { }

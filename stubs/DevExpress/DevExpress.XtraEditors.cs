@@ -50,8 +50,9 @@ namespace DevExpress.XtraEditors
         public bool AllowHtmlString { get; set; }
         public bool LineVisible { get; set; }
         public Controls.BorderStyles BorderStyle { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public string ToolTip { get; set; }
+        public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; if (toolTip != null) value?.SetToolTip(this, toolTip); } }
+        public string ToolTip { get => toolTip; set { toolTip = value; (toolTips ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
+        ToolTipController toolTips; string toolTip;
         public ImageList ImageList { get; set; }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -74,8 +75,9 @@ namespace DevExpress.XtraEditors
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
         public bool AllowHtmlDraw { get; set; }
         public bool AllowGlyphSkinning { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public string ToolTip { get; set; }
+        public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; if (toolTip != null) value?.SetToolTip(this, toolTip); } }
+        public string ToolTip { get => toolTip; set { toolTip = value; (toolTips ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
+        ToolTipController toolTips; string toolTip;
     }
 }
 
@@ -87,6 +89,8 @@ namespace DevExpress.XtraEditors
     using DevExpress.Utils.Menu;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
+
+    public interface IScrollBar { DevExpress.XtraEditors.ViewInfo.ScrollBarViewInfo ViewInfo { get; } }
 
     public static class XtraMessageBox
     {
@@ -199,8 +203,9 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get => Modified; set => Modified = value; }
         public bool EnterMoveNextControl { get; set; }
         public bool InplaceType { get; set; }
-        public ToolTipController ToolTipController { get; set; }
-        public string ToolTip { get; set; }
+        public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; if (toolTip != null) value?.SetToolTip(this, toolTip); } }
+        public string ToolTip { get => toolTip; set { toolTip = value; (toolTips ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
+        ToolTipController toolTips; string toolTip;
         public SuperToolTip SuperTip { get; set; }
         public virtual object EditValue { get => Text; set => Text = Convert.ToString(value); }
         public object OldEditValue { get; private set; }
@@ -390,8 +395,9 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties { get; }
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel => Properties.LookAndFeel;
-        public ToolTipController ToolTipController { get; set; }
-        public string ToolTip { get; set; }
+        public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; if (toolTip != null) value?.SetToolTip(this, toolTip); } }
+        public string ToolTip { get => toolTip; set { toolTip = value; (toolTips ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
+        ToolTipController toolTips; string toolTip;
         public object EditValue { get => Checked ? Properties.ValueChecked : Properties.ValueUnchecked; set => Checked = Equals(value, Properties.ValueChecked) || value is bool b && b; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -416,8 +422,9 @@ namespace DevExpress.XtraEditors
         public RepositoryItemPictureEdit Properties { get; }
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel => Properties.LookAndFeel;
-        public ToolTipController ToolTipController { get; set; }
-        public string ToolTip { get; set; }
+        public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; if (toolTip != null) value?.SetToolTip(this, toolTip); } }
+        public string ToolTip { get => toolTip; set { toolTip = value; (toolTips ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
+        ToolTipController toolTips; string toolTip;
         public event EventHandler EditValueChanged, ImageChanged;
         public object EditValue
         {

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 
@@ -29,6 +30,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public string ViewCaption { get; set; }
+        internal DevExpress.XtraGrid.Registrator.BaseInfoRegistrator Registrator;
+        Handler.BaseViewHandler handler;
+        internal Handler.BaseViewHandler Handler => handler ?? (handler = Registrator?.CreateHandler(this) ?? new Handler.BaseViewHandler(this));
+        protected virtual string ViewName => GetType().Name;
+        public string BaseInfoName => ViewName;
         public bool IsFocusedView => grid != null && grid.Focused;
         public event MouseEventHandler MouseDown, MouseUp, MouseMove, MouseWheel;
         public event EventHandler Click, DoubleClick, MouseEnter, MouseLeave, GotFocus, LostFocus, DataSourceChanged, Layout;
@@ -432,6 +438,23 @@ namespace DevExpress.XtraGrid.Views.Base
         }
     }
 
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public RowCellCustomDrawEventArgs(GraphicsCache cache, int row, GridColumn col, object value, string text, Rectangle bounds, AppearanceObject a) { Cache = cache; RowHandle = row; Column = col; CellValue = value; DisplayText = text; Bounds = bounds; Appearance = a; }
+        public GraphicsCache Cache { get; }
+        public Graphics Graphics => Cache.Graphics;
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public string DisplayText { get; set; }
+        public Rectangle Bounds { get; }
+        public AppearanceObject Appearance { get; }
+        public object Cell => new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridCellInfo { RowHandle = RowHandle, Column = Column, Bounds = Bounds, CellValue = CellValue };
+        public bool Handled { get; set; }
+        public void DefaultDraw() { Appearance.FillRectangle(Cache, Bounds); Appearance.DrawString(Cache, DisplayText, Bounds); Handled = true; }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
     public class ViewFilter { public void Clear() { } public bool IsEmpty => true; public void Add(GridColumn c, object f) { } }
 
     public class FocusedRowChangedEventArgs : EventArgs
@@ -497,4 +520,26 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool IsSetData => !IsGetData;
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+}
+
+namespace DevExpress.XtraGrid.Views.Base.ViewInfo
+{
+    /// <summary>The layout of a view.</summary>
+    public class BaseViewInfo
+    {
+        public BaseViewInfo(BaseView view) { View = view; }
+        public BaseView View { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Base.Handler
+{
+    /// <summary>Handles a view's keys after the grid control.</summary>
+    public class BaseViewHandler
+    {
+        public BaseViewHandler(BaseView view) { BaseView = view; }
+        public BaseView BaseView { get; }
+        internal void ProcessKeyDown(KeyEventArgs e) => OnKeyDown(e);
+        protected virtual void OnKeyDown(KeyEventArgs e) { }
+    }
 }

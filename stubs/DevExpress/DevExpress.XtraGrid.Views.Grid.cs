@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public enum GridState { Normal, Editing, ColumnDown, ColumnDragging, ColumnSizing, RowSizing, Selection, IncrementalSearch, Scrolling, LayoutChanging, FilterPanelCloseButtonPressed, RowDetailSizing, CellSelection, Unknown }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2, Default = 3 }
@@ -119,8 +120,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     /// <summary>A grid of rows and columns.</summary>
     public class GridView : ColumnView
     {
-        public GridView() { }
-        public GridView(GridControl grid) : base(grid) { }
+        readonly DevExpress.XtraGrid.Scrolling.ScrollInfo scrollInfo;
+        public GridView() { scrollInfo = new DevExpress.XtraGrid.Scrolling.ScrollInfo(this); }
+        public GridView(GridControl grid) : base(grid) { scrollInfo = new DevExpress.XtraGrid.Scrolling.ScrollInfo(this); }
+        public GridState State => IsEditing ? GridState.Editing : GridState.Normal;
+        protected virtual bool IsAllowPixelScrollingAutoRowHeight => false;
+        protected virtual bool IsAllowPixelScrollingByDefault => false;
+        protected virtual bool IsAllowPixelScrollingPreview => false;
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
@@ -179,8 +185,27 @@ namespace DevExpress.XtraGrid.Views.Grid
             return h;
         }
 
-        public object GetViewInfo() => CreateViewInfo();
+        public object GetViewInfo() => Registrator?.CreateViewInfo(this) ?? CreateViewInfo();
         protected virtual GridViewInfo CreateViewInfo() => new GridViewInfo(this);
+
+        /// <summary>Row heights: the view info's CalcRowHeight, which raises CalcRowHeight, for views with events or auto height.</summary>
+        internal void CalcRowHeights(GridControl g)
+        {
+            if (CalcRowHeight == null && !OptionsView.RowAutoHeight) return;
+            var info = GetViewInfo() as GridViewInfo ?? new GridViewInfo(this);
+            using (var gr = g.CreateGraphics())
+                foreach (DataGridViewRow r in g.Rows)
+                {
+                    int h = info.CalcRowHeight(gr, r.Index, info.MinRowHeight, 0, false, null);
+                    if (h > 0 && h != r.Height) r.Height = Math.Min(h, 65535);
+                }
+        }
+        internal int RaiseCalcRowHeight(int row, int height)
+        {
+            var e = new RowHeightEventArgs { RowHandle = row, RowHeight = height };
+            CalcRowHeight?.Invoke(this, e);
+            return e.RowHeight;
+        }
 
         internal override void ApplyOptions(GridControl g)
         {
@@ -304,21 +329,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
-    public class RowCellCustomDrawEventArgs : EventArgs
-    {
-        public RowCellCustomDrawEventArgs(GraphicsCache cache, int row, GridColumn col, object value, string text, Rectangle bounds, AppearanceObject a) { Cache = cache; RowHandle = row; Column = col; CellValue = value; DisplayText = text; Bounds = bounds; Appearance = a; }
-        public GraphicsCache Cache { get; }
-        public Graphics Graphics => Cache.Graphics;
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object CellValue { get; }
-        public string DisplayText { get; set; }
-        public Rectangle Bounds { get; }
-        public AppearanceObject Appearance { get; }
-        public bool Handled { get; set; }
-        public void DefaultDraw() { Appearance.FillRectangle(Cache, Bounds); Appearance.DrawString(Cache, DisplayText, Bounds); Handled = true; }
-    }
-    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
     public class RowIndicatorCustomDrawEventArgs : EventArgs { public int RowHandle { get; set; } public bool Handled { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public IndicatorObjectInfoArgs Info { get; } = new IndicatorObjectInfoArgs(); }
     public class IndicatorObjectInfoArgs : ObjectInfoArgs { public string DisplayText { get; set; } public int ImageIndex { get; set; } }
@@ -348,6 +358,15 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 }
 
+namespace DevExpress.XtraGrid.Views.Grid.Handler
+{
+    public class GridHandler : DevExpress.XtraGrid.Views.Base.Handler.BaseViewHandler
+    {
+        public GridHandler(GridView view) : base(view) { }
+        public GridView View => (GridView)BaseView;
+    }
+}
+
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public enum GridHitTest { None, ColumnButton, ColumnEdge, ColumnFilterButton, ColumnPanel, Column, GroupPanel, GroupPanelColumn, GroupPanelColumnFilterButton, RowIndicator, RowGroupButton, Row, RowCell, RowEdge, RowPreview, RowDetail, RowDetailIndicator, EmptyRow, Footer, RowFooter, CellButton, MasterTabPageHeader, VScrollBar, HScrollBar, FixedLeftDiv, FixedRightDiv, ViewCaption, CustomizationForm, FilterPanel, Band, BandEdge, BandButton, BandPanel }
@@ -373,10 +392,13 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     }
 
     /// <summary>The drawn rows of a view, with their bounds on the grid control.</summary>
-    public class GridViewInfo
+    public class GridViewInfo : DevExpress.XtraGrid.Views.Base.ViewInfo.BaseViewInfo
     {
-        public GridViewInfo(GridView view) { View = view; }
-        public GridView View { get; }
+        public GridViewInfo(GridView view) : base(view) { }
+        public new GridView View => (GridView)base.View;
+        public virtual int MinRowHeight => Math.Max(View.RowHeight, 18);
+        /// <summary>A row's height: at least min, as CalcRowHeight handlers set it.</summary>
+        public virtual int CalcRowHeight(Graphics graphics, int rowHandle, int min, int level, bool useCache, GridColumnsInfo columns) => Math.Max(min, View.RaiseCalcRowHeight(rowHandle, Math.Max(min, View.RowHeight)));
         public List<GridRowInfo> RowsInfo
         {
             get
@@ -399,6 +421,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridCellInfo GetGridCellInfo(GridHitInfo hit) => GetGridCellInfo(hit.RowHandle, hit.Column);
     }
 
+    public class GridColumnsInfo : List<GridColumnInfoArgs> { }
+    public class GridColumnInfoArgs : ObjectInfoArgs { public GridColumn Column { get; set; } }
     public class GridRowInfo { public int RowHandle { get; set; } public Rectangle Bounds { get; set; } public Rectangle DataBounds => Bounds; }
     public class GridDataRowInfo : GridRowInfo { }
     public class GridCellInfo { public int RowHandle { get; set; } public GridColumn Column { get; set; } public Rectangle Bounds { get; set; } public object CellValue { get; set; } }

@@ -42,7 +42,7 @@ namespace DevExpress.XtraGrid
         /// <summary>The view whose columns show the data; a GridView is made when none was set.</summary>
         public BaseView MainView
         {
-            get { if (mainView == null) MainView = new GridView(); return mainView; }
+            get { if (mainView == null) MainView = CreateDefaultView(); return mainView; }
             set
             {
                 mainView = value;
@@ -51,6 +51,24 @@ namespace DevExpress.XtraGrid
             }
         }
         public BaseView DefaultView => MainView;
+
+        /// <summary>The view kinds this grid can make, by name.</summary>
+        public Registrator.InfoCollection AvailableViews { get { if (views == null) { views = new Registrator.InfoCollection(); RegisterAvailableViewsCore(views); } return views; } }
+        Registrator.InfoCollection views;
+        protected virtual void RegisterAvailableViewsCore(Registrator.InfoCollection collection)
+        {
+            collection.Add(new Registrator.GridInfoRegistrator());
+            collection.Add(new Registrator.BandedGridInfoRegistrator());
+            collection.Add(new Registrator.AdvBandedGridInfoRegistrator());
+        }
+        protected virtual BaseView CreateDefaultView() => CreateView("GridView");
+        public BaseView CreateView(string name)
+        {
+            var r = AvailableViews.Find(x => x.ViewName == name) ?? AvailableViews[0];
+            var v = r.CreateView(this);
+            v.Registrator = r;
+            return v;
+        }
         public BaseView FocusedView { get => MainView; set { } }
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public List<BaseView> Views => ViewCollection;
@@ -61,7 +79,8 @@ namespace DevExpress.XtraGrid
         public bool UseEmbeddedNavigator { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public DefaultBoolean AllowRestoreSelectionAndFocusedRow { get; set; }
-        public ToolTipController ToolTipController { get; set; }
+        public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; value?.Attach(this); } }
+        ToolTipController toolTips;
         public new object DataSource { get => base.DataSource; set { base.DataSource = null; Rebuild(); base.DataSource = value; Rebuild(); } }
 
         public void BeginUpdate() => updates++;
@@ -147,7 +166,7 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseLeave(EventArgs e) { base.OnMouseLeave(e); View?.RaiseEvent(1, e); }
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); View?.RaiseEvent(2, e); }
         protected override void OnLostFocus(EventArgs e) { base.OnLostFocus(e); View?.RaiseEvent(3, e); }
-        protected override void OnKeyDown(KeyEventArgs e) { View?.RaiseKey(0, e); if (!e.Handled) base.OnKeyDown(e); }
+        protected override void OnKeyDown(KeyEventArgs e) { View?.RaiseKey(0, e); if (!e.Handled) base.OnKeyDown(e); if (!e.Handled) View?.Handler.ProcessKeyDown(e); }
         protected override void OnKeyUp(KeyEventArgs e) { View?.RaiseKey(1, e); if (!e.Handled) base.OnKeyUp(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { View?.RaiseKeyPress(e); if (!e.Handled) base.OnKeyPress(e); }
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e) { base.OnCellMouseClick(e); if (e.RowIndex >= 0) View?.RaiseRowCellClick(e); }
@@ -164,7 +183,7 @@ namespace DevExpress.XtraGrid
             if (now != prevFocused) { int old = prevFocused; prevFocused = now; View?.RaiseFocusedRowChanged(old, now); }
             View?.RaiseFocusedColumnChanged(ColumnAt(CurrentCellAddress.X));
         }
-        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) { base.OnDataBindingComplete(e); View?.RaiseDataSourceChanged(); }
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e) { base.OnDataBindingComplete(e); (View as GridView)?.CalcRowHeights(this); View?.RaiseDataSourceChanged(); }
     }
 
     /// <summary>The grid's navigator bar; the stand-in shows none.</summary>
@@ -186,4 +205,65 @@ namespace DevExpress.XtraGrid
     }
 
     public class GridLevelNodeCollection : List<GridLevelNode> { public void AddRange(GridLevelNode[] nodes) => base.AddRange(nodes); }
+}
+
+namespace DevExpress.XtraGrid.Registrator
+{
+    using DevExpress.XtraGrid.Views.Base.Handler;
+    using DevExpress.XtraGrid.Views.Base.ViewInfo;
+    using DevExpress.XtraGrid.Views.BandedGrid;
+
+    /// <summary>Makes a view kind: the view, its layout info and its key handler.</summary>
+    public abstract class BaseInfoRegistrator
+    {
+        public abstract string ViewName { get; }
+        public abstract BaseView CreateView(GridControl grid);
+        public virtual BaseViewInfo CreateViewInfo(BaseView view) => view is GridView g ? new Views.Grid.ViewInfo.GridViewInfo(g) : null;
+        public virtual BaseViewHandler CreateHandler(BaseView view) => view is GridView g ? new Views.Grid.Handler.GridHandler(g) : new BaseViewHandler(view);
+    }
+    public class GridInfoRegistrator : BaseInfoRegistrator
+    {
+        public override string ViewName => "GridView";
+        public override BaseView CreateView(GridControl grid) => new GridView(grid);
+    }
+    public class BandedGridInfoRegistrator : GridInfoRegistrator
+    {
+        public override string ViewName => "BandedGridView";
+        public override BaseView CreateView(GridControl grid) => new BandedGridView(grid);
+    }
+    public class AdvBandedGridInfoRegistrator : BandedGridInfoRegistrator
+    {
+        public override string ViewName => "AdvBandedGridView";
+        public override BaseView CreateView(GridControl grid) => new AdvBandedGridView(grid);
+    }
+    public class InfoCollection : List<BaseInfoRegistrator> { }
+}
+
+namespace DevExpress.XtraGrid.Scrolling
+{
+    /// <summary>The scroll state of a grid view's rows.</summary>
+    public class ScrollInfo
+    {
+        readonly GridView view;
+        public ScrollInfo(GridView view) { this.view = view; }
+        public DevExpress.XtraEditors.IScrollBar VScroll => new RowScrollBar(view);
+
+        /// <summary>Its decrease area is empty at the top, its increase area at the bottom.</summary>
+        class RowScrollBar : DevExpress.XtraEditors.IScrollBar
+        {
+            public RowScrollBar(GridView view)
+            {
+                var g = view.GridControl;
+                int first = g == null || g.RowCount == 0 ? 0 : Math.Max(0, g.FirstDisplayedScrollingRowIndex);
+                int shown = g == null ? 0 : g.DisplayedRowCount(false);
+                int total = g?.RowCount ?? 0;
+                ViewInfo = new DevExpress.XtraEditors.ViewInfo.ScrollBarViewInfo
+                {
+                    DecAreaBounds = new Rectangle(0, 0, 16, first),
+                    IncAreaBounds = new Rectangle(0, 0, 16, Math.Max(0, total - first - shown)),
+                };
+            }
+            public DevExpress.XtraEditors.ViewInfo.ScrollBarViewInfo ViewInfo { get; }
+        }
+    }
 }

@@ -113,7 +113,8 @@ namespace DevExpress.XtraNavBar
             get => activeGroup ?? Groups.FirstOrDefault();
             set { if (activeGroup == value) return; activeGroup = value; ActiveGroupChanged?.Invoke(this, new NavBarGroupEventArgs(value)); Invalidate(); }
         }
-        public event CustomDrawNavBarElementEventHandler CustomDrawGroupCaption, CustomDrawBackground, CustomDrawGroupClientBackground;
+        public event CustomDrawNavBarElementEventHandler CustomDrawGroupCaption, CustomDrawGroupClientBackground;
+        public event CustomDrawObjectEventHandler CustomDrawBackground;
         public event NavBarGroupEventHandler ActiveGroupChanged, GroupExpanded, GroupCollapsed;
         public event NavBarGroupCancelEventHandler GroupExpanding, GroupCollapsing;
         public event NavBarLinkEventHandler LinkClicked, LinkPressed;
@@ -166,6 +167,7 @@ namespace DevExpress.XtraNavBar
         {
             base.OnPaint(e);
             var cache = new GraphicsCache(e.Graphics);
+            if (CustomDrawBackground != null) CustomDrawBackground(this, new CustomDrawObjectEventArgs(new ObjectInfoArgs(cache) { Bounds = ClientRectangle }, ClientRectangle, e.Graphics));
             var painter = View.CreateGroupPainter(this);
             foreach (var g in Groups)
             {
@@ -462,4 +464,15 @@ namespace DevExpress.XtraNavBar.ViewInfo
         public bool Handled { get; set; }
     }
     public delegate void CustomDrawNavBarElementEventHandler(object sender, CustomDrawNavBarElementEventArgs e);
+    public class CustomDrawObjectEventArgs : EventArgs
+    {
+        public CustomDrawObjectEventArgs(ObjectInfoArgs info, Rectangle bounds, Graphics g) { ObjectInfo = info; RealBounds = bounds; Graphics = g; }
+        public ObjectInfoArgs ObjectInfo { get; }
+        public Rectangle RealBounds { get; }
+        public Graphics Graphics { get; }
+        public GraphicsCache Cache => ObjectInfo.Cache;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool Handled { get; set; }
+    }
+    public delegate void CustomDrawObjectEventHandler(object sender, CustomDrawObjectEventArgs e);
 }

@@ -209,31 +209,9 @@ namespace DevExpress.XtraScheduler
         public void EndUpdate() => Changed?.Invoke(this, EventArgs.Empty);
         public void BeginInit() { }
         public void EndInit() { }
-        public AppointmentImportSynchronizer CreateOutlookImportSynchronizer() => new AppointmentImportSynchronizer(this);
-        public AppointmentExportSynchronizer CreateOutlookExportSynchronizer() => new AppointmentExportSynchronizer(this);
+        public Exchange.AppointmentImportSynchronizer CreateOutlookImportSynchronizer() => new Exchange.AppointmentImportSynchronizer(this);
+        public Exchange.AppointmentExportSynchronizer CreateOutlookExportSynchronizer() => new Exchange.AppointmentExportSynchronizer(this);
     }
-
-    /// <summary>Brings appointments from another calendar into a storage; with no calendar source it has nothing to bring.</summary>
-    public class AppointmentSynchronizer
-    {
-        protected readonly SchedulerStorage Storage;
-        public AppointmentSynchronizer(SchedulerStorage s) { Storage = s; }
-        public string ForeignIdFieldName { get; set; }
-        public event AppointmentSynchronizingEventHandler AppointmentSynchronizing;
-        public event AppointmentSynchronizedEventHandler AppointmentSynchronized;
-        public event EventHandler<ExchangeExceptionEventArgs> OnException;
-        protected bool RaiseSynchronizing(AppointmentSynchronizingEventArgs e) { AppointmentSynchronizing?.Invoke(this, e); return !e.Cancel; }
-        protected void RaiseSynchronized(Appointment a) => AppointmentSynchronized?.Invoke(this, new AppointmentSynchronizedEventArgs(a));
-        public virtual void Synchronize() { }
-    }
-    public class AppointmentImportSynchronizer : AppointmentSynchronizer { public AppointmentImportSynchronizer(SchedulerStorage s) : base(s) { } }
-    public class AppointmentExportSynchronizer : AppointmentSynchronizer { public AppointmentExportSynchronizer(SchedulerStorage s) : base(s) { } }
-    public class ExchangeExceptionEventArgs : EventArgs { public ExchangeExceptionEventArgs(Exception e) { OriginalException = e; } public Exception OriginalException { get; } public bool Handled { get; set; } }
-    public enum SynchronizeOperation { Create, Replace, Delete, Skip }
-    public class AppointmentSynchronizingEventArgs : CancelEventArgs { public AppointmentSynchronizingEventArgs(Appointment a) { Appointment = a; } public Appointment Appointment { get; } public SynchronizeOperation Operation { get; set; } }
-    public delegate void AppointmentSynchronizingEventHandler(object sender, AppointmentSynchronizingEventArgs e);
-    public class AppointmentSynchronizedEventArgs : EventArgs { public AppointmentSynchronizedEventArgs(Appointment a) { Appointment = a; } public Appointment Appointment { get; } }
-    public delegate void AppointmentSynchronizedEventHandler(object sender, AppointmentSynchronizedEventArgs e);
 
     public class AppointmentDisplayOptions { public AppointmentTimeVisibility StartTimeVisibility { get; set; } public AppointmentTimeVisibility EndTimeVisibility { get; set; } public bool ShowRecurrence { get; set; } = true; public bool ShowReminder { get; set; } = true; public AppointmentTimeDisplayType TimeDisplayType { get; set; } public bool SnapToCellsMode { get; set; } public int AppointmentHeight { get; set; } public bool AllDayAppointmentsStatusDisplayType { get; set; } }
     public enum AppointmentTimeDisplayType { Auto, Clock, Text }
@@ -463,9 +441,45 @@ namespace DevExpress.XtraScheduler
         public void BeginInit() { }
         public void EndInit() => Bold();
         public new void Refresh() { Bold(); base.Refresh(); }
+        protected virtual DateTime MinValue => DateTime.MinValue;
+        protected virtual DateTime MaxValue => DateTime.MaxValue;
+        /// <summary>A date moved into MinValue..MaxValue.</summary>
+        protected virtual DateTime FilterDate(DateTime dt) => dt < MinValue ? MinValue : dt > MaxValue ? MaxValue : dt;
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (MinValue > MinDate && MinValue < MaxDate) MinDate = MinValue;
+            if (MaxValue < MaxDate && MaxValue > MinDate) MaxDate = MaxValue;
+        }
         void Bold() { if (scheduler?.Storage != null) BoldedDates = scheduler.Storage.Appointments.Select(a => a.Start.Date).Distinct().ToArray(); }
-        protected override void OnDateSelected(DateRangeEventArgs e) { base.OnDateSelected(e); if (scheduler != null) scheduler.SelectedInterval = new TimeInterval(e.Start.Date, e.End.Date.AddDays(1)); EditDateModified?.Invoke(this, e); }
+        protected override void OnDateSelected(DateRangeEventArgs e) { base.OnDateSelected(e); if (scheduler != null) scheduler.SelectedInterval = new TimeInterval(FilterDate(e.Start).Date, FilterDate(e.End).Date.AddDays(1)); EditDateModified?.Invoke(this, e); }
     }
+}
+
+namespace DevExpress.XtraScheduler.Exchange
+{
+    /// <summary>Brings appointments from another calendar into a storage; with no calendar source it has nothing to bring.</summary>
+    public class AppointmentSynchronizer
+    {
+        protected readonly SchedulerStorage Storage;
+        public AppointmentSynchronizer(SchedulerStorage s) { Storage = s; }
+        public string ForeignIdFieldName { get; set; }
+        public event AppointmentSynchronizingEventHandler AppointmentSynchronizing;
+        public event AppointmentSynchronizedEventHandler AppointmentSynchronized;
+        public event EventHandler<ExchangeExceptionEventArgs> OnException;
+        protected bool RaiseSynchronizing(AppointmentSynchronizingEventArgs e) { AppointmentSynchronizing?.Invoke(this, e); return !e.Cancel; }
+        protected void RaiseSynchronized(Appointment a) => AppointmentSynchronized?.Invoke(this, new AppointmentSynchronizedEventArgs(a));
+        public virtual void Synchronize() { }
+    }
+    public class AppointmentImportSynchronizer : AppointmentSynchronizer { public AppointmentImportSynchronizer(SchedulerStorage s) : base(s) { } }
+    public class AppointmentExportSynchronizer : AppointmentSynchronizer { public AppointmentExportSynchronizer(SchedulerStorage s) : base(s) { } }
+    public class ExchangeExceptionEventArgs : EventArgs { public ExchangeExceptionEventArgs(Exception e) { OriginalException = e; } public Exception OriginalException { get; } public bool Handled { get; set; } }
+    public enum SynchronizeOperation { Create, Replace, Delete, Skip }
+    public class AppointmentSynchronizingEventArgs : CancelEventArgs { public AppointmentSynchronizingEventArgs(Appointment a) { Appointment = a; } public Appointment Appointment { get; } public SynchronizeOperation Operation { get; set; } }
+    public delegate void AppointmentSynchronizingEventHandler(object sender, AppointmentSynchronizingEventArgs e);
+    public class AppointmentSynchronizedEventArgs : EventArgs { public AppointmentSynchronizedEventArgs(Appointment a) { Appointment = a; } public Appointment Appointment { get; } }
+    public delegate void AppointmentSynchronizedEventHandler(object sender, AppointmentSynchronizedEventArgs e);
+
 }
 
 namespace DevExpress.XtraScheduler.UI
@@ -521,6 +535,7 @@ namespace DevExpress.XtraScheduler.Drawing
 
 namespace DevExpress.XtraScheduler.Outlook
 {
+    using DevExpress.XtraScheduler.Exchange;
     /// <summary>Arguments of an appointment brought from an Outlook calendar.</summary>
     public class OutlookAppointmentSynchronizingEventArgs : AppointmentSynchronizingEventArgs
     {

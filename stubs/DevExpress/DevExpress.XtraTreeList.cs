@@ -164,6 +164,8 @@ namespace DevExpress.XtraTreeList
         public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
         public event CustomDrawNodeCheckBoxEventHandler CustomDrawNodeCheckBox;
+        /// <summary>The TreeView shows no column headers, so there is no header to draw.</summary>
+        public event CustomDrawColumnHeaderEventHandler CustomDrawColumnHeader;
         public event GetCustomNodeCellEditEventHandler CustomNodeCellEdit;
         public event CalcNodeHeightEventHandler CalcNodeHeight;
         public event EventHandler SelectionChanged;
@@ -355,6 +357,8 @@ namespace DevExpress.XtraTreeList
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
     public class CustomDrawNodeCheckBoxEventArgs : EventArgs { public TreeListNode Node { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public bool Handled { get; set; } public ObjectInfoArgs ObjectArgs { get; set; } }
     public delegate void CustomDrawNodeCheckBoxEventHandler(object sender, CustomDrawNodeCheckBoxEventArgs e);
+    public class CustomDrawColumnHeaderEventArgs : EventArgs { public TreeListColumn Column { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public bool Handled { get; set; } }
+    public delegate void CustomDrawColumnHeaderEventHandler(object sender, CustomDrawColumnHeaderEventArgs e);
     public class GetCustomNodeCellEditEventArgs : NodeEventArgs { public GetCustomNodeCellEditEventArgs(TreeListNode n, TreeListColumn c) : base(n) { Column = c; } public TreeListColumn Column { get; } public RepositoryItem RepositoryItem { get; set; } }
     public delegate void GetCustomNodeCellEditEventHandler(object sender, GetCustomNodeCellEditEventArgs e);
     public class CalcNodeHeightEventArgs : NodeEventArgs { public CalcNodeHeightEventArgs(TreeListNode n, int h) : base(n) { NodeHeight = h; } public int NodeHeight { get; set; } }
