@@ -12,7 +12,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Selection;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraScheduler;
 using log4net;
