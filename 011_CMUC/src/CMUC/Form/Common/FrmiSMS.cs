@@ -17,7 +17,6 @@ using CMUC.Class.Lib;
 using CMUC.DefineClass.INI;
 using CMUC.Services;
 using CMUC.Services.Impl;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -28,7 +27,6 @@ using log4net;
 using CMUC.Form.Main;
 using LibNCB_Skin;
 using DevExpress.XtraRichEdit.API.Native;
-using DevExpress.Data.Utils;
 
 #endregion
 

@@ -15,8 +15,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.TileView;
-using DevExpress.XtraGrid.Views.Card;
 using System.Xml;
 using CMUC.DefineClass.INI;
 using CMUC.DefineClass;

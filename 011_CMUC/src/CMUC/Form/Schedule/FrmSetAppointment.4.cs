@@ -8,7 +8,6 @@ using DevExpress.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Native;
 using DevExpress.XtraScheduler.UI;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraGrid;

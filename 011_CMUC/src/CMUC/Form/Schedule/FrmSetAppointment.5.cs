@@ -13,11 +13,9 @@ using System.Threading;
 using System.Windows.Forms;
 
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;

@@ -29,7 +29,6 @@ using System.Web.UI;
 using CMUC.Form.Main;
 using CMUC.Form.Login;
 using dorroTra;
-using DevExpress.XtraGrid.Rows;
 using System.Linq.Expressions;
 
 namespace CMUC.Form.Common
