@@ -26,10 +26,7 @@ namespace nexusXMPP.Tests
             m_folder = Path.Combine(Path.GetTempPath(), "nexusXMPP.Tests." + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(Path.Combine(m_folder, "data"));
             Directory.CreateDirectory(Path.Combine(m_folder, "certs"));
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            Port = FreePort();
 
             Run("openssl", "req -x509 -newkey rsa:2048 -nodes -days 2 -subj /CN=" + Domain + " -keyout key.pem -out cert.pem");
             File.WriteAllText(Path.Combine(m_folder, "prosody.cfg.lua"), string.Format(
@@ -55,6 +52,15 @@ namespace nexusXMPP.Tests
                     Thread.Sleep(100);
                 }
             }
+        }
+
+        public static int FreePort()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         /// <summary>
