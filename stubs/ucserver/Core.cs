@@ -65,6 +65,7 @@ namespace ucserver
                 user.Fields["Type"] = "1";
                 Users.Add(user);
             }
+            Calls = Records(file, "H").ToList();
             foreach (string[] n in Records(file, "N"))
                 Notices.Add(new Notice { Id = n[1], Subject = n[2], Content = n[3], Date = Now() });
         }
@@ -146,14 +147,14 @@ namespace ucserver
                 X("DownMasterUser", master + "uc_user.xml"), X("DownMasterRelation", master + u.Raw + "/uc_user_relation.xml"),
                 X("DownMasterUserOption", master + "uc_user_option.xml"), X("DownMasterExtension", master + "uc_extension.xml"),
                 X("DownMasterOrganizer", master + "uc_organizer.xml"), X("ImageUser", web + "/image/"), X("ImageUserThumb", web + "/image/"),
-                X("UpChatFile", web + "/chatfile/up"), X("DownChatFile", web + "/chatfile/down"), X("ChatFile", web + "/chatfile/up"), X("ChatFileThumb", web + "/chatfile/thumb"));
+                X("UpChatFile", web + "/chatfile"), X("DownChatFile", web + "/chatfile"), X("ChatFile", web + "/chatfile"), X("ChatFileThumb", web + "/chatfile/thumb"));
             XElement[] more = new[] { 3, 10, 24 }.Select(t => X("ucMedia", X("Id", t), X("Type", t), X("Name", "web"), X("Enable", 1), X("IP", Host), X("Port", Web.Port),
-                X("ChatFile", web + "/chatfile/up"), X("ChatFileThumb", web + "/chatfile/thumb"))).ToArray();
+                X("ChatFile", web + "/chatfile"), X("ChatFileThumb", web + "/chatfile/thumb"))).ToArray();
             XElement info = X("ucServerInfo", X("ucMedias", media, more), UserXml(u),
                 X("ucExtension", X("Id", u["Extension"]), X("MediaId", 1), X("OrganizerId", u["OrganizerId"]), X("Name", u["Name"]), X("Type", 1), X("Enable", 1)),
                 X("ucProvisioning", X("SIPServer", X("Id", 1), X("IP", Host), X("Port", 5060)), X("DSP", X("DTMF", "2"))),
                 X("ucConfigs"), X("ucServers", X("IP", Host)), X("Version", X("MasterVersion", "1.0.0"), X("ApplicationVersion", Web.Version)),
-                X("SIPFarm", X("IP", Host)), X("CloudInfo"), X("OS", "PC"));
+                X("SIPFarm", X("IP", Host)), X("CloudInfo", X("EMSPORTAL", web + "/"), X("CS", web), X("NS", web), X("MS", web)), X("OS", "PC"));
             Respond(r, "ucServerInfo", "0", null, null, info);
             XElement presence = r.Item.Element("ucPresence");
             Presence(u, (string)presence?.Element("IM") ?? "2", (string)presence?.Element("Call") ?? "22", (string)presence?.Element("Video") ?? "41");

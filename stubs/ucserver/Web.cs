@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using System.Xml.Linq;
@@ -25,6 +26,9 @@ namespace ucserver
         /// <summary>User id to the terms version it agreed to, and the count of failed logins per user id.</summary>
         public readonly Dictionary<string, string> Agreed = new Dictionary<string, string>();
         public readonly Dictionary<string, int> LoginFailures = new Dictionary<string, int>();
+        /// <summary>Files sent through the web side by id (name, content), and the call history (records of the data file).</summary>
+        public readonly Dictionary<string, Tuple<string, byte[]>> Files = new Dictionary<string, Tuple<string, byte[]>>();
+        public List<string[]> Calls;
 
         public XElement NoticeXml(Notice n)
         {
@@ -40,6 +44,7 @@ namespace ucserver
         private readonly HttpListener m_Listener = new HttpListener();
         private readonly string m_DataFile;
         private DateTime m_DataTime;
+        private readonly Dictionary<string, string> m_Keys = new Dictionary<string, string>(), m_Pages = new Dictionary<string, string>();
 
         public Web(Server server, int port, string version, string dataFile)
         {
@@ -140,7 +145,90 @@ namespace ucserver
                 case "master":
                     return Master(path);
             }
-            return m_Server.WebWork(request, path, body);
+            if (path[0] == "chatfile" || path[0] == "ismsfile")
+                return Transfer(request, path, body);
+            if (path.Length > 1 && path[1].StartsWith("history"))
+                return History(path);
+            if (path[0] == "slo")
+                return VoiceMail(path, body);
+            return null;
+        }
+
+        /// <summary>
+        /// /chatfile and /ismsfile: a multipart POST keeps the file and answers its id; GET /chatfile[/thumb]/&lt;id&gt;
+        /// gives it back.
+        /// </summary>
+        private object Transfer(HttpListenerRequest request, string[] path, byte[] body)
+        {
+            Tuple<string, byte[]> file;
+            if (request.HttpMethod != "POST")
+                return m_Server.Files.TryGetValue(path.Last(), out file) ? file.Item2 : null;
+            string text = Encoding.GetEncoding("ISO-8859-1").GetString(body);
+            int part = text.IndexOf("filename=\"");
+            if (part < 0)
+                return new XElement("result", new XAttribute("status", 1), new XAttribute("statusMsg", "no file"));
+            string name = text.Substring(part + 10, text.IndexOf('"', part + 10) - part - 10);
+            int start = text.IndexOf("\r\n\r\n", part) + 4;
+            int end = text.LastIndexOf("\r\n--" + request.ContentType.Split('=').Last());
+            string id = Server.NewId();
+            m_Server.Files[id] = Tuple.Create(Encoding.UTF8.GetString(Encoding.GetEncoding("ISO-8859-1").GetBytes(name)), body.Skip(start).Take(end - start).ToArray());
+            return new XElement("result", new XAttribute("status", 0), new XAttribute("statusMsg", "OK"), new XAttribute("fileId", id), new XAttribute("fileName", m_Server.Files[id].Item1));
+        }
+
+        /// <summary>/xml/history/0/&lt;user&gt; lists the user's calls (JSON); historyDelete/&lt;connect id&gt;/&lt;sequence&gt; and historyDeleteAll/&lt;type&gt;/&lt;user&gt; drop them.</summary>
+        private object History(string[] path)
+        {
+            List<string[]> calls = m_Server.Calls;
+            if (path[1] == "historyDelete")
+                calls.RemoveAll(c => c[2] == path[2] && c[3] == path[3]);
+            else if (path[1] == "historyDeleteAll")
+                calls.RemoveAll(c => c[1] == path[3] && (c[4] == path[2] || path[2] == "-1"));
+            else
+                return "[" + string.Join(",", calls.Where(c => c[1] == path.Last()).Select(c => string.Format("{{\"UserId\":\"{0}\",\"ConnectId\":\"{1}\",\"Sequence\":\"{2}\"," +
+                    "\"CallHistoryType\":{3},\"CallTime\":\"{4}\",\"CallStartTime\":\"{4}\",\"TelNo\":\"{5}\",\"TalkTime\":\"{6}\",\"DeleteYN\":\"N\"}}",
+                    c[1], c[2], c[3], c[4], c[5].Replace(' ', 'T'), c[6], c[7]))) + "]";
+            return "SUCCESS";
+        }
+
+        /// <summary>
+        /// The voicemail box: slo/SloKey.do gives a one-time key, slo/SloAuth.do checks the user's answer to it
+        /// (SHA-1 of the id and the password, with the key's MD5) and gives a page id, slo/login/&lt;id&gt; is the page.
+        /// </summary>
+        private object VoiceMail(string[] path, byte[] body)
+        {
+            string json = Encoding.UTF8.GetString(body);
+            string uid = Regex.Match(json, "\"uid\":\"([^\"]*)\"").Groups[1].Value;
+            User user = m_Server.FindUser(uid.Split('@')[0]);
+            switch (path.Last())
+            {
+                case "SloKey.do":
+                    m_Keys[uid] = Server.NewId();
+                    return "{\"result\":\"success\",\"uo\":\"" + m_Keys[uid] + "\"}";
+                case "SloAuth.do":
+                    string key;
+                    if (user == null || !m_Keys.TryGetValue(uid, out key))
+                        return "{\"ul\":\"\"}";
+                    using (SHA1 sha1 = SHA1.Create())
+                    {
+                        byte[] id = sha1.ComputeHash(Encoding.UTF8.GetBytes(uid)), password = sha1.ComputeHash(Encoding.UTF8.GetBytes(user.Password));
+                        string proof = Hex(id.Select((b, i) => (byte)(b ^ password[i])).ToArray()) + ":" + Hex(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(key)));
+                        if (Regex.Match(json, "\"ua\":\"([^\"]*)\"").Groups[1].Value != Hex(sha1.ComputeHash(Encoding.UTF8.GetBytes(proof))))
+                            return "{\"ul\":\"\"}";
+                    }
+                    m_Keys.Remove(uid);
+                    m_Pages[key] = user.Raw;
+                    return "{\"ul\":\"" + key + "\"}";
+            }
+            string owner;
+            if (path.Length < 3 || !m_Pages.TryGetValue(path.Last(), out owner))
+                return null;
+            return new XElement("html", new XElement("body", new XElement("h1", "Voicemail of " + owner), new XElement("table",
+                Server.Records(m_DataFile, "V").Where(v => v[1] == owner).Select(v => new XElement("tr", v.Skip(2).Select(f => new XElement("td", f)))))));
+        }
+
+        private static string Hex(byte[] data)
+        {
+            return BitConverter.ToString(data).Replace("-", "").ToLowerInvariant();
         }
 
         /// <summary>/xml/user/terms/<id>, /xml/user/terms/agree and /xml/user/loginfailed.</summary>
