@@ -137,7 +137,7 @@ namespace CMUC.Extensions.Call
 		/// Same parsing as the InviteEventArgs overload, for a busy-service string already taken
 		/// from the call.
 		/// </summary>
-		public static IEnumerable<OneDigitServiceInfo> GetOneDigitServices(string getBusyService)
+		public static IEnumerable<OneDigitServiceInfo> GetOneDigitServices(this string getBusyService)
 		{
             var busyServices =
                 from busyService in new[] { getBusyService }

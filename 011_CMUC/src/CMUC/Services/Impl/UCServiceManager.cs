@@ -190,7 +190,7 @@ namespace CMUC.Services.Impl
                 return false;
             }
 
-            if (myPresence.Presences.P == default(ReceivePresenceInfo[]))
+            if (myPresence.Presences.P == default(ReceivePresenceNotify.ucP[]))
             {
                 LOG.FatalFormat("Invalid myPresence");
                 return false;
