@@ -15,6 +15,9 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public bool UseWindowsXPTheme { get; set; }
+        public UserLookAndFeel ParentLookAndFeel { get; set; }
+        public System.Drawing.Color SkinMaskColor { get; set; }
+        public System.Drawing.Color SkinMaskColor2 { get; set; }
         public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel && this != Default && skinName.Length == 0 ? Default : this;
         public string ActiveSkinName => ActiveLookAndFeel.SkinName;
         public event EventHandler StyleChanged;

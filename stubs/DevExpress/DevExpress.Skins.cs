@@ -40,7 +40,9 @@ namespace DevExpress.Skins
         public SkinColor Color { get; } = new SkinColor();
         public SkinImage Image { get; set; } = new SkinImage();
         public SkinProperties Properties { get; } = new SkinProperties();
+        public SkinPaddingEdges ContentMargins { get; } = new SkinPaddingEdges();
     }
+    public class SkinPaddingEdges { public int All { get; set; } public int Left { get; set; } public int Top { get; set; } public int Right { get; set; } public int Bottom { get; set; } }
 
     public class SkinColor
     {
@@ -53,7 +55,7 @@ namespace DevExpress.Skins
     public class SkinImage { public Image Image { get; set; } public Image GetImages() => Image; }
 
     public static class CommonSkins { public static Skin GetSkin(UserLookAndFeel l) => Skin.Of("Common", l); }
-    public static class BarSkins { public static Skin GetSkin(UserLookAndFeel l) => Skin.Of("Bars", l); }
+    public static class BarSkins { public const string SkinPopupMenuLinkSelected = "PopupMenuLinkSelected"; public static Skin GetSkin(UserLookAndFeel l) => Skin.Of("Bars", l); }
     public static class GridSkins { public static Skin GetSkin(UserLookAndFeel l) => Skin.Of("Grid", l); }
     public static class EditorsSkins { public static Skin GetSkin(UserLookAndFeel l) => Skin.Of("Editors", l); }
     public static class NavBarSkins { public static Skin GetSkin(UserLookAndFeel l) => Skin.Of("NavBar", l); }

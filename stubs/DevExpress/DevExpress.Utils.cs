@@ -91,6 +91,8 @@ namespace DevExpress.Utils
         public Color BorderColor { get; set; }
         public Image Image { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+        public FontStyle FontStyleDelta { get => Font.Style; set => Font = new Font(Font, value); }
+        public float FontSizeDelta { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
         public AppearanceObject Normal => this;
@@ -212,6 +214,7 @@ namespace DevExpress.Utils
     public class Images : List<Image>
     {
         public List<string> Keys { get; } = new List<string>();
+        public void SetKeyName(int i, string key) { while (Keys.Count <= i) Keys.Add(null); Keys[i] = key; }
         public Image this[string key] { get { int i = Keys.IndexOf(key); return i >= 0 && i < Count ? this[i] : null; } }
         public void Add(Image i, string key) { Add(i); Keys.Add(key); }
         public void AddRange(Image[] images) => base.AddRange(images);

@@ -80,10 +80,13 @@ namespace DevExpress.XtraBars
             if (!Enabled) return;
             var e = new ItemClickEventArgs(this, link);
             ItemPress?.Invoke(this, e);
+            if (manager != null) manager.PressedLink = link;
             ItemClick?.Invoke(this, e);
             manager?.RaiseItemClick(e);
         }
         public void ResetSuperTip() => SuperTip = null;
+        /// <summary>Drops the item's own appearance settings.</summary>
+        public void Reset() { foreach (var a in new[] { ItemAppearance, ItemInMenuAppearance }) { a.Normal.Reset(); a.Hovered.Reset(); a.Pressed.Reset(); a.Disabled.Reset(); } }
 
         internal virtual ToolStripItem CreateStripItem(BarItemLink link)
         {
@@ -108,6 +111,7 @@ namespace DevExpress.XtraBars
         public int GroupIndex { get; set; }
         public Control DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
+        public bool AllowRightClickInMenu { get; set; } = true;
         public bool Down { get => down; set { if (down == value) return; down = value; DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
         public event ItemClickEventHandler DownChanged;
         internal override ToolStripItem CreateStripItem(BarItemLink link)
@@ -319,6 +323,7 @@ namespace DevExpress.XtraBars
         public bool ShowScreenTipsInToolbars { get; set; }
         public Font DockWindowTabFont { get; set; }
         public Bar MainMenu { get; set; }
+        public BarItemLink PressedLink { get; internal set; }
         public Bar StatusBar { get; set; }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public BarAndDockingAppearances Appearances { get; } = new BarAndDockingAppearances();

@@ -14,7 +14,8 @@ namespace DevExpress.XtraEditors.Controls
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum CheckStyles { Standard, Radio, UserDefined, Style1, Style2, Style3, Style4, Style5, Style6, Style7, Style8, Style9, Style10, Style11, Style12, Style13, Style14, Style15, Style16 }
-    public enum PictureStoreMode { Default, Image, ByteArray }
+    public enum PictureStoreMode { Default, Object, Image, ByteArray }
+    public enum EditValueChangedFiringMode { Default, Buffered }
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
@@ -50,7 +51,7 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation loc, Image image) { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; Image = image; }
-        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation loc, Image image, KeyShortcut k, SerializableAppearanceObject a, string tip, object tag, SuperToolTip st, ToolTipAnchor anchor) : this(kind, caption, width, enabled, visible, isLeft, loc, image) { ToolTip = tip; Tag = tag; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation loc, Image image, KeyShortcut k, SerializableAppearanceObject a, string tip, object tag, SuperToolTip st, bool enableImageTransparency) : this(kind, caption, width, enabled, visible, isLeft, loc, image) { ToolTip = tip; Tag = tag; }
         public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; }
         public Image Image { get; set; }
@@ -66,7 +67,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class EditorButtonCollection : NotifyList<EditorButton> { }
     public class SerializableAppearanceObject : AppearanceObject { }
-    public enum ToolTipAnchor { Default, Object, Cursor }
     public enum DateEditCalendarViewType { MonthInfo, YearInfo, YearsInfo, YearsGroupInfo, QuarterInfo }
     public class KeyShortcut { public static readonly KeyShortcut Empty = new KeyShortcut(Keys.None); public KeyShortcut(Keys k) { Key = k; } public Keys Key { get; } }
 
@@ -117,6 +117,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public void Add(object value) => Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value));
         public ImageComboBoxItem GetItem(object value) => Find(i => Equals(i.Value, value));
+        public void AddRange(object[] items) { foreach (var i in items) Add(i); }
     }
 
     public class ComboBoxItem { public ComboBoxItem(object value) { Value = value; } public object Value { get; set; } public override string ToString() => Convert.ToString(Value); }

@@ -21,6 +21,9 @@ namespace DevExpress.XtraEditors.Drawing
         public virtual void Draw(ControlGraphicsInfoArgs e) => TextRenderer.DrawText(e.Graphics, e.ViewInfo.DisplayText, Control.DefaultFont, e.Bounds, SystemColors.ControlText, TextFormatFlags.VerticalCenter);
     }
 
+    /// <summary>Paints a date editor's calendar cells; Calendar is the calendar it paints.</summary>
+    public class DateEditPainter : BaseEditPainter { public DateEditPainter(Control calendar) { Calendar = calendar; } public Control Calendar { get; } }
+
     /// <summary>Draws a check box, centred in the bounds.</summary>
     public class CheckEditPainter : BaseEditPainter
     {

@@ -73,7 +73,12 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowNullValuePromptWhenFocused { get; set; }
         public bool HideSelection { get; set; } = true;
         public bool ValidateOnEnterKey { get; set; }
-        public bool AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; }
+        public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
+        public int EditValueChangedDelay { get; set; }
+        /// <summary>A menu the editor shows instead of its edit menu.</summary>
+        public ContextMenu ContextMenu { get => contextMenu; set { contextMenu = value; OnChanged(); } }
+        ContextMenu contextMenu;
         public HorzAlignment HAlignment { get; set; }
         public bool AutoFocusNewRow { get; set; }
         public bool ContextImageOptions { get; set; }
@@ -115,6 +120,8 @@ namespace DevExpress.XtraEditors.Repository
         public bool ImmediatePopup { get; set; }
         public bool Sorted { get; set; }
         public event EventHandler SelectedIndexChanged, SelectedValueChanged;
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
+        public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
         public event ListBoxDrawItemEventHandler DrawItem;
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
     }
@@ -144,6 +151,7 @@ namespace DevExpress.XtraEditors.Repository
         public Image PictureUnchecked { get; set; }
         public Image PictureGrayed { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
+        public bool AutoWidth { get; set; }
         public bool FullFocusRect { get; set; }
         public DefaultBoolean NullStyle { get; set; }
         public object Images { get; set; }
@@ -163,7 +171,8 @@ namespace DevExpress.XtraEditors.Repository
         public Image InitialImage { get; set; }
         public Image ErrorImage { get; set; }
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public DefaultBoolean ShowMenu { get; set; }
+        public bool ShowMenu { get; set; } = true;
+        public AccessibleRole AccessibleRole { get; set; }
         public bool ShowZoomSubMenu { get; set; }
         public bool ShowCameraMenuItem { get; set; }
         public PictureStoreMode PictureStoreMode { get; set; }
@@ -250,6 +259,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowValueToolTip { get; set; }
         public bool HighlightSelectedRange { get; set; }
         public Color ThumbColor { get; set; }
+        public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
         public event EventHandler ValueChanged;
         internal void RaiseValueChanged(object sender) => ValueChanged?.Invoke(sender, EventArgs.Empty);
     }

@@ -30,6 +30,7 @@ namespace DevExpress.XtraEditors
     }
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LineOrientation { Default, Horizontal, Vertical }
 
     /// <summary>A Label whose appearance's text options place its text.</summary>
     public class LabelControl : Label
@@ -49,6 +50,8 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode { get => autoSizeMode; set { autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; } }
         public bool AllowHtmlString { get; set; }
         public bool LineVisible { get; set; }
+        public Color LineColor { get; set; }
+        public LineOrientation LineOrientation { get; set; }
         public Controls.BorderStyles BorderStyle { get; set; }
         public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; if (toolTip != null) value?.SetToolTip(this, toolTip); } }
         public string ToolTip { get => toolTip; set { toolTip = value; (toolTips ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
@@ -200,6 +203,12 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel => properties.LookAndFeel;
         public string ErrorText { get; set; }
+        public bool ShowToolTips { get; set; } = true;
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public object MenuManager { get; set; }
+        public new BorderStyles BorderStyle { get => border; set { border = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : value == BorderStyles.Simple || value == BorderStyles.Flat ? System.Windows.Forms.BorderStyle.FixedSingle : System.Windows.Forms.BorderStyle.Fixed3D; } }
+        BorderStyles border;
         public bool IsModified { get => Modified; set => Modified = value; }
         public bool EnterMoveNextControl { get; set; }
         public bool InplaceType { get; set; }
@@ -224,6 +233,7 @@ namespace DevExpress.XtraEditors
             if (properties.PasswordChar != '\0') PasswordChar = properties.PasswordChar;
             UseSystemPasswordChar = properties.UseSystemPasswordChar;
             CharacterCasing = properties.CharacterCasing;
+            if (properties.ContextMenu != null) ContextMenu = properties.ContextMenu;
         }
 
         string lastText = "";
@@ -255,7 +265,7 @@ namespace DevExpress.XtraEditors
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (e.Button != MouseButtons.Right) return;
+            if (e.Button != MouseButtons.Right || properties.ContextMenu != null) return;
             var m = new DXPopupMenu();
             m.Items.Add(new DXMenuItem("&Undo", (s, a) => Undo()) { Enabled = CanUndo && !base.ReadOnly });
             m.Items.Add(new DXMenuItem("Cu&t", (s, a) => Cut()) { Enabled = SelectionLength > 0 && !base.ReadOnly, BeginGroup = true });
@@ -313,6 +323,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel => properties.LookAndFeel;
         public bool EnterMoveNextControl { get; set; }
+        public bool ShowToolTips { get; set; } = true;
         public ToolTipController ToolTipController { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
@@ -426,6 +437,9 @@ namespace DevExpress.XtraEditors
         public string ToolTip { get => toolTip; set { toolTip = value; (toolTips ?? ToolTipController.DefaultController).SetToolTip(this, value); } }
         ToolTipController toolTips; string toolTip;
         public event EventHandler EditValueChanged, ImageChanged;
+        public bool ShowToolTips { get; set; } = true;
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public object MenuManager { get; set; }
         public object EditValue
         {
             get => value;
@@ -455,6 +469,7 @@ namespace DevExpress.XtraEditors
         public DateTime DateTime { get => Value; set => Value = value < MinDate ? MinDate : value; }
         public object EditValue { get => Value; set { if (value is DateTime d) DateTime = d; } }
         public event EventHandler EditValueChanged;
+        public event ChangingEventHandler EditValueChanging;
         public event EventHandler DateTimeChanged { add => ValueChanged += value; remove => ValueChanged -= value; }
         public event DevExpress.XtraEditors.Calendar.CustomDrawDayNumberCellEventHandler DrawItem;
         protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); Properties.RaiseEditValueChanged(this); }
@@ -470,6 +485,10 @@ namespace DevExpress.XtraEditors
         public RepositoryItemTimeEdit Properties { get; } = new RepositoryItemTimeEdit();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel => Properties.LookAndFeel;
+        /// <summary>The text box of the editor: its Mask is the editor's.</summary>
+        public TimeMaskBox MaskBox => maskBox ?? (maskBox = new TimeMaskBox(Properties.Mask));
+        TimeMaskBox maskBox;
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public DateTime Time { get => Value; set => Value = value < MinDate ? MinDate : value; }
         public object EditValue { get => Value; set { if (value is DateTime d) Time = d; else if (value is TimeSpan t) Time = DateTime.Today + t; } }
         public event EventHandler EditValueChanged;
@@ -477,6 +496,8 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { if (!string.IsNullOrEmpty(Properties.Mask.EditMask)) { Format = DateTimePickerFormat.Custom; CustomFormat = Properties.Mask.EditMask; } }
     }
+
+    public class TimeMaskBox { public TimeMaskBox(DevExpress.XtraEditors.Mask.MaskProperties m) { Mask = m; } public DevExpress.XtraEditors.Mask.MaskProperties Mask { get; } }
 
     public class SpinEdit : NumericUpDown
     {
@@ -494,6 +515,8 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel => Properties.LookAndFeel;
         public object EditValue { get => Value; set => Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); }
         public event EventHandler EditValueChanged;
+        public object MenuManager { get; set; }
+        public string ToolTip { get; set; }
         public void BeginInit() { }
         public void EndInit() { Minimum = Properties.Minimum; Maximum = Math.Max(Properties.Minimum, Properties.Maximum); TickFrequency = Properties.TickFrequency; TickStyle = Properties.TickStyle; SmallChange = Properties.SmallChange; LargeChange = Properties.LargeChange; Orientation = Properties.Orientation; }
         protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); Properties.RaiseValueChanged(this); EditValueChanged?.Invoke(this, e); }

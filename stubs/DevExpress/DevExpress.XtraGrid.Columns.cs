@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -26,7 +27,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowIncrementalSearch { get; set; } = true;
         public bool AllowShowHide { get; set; } = true;
         public bool TabStop { get; set; } = true;
-        public bool AllowMerge { get; set; }
+        public DefaultBoolean AllowMerge { get; set; }
         public bool ShowInExpressionEditor { get; set; }
         public DefaultBoolean AllowCellMerge { get; set; }
         public bool Printable { get; set; } = true;
@@ -41,12 +42,24 @@ namespace DevExpress.XtraGrid.Columns
         public bool ShowEmptyDateFilter { get; set; }
     }
 
-    public class GridColumnSummaryItem
+    /// <summary>A column and the order to sort rows by it.</summary>
+    public class GridColumnSortInfo
     {
-        public SummaryItemType SummaryType { get; set; }
-        public string FieldName { get; set; }
-        public string DisplayFormat { get; set; }
+        public GridColumnSortInfo(GridColumn c, ColumnSortOrder order) { Column = c; SortOrder = order; }
+        public GridColumn Column { get; }
+        public ColumnSortOrder SortOrder { get; }
     }
+    public class GridColumnSortInfoCollection : List<GridColumnSortInfo>
+    {
+        readonly ColumnView view;
+        public GridColumnSortInfoCollection(ColumnView view) { this.view = view; }
+        public new void Add(GridColumnSortInfo i) { base.Add(i); view.ApplySort(); }
+        public void Add(GridColumn c, ColumnSortOrder o) => Add(new GridColumnSortInfo(c, o));
+        public void AddRange(GridColumnSortInfo[] items) { base.AddRange(items); view.ApplySort(); }
+        public new void Clear() { base.Clear(); view.ApplySort(); }
+        public void ClearAndAddRange(GridColumnSortInfo[] items) { base.Clear(); AddRange(items); }
+    }
+    public class OptionsColumnEditForm { public int RowSpan { get; set; } public int ColumnSpan { get; set; } public DefaultBoolean Visible { get; set; } public int VisibleIndex { get; set; } public bool StartNewRow { get; set; } public string Caption { get; set; } }
 
     /// <summary>A column of a view: the field it shows and how.</summary>
     public class GridColumn : System.ComponentModel.Component
@@ -76,9 +89,10 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
-        public ColumnSortOrder SortOrder { get; set; }
+        public ColumnSortOrder SortOrder { get => sortOrder; set { sortOrder = value; if (View == null) return; View.SortInfo.RemoveAll(i => i.Column == this); if (value != ColumnSortOrder.None) View.SortInfo.Add(new GridColumnSortInfo(this, value)); else View.ApplySort(); } }
+        ColumnSortOrder sortOrder;
         public int SortIndex { get; set; } = -1;
-        public ColumnSortMode SortMode { get; set; }
+        public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public int GroupIndex { get; set; } = -1;
         public FixedStyle Fixed { get; set; }
         public StringAlignment ImageAlignment { get; set; }
@@ -86,6 +100,16 @@ namespace DevExpress.XtraGrid.Columns
         public Image Image { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
+        public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
+        public OptionsColumnEditForm OptionsEditForm { get; } = new OptionsColumnEditForm();
+        /// <summary>The width that fits the caption and the widest shown value.</summary>
+        public int GetBestWidth()
+        {
+            var f = AppearanceCell.Font;
+            int w = TextRenderer.MeasureText(GetCaption() ?? "", f).Width;
+            if (View != null) for (int i = 0; i < View.RowCount; i++) w = Math.Max(w, TextRenderer.MeasureText(View.GetRowCellDisplayText(i, this) ?? "", f).Width);
+            return w + 8;
+        }
         public Type ColumnType => typeof(object);
         public string GetCaption() => string.IsNullOrEmpty(Caption) ? FieldName : Caption;
         public string GetTextCaption() => GetCaption();
@@ -114,7 +138,6 @@ namespace DevExpress.XtraGrid.Columns
         }
     }
 
-    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
 
     /// <summary>The columns of a view; a name finds a column by its Name, then by its FieldName.</summary>
     public class GridColumnCollection : List<GridColumn>

@@ -55,6 +55,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public Columns.FixedStyle Fixed { get; set; }
         public string ToolTip { get; set; }
         public int ImageIndex { get; set; } = -1;
+        public StringAlignment ImageAlignment { get; set; }
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public OptionsBand OptionsBand { get; } = new OptionsBand();
         public BandedGridColumnCollection Columns { get; }
@@ -143,13 +144,18 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
     public class AdvBandedGridView : BandedGridView
     {
+        public OptionsImageLoad OptionsImageLoad { get; } = new OptionsImageLoad();
         public AdvBandedGridView() { }
         public AdvBandedGridView(GridControl grid) : base(grid) { }
         protected override GridViewInfo CreateViewInfo() => new AdvBandedGridViewInfo(this);
     }
 
+    public class OptionsImageLoad { public bool AsyncLoad { get; set; } public bool AnimationType { get; set; } public bool RandomShow { get; set; } public Size DesiredThumbnailSize { get; set; } }
+
     public class BandHeaderCustomDrawEventArgs : EventArgs
     {
+        public HeaderObjectInfoArgs Info { get; set; } = new HeaderObjectInfoArgs();
+        public HeaderObjectPainter Painter { get; } = new HeaderObjectPainter();
         public GridBand Band { get; set; }
         public GraphicsCache Cache { get; set; }
         public Graphics Graphics => Cache?.Graphics;
@@ -162,10 +168,13 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
 
 namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo
 {
+    using System;
+    public enum BandedGridHitTest { None, Column, ColumnEdge, ColumnButton, ColumnFilterButton, ColumnPanel, Band, BandEdge, BandButton, BandPanel, RowCell, Row, RowIndicator, EmptyRow, GroupPanel }
     public class BandedGridHitInfo : GridHitInfo
     {
         public GridBand Band { get; set; }
-        public bool InBandPanel => HitTest == GridHitTest.BandPanel || HitTest == GridHitTest.Band;
+        public new BandedGridHitTest HitTest => Enum.TryParse(base.HitTest.ToString(), out BandedGridHitTest t) ? t : BandedGridHitTest.None;
+        public bool InBandPanel => base.HitTest == GridHitTest.BandPanel || base.HitTest == GridHitTest.Band;
     }
     public class BandedGridViewInfo : GridViewInfo { public BandedGridViewInfo(BandedGridView v) : base(v) { } }
     public class AdvBandedGridViewInfo : BandedGridViewInfo { public AdvBandedGridViewInfo(AdvBandedGridView v) : base(v) { } }

@@ -36,6 +36,8 @@ namespace DevExpress.XtraGrid.Views.Base
         protected virtual string ViewName => GetType().Name;
         public string BaseInfoName => ViewName;
         public bool IsFocusedView => grid != null && grid.Focused;
+        public int RowCount => grid?.Rows.Count ?? 0;
+        public int DataRowCount => RowCount;
         public event MouseEventHandler MouseDown, MouseUp, MouseMove, MouseWheel;
         public event EventHandler Click, DoubleClick, MouseEnter, MouseLeave, GotFocus, LostFocus, DataSourceChanged, Layout;
         public event KeyEventHandler KeyDown, KeyUp;
@@ -91,7 +93,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ImmediateUpdateRowPosition { get; set; }
         public bool AutoExpandAllGroups { get; set; }
         public bool AllowFixedGroups { get; set; }
-        public bool AllowPixelScrolling { get; set; }
+        public DefaultBoolean AllowPixelScrolling { get; set; }
+        public bool KeepGroupExpandedOnSorting { get; set; }
+        public bool SummariesIgnoreNullValues { get; set; }
         public bool FocusLeaveOnTab { get; set; }
         public bool KeepFocusedRowOnUpdate { get; set; }
         public bool CopyToClipboardWithColumnHeaders { get; set; }
@@ -118,7 +122,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool UseIndicatorForSelection { get; set; }
         public bool ShowCheckBoxSelectorInColumnHeader { get; set; }
         public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
-        public bool CheckBoxSelectorColumnWidth { get; set; }
+        public int CheckBoxSelectorColumnWidth { get; set; }
     }
 
     public class ColumnViewOptionsFilter
@@ -168,6 +172,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceEvenRow { get; set; }
         public bool PrintPreview { get; set; }
         public bool UsePrintStyles { get; set; }
+        public bool PrintSelectedRowsOnly { get; set; }
     }
 
     public class OptionsLayoutGrid { public bool StoreAllOptions { get; set; } public bool StoreAppearance { get; set; } public OptionsLayoutColumns Columns { get; } = new OptionsLayoutColumns(); }
@@ -188,7 +193,22 @@ namespace DevExpress.XtraGrid.Views.Base
         public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
         public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
-        public DevExpress.XtraEditors.Repository.RepositoryItem ActiveEditor => null;
+        public Control ActiveEditor => GridControl?.EditingControl;
+        public GridColumnSortInfoCollection SortInfo => sortInfo ?? (sortInfo = new GridColumnSortInfoCollection(this));
+        GridColumnSortInfoCollection sortInfo;
+        public void BeginSorting() => GridControl?.BeginUpdate();
+        public void EndSorting() { GridControl?.EndUpdate(); ApplySort(); }
+        public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
+
+        /// <summary>Sorts a DataTable or DataView source by SortInfo.</summary>
+        internal void ApplySort()
+        {
+            var src = GridControl?.DataSource;
+            var dv = src as DataView ?? (src as DataTable)?.DefaultView;
+            if (dv == null) return;
+            var parts = SortInfo.Where(i => i.Column?.FieldName != null && dv.Table.Columns.Contains(i.Column.FieldName) && i.SortOrder != ColumnSortOrder.None).Select(i => "[" + i.Column.FieldName + "]" + (i.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC"));
+            dv.Sort = string.Join(", ", parts);
+        }
         public string FindFilterText { get; set; }
         public bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;
         public virtual GridColumn CreateColumn() => new GridColumn();
@@ -242,6 +262,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 try { using (var ms = new System.IO.MemoryStream(bytes)) e.Value = Image.FromStream(ms); } catch (ArgumentException) { e.Value = null; }
                 e.FormattingApplied = true;
             }
+            var row = GetRow(e.RowIndex);
+            foreach (var fc in FormatConditions) if ((fc.Column == null || fc.Column == col || fc.ApplyToRow) && fc.Matches(fc.Column == null ? e.Value : GetRowCellValue(e.RowIndex, fc.Column))) GridControl.ApplyAppearance(fc.Appearance, e.CellStyle);
             if (CustomColumnDisplayText != null && !(e.Value is Image))
             {
                 var d = new CustomColumnDisplayTextEventArgs(col, e.RowIndex, e.Value, Convert.ToString(e.Value));
@@ -253,8 +275,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void RaiseRowCellClick(DataGridViewCellMouseEventArgs e) { }
 
         DataGridViewRowCollection Rows => GridControl?.Rows;
-        public int RowCount => Rows?.Count ?? 0;
-        public int DataRowCount => RowCount;
         public bool IsValidRowHandle(int h) => h >= 0 && h < RowCount;
         public bool IsDataRow(int h) => IsValidRowHandle(h);
         public bool IsGroupRow(int h) => false;

@@ -54,6 +54,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int HeaderFilterButtonShowMode { get; set; }
         public bool BestFitMaxRowCount { get; set; }
         public bool ShowErrorPanel { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
     }
 
 
@@ -74,7 +75,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowBandsInCustomizationForm { get; set; }
     }
 
-    public class GridOptionsDetail { public bool AllowZoomDetail { get; set; } = true; public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool AllowExpandEmptyDetails { get; set; } public bool SmartDetailExpand { get; set; } }
+    public class GridOptionsDetail { public bool AllowOnlyOneMasterRowExpanded { get; set; } public bool AllowZoomDetail { get; set; } = true; public bool EnableMasterViewMode { get; set; } = true; public bool ShowDetailTabs { get; set; } = true; public bool AllowExpandEmptyDetails { get; set; } public bool SmartDetailExpand { get; set; } }
     public class GridOptionsNavigation { public bool UseAdvHorzNavigation { get; set; } = true; public bool UseAdvVertNavigation { get; set; } = true; public bool AutoFocusNewRow { get; set; } public bool EnterMoveNextColumn { get; set; } public bool AutoMoveRowFocus { get; set; } public bool UseTabKey { get; set; } = true; }
     public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } = true; public bool ShowGroupSortSummaryItems { get; set; } = true; public bool ShowDateTimeGroupIntervalItems { get; set; } }
     public class GridOptionsHint { public bool ShowCellHints { get; set; } = true; public bool ShowColumnHeaderHints { get; set; } = true; public bool ShowFooterHints { get; set; } = true; }
@@ -161,7 +162,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
-        public event CalcRowHeightEventHandler CalcRowHeight;
+        public event RowHeightEventHandler CalcRowHeight;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public event RowCellCustomDrawEventHandler CustomDrawEmptyForeground;
@@ -334,14 +335,26 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class IndicatorObjectInfoArgs : ObjectInfoArgs { public string DisplayText { get; set; } public int ImageIndex { get; set; } }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
 
-    public class ColumnHeaderCustomDrawEventArgs : EventArgs { public GridColumn Column { get; set; } public bool Handled { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+    public class ColumnHeaderCustomDrawEventArgs : EventArgs { public HeaderObjectInfoArgs Info { get; set; } = new HeaderObjectInfoArgs(); public HeaderObjectPainter Painter { get; } = new HeaderObjectPainter(); public GridColumn Column { get; set; } public bool Handled { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
     public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
 
+    public class HeaderObjectInfoArgs : ObjectInfoArgs { public string Caption { get; set; } public AppearanceObject Appearance { get; set; } = new AppearanceObject(); }
+    /// <summary>Paints a header: its background and caption.</summary>
+    public class HeaderObjectPainter
+    {
+        public void DrawObject(ObjectInfoArgs e)
+        {
+            if (e?.Cache == null) return;
+            e.Graphics.FillRectangle(SystemBrushes.Control, e.Bounds);
+            ControlPaint.DrawBorder(e.Graphics, e.Bounds, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            if (e is HeaderObjectInfoArgs h) TextRenderer.DrawText(e.Graphics, h.Caption ?? "", h.Appearance.Font, e.Bounds, SystemColors.ControlText, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
+        }
+    }
     public class CustomRowCellEditEventArgs : EventArgs { public int RowHandle { get; set; } public GridColumn Column { get; set; } public DevExpress.XtraEditors.Repository.RepositoryItem RepositoryItem { get; set; } }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
 
     public class RowHeightEventArgs : EventArgs { public int RowHandle { get; set; } public int RowHeight { get; set; } }
-    public delegate void CalcRowHeightEventHandler(object sender, RowHeightEventArgs e);
+    public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
 
     /// <summary>The grid's context menu.</summary>
     public class GridViewMenu : DXPopupMenu { public GridViewMenu(GridView view) { View = view; } public GridView View { get; } }
@@ -397,6 +410,17 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridViewInfo(GridView view) : base(view) { }
         public new GridView View => (GridView)base.View;
         public virtual int MinRowHeight => Math.Max(View.RowHeight, 18);
+        /// <summary>The shown columns with their header bounds.</summary>
+        public GridColumnsInfo ColumnsInfo
+        {
+            get
+            {
+                var r = new GridColumnsInfo();
+                var g = View.GridControl;
+                if (g != null) foreach (DataGridViewColumn c in g.Columns) if (c.Visible) r.Add(new GridColumnInfoArgs { Column = c.Tag as GridColumn, Bounds = g.GetColumnDisplayRectangle(c.Index, false) });
+                return r;
+            }
+        }
         /// <summary>A row's height: at least min, as CalcRowHeight handlers set it.</summary>
         public virtual int CalcRowHeight(Graphics graphics, int rowHandle, int min, int level, bool useCache, GridColumnsInfo columns) => Math.Max(min, View.RaiseCalcRowHeight(rowHandle, Math.Max(min, View.RowHeight)));
         public List<GridRowInfo> RowsInfo

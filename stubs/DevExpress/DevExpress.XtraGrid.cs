@@ -70,8 +70,8 @@ namespace DevExpress.XtraGrid
             return v;
         }
         public BaseView FocusedView { get => MainView; set { } }
-        public List<BaseView> ViewCollection { get; } = new List<BaseView>();
-        public List<BaseView> Views => ViewCollection;
+        public Repository.ViewRepositoryCollection ViewCollection { get; } = new Repository.ViewRepositoryCollection();
+        public Repository.ViewRepositoryCollection Views => ViewCollection;
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -125,6 +125,7 @@ namespace DevExpress.XtraGrid
                 Columns.Add(c);
             }
             view.ApplyOptions(this);
+            view.ApplySort();
         }
 
         Dictionary<string, Type> FieldNames()
@@ -189,6 +190,7 @@ namespace DevExpress.XtraGrid
     /// <summary>The grid's navigator bar; the stand-in shows none.</summary>
     public class ControlNavigator
     {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool AllowDrop { get; set; }
         public Cursor Cursor { get; set; }
         public Padding Margin { get; set; }
@@ -196,6 +198,53 @@ namespace DevExpress.XtraGrid
     }
 
     public enum FormatConditionEnum { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+
+    /// <summary>Cells of a column whose value meets the condition take the appearance (the whole row with ApplyToRow).</summary>
+    public class StyleFormatCondition
+    {
+        public StyleFormatCondition() { }
+        public StyleFormatCondition(FormatConditionEnum c, GridColumn col, object tag, object v1) { Condition = c; Column = col; Tag = tag; Value1 = v1; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public GridColumn Column { get; set; }
+        public FormatConditionEnum Condition { get; set; }
+        public object Value1 { get; set; }
+        public object Value2 { get; set; }
+        public object Tag { get; set; }
+        public bool ApplyToRow { get; set; }
+        public bool Enabled { get; set; } = true;
+        public string Expression { get; set; }
+        internal bool Matches(object v)
+        {
+            if (!Enabled) return false;
+            int Cmp(object b) { try { return Comparer<object>.Default.Compare(Convert.ChangeType(v, b.GetType()), b); } catch (Exception) { return string.CompareOrdinal(Convert.ToString(v), Convert.ToString(b)); } }
+            switch (Condition)
+            {
+                case FormatConditionEnum.Equal: return Value1 != null && Cmp(Value1) == 0;
+                case FormatConditionEnum.NotEqual: return Value1 != null && Cmp(Value1) != 0;
+                case FormatConditionEnum.Less: return Value1 != null && Cmp(Value1) < 0;
+                case FormatConditionEnum.LessOrEqual: return Value1 != null && Cmp(Value1) <= 0;
+                case FormatConditionEnum.Greater: return Value1 != null && Cmp(Value1) > 0;
+                case FormatConditionEnum.GreaterOrEqual: return Value1 != null && Cmp(Value1) >= 0;
+                case FormatConditionEnum.Between: return Value1 != null && Value2 != null && Cmp(Value1) >= 0 && Cmp(Value2) <= 0;
+                case FormatConditionEnum.NotBetween: return Value1 != null && Value2 != null && (Cmp(Value1) < 0 || Cmp(Value2) > 0);
+                default: return false;
+            }
+        }
+    }
+    public class StyleFormatConditionCollection : List<StyleFormatCondition> { public void AddRange(StyleFormatCondition[] c) => base.AddRange(c); }
+
+    public class GridSummaryItem
+    {
+        public GridSummaryItem() { }
+        public GridSummaryItem(DevExpress.Data.SummaryItemType t, string field, string format) { SummaryType = t; FieldName = field; DisplayFormat = format; }
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+        public object Tag { get; set; }
+    }
+    public class GridColumnSummaryItem : GridSummaryItem { public GridColumnSummaryItem() { } public GridColumnSummaryItem(DevExpress.Data.SummaryItemType t, string field, string format) : base(t, field, format) { } }
+    public class GridColumnSummaryItemCollection : List<GridSummaryItem> { public void AddRange(GridSummaryItem[] items) => base.AddRange(items); }
 
     public class GridLevelNode
     {
@@ -205,6 +254,11 @@ namespace DevExpress.XtraGrid
     }
 
     public class GridLevelNodeCollection : List<GridLevelNode> { public void AddRange(GridLevelNode[] nodes) => base.AddRange(nodes); }
+}
+
+namespace DevExpress.XtraGrid.Repository
+{
+    public class ViewRepositoryCollection : List<BaseView> { public void AddRange(BaseView[] views) { foreach (var v in views) if (!Contains(v)) Add(v); } }
 }
 
 namespace DevExpress.XtraGrid.Registrator

@@ -16,8 +16,8 @@ namespace DevExpress.XtraNavBar
 {
     public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, LargeIconsList, SmallIconsList, ControlContainer }
     public enum NavBarScrollMode { Default, ScrollAlways, ScrollAndDrag }
-    public enum SkinExplorerBarViewScrollStyle { Default, Buttons, ScrollBar, NeverUsed }
-    [Flags] public enum NavBarDragDrop { None = 0, Default = 1, AllowDrag = 2, AllowDrop = 4, AllowOuterDrop = 8 }
+    public enum SkinExplorerBarViewScrollStyle { Default, Buttons, ScrollBar, NeverUsed, ItemFixedHeight }
+    [Flags] public enum NavBarDragDrop { None = 0, Default = 1, AllowDrag = 2, AllowDrop = 4, AllowOuterDrop = 8, All = 14 }
     public enum NavPaneState { Expanded, Collapsed }
     public enum NavBarHitTest { None, GroupCaption, GroupCaptionButton, GroupClient, Link, LinkCaption, LinkImage, UpButton, DownButton, ContentButton, ExpandButton }
 
@@ -302,6 +302,8 @@ namespace DevExpress.XtraNavBar
         public NavBarGroup Add() => Add(new NavBarGroup());
         public new NavBarGroup Add(NavBarGroup g) { base.Add(g); g.NavBar = owner; if (owner.Groups.Count == 1 || g.Expanded == false) { } owner.LayoutGroups(); return g; }
         public void AddRange(NavBarGroup[] groups) { foreach (var g in groups) Add(g); }
+        /// <summary>Moves the group at one index to another.</summary>
+        public void Move(int from, int to) { var g = this[from]; RemoveAt(from); Insert(Math.Min(to, Count), g); owner.LayoutGroups(); }
         public new void Remove(NavBarGroup g) { base.Remove(g); if (g.ControlContainerIfAny != null) owner.Controls.Remove(g.ControlContainerIfAny); g.NavBar = null; owner.LayoutGroups(); }
         public new void Clear() { foreach (var g in ToArray()) Remove(g); }
     }

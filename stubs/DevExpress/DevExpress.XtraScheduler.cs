@@ -21,7 +21,7 @@ namespace DevExpress.XtraScheduler
     public enum UsedAppointmentType { None, Recurring, NonRecurring, All, Custom }
     public enum NavigationButtonVisibility { Auto, Always, Never }
     public enum FirstDayOfWeek { System, Sunday, Monday, Tuesday, Wednesday, Thursday, Friday, Saturday }
-    public enum SchedulerMenuItemId { Custom, OpenAppointment, DeleteAppointment, NewAppointment, NewAllDayEvent, NewRecurringAppointment, EditSeries, RestoreOccurrence, GotoToday, GotoDate, SwitchViewMenu, DefaultMenu, AppointmentMenu, RulerMenu }
+    public enum SchedulerMenuItemId { Custom, OpenAppointment, DeleteAppointment, NewAppointment, NewAllDayEvent, NewRecurringAppointment, EditSeries, RestoreOccurrence, GotoToday, GotoDate, SwitchViewMenu, DefaultMenu, AppointmentMenu, RulerMenu, ResourcesFilter }
 
     public class TimeInterval
     {
@@ -105,6 +105,10 @@ namespace DevExpress.XtraScheduler
         public void CancelUpdate() { }
         internal AppointmentStorage Storage;
         public TimeInterval GetInterval() => new TimeInterval(Start, End);
+        public object GetRow(SchedulerStorage s) => RowHandle;
+        /// <summary>A field of the appointment's data row.</summary>
+        public object GetValue(SchedulerStorage s, string field) => RowHandle is DataRow r && r.Table.Columns.Contains(field) ? r[field] : CustomFields[field];
+        public void SetValue(SchedulerStorage s, string field, object v) { if (RowHandle is DataRow r && r.Table.Columns.Contains(field)) r[field] = v ?? DBNull.Value; else CustomFields[field] = v; }
         public override string ToString() => Subject;
     }
 
@@ -175,11 +179,14 @@ namespace DevExpress.XtraScheduler
         }
         internal void OnChanged(Appointment a) => owner?.OnAppointmentsChanged(a);
         public bool IsNewAppointment(Appointment a) => !Contains(a);
+        public void BeginUpdate() { }
+        public void EndUpdate() => owner?.OnAppointmentsChanged(this);
         public Appointment CreateAppointment(AppointmentType t) => new Appointment(t) { Storage = this };
         public Appointment GetAppointmentById(object id) => Find(a => Equals(a.Id, id));
     }
 
     public class ResourceMappingInfo { public string Id { get; set; } public string Caption { get; set; } public string Color { get; set; } public string Image { get; set; } }
+    public class Resource { public static readonly Resource Empty = new Resource(); public object Id { get; set; } public string Caption { get; set; } }
     public class ResourceStorage { public ResourceMappingInfo Mappings { get; } = new ResourceMappingInfo(); public object DataSource { get; set; } public List<object> Items { get; } = new List<object>(); }
 
     public class PersistentObjectsEventArgs : EventArgs { public PersistentObjectsEventArgs(IList<object> objects) { Objects = objects; } public IList<object> Objects { get; } }
@@ -269,6 +276,9 @@ namespace DevExpress.XtraScheduler
         public int VisibleTimeStart { get; set; }
         public object WorkTime { get; set; }
         public int TopRowTime { get; set; }
+        internal SchedulerControl Control;
+        public TimeInterval SelectedInterval => Control?.SelectedInterval;
+        public void SetSelection(TimeInterval i, Resource r) { if (Control != null) Control.SelectedInterval = i.Duration.Ticks == 0 ? new TimeInterval(i.Start, i.Start.AddDays(1)) : i; }
     }
     public class SchedulerViewRepository
     {
@@ -317,6 +327,7 @@ namespace DevExpress.XtraScheduler
         public SchedulerStorage DataStorage { get => Storage; set => Storage = value; }
         void StorageChanged(object s, EventArgs e) => RefreshView();
         public SchedulerViewRepository Views { get; } = new SchedulerViewRepository();
+        public bool SupportsRecurrence => true;
         public SchedulerViewAppearance Appearance { get; } = new SchedulerViewAppearance();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public SchedulerOptionsCustomization OptionsCustomization { get; } = new SchedulerOptionsCustomization();
@@ -340,7 +351,7 @@ namespace DevExpress.XtraScheduler
                 viewType = value; RefreshView(); ActiveViewChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        public SchedulerViewBase ActiveView => ViewOf(viewType);
+        public SchedulerViewBase ActiveView { get { var v = ViewOf(viewType); v.Control = this; return v; } }
         SchedulerViewBase ViewOf(SchedulerViewType t) => t == SchedulerViewType.Week ? Views.WeekView : t == SchedulerViewType.Month ? Views.MonthView : t == SchedulerViewType.WorkWeek ? Views.WorkWeekView : t == SchedulerViewType.FullWeek ? Views.FullWeekView : t == SchedulerViewType.Timeline ? Views.TimelineView : Views.DayView;
         public TimeInterval SelectedInterval { get => selected; set { selected = value ?? selected; RefreshView(); SelectionChanged?.Invoke(this, EventArgs.Empty); VisibleIntervalChanged?.Invoke(this, EventArgs.Empty); } }
         /// <summary>The shown span: the selected day for a day view, its week or month otherwise.</summary>
@@ -508,7 +519,7 @@ namespace DevExpress.XtraScheduler.UI
         public bool AllDay { get => EditedAppointmentCopy.AllDay; set => EditedAppointmentCopy.AllDay = value; }
         public object StatusKey { get => EditedAppointmentCopy.StatusKey; set => EditedAppointmentCopy.StatusKey = value; }
         public object LabelKey { get => EditedAppointmentCopy.LabelKey; set => EditedAppointmentCopy.LabelKey = value; }
-        public void PrepareToRecurrenceEdit() { if (EditedPattern == null) { EditedPattern = EditedAppointmentCopy; EditedAppointmentCopy.Type = AppointmentType.Pattern; } }
+        public Appointment PrepareToRecurrenceEdit() { if (EditedPattern == null) { EditedPattern = EditedAppointmentCopy; EditedAppointmentCopy.Type = AppointmentType.Pattern; } return EditedPattern; }
         public void RemoveRecurrence() { EditedPattern = null; EditedAppointmentCopy.Type = AppointmentType.Normal; }
         public void ApplyRecurrence(Appointment pattern) { if (pattern == null) return; EditedPattern = pattern; EditedAppointmentCopy.Type = AppointmentType.Pattern; }
         public bool IsConflictResolved() => true;
@@ -527,7 +538,7 @@ namespace DevExpress.XtraScheduler.UI
 namespace DevExpress.XtraScheduler.Drawing
 {
     public class SelectableIntervalViewInfo : ObjectInfoArgs { public TimeInterval Interval { get; set; } public bool Selected { get; set; } }
-    public class HeaderBase : SelectableIntervalViewInfo { public string Caption { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public Rectangle ContentBounds => Bounds; }
+    public class HeaderBase : SelectableIntervalViewInfo { public string Caption { get; set; } public SchedulerViewAppearance Appearance { get; } = new SchedulerViewAppearance(); public Rectangle ContentBounds => Bounds; }
     public class DayHeader : HeaderBase { }
     public class DayOfWeekHeader : HeaderBase { public DayOfWeek DayOfWeek { get; set; } }
     public class AppointmentViewInfo : SelectableIntervalViewInfo { public Appointment Appointment { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }

@@ -35,6 +35,9 @@ namespace DevExpress.XtraTab
         public PageAppearance Appearance { get; } = new PageAppearance();
         public Image Image { get; set; }
         public string Tooltip { get; set; }
+        public Padding ImagePadding { get; set; }
+        public int TabPageWidth { get; set; }
+        public bool ShowCloseButton { get; set; }
         public bool PageEnabled { get => Enabled; set => Enabled = value; }
         internal XtraTabControl OwnerControl;
         public XtraTabControl TabControl => OwnerControl ?? Parent as XtraTabControl;
@@ -67,6 +70,9 @@ namespace DevExpress.XtraTab
         public void Remove(XtraTabPage p) { All.Remove(p); RemoveCore(p); }
         internal void RemoveCore(XtraTabPage p) => ((TabControl)owner).TabPages.Remove(p);
         public void Clear() { foreach (var p in All.ToArray()) Remove(p); }
+        public void RemoveAt(int i) => Remove(All[i]);
+        /// <summary>Puts a page at a new index.</summary>
+        public void Move(int index, XtraTabPage p) { All.Remove(p); RemoveCore(p); All.Insert(Math.Min(index, All.Count), p); owner.ShowPage(p); }
         public bool Contains(XtraTabPage p) => All.Contains(p);
         public int IndexOf(XtraTabPage p) => All.IndexOf(p);
         public System.Collections.Generic.IEnumerator<XtraTabPage> GetEnumerator() => All.GetEnumerator();
@@ -91,6 +97,10 @@ namespace DevExpress.XtraTab
         public DefaultBoolean ShowTabHeader { get; set; }
         public DefaultBoolean ShowHeaderFocus { get; set; }
         public object Images { get; set; }
+        public DefaultBoolean MultiLine { get => Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => Multiline = value == DefaultBoolean.True; }
+        public TabPageImagePosition PageImagePosition { get; set; }
+        public string PaintStyleName { get; set; }
+        public new DefaultBoolean ShowToolTips { get => base.ShowToolTips ? DefaultBoolean.True : DefaultBoolean.False; set => base.ShowToolTips = value != DefaultBoolean.False; }
         public int TabPageWidth { get; set; }
         public DefaultBoolean HeaderAutoFill { get; set; }
         public XtraTabPage HotTrackedTabPage { get; private set; }

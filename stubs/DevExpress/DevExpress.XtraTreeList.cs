@@ -74,10 +74,11 @@ namespace DevExpress.XtraTreeList
         public DragNodesMode DragNodesMode { get; set; }
         public bool SmartMouseHover { get; set; }
         public bool AllowExpandAnimation { get; set; }
+        public bool AutoNodeHeight { get; set; } = true;
         public bool AllowPixelScrolling { get; set; }
     }
     public enum DragNodesMode { None, Single, Multiple, Standard, Advanced }
-    public class TreeListOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool InvertSelection { get; set; } public bool UseIndicatorForSelection { get; set; } public TreeListMultiSelectMode MultiSelectMode { get; set; } public bool SelectNodesOnRightClick { get; set; } }
+    public class TreeListOptionsSelection { public bool MultiSelect { get; set; } public bool EnableAppearanceFocusedCell { get; set; } = true; public bool EnableAppearanceFocusedRow { get; set; } = true; public bool InvertSelection { get; set; } public bool UseIndicatorForSelection { get; set; } public TreeListMultiSelectMode MultiSelectMode { get; set; } public bool SelectNodesOnRightClick { get; set; } public int CheckBoxSelectorColumnWidth { get; set; } }
     public class TreeListOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableNodeMenu { get; set; } = true; public bool ShowAutoFilterRowItem { get; set; } }
     public class TreeListOptionsCustomization { public bool AllowColumnMoving { get; set; } = true; public bool AllowColumnResizing { get; set; } = true; public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowQuickHideColumns { get; set; } = true; public bool AllowBandMoving { get; set; } public bool AllowBandResizing { get; set; } public bool AllowChangeColumnParent { get; set; } public bool ShowBandsInCustomizationForm { get; set; } }
     public class TreeListOptionsPrint { public bool PrintImages { get; set; } public bool PrintTree { get; set; } public bool PrintHorzLines { get; set; } public bool PrintVertLines { get; set; } public bool PrintTreeButtons { get; set; } public bool PrintPageHeader { get; set; } public bool PrintReportFooter { get; set; } public bool PrintFilledTreeIndent { get; set; } }
@@ -103,6 +104,7 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject FooterPanel { get; } = new AppearanceObject();
         public AppearanceObject GroupButton { get; } = new AppearanceObject();
         public AppearanceObject Caption { get; } = new AppearanceObject();
+        public AppearanceObject CustomizationFormHint { get; } = new AppearanceObject();
     }
 
     /// <summary>A tree of nodes with column values, shown in a TreeView.</summary>
@@ -152,8 +154,9 @@ namespace DevExpress.XtraTreeList
         public Rectangle CustomizationFormBounds { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public TreeListColumn FocusedColumn { get; set; }
-        public DevExpress.XtraEditors.TextEdit ActiveEditor => null;
-        public object ViewInfo => this;
+        /// <summary>TreeView edits no cells, so no editor is active.</summary>
+        public Control ActiveEditor => null;
+        public ViewInfo.TreeListViewInfo ViewInfo => new ViewInfo.TreeListViewInfo(this);
         public int AllNodesCount => Nodes.All().Count();
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeEventHandler AfterCheckNode, AfterExpand, AfterCollapse, AfterFocusNode;
@@ -396,6 +399,9 @@ namespace DevExpress.XtraTreeList.Columns
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public int SortIndex { get; set; } = -1;
         public SummaryItemType SummaryFooter { get; set; }
+        public SummaryItemType RowFooterSummary { get; set; }
+        public StringAlignment ImageAlignment { get; set; }
+        public bool AllowIncrementalSearch { get; set; } = true;
         public string SummaryFooterStrFormat { get; set; }
         public string GetCaption() => Caption ?? FieldName;
         public void BestFit() { }
@@ -482,6 +488,8 @@ namespace DevExpress.XtraTreeList.Nodes
         }
         internal void SetExpandedFromView(bool e) => expanded = e;
         public void ExpandAll() { Expanded = true; foreach (var n in Nodes) n.ExpandAll(); }
+        public void CheckAll() { Checked = true; foreach (var n in Nodes.All()) n.Checked = true; }
+        public void UncheckAll() { Checked = false; foreach (var n in Nodes.All()) n.Checked = false; }
         public void CollapseAll() { Expanded = false; foreach (var n in Nodes) n.CollapseAll(); }
 
         public bool Checked { get => isChecked; set => CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
@@ -573,6 +581,26 @@ namespace DevExpress.XtraTreeList.Nodes
         /// <summary>All nodes under this collection, depth first.</summary>
         public IEnumerable<TreeListNode> All() { foreach (var n in ToArray()) { yield return n; foreach (var c in n.Nodes.All()) yield return c; } }
     }
+}
+
+namespace DevExpress.XtraTreeList.ViewInfo
+{
+    /// <summary>The shown rows of a tree and their cells' bounds.</summary>
+    public class TreeListViewInfo
+    {
+        readonly TreeList tree;
+        public TreeListViewInfo(TreeList t) { tree = t; RowsInfo = new RowsInfoCollection(); }
+        public RowsInfoCollection RowsInfo { get; }
+        public class RowsInfoCollection { public RowInfo this[TreeListNode n] => n?.View == null ? null : new RowInfo(n); }
+    }
+    public class RowInfo
+    {
+        public RowInfo(TreeListNode n) { Node = n; Bounds = n.View.Bounds; Cells = new List<CellInfo> { new CellInfo { Bounds = n.View.Bounds, Column = n.TreeList.Columns.VisibleColumns.FirstOrDefault() } }; }
+        public TreeListNode Node { get; }
+        public Rectangle Bounds { get; }
+        public List<CellInfo> Cells { get; }
+    }
+    public class CellInfo { public Rectangle Bounds { get; set; } public TreeListColumn Column { get; set; } }
 }
 
 namespace DevExpress.XtraTreeList.Nodes.Operations
