@@ -7,6 +7,13 @@ namespace CMUC.ErrorCode {
     /// </summary>
     public static class ErrorCode {
         /// <summary>
+        /// 서버 응답 ReplyCode
+        /// </summary>
+        public enum CODE {
+            SUCCESS = 0,
+        }
+
+        /// <summary>
         /// The input is matched as an exact string, so " 991000", "991000 " or a code with a
         /// different number of digits is not recognised and falls through to the default, which
         /// returns the input unchanged. A null input also reaches the default and comes back as

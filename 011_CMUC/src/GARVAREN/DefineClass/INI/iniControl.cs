@@ -66,6 +66,11 @@ namespace CMUC.DefineClass.INI
         /// Not read or written anywhere in this class.
         /// </summary>
         public static string storageFolder = "";
+
+        // 서버 설정 CC 값에 따른 회의 인증, 자체 알람, BC 헤더 사용 여부
+        public static bool IsConferenceAuth = false;
+        public static bool UseSelfAlarm = false;
+        public static bool UseBCHeader = false;
                         
         //-----------------
         //INI init function
