@@ -14,7 +14,7 @@ namespace UCE.Tests
     public class LoginTests : IClassFixture<UceFixture>
     {
         private const string SeededUserId = "user1";
-        private const string SeededUserPassword = "user1pw";
+        private const string SeededUserPassword = "pass1";
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
         public LoginTests(UceFixture fixture)
