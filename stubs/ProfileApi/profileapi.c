@@ -3,8 +3,8 @@
  * Windows does: "[section]" lines, "key=value" lines, names matched without regard to case, blanks around
  * names and values dropped, one pair of surrounding double quotes removed from a value read. Strings come
  * as UTF-8 (Mono marshals the P/Invoke's ANSI strings so); a file written as UTF-16 (byte order mark FF FE)
- * is read by dropping its zero bytes, which keeps its ASCII text, and is written back as UTF-8. Mapped onto
- * "kernel32" by the exe's .config. */
+ * is read by dropping its zero bytes, which keeps its ASCII text, and is written back as UTF-8. A backslash
+ * in the file's path separates folders, as on Windows. Mapped onto "kernel32" by the exe's .config. */
 #include <ctype.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -20,6 +20,16 @@ static char *trim(char *text)
     end = text + strlen(text);
     while (end > text && isspace((unsigned char)end[-1])) *--end = '\0';
     return text;
+}
+
+/* Opens the file, its path's backslashes taken as folder separators. */
+static FILE *open_profile(const char *fileName, const char *mode)
+{
+    char path[LINE_MAX_LENGTH], *c;
+    strncpy(path, fileName, sizeof path - 1);
+    path[sizeof path - 1] = '\0';
+    for (c = path; *c; c++) if (*c == '\\') *c = '/';
+    return fopen(path, mode);
 }
 
 /* Reads one line (with its newline) into line, leaving out zero bytes and a UTF-16 byte order mark;
@@ -68,7 +78,7 @@ int GetPrivateProfileString(const char *appName, const char *keyName, const char
     FILE *file;
 
     if (size <= 0) return 0;
-    file = (appName != NULL && keyName != NULL) ? fopen(fileName, "r") : NULL;
+    file = (appName != NULL && keyName != NULL) ? open_profile(fileName, "r") : NULL;
     if (file != NULL) {
         while (found == NULL && read_line(file, line, sizeof line)) {
             char copy[LINE_MAX_LENGTH], *name, *text;
@@ -116,7 +126,7 @@ int WritePrivateProfileString(const char *appName, const char *keyName, const ch
     output = open_memstream(&buffer, &bufferSize);
     if (output == NULL) return 0;
 
-    file = fopen(fileName, "r");
+    file = open_profile(fileName, "r");
     if (file != NULL) {
         while (read_line(file, line, sizeof line)) {
             char copy[LINE_MAX_LENGTH], *name, *text;
@@ -155,7 +165,7 @@ int WritePrivateProfileString(const char *appName, const char *keyName, const ch
     }
     fclose(output);
 
-    file = fopen(fileName, "w");
+    file = open_profile(fileName, "w");
     if (file == NULL) { free(buffer); return 0; }
     fwrite(buffer, 1, bufferSize, file);
     fclose(file);
