@@ -36,6 +36,7 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using CMUC.Services;
 
+using INI = CMUC.DefineClass.INI;
 namespace CMUC.Form.Main
 {
     /// <summary>

@@ -35,8 +35,11 @@ using System.Diagnostics.CodeAnalysis;
 using BrabeVan;
 using NexusSipLib;
 
+using INI = CMUC.DefineClass.INI;
 namespace CMUC.Form.Main
 {
+    using System.Threading.Tasks;
+
     public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService
     {
         /// <summary>

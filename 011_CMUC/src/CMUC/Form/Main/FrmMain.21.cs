@@ -53,6 +53,7 @@ using System.Runtime.Serialization.Json;
 using System.Text;
 
 
+using INI = CMUC.DefineClass.INI;
 namespace CMUC.Form.Main
 {
 	public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService

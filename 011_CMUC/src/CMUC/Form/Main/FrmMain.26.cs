@@ -42,6 +42,8 @@ using dorroTra;
 using CMUC.Controls.OrganizerInitViewer;
 using CMUC.Class.Mondago;
 
+using INIcontrol = CMUC.DefineClass.INI.iniControl;
+using CMUC.Class.Lib;
 namespace CMUC.Form.Main
 {
     public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService

@@ -1,3 +1,5 @@
+using INI = CMUC.DefineClass.INI;
+
 namespace CMUC.Form.Main {
     using CMUC.DefineClass;
     using CMUC.DefineClass.INI;

@@ -33,6 +33,8 @@ using DevExpress.XtraTreeList;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 
+using INI = CMUC.DefineClass.INI;
+
 namespace CMUC.Form.Main
 {
     public partial class FrmMain : BaseForm, IChatHistoryService, IMainTabChanger, IXmppService

@@ -38,6 +38,8 @@ using Point = System.Drawing.Point;
 using Timer = System.Windows.Forms.Timer;
 
 
+using INI = CMUC.DefineClass.INI;
+
 namespace CMUC.Form.Main
 {
     /// <summary>

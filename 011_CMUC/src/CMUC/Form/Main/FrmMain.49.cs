@@ -55,6 +55,8 @@ using System.Web.Security;
 #pragma warning disable CS0168
 #pragma warning disable CS0414 // 변수가 할당되었으나 사용되지 않았습니다.
 
+using INI = CMUC.DefineClass.INI;
+
 namespace CMUC.Form.Main
 {
     //

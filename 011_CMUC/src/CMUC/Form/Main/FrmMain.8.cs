@@ -55,7 +55,7 @@ namespace CMUC.Form.Main
                         case "ucConfEventRoom": //회의실 생성 및 회의실정보 변경 통보 이벤트
 
                             // 화상회의 알림창 띄지지 않도록 수정
-                            if (conference.Conference.CreateWay == ((int)Constants.ENUM_CREATEWAY.VIDEO_CONFERENCE).ToString())
+                            if (conference.Conference.CreateWay == ((int)Constants.ENUM_CREATEWAY.CREATEWAY_VIDEO_CONFERENCE).ToString())
                             {
                                 // This break leaves only the event switch, so video-conference
                                 // room events add no row and raise no notice, but
@@ -71,7 +71,7 @@ namespace CMUC.Form.Main
 
                             switch (type)
                             {
-                                case Constants.ENUM_USAGE_STATUS.DELETE:
+                                case Constants.ENUM_USAGE_STATUS.ENUM_USAGE_STATUS_IDLE:
                                     rows = m_dsMaster.Tables["MA_CONFROOM"].Select(string.Format("GroupNumber = '{0}'", conference.Conference.GroupNumber));
                                     // Only the first row with this GroupNumber is marked deleted.
                                     // rows.Length then goes to mainTabNew as 1 if the room was
@@ -81,7 +81,7 @@ namespace CMUC.Form.Main
                                     this.Notify("chkNotiReservation",  //instance
                                         string.Format(MultiLanguageUtil.m_ResourceManager.GetString("text_conference_room"), MultiLanguageUtil.m_ResourceManager.GetString("txt_confer_close")), //Title
                                         string.Format(MultiLanguageUtil.m_ResourceManager.GetString("msg_do_something_confer_room"), conference.Conference.GroupNumber
-                                        , conference.Conference.CreateWay == ((int)Constants.ENUM_CREATEWAY.AUDIO_CONFERENCE).ToString() ? MultiLanguageUtil.m_ResourceManager.GetString("text_conf_voice") : MultiLanguageUtil.m_ResourceManager.GetString("text_video")
+                                        , conference.Conference.CreateWay == ((int)Constants.ENUM_CREATEWAY.CREATEWAY_VOICE_CONFERENCE).ToString() ? MultiLanguageUtil.m_ResourceManager.GetString("text_conf_voice") : MultiLanguageUtil.m_ResourceManager.GetString("text_video")
                                         , MultiLanguageUtil.m_ResourceManager.GetString("txt_confer_close")),
                                         null  //ActionWhenReceived
                                         , false);
@@ -90,12 +90,12 @@ namespace CMUC.Form.Main
                                     this.mainTabNew(MainTabTypes.Conference, rows.Length);
                                     break;
 
-                                case Constants.ENUM_USAGE_STATUS.CREATE:
-                                case Constants.ENUM_USAGE_STATUS.RESERVATION:
+                                case Constants.ENUM_USAGE_STATUS.ENUM_USAGE_STATUS_USING:
+                                case Constants.ENUM_USAGE_STATUS.ENUM_CONF_ROOM_RESERVED:
                                     // Video rooms get no list row. They only switch this client
                                     // into conference mode when the local user is in the member
                                     // list with CALL_CONNECT status.
-                                    if (conf_type == Constants.ENUM_CREATEWAY.VIDEO_CONFERENCE)
+                                    if (conf_type == Constants.ENUM_CREATEWAY.CREATEWAY_VIDEO_CONFERENCE)
                                     {
                                         string strOwnerID = "";
                                         string strUser = "";
@@ -121,11 +121,11 @@ namespace CMUC.Form.Main
 
                                         row = m_dsMaster.Tables["MA_CONFROOM"].NewRow();
                                         row[MA_CONFROOM.Usage] = conference.Conference.Usage;
-                                        if (conference.Conference.Usage == ((int)Constants.ENUM_USAGE_STATUS.CREATE).ToString())
+                                        if (conference.Conference.Usage == ((int)Constants.ENUM_USAGE_STATUS.ENUM_USAGE_STATUS_USING).ToString())
                                         {
                                             row[MA_CONFROOM.Usage_Name] = MultiLanguageUtil.m_ResourceManager.GetString("text_conf_create") + "  ";
                                         }
-                                        else if (conference.Conference.Usage == ((int)Constants.ENUM_USAGE_STATUS.RESERVATION).ToString())
+                                        else if (conference.Conference.Usage == ((int)Constants.ENUM_USAGE_STATUS.ENUM_CONF_ROOM_RESERVED).ToString())
                                         {
                                             row[MA_CONFROOM.Usage_Name] = MultiLanguageUtil.m_ResourceManager.GetString("text_conf_reservation") + "  ";
                                         }
@@ -230,7 +230,7 @@ namespace CMUC.Form.Main
                                         this.Notify("chkNotiReservation",  //instance
                                             String.Format(strText, row.Field<string>(MA_CONFROOM.Usage_Name)), //Title
                                             string.Format(MultiLanguageUtil.m_ResourceManager.GetString("msg_do_something_confer_room"), conference.Conference.GroupNumber
-                                            , conference.Conference.CreateWay == ((int)Constants.ENUM_CREATEWAY.AUDIO_CONFERENCE).ToString() ? MultiLanguageUtil.m_ResourceManager.GetString("text_conf_voice") : MultiLanguageUtil.m_ResourceManager.GetString("text_video")
+                                            , conference.Conference.CreateWay == ((int)Constants.ENUM_CREATEWAY.CREATEWAY_VOICE_CONFERENCE).ToString() ? MultiLanguageUtil.m_ResourceManager.GetString("text_conf_voice") : MultiLanguageUtil.m_ResourceManager.GetString("text_video")
                                             , row.Field<string>(MA_CONFROOM.Usage_Name).Trim()),
                                             delegate { this.ChangeMainTab("xTabConf", true); }  //ActionWhenReceived
                                             , false);
@@ -335,7 +335,7 @@ namespace CMUC.Form.Main
                                 }
 
                                 //예약 회의실의 개최자는 나갈 수 없다.
-                                if ((rows[0]["Usage"].ToString() == ((int)Constants.ENUM_USAGE_STATUS.RESERVATION).ToString())
+                                if ((rows[0]["Usage"].ToString() == ((int)Constants.ENUM_USAGE_STATUS.ENUM_CONF_ROOM_RESERVED).ToString())
                                             && (m_cmucUser_info.USER_ID == ui.UserInfo[0].UserId))
                                 {
                                     rows[0].SetImage(MA_CONFROOM.Delete_Image, CMUC.Properties.Resources.out_room_nomal);
@@ -400,8 +400,8 @@ namespace CMUC.Form.Main
                             {
                                 row = m_dsMaster.Tables["MA_CONFROOM"].NewRow();
                                 row["Usage"] = roominfo.Usage;
-                                if (row["Usage"].ToString() == ((int)Constants.ENUM_USAGE_STATUS.CREATE).ToString()) row["Usage_Name"] = MultiLanguageUtil.m_ResourceManager.GetString("text_conf_create") + "  "; //개설
-                                else if (row["Usage"].ToString() == ((int)Constants.ENUM_USAGE_STATUS.RESERVATION).ToString()) row["Usage_Name"] = MultiLanguageUtil.m_ResourceManager.GetString("text_conf_reservation") + "  "; //예약
+                                if (row["Usage"].ToString() == ((int)Constants.ENUM_USAGE_STATUS.ENUM_USAGE_STATUS_USING).ToString()) row["Usage_Name"] = MultiLanguageUtil.m_ResourceManager.GetString("text_conf_create") + "  "; //개설
+                                else if (row["Usage"].ToString() == ((int)Constants.ENUM_USAGE_STATUS.ENUM_CONF_ROOM_RESERVED).ToString()) row["Usage_Name"] = MultiLanguageUtil.m_ResourceManager.GetString("text_conf_reservation") + "  "; //예약
                                 else continue;
                                 row["CreateWay"] = roominfo.CreateWay;
                                 row["GroupNumber"] = roominfo.GroupNumber;

@@ -42,6 +42,7 @@ using Newtonsoft.Json;
 
 namespace CMUC.Form.Main
 {
+    using System.Threading.Tasks;
     using NexusSipLib = global::NexusSipLib;
 
     public partial class FrmMain : BaseForm, CMUC.Services.IChatHistoryService, IMainTabChanger, IXmppService
@@ -1043,13 +1044,13 @@ namespace CMUC.Form.Main
             sc.Post(delegate
             {
                 //Error가 났으면 원상태로 되돌리기
-                if ((Int32)args.receiveObject.ResultCode == 0)
+                if (((dorroTra.ResponseClass.ReceiveChatGroupNoti)args.eventor).Reply.GetReplyCode() == "0")
                 {
-                    ucChatGroupNoti req = (ucChatGroupNoti)args.receiveObject;
+                    ucChatGroupNoti req = ((dorroTra.ResponseClass.ReceiveChatGroupNoti)args.eventor).Data;
 
                     foreach (var flaginfo in req.NotiFlags.FlagInfos)
                     {
-                        chatAlarm.SetChatAlarm(flaginfo.UUID, flaginfo.IsFlag);
+                        SetChatAlarm(flaginfo.UUID, flaginfo.IsFlag);
                     }
                 }
             }, null);

@@ -35,6 +35,8 @@ using CMUC.Model;
 using System.Linq;
 using ProtocolTest;
 
+using dorroTra;
+
 namespace CMUC.Form.Main
 {
     /// <summary>

@@ -15,6 +15,8 @@ using CMUC.Properties;
 using CMUC.DefineClass.INI;
 using CMUC.Common.Model;
 
+using INIWorker = CMUC.DefineClass.INI.iniControl;
+
 namespace CMUC.Form.Main
 {
     public partial class FrmQuickMenu : XtraForm

@@ -18,6 +18,8 @@ using CMUC.DefineClass;
 using CMUC.Properties;
 using System.Linq;
 
+using INI = CMUC.DefineClass.INI;
+
 namespace CMUC.Form.Main
 {
     public partial class FrmViewDetailAddr : XtraForm

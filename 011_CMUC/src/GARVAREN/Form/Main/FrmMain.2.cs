@@ -65,6 +65,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using System.Web.UI.Design;
 
+using INI = CMUC.DefineClass.INI;
+
 namespace CMUC.Form.Main
 {
     using NexusSipLib = global::NexusSipLib;
@@ -651,13 +653,13 @@ namespace CMUC.Form.Main
 
                 switch (xmppMessageType)
                 {
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.STATUS_REQUEST_CONECTION_WRONG:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.CONNECTION_TIMEOUT:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.STATUS_REQUEST_CONECTION_FAIL_TIMEOUT:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.CONNECTION_ERROR:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.CONNECTION_FAILED:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.STATUS_REQUEST_CONECTION_USER_NULL:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.CONNECTION_NOT_AUTHENTICATED:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_SocketError:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_UceServerNoResponse:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_UceServerFail:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_ErrorOccurs:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_Disconnected:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_JabberInfoNull:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_AuthenticatedFail:
                         // These failure types mark the user's own IM presence and status offline
                         // before the shutdown, so others do not see the user as online while the
                         // client closes.
@@ -682,7 +684,7 @@ namespace CMUC.Form.Main
                 // events only update presence.
                 doXmppMainConnectionEventHandliing = true;
 
-                if (xmppMessageType != dorroTra.Connection.ENUM_XMPP_MSG_TYPE.DUPLICATE_LOGIN)
+                if (xmppMessageType != dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_DuplicateLogin)
                 {
                     if (IsCallServiceSIP)
                     {
@@ -699,7 +701,7 @@ namespace CMUC.Form.Main
 
                 switch (xmppMessageType)
                 {
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.DUPLICATE_LOGIN:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_DuplicateLogin:
                         processDownMessage = m_msg_main_loginout_0002;
                         break;
                     default:
@@ -709,18 +711,18 @@ namespace CMUC.Form.Main
 
                 switch (xmppMessageType)
                 {
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.STATUS_REQUEST_CONECTION_WRONG:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.CONNECTION_TIMEOUT:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.STATUS_REQUEST_CONECTION_FAIL_TIMEOUT:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.CONNECTION_ERROR:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.CONNECTION_FAILED:
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.STATUS_REQUEST_CONECTION_USER_NULL:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_SocketError:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_UceServerNoResponse:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_UceServerFail:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_ErrorOccurs:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_Disconnected:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_JabberInfoNull:
                         // Network-type failures close with the network-error reason and the
                         // generic message, a duplicate login closes with its own reason and
                         // message, and every other type falls back to the general error reason.
                         this.CloseBySystemError(LogoutReason.NetworkError, processDownMessage);
                         break;
-                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.DUPLICATE_LOGIN:
+                    case dorroTra.Connection.ENUM_XMPP_MSG_TYPE.xmpp_Fail_DuplicateLogin:
                         this.CloseBySystemError(LogoutReason.DuplicateLogin, processDownMessage);
                         break;
                     default:

@@ -27,6 +27,8 @@ using dorroTra;
 
 using DownloadMember = CMUC.Form.Common.FrmStorage.MemberInfo;
 
+using INI = CMUC.DefineClass.INI;
+
 namespace CMUC.Form.Main
 {
     public partial class FrmMain : BaseForm, CMUC.Services.IChatHistoryService, IMainTabChanger, CMUC.Services.IXmppService
@@ -750,8 +752,8 @@ namespace CMUC.Form.Main
             // A non-numeric usage throws FormatException. Only null is handled. Any value other
             // than the two listed statuses shows no image.
             Constants.ENUM_USAGE_STATUS usageNum = (Constants.ENUM_USAGE_STATUS)int.Parse(usage);
-            if (usageNum == Constants.ENUM_USAGE_STATUS.AUTH_ON_USING) return Resources.main_conf_using;
-            else if (usageNum == Constants.ENUM_USAGE_STATUS.AUTH_OFF_OVERTIME) return Resources.main_conf_join_over;
+            if (usageNum == Constants.ENUM_USAGE_STATUS.ENUM_USAGE_STATUS_USING) return Resources.main_conf_using;
+            else if (usageNum == Constants.ENUM_USAGE_STATUS.ENUM_CONF_ROOM_RESERVED) return Resources.main_conf_join_over;
             else return null;
         }
 
