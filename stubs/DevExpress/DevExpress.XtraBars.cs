@@ -86,7 +86,7 @@ namespace DevExpress.XtraBars
         }
         public void ResetSuperTip() => SuperTip = null;
         /// <summary>Drops the item's own appearance settings.</summary>
-        public void Reset() { foreach (var a in new[] { ItemAppearance, ItemInMenuAppearance }) { a.Normal.Reset(); a.Hovered.Reset(); a.Pressed.Reset(); a.Disabled.Reset(); } }
+        public virtual void Reset() { foreach (var a in new[] { ItemAppearance, ItemInMenuAppearance }) { a.Normal.Reset(); a.Hovered.Reset(); a.Pressed.Reset(); a.Disabled.Reset(); } }
 
         internal virtual ToolStripItem CreateStripItem(BarItemLink link)
         {
@@ -186,6 +186,8 @@ namespace DevExpress.XtraBars
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         public void ClearLinks() => ItemLinks.Clear();
+        /// <summary>Also drops the item's links, so a menu can be built again.</summary>
+        public override void Reset() { base.Reset(); ClearLinks(); LinksPersistInfo.Clear(); }
         public event EventHandler Popup, CloseUp;
         internal void RaisePopup() => Popup?.Invoke(this, EventArgs.Empty);
         internal void LoadPersistInfo() { foreach (var p in LinksPersistInfo) if (!ItemLinks.Any(l => l.Item == p.Item)) ItemLinks.Add(p.Item).BeginGroup = p.BeginGroup; LinksPersistInfo.Clear(); }

@@ -26,14 +26,18 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool AllowFormSkin { get; set; } = true;
+        public FormBorderEffect FormBorderEffect { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
     }
 
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
     public enum LineOrientation { Default, Horizontal, Vertical }
 
+    /// <summary>A control drawn in a style: the base of the labels.</summary>
+    public class BaseStyleControl : Label { }
+
     /// <summary>A Label whose appearance's text options place its text.</summary>
-    public class LabelControl : Label
+    public class LabelControl : BaseStyleControl
     {
         LabelAutoSizeMode autoSizeMode;
         public LabelControl()

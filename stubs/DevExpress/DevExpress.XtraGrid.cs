@@ -243,7 +243,7 @@ namespace DevExpress.XtraGrid
         public string DisplayFormat { get; set; }
         public object Tag { get; set; }
     }
-    public class GridColumnSummaryItem : GridSummaryItem { public GridColumnSummaryItem() { } public GridColumnSummaryItem(DevExpress.Data.SummaryItemType t, string field, string format) : base(t, field, format) { } }
+    public class GridColumnSummaryItem : GridSummaryItem { public GridColumnSummaryItem() { } public GridColumnSummaryItem(DevExpress.Data.SummaryItemType t) { SummaryType = t; } public GridColumnSummaryItem(DevExpress.Data.SummaryItemType t, string field, string format) : base(t, field, format) { } }
     public class GridColumnSummaryItemCollection : List<GridSummaryItem> { public void AddRange(GridSummaryItem[] items) => base.AddRange(items); }
 
     public class GridLevelNode

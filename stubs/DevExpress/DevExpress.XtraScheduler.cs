@@ -30,14 +30,17 @@ namespace DevExpress.XtraScheduler
         public TimeInterval(DateTime start, TimeSpan duration) : this(start, start + duration) { }
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
-        public TimeSpan Duration => End - Start;
+        public TimeSpan Duration { get => End - Start; set => End = Start + value; }
         public bool AllDay { get; set; }
         public bool IntersectsWith(TimeInterval i) => Start < i.End && i.Start < End || Start == i.Start;
         public bool Contains(DateTime d) => d >= Start && d < End;
+        public bool Contains(TimeInterval i) => i != null && i.Start >= Start && i.End <= End;
         public override string ToString() => Start + " - " + End;
     }
 
-    public class AppointmentStatus { public AppointmentStatus() { } public AppointmentStatus(AppointmentStatusType t, Color c, string name, string menuCaption) { Type = t; Color = c; DisplayName = name; MenuCaption = menuCaption; } public AppointmentStatusType Type { get; set; } public Color Color { get; set; } public string DisplayName { get; set; } public string MenuCaption { get; set; } public object Id { get; set; } }
+    public class AppointmentStatus { public AppointmentStatus() { } public AppointmentStatus(AppointmentStatusType t, Color c, string name, string menuCaption) { Type = t; Color = c; DisplayName = name; MenuCaption = menuCaption; }
+        public AppointmentStatus(AppointmentStatusType t, string name) : this(t, Color.Empty, name, name) { }
+        public AppointmentStatus(AppointmentStatusType t, string name, string menuCaption) : this(t, Color.Empty, name, menuCaption) { } public AppointmentStatusType Type { get; set; } public Color Color { get; set; } public string DisplayName { get; set; } public string MenuCaption { get; set; } public object Id { get; set; } }
     public class AppointmentStatusCollection : List<AppointmentStatus> { public AppointmentStatus Add(Color c, string name) { var s = new AppointmentStatus(AppointmentStatusType.Custom, c, name, name); Add(s); return s; } public AppointmentStatus Add(Color c, string name, string caption) { var s = new AppointmentStatus(AppointmentStatusType.Custom, c, name, caption); Add(s); return s; } public AppointmentStatus GetById(object id) => Find(x => Equals(x.Id, id)); }
     public class AppointmentLabel { public AppointmentLabel() { } public AppointmentLabel(Color c, string name) { Color = c; DisplayName = name; } public Color Color { get; set; } public string DisplayName { get; set; } public string MenuCaption { get; set; } public object Id { get; set; } }
     public class AppointmentLabelCollection : List<AppointmentLabel> { public AppointmentLabel Add(Color c, string name) { var l = new AppointmentLabel(c, name); Add(l); return l; } public AppointmentLabel Add(Color c, string name, string caption) { var l = Add(c, name); l.MenuCaption = caption; return l; } }
@@ -445,7 +448,14 @@ namespace DevExpress.XtraScheduler
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public new BorderStyles BorderStyle { get; set; }
-        public bool HotDate { get; set; }
+        public DateTime? HotDate { get; set; }
+        public bool ShowTodayButton { get => ShowToday; set => ShowToday = value; }
+        public bool Multiselect { get => MaxSelectionCount > 1; set => MaxSelectionCount = value ? 42 : 1; }
+        public DefaultBoolean HighlightTodayCell { get; set; }
+        public BorderStyles ButtonsStyle { get; set; }
+        public AppearanceObject AppearanceDisabledCalendarDate { get; } = new AppearanceObject();
+        /// <summary>The selected days.</summary>
+        public List<DateTime> Selection { get { var l = new List<DateTime>(); for (var d = SelectionStart.Date; d <= SelectionEnd.Date; d = d.AddDays(1)) l.Add(d); return l; } }
         public new bool ShowTodayCircle { get => base.ShowTodayCircle; set => base.ShowTodayCircle = value; }
         public event DevExpress.XtraEditors.Calendar.CustomDrawDayNumberCellEventHandler CustomDrawDayNumberCell;
         public event EventHandler EditDateModified;
@@ -531,6 +541,39 @@ namespace DevExpress.XtraScheduler.UI
             var s = control?.Storage;
             if (s == null) return;
             if (s.Appointments.IsNewAppointment(source)) s.Appointments.Add(source); else source.EndUpdate();
+        }
+    }
+}
+
+namespace DevExpress.XtraScheduler.UI
+{
+    /// <summary>Edits an appointment's recurrence: kind, interval and end date. OK applies, Abort removes it.</summary>
+    public class AppointmentRecurrenceForm : DevExpress.XtraEditors.XtraForm
+    {
+        public AppointmentRecurrenceForm(Appointment pattern, FirstDayOfWeek firstDay, AppointmentFormController controller)
+        {
+            var r = pattern.RecurrenceInfo;
+            Text = "Recurrence"; FormBorderStyle = FormBorderStyle.FixedDialog; MinimizeBox = MaximizeBox = false; StartPosition = FormStartPosition.CenterParent;
+            ClientSize = new Size(300, 150);
+            var kind = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(10, 10), Width = 130 };
+            kind.Items.AddRange(Enum.GetNames(typeof(RecurrenceType)));
+            kind.SelectedItem = r.Type.ToString();
+            var every = new NumericUpDown { Location = new Point(150, 10), Width = 60, Minimum = 1, Maximum = 999, Value = Math.Max(1, r.Periodicity) };
+            var hasEnd = new CheckBox { Text = "End by", Location = new Point(10, 45), Checked = r.Range == RecurrenceRange.EndByDate, AutoSize = true };
+            var end = new DateTimePicker { Location = new Point(90, 42), Width = 150, Value = r.Range == RecurrenceRange.EndByDate && r.End > DateTimePicker.MinimumDateTime ? r.End : pattern.Start.Date.AddMonths(1) };
+            Button B(string t, DialogResult d, int x) { var b = new Button { Text = t, DialogResult = d, Location = new Point(x, 110), Width = 85 }; Controls.Add(b); return b; }
+            AcceptButton = B("OK", DialogResult.OK, 10); B("Remove", DialogResult.Abort, 105); CancelButton = B("Cancel", DialogResult.Cancel, 200);
+            Controls.AddRange(new Control[] { kind, every, hasEnd, end });
+            FormClosing += (s, e) =>
+            {
+                if (DialogResult != DialogResult.OK) return;
+                r.Type = (RecurrenceType)Enum.Parse(typeof(RecurrenceType), (string)kind.SelectedItem ?? "Daily");
+                r.Periodicity = (int)every.Value;
+                r.Start = pattern.Start;
+                r.Range = hasEnd.Checked ? RecurrenceRange.EndByDate : RecurrenceRange.NoEndDate;
+                r.End = end.Value;
+                if (r.Type == RecurrenceType.Weekly && r.WeekDays == 0) r.WeekDays = (WeekDays)(1 << (int)pattern.Start.DayOfWeek);
+            };
         }
     }
 }

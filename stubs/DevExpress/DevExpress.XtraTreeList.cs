@@ -441,7 +441,9 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode RootNode => ParentNode?.RootNode ?? this;
         public int Id { get; }
         public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
-        public bool HasChildren => Nodes.Count > 0;
+        /// <summary>True when the node has child nodes or was marked as having some still to load (its expand button shows).</summary>
+        public bool HasChildren { get => Nodes.Count > 0 || markedChildren; set { markedChildren = value; if (View != null) TreeList.Silently(() => { if (value && View.Nodes.Count == 0 && Nodes.Count == 0) View.Nodes.Add(new TreeNode()); else if (!value) foreach (var t in View.Nodes.Cast<TreeNode>().Where(t => t.Tag == null).ToList()) t.Remove(); }); } }
+        bool markedChildren;
         public DataRow Row { get; internal set; }
         internal TreeNode View;
         public object Tag { get => tag; set { tag = value; TreeList.RaiseNodeChanged(this, NodeChangeTypeEnum.Tag); } }
@@ -513,6 +515,7 @@ namespace DevExpress.XtraTreeList.Nodes
             UpdateView();
             View.Checked = isChecked;
             foreach (var c in Nodes) if (c.visible) View.Nodes.Add(c.CreateView());
+            if (markedChildren && Nodes.Count == 0) View.Nodes.Add(new TreeNode());
             if (expanded) View.Expand();
             return View;
         }
@@ -544,7 +547,7 @@ namespace DevExpress.XtraTreeList.Nodes
             n.Owner?.Remove(n);
             base.Add(n);
             n.Owner = this; n.ParentNode = parent;
-            if (n.Visible && ViewCollection != null) tree.Silently(() => ViewCollection.Add(n.CreateView()));
+            if (n.Visible && ViewCollection != null) tree.Silently(() => { foreach (var t in ViewCollection.Cast<TreeNode>().Where(t => t.Tag == null).ToList()) t.Remove(); ViewCollection.Add(n.CreateView()); });
             tree.RaiseNodeChanged(n, NodeChangeTypeEnum.Add);
         }
         public new bool Remove(TreeListNode n)
