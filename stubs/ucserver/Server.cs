@@ -197,11 +197,13 @@ namespace ucserver
                 EventTo(jid, user, verb, context, payload);
         }
 
+        /// <summary>The children of a payload item named Header go into the event's header instead.</summary>
         public void EventTo(string jid, string user, string verb, string context, params object[] payload)
         {
+            List<XElement> extra = payload.OfType<XElement>().Where(e => e.Name == "Header").ToList();
             XElement header = X("Header", new XAttribute("Verb", verb), new XAttribute("Noun", "master"), new XAttribute("Context", context),
-                new XAttribute("Revision", "1.0"), X("InvokeId", ++m_EventId), X("UserLoginId", jid), X("UserId", user), X("Timestamp", Now()));
-            Send(jid, X("EventMessage", header, X("Payload", payload)));
+                new XAttribute("Revision", "1.0"), X("InvokeId", ++m_EventId), X("UserLoginId", jid), X("UserId", user), X("Timestamp", Now()), extra.SelectMany(e => e.Elements()));
+            Send(jid, X("EventMessage", header, X("Payload", payload.Except(extra))));
         }
 
         /// <summary>Pushes the event to every user in the list (each once) but the one given.</summary>

@@ -44,6 +44,7 @@ namespace ucserver
         private readonly HttpListener m_Listener = new HttpListener();
         private readonly string m_DataFile;
         private DateTime m_DataTime;
+        private Timer m_Timer;
         private readonly Dictionary<string, string> m_Keys = new Dictionary<string, string>(), m_Pages = new Dictionary<string, string>();
 
         public Web(Server server, int port, string version, string dataFile)
@@ -67,7 +68,7 @@ namespace ucserver
                     ThreadPool.QueueUserWorkItem(state => Serve(context));
                 }
             }) { IsBackground = true }.Start();
-            new Timer(state => m_Server.Locked(NewNotices), null, 2000, 2000);
+            m_Timer = new Timer(state => m_Server.Locked(NewNotices), null, 2000, 2000);
         }
 
         /// <summary>Notices added to the data file while the stand-in runs are pushed to the users online.</summary>
@@ -84,7 +85,7 @@ namespace ucserver
                 foreach (string user in m_Server.OnlineUsers)
                 {
                     m_Server.Event(user, "post", "ucNotice", m_Server.NoticeXml(notice));
-                    m_Server.Event(user, "post", "ucNoticeSYNC", Server.X("ucNoticeSYNC", Server.X("NoticeId", notice.Id)));
+                    m_Server.Event(user, "post", "ucWebNotice", Server.X("Header", Server.X("Send", "UC"), Server.X("Title", notice.Subject), Server.X("Desc", notice.Content)));
                 }
             }
         }
@@ -103,7 +104,7 @@ namespace ucserver
             m_Server.Locked(() => answer = Answer(request, path, body));
             byte[] data = answer as byte[] ?? Encoding.UTF8.GetBytes((answer ?? "").ToString());
             context.Response.StatusCode = answer == null ? 404 : 200;
-            context.Response.ContentType = answer is XElement || answer is XDocument ? "text/xml; charset=utf-8" : answer is byte[] ? "application/octet-stream" : "text/plain; charset=utf-8";
+            context.Response.ContentType = answer is XElement ? ((XElement)answer).Name == "html" ? "text/html; charset=utf-8" : "text/xml; charset=utf-8" : answer is byte[] ? "application/octet-stream" : "text/plain; charset=utf-8";
             context.Response.ContentLength64 = data.Length;
             context.Response.OutputStream.Write(data, 0, data.Length);
             context.Response.Close();
@@ -136,11 +137,13 @@ namespace ucserver
                 case "ucConfig":
                     return "{\"QuickMenuCall\":[{\"Order\":\"1\"}],\"QuickMenuLink\":[]}";
                 case "ucNoticeNewCount":
-                    return new XElement("result", new XElement("count", m_Server.Notices.Count(n => !n.ReadBy.Contains(last))));
+                    return new XElement("result", new XElement("count", m_Server.Notices.Count(n => !n.ReadBy.Contains(UserOf(last)))));
                 case "ucNoticeList":
                     return NoticeList(request);
                 case "ucNoticeReadFlag":
-                    m_Server.Notices.Where(n => n.Id == path[path.Length - 2]).ToList().ForEach(n => n.ReadBy.Add(path[2]));
+                    // Read on the web: the user's sessions are told to mark it read too.
+                    m_Server.Notices.Where(n => n.Id == path[path.Length - 2]).ToList().ForEach(n => n.ReadBy.Add(UserOf(path[2])));
+                    m_Server.Event(UserOf(path[2]), "put", "ucNoticeSYNC", Server.X("Header", Server.X("NoticeId", path[path.Length - 2])));
                     return "0";
                 case "master":
                     return Master(path);
@@ -257,7 +260,7 @@ namespace ucserver
 
         private object NoticeList(HttpListenerRequest request)
         {
-            string user = request.QueryString["userid"] ?? "";
+            string user = UserOf(request.QueryString["userid"] ?? "");
             string search = request.QueryString["search"] ?? "";
             int size, page;
             int.TryParse(request.QueryString["pagesize"], out size);
@@ -313,6 +316,12 @@ namespace ucserver
             XElement table = new XElement("table", new XAttribute("name", Path.GetFileNameWithoutExtension(path.Last())),
                 rows.Select((row, i) => new XElement("row", new XAttribute("count", i + 1), names.Select((n, j) => new XElement("field", new XAttribute("name", n), row[j])))));
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + table.ToString(SaveOptions.DisableFormatting);
+        }
+
+        /// <summary>The user id in a web call's user or jid (user@host).</summary>
+        private string UserOf(string id)
+        {
+            return m_Server.FindUser(id)?.Id ?? m_Server.FindUser(id.Substring(0, Math.Max(id.LastIndexOf('@'), 0)))?.Id ?? id;
         }
 
         public static string Md5(byte[] data)
