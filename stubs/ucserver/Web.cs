@@ -187,9 +187,9 @@ namespace ucserver
             else if (path[1] == "historyDeleteAll")
                 calls.RemoveAll(c => c[1] == path[3] && (c[4] == path[2] || path[2] == "-1"));
             else
-                return "[" + string.Join(",", calls.Where(c => c[1] == path.Last()).Select(c => string.Format("{{\"UserId\":\"{0}\",\"ConnectId\":\"{1}\",\"Sequence\":\"{2}\"," +
-                    "\"CallHistoryType\":{3},\"CallTime\":\"{4}\",\"CallStartTime\":\"{4}\",\"TelNo\":\"{5}\",\"TalkTime\":\"{6}\",\"DeleteYN\":\"N\"}}",
-                    c[1], c[2], c[3], c[4], c[5].Replace(' ', 'T'), c[6], c[7]))) + "]";
+                return "[" + string.Join(",", calls.Where(c => c[1] == path.Last()).Select(c => string.Format("{{\"UserId\":\"{0}\",\"ConnectId\":\"{1}\",\"Sequence\":\"{2}\",\"CaseNo\":\"{1}\",\"CallHistoryType\":\"{3}\"," +
+                    "\"CallTime\":\"{4}\",\"CallGroundDivision\":\"\",\"CallStartTime\":\"{4}\",\"CallEndTime\":\"{4}\",\"TelNo\":\"{5}\",\"TalkTime\":\"{6}\"," +
+                    "\"DeleteYN\":\"N\",\"ServerName\":\"\"}}", c[1], c[2], c[3], new[] { "Incoming", "Outgoing", "Miss", "Rejection" }[int.Parse(c[4])], c[5].Replace(' ', 'T'), c[6], c[7]))) + "]";
             return "SUCCESS";
         }
 
