@@ -235,7 +235,7 @@ namespace ucserver
                 if (room != null)
                     room.Alarm[r.User] = (int?)flag.Element("IsFlag") ?? 0;
             }
-            Reply(r, new XElement(r.Item));
+            Reply(r, X(r.Context, r.Item.Elements()));
         }
     }
 }

@@ -53,7 +53,7 @@ namespace ucserver
             m_Handlers["ucTaskIsRead"] = r => MarkFlags(r, m_Tasks, "Read");
             m_Handlers["ucConference"] = ConferenceRequest;
             m_Handlers["ucAddressBooks"] = AddressBooks;
-            m_Handlers["ucMobileSMS"] = r => { MobileSms.Add(r.Item); Reply(r, new XElement(r.Item)); };
+            m_Handlers["ucMobileSMS"] = r => { MobileSms.Add(r.Item); Reply(r, X(r.Context, r.Item.Elements())); };
         }
 
         /// <summary>The ids of the Master and the Member entries of an iSMS note, schedule or task.</summary>
@@ -97,7 +97,7 @@ namespace ucserver
                     else
                         set.Add(r.User);
                 }
-            Reply(r, new XElement(r.Item));
+            Reply(r, X(r.Context, r.Item.Elements()));
         }
 
         /// <summary>ucISMS: get lists the sender's notes (newest first, older than uuid), put marks one read, delete drops them for the sender.</summary>
