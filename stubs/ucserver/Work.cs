@@ -160,7 +160,10 @@ namespace ucserver
             {
                 string from = (string)query?.Element("scheduleDate")?.Element("From") ?? "", to = (string)query?.Element("scheduleDate")?.Element("To") ?? "";
                 List<Item> found = schedule != null ? new List<Item> { schedule } : Mine(m_Schedules, r.User).Where(s => Overlaps(s.Data.Descendants("datePeriod").FirstOrDefault(), from, to)).ToList();
-                ReplyPaged(r, null, found.Select(s => X("ucSchedule", X("scheduleSelect", X("scheduleCount", found.Count), X("scheduleList", s.Data)))), 1);
+                if (found.Count == 0)
+                    Reply(r, X("ucSchedule", X("scheduleSelect", X("scheduleCount", 0), X("scheduleList"))));
+                else
+                    ReplyPaged(r, null, found.Select(s => X("ucSchedule", X("scheduleSelect", X("scheduleCount", found.Count), X("scheduleList", s.Data)))), 1);
                 return;
             }
             if (r.Verb == "post" || r.Verb == "put")
