@@ -39,16 +39,14 @@ namespace ucserver
         private readonly Dictionary<string, HashSet<string>> m_OrganizerWatchers = new Dictionary<string, HashSet<string>>();
         /// <summary>Stored files and images by URI, as the chunks they arrived in.</summary>
         public readonly Dictionary<string, List<string>> Chunks = new Dictionary<string, List<string>>();
-        public string Folder;
 
         public static IEnumerable<string[]> Records(string file, string kind)
         {
             return File.ReadAllLines(file).Where(l => l.StartsWith(kind + "|")).Select(l => l.Split('|'));
         }
 
-        private void Load(string file, string folder)
+        private void Load(string file)
         {
-            Folder = folder;
             foreach (string[] o in Records(file, "O"))
                 Organizers.Add(new Organizer { Id = o[1], Name = o[2], Parent = o[3] });
             string[] names = { "Id", "Name", "OrganizerId", "", "Extension", "Position", "Email", "MobilePhone", "Enable" };

@@ -55,10 +55,10 @@ namespace ucserver
         private readonly Dictionary<string, HashSet<string>> m_Sessions = new Dictionary<string, HashSet<string>>();
         private int m_EventId;
 
-        public Server(string dataFile, string host, int port, string password, string folder)
+        public Server(string dataFile, string host, int port, string password)
         {
             Host = host;
-            Load(dataFile, folder);
+            Load(dataFile);
             RegisterCore();
             RegisterChat();
             RegisterWork();
@@ -242,7 +242,7 @@ namespace ucserver
                     Console.WriteLine(nexusJid.nexusEscapeNode(user[1]) + " " + user[4] + " " + user[2]);
                 return;
             }
-            Server server = new Server(args[0], args[1], int.Parse(args[2]), args[3], args[6]);
+            Server server = new Server(args[0], args[1], int.Parse(args[2]), args[3]);
             new Web(server, int.Parse(args[4]), args[5], args[0]).Start();
             Thread.Sleep(Timeout.Infinite);
         }
