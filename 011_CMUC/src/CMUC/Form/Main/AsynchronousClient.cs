@@ -177,4 +177,15 @@ namespace CMUC.Form.Main
             }
         }
     }
+
+    /// <summary>
+    /// Receive state of one reply: the socket, its buffer and the text read so far.
+    /// </summary>
+    public class StateObject
+    {
+        public Socket workSocket = null;
+        public const int BufferSize = 1024;
+        public byte[] buffer = new byte[BufferSize];
+        public StringBuilder sb = new StringBuilder();
+    }
 }

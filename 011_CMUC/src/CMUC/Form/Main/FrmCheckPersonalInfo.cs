@@ -164,7 +164,7 @@ namespace CMUC.Form.Main
             }
             catch(Exception ex)
             {
-                ex.Dump("RequestTermsAgree");
+                dorroTra.ExceptionLog.Dump(ex, "RequestTermsAgree");
                 return false;
             }
 

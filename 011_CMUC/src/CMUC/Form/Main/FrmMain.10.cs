@@ -530,11 +530,12 @@ namespace CMUC.Form.Main
                     exsitIStart = m_iStartFormList.FirstOrDefault(iStart =>
                     {
                         bool result = false;
-                        if (iStart.Tag != null)
+                        List<string> entryIds = iStart.GetUserIdListFromEntryTable();
+                        if (entryIds != null)
                         {
-                        for (int i = 0; i < iStart.Tag.Length; i++)
+                        for (int i = 0; i < entryIds.Count; i++)
                         {
-                                string id = iStart.Tag[i];
+                                string id = entryIds[i];
                                 if (!string.IsNullOrWhiteSpace(id))
                             {
                                     if (id.Equals(userId))

@@ -36,6 +36,7 @@ using DirectShowLib;
 using log4net;
 using nexusXMPP;
 using dorroTra;
+using ucUserInfos = dorroTra.ReceiveConference.ucUserInfos;
 using MouseKeyboardActivityMonitor;
 using Google.Apis.Auth.OAuth2;
 using Google.Apis.Calendar.v3;

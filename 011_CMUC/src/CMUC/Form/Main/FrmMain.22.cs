@@ -25,6 +25,10 @@ namespace CMUC.Form.Main
 
         #region Properties
 
+        private bool ov;
+        private bool ou;
+        private IEmailProvider ow;
+
         public bool IsCallServiceSIP
         {
             get { return ov; }

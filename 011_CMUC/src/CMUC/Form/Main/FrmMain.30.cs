@@ -216,7 +216,7 @@ namespace CMUC.Form.Main {
                     #endregion
 
                     #region 명함 통화중 텍스트 표시
-                    if (this.bIsBCCard)
+                    if (INI.iniControl.get_iniProfileString("IsBCCard", "0", "Customize") == "1")
                     {
                         string userName = row2["User_View"].ToString();
 

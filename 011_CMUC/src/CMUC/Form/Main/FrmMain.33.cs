@@ -256,6 +256,14 @@ namespace CMUC.Form.Main
         
         #region Interface Event
 
+        private NexusSipEventHandler oi;
+        private NexusReferEventHandler oj;
+        private NexusSubNotifyEventHandler ok;
+        private NexusCallMediaEventHandler ol;
+        private NexusReInviteCallEventHandler oo;
+        private NexusRtpReceivePacketEventHandler op;
+        private NexusCallStateEventHandler oq;
+
         public event NexusSipEventHandler GetNexusSipEvent
         {
             add { oi += value; }

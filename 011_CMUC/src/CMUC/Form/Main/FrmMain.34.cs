@@ -189,9 +189,9 @@ namespace CMUC.Form.Main
             {
                 try
                 {
-                    // Replies that arrive before login has succeeded are dropped, because the
-                    // organizer tables may not be filled yet.
-                    if (!m_bLoginSuccess) return;
+                    // Replies that arrive before the main window has finished loading are dropped,
+                    // because the organizer tables may not be filled yet.
+                    if (!bLoadingCheck) return;
 
                     ucOrganizerPresences ResponseOPresences = ((dorroTra.ResponseClass.ReceiveOrganizerPresences)args.eventor).Data;
                     AppendMessageToLogConsole("m_dorroTra_ReceiveOrganizerPresences In", dorroTraConsoleLineType.Receive, true);
@@ -230,18 +230,6 @@ namespace CMUC.Form.Main
 
                                 if (userIdList != null && userIdList.Count > 0)
                                 {
-                                    // A missing nav group or item, or a Tag that is not
-                                    // INFO_ORGANIZER_SUITE, is ignored on purpose. The count
-                                    // update and the presence request below still run.
-                                    try
-                                    {
-                                        (ucTreeGroup.MainGroup.NavBarControl.GetNavBarGroupById(OPresence.Sub).GetNavBarItemById(OPresence.OId).Tag as INFO_ORGANIZER_SUITE).UpdateUserId(userIdList);
-                                    }
-                                    catch
-                                    {
-                                    }
-                                    m_OrganizerPresence.UpdateOrganizerPresence(OPresence.OId, userIdList.Count);
-
                                     // Subscribes to the presence of every member found, so the
                                     // members' status shows up under the organizer.
                                     RequestPresenceNotify(userIdList.ToArray());
@@ -432,45 +420,11 @@ namespace CMUC.Form.Main
 
         #region User Is Hidden Task
         /// <summary>
-        /// Applies a hidden flag from the server to one of two fixed task slots. UUID1 maps to slot
-        /// 0 and UUID2 maps to slot 1, so m_iStartInfoListIstart must hold at least two entries.
+        /// Applies hidden flags from the server to MA_TASK on the UI context (TaskHiddenHandler).
         /// </summary>
         private void m_dorroTra_ReceiveTaskIsHidden(object source, UCEventArgs args)
         {
-            sc.Post(sd =>
-            {
-                try
-                {
-                    ucTaskIsHidden IsHidden = ((dorroTra.ResponseClass.ReceiveTaskIsHidden)args.eventor).Data;
-
-                    for (int i = 0; i < IsHidden.IsHiddenFlags.FlagInfos.Count; i++)
-                    {
-                        if (IsHidden.IsHiddenFlags.FlagInfos[i].UUID == iStartHelper.UUID1)
-                        {
-                            m_iStartInfoListIstart[0].IstartHelper.IsHidden = IsHidden.IsHiddenFlags.FlagInfos[i].IsFlag;
-                            // The first matching flag wins; any later flags in the same message
-                            // are not applied.
-                            break;
-                        }
-
-                        if (IsHidden.IsHiddenFlags.FlagInfos[i].UUID == iStartHelper.UUID2)
-                        {
-                            m_iStartInfoListIstart[1].IstartHelper.IsHidden = IsHidden.IsHiddenFlags.FlagInfos[i].IsFlag;
-                            break;
-                        }
-                    }
-
-
-
-                }
-                catch (Exception ex)
-                {
-                    LOG.Error("m_dorroTra_ReceiveTaskIsHidden", ex);
-                }
-                finally
-                {
-                }
-            }, null);
+            sc.Post(new TaskHiddenHandler { mainForm = this, args = args }.ApplyTaskIsHidden, null);
         }
 
         /// <summary>
@@ -488,39 +442,11 @@ namespace CMUC.Form.Main
         #region User Is Reading Task
 
         /// <summary>
-        /// Same slot mapping as the hidden handler, but for the read flag. UUID1 goes to slot 0 and
-        /// UUID2 to slot 1, and only the first match is applied.
+        /// Same as the hidden handler, but for the read flag (TaskReadHandler).
         /// </summary>
         private void m_dorroTra_ReceiveTaskIsReaded(object source, UCEventArgs args)
         {
-            sc.Post(sd =>
-            {
-                try
-                {
-                    ucTaskIsRead IsRead = ((dorroTra.ResponseClass.ReceiveTaskIsReaded)args.eventor).Data;
-                    for (int i = 0; i < IsRead.IsReadFlags.FlagInfos.Count; i++)
-                    {
-                        if (IsRead.IsReadFlags.FlagInfos[i].UUID == iStartHelper.UUID1)
-                        {
-                            m_iStartInfoListIstart[0].IstartHelper.IsRead = IsRead.IsReadFlags.FlagInfos[i].IsFlag;
-                            break;
-                        }
-
-                        if (IsRead.IsReadFlags.FlagInfos[i].UUID == iStartHelper.UUID2)
-                        {
-                            m_iStartInfoListIstart[1].IstartHelper.IsRead = IsRead.IsReadFlags.FlagInfos[i].IsFlag;
-                            break;
-                        }
-                    }
-                }
-                catch (Exception ex)
-                {
-                    LOG.Error("m_dorroTra_ReceiveTaskIsReaded", ex);
-                }
-                finally
-                {
-                }
-            }, null);
+            sc.Post(new TaskReadHandler { mainForm = this, args = args }.ApplyTaskIsReaded, null);
         }
 
         /// <summary>

@@ -33,6 +33,11 @@ namespace CMUC.Form.Main
 
         }
 
+        private void textEdit_today_SizeChanged(object sender, System.EventArgs e)
+        {
+
+        }
+
         private void textEdit_today_Properties_BeforeShowMenu(object sender, DevExpress.XtraEditors.Controls.BeforeShowMenuEventArgs e)
         {
             // Handlers are attached every time the menu opens, so if the same items are reused,

@@ -170,7 +170,7 @@ namespace CMUC.Form.Main
         private void BindConferenceData()
         {
             ContentsRedraw_ForConferenceRoom();
-            this.mainTabNew(MainTabTypes.Conference);
+            this.mainTabNew(MainTabTypes.Conference, advBGVconfVoice.DataRowCount + advBGVconfVideo.DataRowCount);
         }
 
         public void RequestGetConferenceRoomList()

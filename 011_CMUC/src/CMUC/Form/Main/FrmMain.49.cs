@@ -56,6 +56,7 @@ using System.Web.Security;
 #pragma warning disable CS0414 // 변수가 할당되었으나 사용되지 않았습니다.
 
 using INI = CMUC.DefineClass.INI;
+using ResponseClass = dorroTra.ResponseClass;
 
 namespace CMUC.Form.Main
 {
@@ -66,6 +67,10 @@ namespace CMUC.Form.Main
     {
         private sealed partial class dh
         {
+            public FrmMain bqi;
+
+            public dorroTra.UCEventArgs args;
+
             internal void ApplyOrganizerNotifiers(object o)
             {
                 dorroTra.ResponseClass.ReceiveOrganizerNotifiers receiveOrganizerNotifiers = args.eventor as ResponseClass.ReceiveOrganizerNotifiers;
@@ -917,7 +922,7 @@ namespace CMUC.Form.Main
                             // Existing rows are cleared only after a non-empty list has arrived,
                             // so a failed refresh leaves the old list in place.
                             mainForm.m_dsMaster.Tables["MA_NOTICELIST"].Rows.Clear();
-                            foreach (Notice item in noticeList)
+                            foreach (CMUC.Common.Model.Notice item in noticeList)
                             {
                                 DataRow dataRow = mainForm.m_dsMaster.Tables["MA_NOTICELIST"].NewRow();
                                 dataRow["NoticeId"] = item.Id;

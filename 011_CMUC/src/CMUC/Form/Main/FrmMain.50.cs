@@ -30,7 +30,7 @@ namespace CMUC.Form.Main
 				// With checkedIrgId "12", a user in "12.3" gives "12.3." and matches "12.", but a
 				// user in "123" gives "123." and does not. Rows for the signed-in user are always
 				// excluded, whatever their organization.
-				return System.Data.DataRowExtensions.Field<string>(userRow, "User_Id") != this.bvr.m_cmucUser_info.USER_ID && (System.Data.DataRowExtensions.Field<string>(userRow, "User_OrganizerId") + ".").StartsWith(this.checkedIrgId + ".");
+				return System.Data.DataRowExtensions.Field<string>(userRow, "User_Id") != this.mainForm.m_cmucUser_info.USER_ID && (System.Data.DataRowExtensions.Field<string>(userRow, "User_OrganizerId") + ".").StartsWith(this.checkedIrgId + ".");
 			}
 		}
 

@@ -94,7 +94,7 @@ namespace CMUC.Form.Main
                                 case Constants.ENUM_USAGE_STATUS.ENUM_CONF_ROOM_RESERVED:
                                     // Video rooms get no list row. They only switch this client
                                     // into conference mode when the local user is in the member
-                                    // list with CALL_CONNECT status.
+                                    // list with the entered status.
                                     if (conf_type == Constants.ENUM_CREATEWAY.CREATEWAY_VIDEO_CONFERENCE)
                                     {
                                         string strOwnerID = "";
@@ -110,7 +110,7 @@ namespace CMUC.Form.Main
                                             strUser = conference.Conference.UserInfos.UserInfo[i].UserStatus;
 
                                             if ((this.m_cmucUser_info.USER_ID.Trim() == conference.Conference.UserInfos.UserInfo[i].UserId.Trim())
-                                                && (conference.Conference.UserInfos.UserInfo[i].UserStatus.Trim() == ((int)Constants.ENUM_CALLSTATUS_CALL.CALL_CONNECT).ToString()))
+                                                && (conference.Conference.UserInfos.UserInfo[i].UserStatus.Trim() == ((int)Constants.ENUM_MEMBER_STATUS.ENUM_MEMBER_ENTERED).ToString()))
                                             {
                                                 putConferenceModeChange(conference.Conference.Password.ToString());
                                             }

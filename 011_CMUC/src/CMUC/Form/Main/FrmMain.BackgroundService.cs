@@ -440,7 +440,7 @@ namespace CMUC.Form.Main
 
             // Captured before logout so the presence at the time of failure can be passed to the
             // login window.
-            string currentIMPresence = CMUC.DefineClass.UserInfo.PRESENCE_IM;
+            string currentIMPresence = UserInfo.PRESENCE_IM;
 
             LOG.FatalFormat("CloseBySystemError Reason=[{0}] ErrorMessage=[{1}] currentIMPresence=[{2}]", logoutReason, errorMessage, currentIMPresence);
 
@@ -880,7 +880,7 @@ namespace CMUC.Form.Main
                     }
 
                     // An invalid number clears both forwarding boxes before returning.
-                    if (!ValidationCheck.CheckDialPadCallNumber(sForwardingNumber, (int)CMUC.Class.Login.LoginResults.ForwardingNumberCheckFail))
+                    if (!ValidationCheck.CheckDialPadCallNumber(sForwardingNumber, 23))
                     {
                         this.contMenuCallStatusSetForwardDetail.Text = this.contMenuCallStatusSetForwardDetailTrayIcon.Text = "";
 
@@ -967,7 +967,7 @@ namespace CMUC.Form.Main
             if (IsCallServiceSIP)
             {
                 // 전화기 상황이 발신중, 벨소리, 통화중 이면 숨김
-                toolStripMenuItemCall.Visible = (int)this.BLA_State <= (int)CMUC.Class.BLUETOOTH.BLA.BLA_STATE.BLA_IDLE;
+                toolStripMenuItemCall.Visible = (int)this.BLA_State <= (int)CMUC.NexusLib.BLA_STATE.IDLE;
             }
         }
 

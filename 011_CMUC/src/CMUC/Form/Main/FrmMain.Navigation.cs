@@ -579,6 +579,21 @@ namespace CMUC.Form.Main
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+        /// <summary>
+        /// The data rows of every group grid in the nav bar, group by group.
+        /// </summary>
+        private IEnumerable<DataRow> GetAllDataRows(NavbarControlUCE navControl)
+        {
+            foreach (NavBarGroup group in navControl.Groups.OfType<NavBarGroup>())
+            {
+                AdvBandedGridView view = (group.ControlContainer.Controls[0] as GridControl).MainView as AdvBandedGridView;
+                for (var i = 0; i < view.DataRowCount; ++i)
+                {
+                    yield return view.GetDataRow(i);
+                }
+            }
+        }
+
         private void gridControl_MouseLeave(object sender, EventArgs e)
         {
             GridControl grid = sender as GridControl;

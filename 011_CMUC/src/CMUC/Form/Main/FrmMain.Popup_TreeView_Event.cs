@@ -136,7 +136,7 @@ namespace CMUC.Form.Main
 			}
 			catch (Exception exc)
 			{
-				exc.Dump("ClickOrganazir");
+				dorroTra.ExceptionLog.Dump(exc, "ClickOrganazir");
 			}
 		}
 		
@@ -528,7 +528,7 @@ namespace CMUC.Form.Main
 			}
 			catch (Exception exc)
 			{
-				exc.Dump("ClickMember");
+				dorroTra.ExceptionLog.Dump(exc, "ClickMember");
 			}
 		}
 

@@ -15,7 +15,6 @@ using CMUC.Properties;
 using CMUC.DefineClass.INI;
 using CMUC.Common.Model;
 
-using INIWorker = CMUC.DefineClass.INI.iniControl;
 
 namespace CMUC.Form.Main
 {
@@ -150,7 +149,7 @@ namespace CMUC.Form.Main
             Panel linkButtonPanel = new Panel();
             try
             {
-                bool IsDalteno = INIWorker.INIControl.iniProfileString("IsDalteno", "0", "Customize").Equals("1");
+                bool IsDalteno = iniControl.get_iniProfileString("IsDalteno", "0", "Customize").Equals("1");
 
                 linkButtonPanel.Dock = System.Windows.Forms.DockStyle.Fill;
                 linkButtonPanel.Location = new System.Drawing.Point(2, 45);
@@ -225,7 +224,7 @@ namespace CMUC.Form.Main
             Panel functionPanel = new Panel();
             try
             {
-                bool IsDalteno = INIWorker.INIControl.iniProfileString("IsDalteno", "0", "Customize").Equals("1");
+                bool IsDalteno = iniControl.get_iniProfileString("IsDalteno", "0", "Customize").Equals("1");
 
                 functionPanel.Dock = System.Windows.Forms.DockStyle.Fill;
                 functionPanel.Location = new System.Drawing.Point(2, 45);

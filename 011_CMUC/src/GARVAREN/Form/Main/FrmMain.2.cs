@@ -535,7 +535,7 @@ namespace CMUC.Form.Main
                                 // checks first, so no hidden multi-selection remains.
                                 this.Invoke(new Action(() =>
                                 {
-                                    bool selected = Utils.Enums.StringToBool(option.Value);
+                                    bool selected = option.Value == "1";
 
                                     if (selected)
                                     {
@@ -803,7 +803,7 @@ namespace CMUC.Form.Main
                 return;
             }
 
-            CreateISmsForm(null, ltUsers);
+            CreateISmsForm(null, ltUsers, null, false);
             SetInitPresence();
             SetInitOrg();
         }
