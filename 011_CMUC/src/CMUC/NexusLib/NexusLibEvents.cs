@@ -137,6 +137,13 @@ namespace CMUC.NexusLib
 
         public string Phrase { get; private set; }
 
+        /// <summary>
+        /// The busy-service list the call reported ("NAME:digit, ..."), empty when none.
+        /// </summary>
+        public string BusyService { get; set; }
+
+        public string FromHeader { get; set; }
+
         public void AddExtra(string key, object value)
         {
             extras[key] = value;

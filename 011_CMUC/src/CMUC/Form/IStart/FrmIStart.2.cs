@@ -21,6 +21,7 @@ using CMUC.Class.DB;
 using CMUC.Class.Lib;
 using System.Drawing;
 using CMUC.DefineClass.INI;
+using INI = CMUC.DefineClass.INI;
 using dorroTra;
 using CMUC.Form.Main;
 using nexusXMPP;

@@ -20,7 +20,7 @@ namespace CMUC.Form.IStart
             this.pDepth2Fx3TopTransferSearch.LookAndFeel.UseDefaultLookAndFeel = false;
             this.pDepth2Fx3TopTransferSearch.Margin = new System.Windows.Forms.Padding(0);
             this.pDepth2Fx3TopTransferSearch.Name = "pDepth2Fx3TopTransferSearch";
-            this.pDepth2Fx3TopTransferSearch.Size = new System.Drawing.Size(this.conThisWidth, 281);
+            this.pDepth2Fx3TopTransferSearch.Size = new System.Drawing.Size(conThisWidth, 281);
             this.pDepth2Fx3TopTransferSearch.TabIndex = 11;
             this.pDepth2Fx3TopTransferSearch.Visible = false;
             // 
@@ -38,7 +38,7 @@ namespace CMUC.Form.IStart
             this.fplTransfersBottomButtons.Margin = new System.Windows.Forms.Padding(0);
             this.fplTransfersBottomButtons.Name = "fplTransfersBottomButtons";
             this.fplTransfersBottomButtons.Padding = new System.Windows.Forms.Padding(0, 0, 17, 0);
-            this.fplTransfersBottomButtons.Size = new System.Drawing.Size(this.conThisWidth, 43);
+            this.fplTransfersBottomButtons.Size = new System.Drawing.Size(conThisWidth, 43);
             this.fplTransfersBottomButtons.TabIndex = 125;
             this.fplTransfersBottomButtons.Tag = "btn=5";
             this.fplTransfersBottomButtons.Paint += new System.Windows.Forms.PaintEventHandler(this.fplTransfersBottomButtons_Paint);
@@ -387,7 +387,7 @@ namespace CMUC.Form.IStart
             this.elementHost3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(240)))), ((int)(((byte)(240)))), ((int)(((byte)(240)))));
             this.elementHost3.Location = new System.Drawing.Point(0, 67);
             this.elementHost3.Name = "elementHost3";
-            this.elementHost3.Size = new System.Drawing.Size(this.conThisWidth, 168);
+            this.elementHost3.Size = new System.Drawing.Size(conThisWidth, 168);
             this.elementHost3.TabIndex = 999;
             this.elementHost3.Text = "elementHost1";
             this.elementHost3.Child = null;
@@ -412,7 +412,7 @@ namespace CMUC.Form.IStart
             this.pDepth0x1Bottom.LookAndFeel.UseDefaultLookAndFeel = false;
             this.pDepth0x1Bottom.MinimumSize = new System.Drawing.Size(0, 30);
             this.pDepth0x1Bottom.Name = "pDepth0x1Bottom";
-            this.pDepth0x1Bottom.Size = new System.Drawing.Size(this.conThisWidth, 86);
+            this.pDepth0x1Bottom.Size = new System.Drawing.Size(conThisWidth, 86);
             this.pDepth0x1Bottom.TabIndex = 8;
             this.pDepth0x1Bottom.Visible = false;
             // 

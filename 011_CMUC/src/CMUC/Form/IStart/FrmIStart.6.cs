@@ -291,7 +291,7 @@ namespace CMUC.Form.IStart
                             this.m_frmMain.UserInfo.USER_ID,
                             this.m_frmMain.UserInfo.DEVICE_TYPE,
                             this.m_frmMain.UserInfo.PRESENCE_IM,
-                            ((int)CMUC.Class.Common.Commons.eVoicePresence.IGNORE).ToString(),
+                            ((int)CMUC.Class.Common.Commons.eCallStatus.IGNORE).ToString(),
                             ((int)videoStatus).ToString());
             }
             catch (Exception ex)
@@ -311,18 +311,18 @@ namespace CMUC.Form.IStart
         {
             foreach (var serviceInfomation in oneDigitServiceInfomations)
             {
-                // Only the "nonumber" and "private" contents are appended to the label in
-                // parentheses. For example, PartyNumber "991234" with Content "private" shows as
+                // Only the "nonumber" and "private" names are appended to the label in
+                // parentheses. For example, Digit "991234" with Name "private" shows as
                 // "1234 (private)".
-                if (serviceInfomation.Content == "nonumber" || serviceInfomation.Content == "private")
+                if (serviceInfomation.Name == "nonumber" || serviceInfomation.Name == "private")
                 {
                     yield return new ToolStripMenuItem
                     {
                         Text =
-                            serviceInfomation.PartyNumber.StartsWith("99")
-                                ? serviceInfomation.PartyNumber.Substring(2, serviceInfomation.PartyNumber.Length - 2) + " (" + serviceInfomation.Content + ")"
-                                : serviceInfomation.PartyNumber + " (" + serviceInfomation.Content + ")",
-                        Tag = serviceInfomation.PartyNumber
+                            serviceInfomation.Digit.StartsWith("99")
+                                ? serviceInfomation.Digit.Substring(2, serviceInfomation.Digit.Length - 2) + " (" + serviceInfomation.Name + ")"
+                                : serviceInfomation.Digit + " (" + serviceInfomation.Name + ")",
+                        Tag = serviceInfomation.Digit
                     };
                 }
                 else
@@ -330,10 +330,10 @@ namespace CMUC.Form.IStart
                     yield return new ToolStripMenuItem
                     {
                         Text =
-                            serviceInfomation.PartyNumber.StartsWith("99")
-                                ? serviceInfomation.PartyNumber.Substring(2, serviceInfomation.PartyNumber.Length - 2)
-                                : serviceInfomation.PartyNumber,
-                        Tag = serviceInfomation.PartyNumber
+                            serviceInfomation.Digit.StartsWith("99")
+                                ? serviceInfomation.Digit.Substring(2, serviceInfomation.Digit.Length - 2)
+                                : serviceInfomation.Digit,
+                        Tag = serviceInfomation.Digit
                     };
                 }
             }

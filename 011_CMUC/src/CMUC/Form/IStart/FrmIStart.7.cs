@@ -8,6 +8,7 @@ using CMUC.Properties;
 using DevExpress.XtraEditors;
 using log4net;
 using dorroTra;
+using static dorroTra.ReceiveConference;
 using RemoteClientController;
 using System;
 using System.Collections.Generic;

@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using CMUC.Class.Common;
+using CMUC.Class.DB;
 using CMUC.Class.Lib;
 using CMUC.Form.Main;
 using CMUC.Net.ChatFile;
@@ -205,6 +206,15 @@ namespace CMUC.Form.IStart
             if (e.KeyCode == Keys.Escape && !IsSessionObjectAlloc)
             {
                 this.Close();
+            }
+        }
+
+        private void FrmIStart_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            // Esc 는 FrmIStart_KeyDown 에서 창을 닫는다
+            if (e.KeyCode == Keys.Escape)
+            {
+                e.IsInputKey = true;
             }
         }
 

@@ -40,6 +40,8 @@ using FFmpeg.AutoGen;
 
 namespace CMUC.Form.IStart
 {
+    using Task = System.Threading.Tasks.Task;
+
     public partial class FrmIStart : DevExpress.XtraEditors.XtraForm, INotifyPropertyChanged, IDragDropCompleted
     {
         /// <summary>

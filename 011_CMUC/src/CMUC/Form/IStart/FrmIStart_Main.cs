@@ -107,7 +107,7 @@ namespace CMUC.Form.IStart
                         if (SessionCurrent != null)
                         {
                             SessionTransfer = SessionCurrent;
-                            SessionCurrent = new CMUC.CallService.SessionImpl(nexusSipSessionCall);
+                            SessionCurrent = new CallService.SessionImpl(nexusSipSessionCall);
 
                             // The two sessions point at each other through IsConsultationId. The
                             // DISCONNECTED handling below depends on that link to decide whether
@@ -133,7 +133,7 @@ namespace CMUC.Form.IStart
                         }
                         else
                         {
-                            SessionCurrent = new CMUC.CallService.SessionImpl(nexusSipSessionCall);
+                            SessionCurrent = new CallService.SessionImpl(nexusSipSessionCall);
                         }
 
                         if (SessionCurrent.IsGroupCall || UriUtility.GetRemotePartyUriDN(SessionCurrent.RemotePartyUri) == "group_call")

@@ -20,6 +20,7 @@ namespace CMUC.Form.IStart
     using CMUC.Form.Main;
     using CMUC.Properties;
     using Interop = global::Interop;
+    using Task = System.Threading.Tasks.Task;
 
     public partial class FrmIStart : DevExpress.XtraEditors.XtraForm, INotifyPropertyChanged, IDragDropCompleted
     {
