@@ -53,7 +53,7 @@ namespace ucserver
             m_Handlers["ucTaskIsRead"] = r => MarkFlags(r, m_Tasks, "Read");
             m_Handlers["ucConference"] = ConferenceRequest;
             m_Handlers["ucAddressBooks"] = AddressBooks;
-            m_Handlers["ucMobileSMS"] = r => { MobileSms.Add(r.Item); Reply(r, X(r.Context, r.Item.Elements())); };
+            m_Handlers["ucMobileSMS"] = r => { MobileSms.Add(r.Item); Reply(r); };
         }
 
         /// <summary>The ids of the Master and the Member entries of an iSMS note, schedule or task.</summary>
