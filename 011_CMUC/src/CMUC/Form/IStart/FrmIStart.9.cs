@@ -1072,7 +1072,7 @@ namespace CMUC.Form.IStart
             hangupButtonEnableTimer.Start();
         }
 
-        private void DisplayCRMBtn(bool isVisible)
+        public void DisplayCRMBtn(bool isVisible)
         {
             pbCrmContact.Visible = isVisible;
         }
@@ -1692,7 +1692,7 @@ namespace CMUC.Form.IStart
         /// <summary>
         /// ScreenMode 를 바꾸고 그에 맞게 영역을 보이거나 숨긴다. completed 는 배치가 끝난 뒤 실행된다.
         /// </summary>
-        private void iStartformResize(string screenMode, Action completed)
+        public void iStartformResize(string screenMode, Action completed)
         {
             if (!string.IsNullOrWhiteSpace(screenMode) && screenMode.Split('.').Length >= 5)
             {
@@ -1727,7 +1727,7 @@ namespace CMUC.Form.IStart
         /// <summary>
         /// 상단 버튼(IM, CALL, VIDEO, SHARE)의 사용중 표시
         /// </summary>
-        private void UpdateTopButton(string buttonName, bool isActive)
+        public void UpdateTopButton(string buttonName, bool isActive)
         {
             LibNCB_Skin.SkinButton button = null;
             switch (buttonName)

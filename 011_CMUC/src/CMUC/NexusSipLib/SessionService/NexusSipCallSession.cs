@@ -12,6 +12,7 @@ namespace CMUC.NexusSipLib.SessionService
         private readonly NexusSipCallControler callControler;
 
         public int callIndex;
+        public RvBool isIncoming;
         public string callId;
         public string asserted;
         public string huntGroupName;
@@ -32,6 +33,7 @@ namespace CMUC.NexusSipLib.SessionService
         {
             this.callControler = callControler;
             this.callIndex = callIndex;
+            this.isIncoming = bInComing;
             this.callId = callId;
             this.asserted = asserted;
             this.huntGroupName = diversion;
