@@ -118,7 +118,6 @@ namespace ucserver
 
         private object Answer(HttpListenerRequest request, string[] path, byte[] body)
         {
-            string route = string.Join("/", path.Take(3));
             string last = path.Last();
             switch (path.Length > 1 && path[0] == "xml" ? path[1] : path[0])
             {
