@@ -706,9 +706,9 @@ namespace CMUC.Form.Main
                 CMUC.Form.IStart.FrmIStart selFrmIStart = null;
                 lock (iStartFormListLocker)
                 {
-                    // Only a live window whose m_InetUserId matches the user takes the call;
+                    // Only a live window with this user alone takes the call;
                     // otherwise a new window dials through the "makeCall:number:user" argument.
-                    selFrmIStart = m_iStartFormList.FirstOrDefault(D => D.IsIStartFormDestoryed == false && D.m_InetUserId == userId);//한사람과의 대화 진행 중인 경우
+                    selFrmIStart = m_iStartFormList.FirstOrDefault(D => D.IsDisposed == false && D.EqualsUsersInEntryTable(new[] { userId }));//한사람과의 대화 진행 중인 경우
                 }
 
                 if (selFrmIStart != null)

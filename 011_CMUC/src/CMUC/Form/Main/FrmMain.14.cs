@@ -737,7 +737,7 @@ namespace CMUC.Form.Main {
                 FrmIStart frmIStart;
                 // m_iStartFormList is read under iStartFormListLocker.
                 lock( iStartFormListLocker ) {
-                    frmIStart = m_iStartFormList.FirstOrDefault(D => D.isIStartSipList( userId ));
+                    frmIStart = m_iStartFormList.FirstOrDefault(D => D.EqualsUsersInEntryTable( sip ));
                 }
 
                 // An existing call window for this user is reused and told to start video, rather

@@ -170,7 +170,7 @@ namespace CMUC.Form.Main
                                 else
                                 {
                                     remoteUserId = UriUtility.GetUUIDFromRemotePartyUri(remoteParty, this.m_dsMaster);
-                                    istart = m_iStartFormList.FirstOrDefault(b => b.userID == remoteUserId);
+                                    istart = m_iStartFormList.FirstOrDefault(b => b.EqualsUsersInEntryTable(new[] { remoteUserId }));
                                 }
 
                                 if (istart == null)

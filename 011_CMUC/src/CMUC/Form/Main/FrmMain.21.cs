@@ -325,7 +325,7 @@ namespace CMUC.Form.Main
                 {
                     preForm = this.m_iStartFormList.FirstOrDefault(
                         a =>
-                        a.Talker == strOtherUserId.Trim() && a.ISTART_TYPE == IStart.START_TYPE.TYPE_ALONE 
+                        a.EqualsUsersInEntryTable(new[] { strOtherUserId.Trim() })
                         );
                 }
 

@@ -736,7 +736,7 @@ namespace CMUC.Form.Main {
 
                 // A null or empty groupUUID can still match a window whose own GroupUUID is null
                 // or empty. Callers therefore also check the UUID before reusing the window.
-                return this.m_iStartFormList.FirstOrDefault(x => x.m_cmucDoOperate.GroupUUID == groupUUID);
+                return this.m_iStartFormList.FirstOrDefault(x => x.GroupUUID == groupUUID);
             }
             finally
             {

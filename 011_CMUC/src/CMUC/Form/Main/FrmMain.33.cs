@@ -345,7 +345,7 @@ namespace CMUC.Form.Main
                 try
                 {
                     // iSMS 폼 중복 검사 : Keep the iSMS popup window alive 적용
-                    argISms = m_iSmsFormList.FirstOrDefault(ism => ism.GroupUUID.Equals(UUID));
+                    argISms = m_iSmsFormList.FirstOrDefault(ism => ism.uuid != null && ism.uuid.Equals(UUID));
                     if (argISms != null)
                     {
                         argISms.SetForeground();

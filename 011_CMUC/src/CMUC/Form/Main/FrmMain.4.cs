@@ -60,16 +60,13 @@ namespace CMUC.Form.Main {
 							DialingStatus = DIALING_STATUS.DIALING_REQUEST;
 							
 							FrmIStart iStartForm = null;
-							// An existing call window is reused only when it is open, not on hold,
-							// at STEP3, not chatting, and holds exactly one member card for this
-							// same user (case-insensitive). Otherwise a new window is opened with
-							// a "makeCall:" request.
+							// An existing call window is reused only when it is open, has no call
+							// in progress and holds exactly this same user. Otherwise a new window
+							// is opened with a "makeCall:" request.
 							lock (iStartFormListLocker)
 							{
-								iStartForm = m_iStartFormList.FirstOrDefault(F => !F.IsDisposed && F.m_bHold == false && F.Step == CMUC.Form.IStart.FrmIStart.STEPS.STEP3 &&
-											 F.isChatting() == false &&
-											 F.panelEx_MemberSelect.Controls.Count == 1 &&
-											 ((CMUC.Controls.MemberCard)F.panelEx_MemberSelect.Controls[0]).UserId.ToUpper() == strOtherUserId.Trim().ToUpper());
+								iStartForm = m_iStartFormList.FirstOrDefault(F => !F.IsDisposed && F.SessionCurrent == null &&
+											 F.EqualsUsersInEntryTable(new[] { strOtherUserId.Trim() }));
 
 							}
 

@@ -374,7 +374,8 @@ namespace CMUC.Form.Main
 
                 //FrmIStart
                 int x, y;
-                this.m_iStartFormList[m_iStartFormList.Count - 2].FrmIStart_GetPosition(out x, out y);
+                x = this.m_iStartFormList[m_iStartFormList.Count - 2].Location.X;
+                y = this.m_iStartFormList[m_iStartFormList.Count - 2].Location.Y;
 
                 point = new Point(x, y);
 
@@ -444,7 +445,8 @@ namespace CMUC.Form.Main
                 }
             }
 
-            (popupForm as FrmIStart).FrmIStart_SetPosition(point);
+            popupForm.StartPosition = FormStartPosition.Manual;
+            popupForm.Location = point;
             LOG.Debug("X is point.X + popupForm.Location.X=" + popupForm.Location.X
                 + " popupForm.Location.Y=" + popupForm.Location.Y);
 

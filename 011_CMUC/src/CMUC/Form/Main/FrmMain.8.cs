@@ -23,6 +23,7 @@ using nexusXMPP;
 using DevExpress.XtraGrid;
 using CMUC.Controls;
 using log4net;
+using CMUC.Controls.Extensions;
 
 namespace CMUC.Form.Main
 {

@@ -13,6 +13,7 @@ using DevExpress.XtraTab;
 using CMUC.Class.Common;
 using CMUC.Class.Lib;
 using CMUC.Form.IStart;
+using CMUC.Controls.Extensions;
 
 namespace CMUC.Form.Main
 {
