@@ -115,7 +115,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public class ImageComboBoxItemCollection : NotifyList<ImageComboBoxItem>
     {
-        public void Add(object value) => Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value));
+        public void Add(object value) => base.Add(value as ImageComboBoxItem ?? new ImageComboBoxItem(value));
         public ImageComboBoxItem GetItem(object value) => Find(i => Equals(i.Value, value));
         public void AddRange(object[] items) { foreach (var i in items) Add(i); }
     }
