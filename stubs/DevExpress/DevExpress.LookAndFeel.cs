@@ -21,11 +21,18 @@ namespace DevExpress.LookAndFeel
         public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel && this != Default && skinName.Length == 0 ? Default : this;
         public string ActiveSkinName => ActiveLookAndFeel.SkinName;
         public event EventHandler StyleChanged;
+        internal void RaiseStyleChanged() => StyleChanged?.Invoke(this, EventArgs.Empty);
         public void SetSkinStyle(string name) { Style = LookAndFeelStyle.Skin; UseDefaultLookAndFeel = false; SkinName = name; }
         public void SetDefaultStyle() { UseDefaultLookAndFeel = true; SkinName = ""; }
         public void SetStyle(LookAndFeelStyle style, bool xp, bool useDefault) { Style = style; UseWindowsXPTheme = xp; UseDefaultLookAndFeel = useDefault; }
         public void SetStyle(LookAndFeelStyle style, bool xp, bool useDefault, string skin) { SetStyle(style, xp, useDefault); SkinName = skin; }
         public void Assign(UserLookAndFeel l) { if (l != null) { Style = l.Style; skinName = l.skinName; UseDefaultLookAndFeel = l.UseDefaultLookAndFeel; } }
+    }
+
+    public static class LookAndFeelHelper
+    {
+        /// <summary>Tells everything that follows the default look and feel that it changed.</summary>
+        public static void ForceDefaultLookAndFeelChanged() => UserLookAndFeel.Default.RaiseStyleChanged();
     }
 
     /// <summary>A component that sets the application's default look and feel.</summary>

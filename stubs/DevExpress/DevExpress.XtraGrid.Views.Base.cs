@@ -196,8 +196,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public Control ActiveEditor => GridControl?.EditingControl;
         public GridColumnSortInfoCollection SortInfo => sortInfo ?? (sortInfo = new GridColumnSortInfoCollection(this));
         GridColumnSortInfoCollection sortInfo;
-        public void BeginSorting() => GridControl?.BeginUpdate();
-        public void EndSorting() { GridControl?.EndUpdate(); ApplySort(); }
+        public void BeginSort() => GridControl?.BeginUpdate();
+        public void EndSort() { GridControl?.EndUpdate(); ApplySort(); }
+        public event EventHandler StartSorting, EndSorting;
         public StyleFormatConditionCollection FormatConditions { get; } = new StyleFormatConditionCollection();
 
         /// <summary>Sorts a DataTable or DataView source by SortInfo.</summary>
@@ -207,7 +208,9 @@ namespace DevExpress.XtraGrid.Views.Base
             var dv = src as DataView ?? (src as DataTable)?.DefaultView;
             if (dv == null) return;
             var parts = SortInfo.Where(i => i.Column?.FieldName != null && dv.Table.Columns.Contains(i.Column.FieldName) && i.SortOrder != ColumnSortOrder.None).Select(i => "[" + i.Column.FieldName + "]" + (i.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC"));
+            StartSorting?.Invoke(this, EventArgs.Empty);
             dv.Sort = string.Join(", ", parts);
+            EndSorting?.Invoke(this, EventArgs.Empty);
         }
         public string FindFilterText { get; set; }
         public bool Editable => OptionsBehavior.Editable && !OptionsBehavior.ReadOnly;

@@ -52,7 +52,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoCalcPreviewLineCount { get; set; }
         public bool ShowEmbeddedDetailIndent { get; set; }
         public int HeaderFilterButtonShowMode { get; set; }
-        public bool BestFitMaxRowCount { get; set; }
+        public int BestFitMaxRowCount { get; set; }
         public bool ShowErrorPanel { get; set; }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
     }

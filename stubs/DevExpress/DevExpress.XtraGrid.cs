@@ -77,6 +77,7 @@ namespace DevExpress.XtraGrid
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool UseEmbeddedNavigator { get; set; }
+        public object MenuManager { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
         public DefaultBoolean AllowRestoreSelectionAndFocusedRow { get; set; }
         public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; value?.Attach(this); } }

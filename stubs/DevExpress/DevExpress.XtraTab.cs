@@ -99,6 +99,7 @@ namespace DevExpress.XtraTab
         public object Images { get; set; }
         public DefaultBoolean MultiLine { get => Multiline ? DefaultBoolean.True : DefaultBoolean.False; set => Multiline = value == DefaultBoolean.True; }
         public TabPageImagePosition PageImagePosition { get; set; }
+        public new Padding Padding { get; set; }
         public string PaintStyleName { get; set; }
         public new DefaultBoolean ShowToolTips { get => base.ShowToolTips ? DefaultBoolean.True : DefaultBoolean.False; set => base.ShowToolTips = value != DefaultBoolean.False; }
         public int TabPageWidth { get; set; }
