@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraGrid.Columns;
@@ -105,17 +106,75 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public override GridColumn CreateColumn() => new BandedGridColumn();
         public event BandHeaderCustomDrawEventHandler CustomDrawBandHeader;
 
+        /// <summary>Columns of a band's lower rows, drawn under the band's first column.</summary>
+        internal readonly Dictionary<GridColumn, List<GridColumn>> Stacked = new Dictionary<GridColumn, List<GridColumn>>();
+        internal int BandRows { get; private set; } = 1;
+
+        /// <summary>Each band's top-row columns, side by side; the columns of its other rows stack under the first of them.</summary>
         internal override IEnumerable<GridColumn> VisibleColumnsInOrder()
         {
-            var seen = new HashSet<GridColumn>();
-            foreach (var col in LeafBands(Bands).SelectMany(b => b.Columns.Where(c => c.Visible).OrderBy(c => c.RowIndex).ThenBy(c => c.ColVIndex)))
-                if (seen.Add(col)) yield return col;
+            Stacked.Clear();
+            BandRows = 1;
+            var r = new List<GridColumn>();
+            foreach (var b in LeafBands(Bands))
+            {
+                var cols = b.Columns.Where(c => c.Visible).OrderBy(c => c.RowIndex).ThenBy(c => c.ColVIndex).ToList();
+                if (cols.Count == 0) continue;
+                int top = cols[0].RowIndex;
+                var lead = cols[0];
+                var below = cols.Where(c => c.RowIndex != top).Cast<GridColumn>().ToList();
+                r.AddRange(cols.Where(c => c.RowIndex == top));
+                if (below.Count > 0) { Stacked[lead] = below; BandRows = Math.Max(BandRows, below.Select(c => ((BandedGridColumn)c).RowIndex).Distinct().Count() + 1); }
+            }
+            return r.Distinct();
+        }
+
+        internal override void ApplyOptions(GridControl g)
+        {
+            base.ApplyOptions(g);
+            if (BandRows < 2) return;
+            int h = (RowHeight > 0 ? RowHeight : 20) * BandRows;
+            g.RowTemplate.Height = h;
+            foreach (DataGridViewRow r in g.Rows) r.Height = h;
+        }
+
+        /// <summary>A column with others stacked under it draws each on its own line.</summary>
+        internal override void PaintCell(DataGridViewCellPaintingEventArgs e)
+        {
+            base.PaintCell(e);
+            var lead = GridControl.ColumnAt(e.ColumnIndex);
+            if (e.Handled || lead == null || !Stacked.TryGetValue(lead, out var below)) return;
+            e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+            var lines = new List<GridColumn> { lead };
+            lines.AddRange(below);
+            int lineH = e.CellBounds.Height / BandRows;
+            for (int i = 0; i < lines.Count; i++)
+            {
+                var col = lines[i];
+                var rect = new Rectangle(e.CellBounds.X + 2, e.CellBounds.Y + i * lineH, e.CellBounds.Width - 4, lineH);
+                var a = new AppearanceObject();
+                a.Assign(col.AppearanceCell);
+                a.TextOptions.HAlignment = col.AppearanceCell.TextOptions.HAlignment;
+                RaiseRowCellStyle(e.RowIndex, col, a);
+                var value = GetRowCellValue(e.RowIndex, col);
+                if (value is Image img) { e.Graphics.DrawImage(img, rect.X, rect.Y + (lineH - Math.Min(lineH, img.Height)) / 2, Math.Min(img.Width, rect.Width), Math.Min(lineH, img.Height)); continue; }
+                var fore = (e.State & DataGridViewElementStates.Selected) != 0 && !a.Options.UseForeColor ? e.CellStyle.SelectionForeColor : a.Options.UseForeColor ? a.ForeColor : e.CellStyle.ForeColor;
+                var flags = TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix | (a.TextOptions.HAlignment == HorzAlignment.Center ? TextFormatFlags.HorizontalCenter : a.TextOptions.HAlignment == HorzAlignment.Far ? TextFormatFlags.Right : TextFormatFlags.Left);
+                TextRenderer.DrawText(e.Graphics, GetRowCellDisplayText(e.RowIndex, col) ?? "", a.Options.UseFont ? a.Font : e.CellStyle.Font, rect, fore, flags);
+            }
+            e.Handled = true;
         }
         static IEnumerable<GridBand> LeafBands(GridBandCollection bands) => bands.Ordered().SelectMany(b => b.HasChildren ? LeafBands(b.Children) : new[] { b });
 
         public new BandedGridHitInfo CalcHitInfo(Point p)
         {
             var h = CalcHitInfo(new BandedGridHitInfo(), p);
+            if (h.InRowCell && h.Column != null && Stacked.TryGetValue(h.Column, out var below))
+            {
+                var cell = GridControl.GetCellDisplayRectangle(GridControl.IndexOf(h.Column), h.RowHandle, false);
+                int line = (p.Y - cell.Y) / Math.Max(1, cell.Height / BandRows);
+                if (line > 0) h.Column = below[Math.Min(line, below.Count) - 1];
+            }
             h.Band = (h.Column as BandedGridColumn)?.OwnerBand;
             return h;
         }

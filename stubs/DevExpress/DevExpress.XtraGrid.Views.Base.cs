@@ -260,7 +260,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 CustomUnboundColumnData?.Invoke(this, u);
                 if (u.Value != null) { e.Value = u.Value; e.FormattingApplied = !(GridControl.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn); }
             }
-            if ((e.Value == null || e.Value == DBNull.Value || !(e.Value is Image || e.Value is byte[])) && GridControl.Columns[e.ColumnIndex] is DataGridViewImageColumn) { e.Value = null; e.FormattingApplied = true; }
+            if ((e.Value == null || e.Value == DBNull.Value || !(e.Value is Image || e.Value is byte[])) && GridControl.Columns[e.ColumnIndex] is DataGridViewImageColumn) { e.Value = null; e.CellStyle.NullValue = null; e.FormattingApplied = true; }
             if (e.Value is byte[] bytes && GridControl.Columns[e.ColumnIndex] is DataGridViewImageColumn)
             {
                 try { using (var ms = new System.IO.MemoryStream(bytes)) e.Value = Image.FromStream(ms); } catch (ArgumentException) { e.Value = null; }

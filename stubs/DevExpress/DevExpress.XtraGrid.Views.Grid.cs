@@ -238,12 +238,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (RowCellStyle != null)
             {
                 var a = new AppearanceObject();
-                var cs = new RowCellStyleEventArgs(e.RowIndex, col, a, e.Value);
-                RowCellStyle(this, cs);
+                RaiseRowCellStyle(e.RowIndex, col, a);
                 GridControl.ApplyAppearance(a, e.CellStyle);
                 if (a.Options.UseBackColor && !a.BackColor.IsEmpty && a.BackColor.A == 255) e.CellStyle.SelectionBackColor = a.BackColor;
             }
         }
+
+        internal void RaiseRowCellStyle(int row, GridColumn col, AppearanceObject a) => RowCellStyle?.Invoke(this, new RowCellStyleEventArgs(row, col, a, GetRowCellValue(row, col)));
 
         internal override void PaintCell(DataGridViewCellPaintingEventArgs e)
         {

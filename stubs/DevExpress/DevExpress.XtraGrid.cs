@@ -173,7 +173,13 @@ namespace DevExpress.XtraGrid
         protected override void OnKeyPress(KeyPressEventArgs e) { View?.RaiseKeyPress(e); if (!e.Handled) base.OnKeyPress(e); }
         protected override void OnCellMouseClick(DataGridViewCellMouseEventArgs e) { base.OnCellMouseClick(e); if (e.RowIndex >= 0) View?.RaiseRowCellClick(e); }
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e) { base.OnCellFormatting(e); if (e.RowIndex >= 0) View?.FormatCell(e); }
-        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e) { base.OnCellPainting(e); if (e.RowIndex >= 0 && !e.Handled) View?.PaintCell(e); }
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (e.RowIndex < 0 || e.Handled) return;
+            View?.PaintCell(e);
+            if (!e.Handled && e.ColumnIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewImageColumn && !(e.FormattedValue is Image)) { e.PaintBackground(e.CellBounds, (e.State & DataGridViewElementStates.Selected) != 0); e.Handled = true; }
+        }
         protected override void OnCellValueChanged(DataGridViewCellEventArgs e) { base.OnCellValueChanged(e); if (e.RowIndex >= 0) View?.RaiseCellValueChanged(e.RowIndex, ColumnAt(e.ColumnIndex), this[e.ColumnIndex, e.RowIndex].Value); }
         protected override void OnCurrentCellDirtyStateChanged(EventArgs e) { base.OnCurrentCellDirtyStateChanged(e); if (IsCurrentCellDirty && CurrentCell is DataGridViewCheckBoxCell) CommitEdit(DataGridViewDataErrorContexts.Commit); }
         protected override void OnSelectionChanged(EventArgs e) { base.OnSelectionChanged(e); View?.RaiseSelectionChanged(); }

@@ -85,7 +85,7 @@ public class PresenceListTests : IDisposable
         Application.DoEvents();
 
         Assert.Same(busy, grid.Rows[1].Cells["colColor"].FormattedValue);
-        Assert.Equal("in a meeting", grid.Rows[1].Cells["colStatus"].FormattedValue);
+        Assert.Equal("in a meeting", ((AdvBandedGridView)grid.MainView).GetRowCellDisplayText(1, "User_Today"));
         Assert.NotSame(busy, grid.Rows[0].Cells["colColor"].FormattedValue);
     }
 
