@@ -4,12 +4,12 @@ using System.Diagnostics;
 
 namespace dorroTra
 {
-    public class ExceptionLog
+    public static class ExceptionLog
     {
         /// <summary>
         /// Logs the location of the innermost frame of the exception's stack trace.
         /// </summary>
-        public static void Dump(Exception ex, string title = "")
+        public static void Dump(this Exception ex, string title = "")
         {
             ILog logger = LogManager.GetLogger(typeof(Exception));
 

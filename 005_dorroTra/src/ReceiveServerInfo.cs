@@ -65,6 +65,10 @@ namespace dorroTra
 
             public string LI;
             public string TN;
+            /// <summary>
+            /// The XMPP port of the entry; the reply as protocol parses it does not carry it, so it stays null.
+            /// </summary>
+            public string XTN;
 
             /// <summary>
             /// Used for logs and lists, for example "3 [main] Type=[10]".
@@ -123,6 +127,21 @@ namespace dorroTra
             public string Option;
             public string Description;
             public string ModificationDate;
+            /// <summary>
+            /// The user's XMPP account; the reply as protocol parses it does not carry it, so it stays null.
+            /// </summary>
+            public string XmppId;
+            public string XmppPw;
+        }
+
+        /// <summary>
+        /// A conference number of the user; no reply as protocol parses it carries one.
+        /// </summary>
+        public struct ucConfInfo
+        {
+            public string sn;
+            public string phonenumber;
+            public string state;
         }
 
         /// <summary>
@@ -302,6 +321,7 @@ namespace dorroTra
             public PWChange PwChangeInfo;
             public ucServers Servers;
             public string OS;
+            public ucConfInfo[] ucConf;
         }
 
 
