@@ -289,7 +289,67 @@ namespace CMUC.Class.Common
             /// <summary>
             /// Set apart after the presence states 1 to 9, so a new presence state cannot take 10.
             /// </summary>
-            NOT_UCE_USER = 10
+            NOT_UCE_USER = 10,
+
+            // 상태 아이콘에서 쓰는 이름
+            NO_DEFINITION = NONE,
+            LOG_OUT = OFF_LINE,
+            MEETING = IN_MEETING,
+            DO_NOT_DISTURB = DND,
+            PHONE = 11,
+            WEARING = 12
+        }
+
+        /// <summary>
+        /// 상태 아이콘 이미지 목록의 순서
+        /// </summary>
+        public enum PresenceList
+        {
+            PRESENCE_1_AVAILABLE = 0,
+            PRESENCE_2_DONOTDISTURB = 1,
+            PRESENCE_3_AWAY = 2,
+            PRESENCE_4_UC = 3,
+            PRESENCE_5_LOGOUT = 4,
+            PRESENCE_6_OFFLINE = 5
+        }
+
+        /// <summary>
+        /// 메신저 상태 중 자동 자리비움에서 쓰는 값 (eIMPresence 와 같은 값)
+        /// </summary>
+        public enum ePresence : uint
+        {
+            AVAILABLE = eIMPresence.ON_LINE,
+            BUSY = eIMPresence.BUSY
+        }
+
+        /// <summary>
+        /// 전화 상태 아이콘 (eCallStatus 와 같은 값)
+        /// </summary>
+        public enum eCallPresence : uint
+        {
+            VIDEO_ONLY = eCallStatus.NONE,
+            N_A = eCallStatus.UNAVAILABLE,
+            IDLE = eCallStatus.IDLE,
+            BUSY = eCallStatus.BUSY,
+            TRNSFER = eCallStatus.FORWARD,
+            DND = eCallStatus.DND
+        }
+
+        /// <summary>
+        /// 전화기 등록 결과로 보내는 전화 상태 (eCallStatus 와 같은 값)
+        /// </summary>
+        public enum eChange : uint
+        {
+            EVENT_CHANGE_CLIENT_STATE = eCallStatus.UNAVAILABLE,
+            EVENT_CHANGE_CONNECTED = eCallStatus.IDLE
+        }
+
+        /// <summary>
+        /// 화상 사용 불가 (eVideoStatus 와 같은 값)
+        /// </summary>
+        public enum ePresenceVideo : uint
+        {
+            VIDEO_DISALLOW = eVideoStatus.UNAVAILABLE
         }
 
         /// <summary>
@@ -311,7 +371,12 @@ namespace CMUC.Class.Common
             OFFLINE = 42,
             IDLE = 43,
             BUSY = 44,
-            DND = 45
+            DND = 45,
+            ONLINE = IDLE,
+            /// <summary>
+            /// uce 전용 추가
+            /// </summary>
+            MARKER_VISIBLE = 46
         }
 
     }
