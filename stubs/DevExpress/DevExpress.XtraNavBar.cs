@@ -454,16 +454,10 @@ namespace DevExpress.XtraNavBar.ViewInfo
         }
     }
 
-    public class CustomDrawNavBarElementEventArgs : EventArgs
+    public class CustomDrawNavBarElementEventArgs : CustomDrawObjectEventArgs
     {
-        public CustomDrawNavBarElementEventArgs(ObjectInfoArgs info, Rectangle bounds, Graphics g) { ObjectInfo = info; RealBounds = bounds; Graphics = g; }
-        public ObjectInfoArgs ObjectInfo { get; }
-        public Rectangle RealBounds { get; }
-        public Graphics Graphics { get; }
-        public GraphicsCache Cache => ObjectInfo.Cache;
+        public CustomDrawNavBarElementEventArgs(ObjectInfoArgs info, Rectangle bounds, Graphics g) : base(info, bounds, g) { }
         public string Caption => (ObjectInfo as NavGroupInfoArgs)?.Group.Caption;
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool Handled { get; set; }
     }
     public delegate void CustomDrawNavBarElementEventHandler(object sender, CustomDrawNavBarElementEventArgs e);
     public class CustomDrawObjectEventArgs : EventArgs
