@@ -737,7 +737,7 @@ namespace CMUC.Form.Main {
                 FrmIStart frmIStart;
                 // m_iStartFormList is read under iStartFormListLocker.
                 lock( iStartFormListLocker ) {
-                    frmIStart = m_iStartFormList.FirstOrDefault(D => D.EqualsUsersInEntryTable( sip ));
+                    frmIStart = m_iStartFormList.FirstOrDefault(D => D.GetUserIdListFromEntryTable().Contains( userId ));
                 }
 
                 // An existing call window for this user is reused and told to start video, rather

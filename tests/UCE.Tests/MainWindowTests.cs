@@ -1,0 +1,181 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CMUC.Class.Common;
+using CMUC.Class.DB;
+using CMUC.Class.Lib;
+using CMUC.DefineClass.Userinfo;
+using CMUC.Form.Main;
+using CMUC.Services.Impl;
+using dorroTra;
+using Xunit;
+
+namespace UCE.Tests
+{
+    /// <summary>
+    /// The main window's jobs through its own handlers: favourites groups, presence, a user's
+    /// detail, the search and logout. The window is built as FrmLogin builds it, with the master
+    /// tables holding user1 (me) and user2.
+    /// </summary>
+    public class MainWindowTests : IClassFixture<UceFixture>
+    {
+        public MainWindowTests(UceFixture fixture)
+        {
+            fixture.WriteSetup();
+            // UceLibrary first: iniControl's path is read from it.
+            UceLibrary.GetRootFolder();
+            typeof(FrmMain).Assembly.GetType("CMUC.DefineClass.INI.iniControl").GetMethod("InitFileFolder").Invoke(null, null);
+            MultiLanguageUtil.SetCultureInfo();
+        }
+
+        private static object Call(object target, string name, params object[] args)
+        {
+            MethodInfo method = typeof(FrmMain).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(M => M.Name == name && M.GetParameters().Length == args.Length);
+            return method.Invoke(target, args);
+        }
+
+        private static T Field<T>(object target, string name)
+        {
+            return (T)typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static FrmMain NewMainWindow()
+        {
+            new Control().Dispose();
+            FrmMain main = new FrmMain();
+            main.m_cmucUser_info = new CUserinfo { USER_ID = "user1", USER_NAME = "User One" };
+            main.m_dorroTra = new dorroTraObject("1.0", "2026-01-01");
+            main.m_dsMaster = MasterDataTable.CreateMasterDataTable();
+            object menuService = UCServiceManager.SharedManager.MenuService;
+            PropertyInfo menuLevels = menuService.GetType().GetProperty("MenuLevels");
+            menuLevels.SetValue(menuService, Activator.CreateInstance(menuLevels.PropertyType));
+            AddUser(main, "user1", "User One");
+            AddUser(main, "user2", "User Two");
+            return main;
+        }
+
+        private static void AddUser(FrmMain main, string id, string name)
+        {
+            DataRow row = main.m_dsMaster.Tables["MA_USERS"].NewRow();
+            row["User_Id"] = id;
+            row["User_Name"] = name;
+            row["User_OrganizerId"] = "1.1";
+            main.m_dsMaster.Tables["MA_USERS"].Rows.Add(row);
+        }
+
+        private static object AsEnumerable(DataTable table)
+        {
+            return Type.GetType("System.Data.DataTableExtensions, System.Data.DataSetExtensions, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089")
+                .GetMethod("AsEnumerable").Invoke(null, new object[] { table });
+        }
+
+        private static ReceiveUserRelationInfos GroupCreated(string uuid, string groupName)
+        {
+            ReceiveUserRelationInfos ev = new ReceiveUserRelationInfos { Verb = "post" };
+            ReceiveUserRelationInfos.ucUserRelationInfo info = new ReceiveUserRelationInfos.ucUserRelationInfo();
+            info.userRelation.UUID = uuid;
+            info.userRelation.UserId = "user1";
+            info.userRelation.TargetUserId = "user2";
+            info.userRelation.GroupName = groupName;
+            info.user.Id = "user2";
+            info.user.Name = "User Two";
+            ev.UserRelationInfos.userRelationInfo = new[] { info };
+            return ev;
+        }
+
+        private static ReceiveUserRelation RelationEvent(string verb, string uuid, string groupName)
+        {
+            ReceiveUserRelation ev = new ReceiveUserRelation { Verb = verb };
+            ev.UserRelation.UUID = uuid;
+            ev.UserRelation.TargetUserId = "user2";
+            ev.UserRelation.GroupName = groupName;
+            return ev;
+        }
+
+        private static string[] Groups(FrmMain main)
+        {
+            return main.m_dsMaster.Tables["MA_RELATIONINFO"].Rows.Cast<DataRow>().Select(R => R["Relation_GroupName"].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void GroupAdded_ShowsInFavourites()
+        {
+            FrmMain main = NewMainWindow();
+
+            Call(main, "ReceiveUserRelationInfosEvent_Thread", GroupCreated("r-1", "Team"));
+
+            Assert.Equal(new[] { "Team" }, Groups(main));
+        }
+
+        [Fact]
+        public void MemberMovedToAnotherGroup_ChangesItsGroup()
+        {
+            FrmMain main = NewMainWindow();
+            Call(main, "ReceiveUserRelationInfosEvent_Thread", GroupCreated("r-1", "Team"));
+
+            Call(main, "ReceiveUserRelationEvent_Thread", RelationEvent("put", "r-1", "Friends"));
+
+            Assert.Equal(new[] { "Friends" }, Groups(main));
+        }
+
+        [Fact]
+        public void GroupDeleted_LeavesFavourites()
+        {
+            FrmMain main = NewMainWindow();
+            Call(main, "ReceiveUserRelationInfosEvent_Thread", GroupCreated("r-1", "Team"));
+
+            Call(main, "ReceiveUserRelationEvent_Thread", RelationEvent("delete", "r-1", "Team"));
+
+            Assert.Empty(Groups(main));
+        }
+
+        [Fact]
+        public void PresenceOfAnotherUser_IsShown()
+        {
+            FrmMain main = NewMainWindow();
+            ReceivePresenceNotify ev = new ReceivePresenceNotify();
+            ev.Presences.P = new[] { new ReceivePresenceNotify.ucP { U = "user2", I = "6", C = "22", V = "42" } };
+
+            Call(main, "ReceivePresenceNotify_Thread", ev);
+
+            Assert.Equal("6", main.m_dsMaster.Tables["MA_USERS"].Rows[1]["Ime"]);
+        }
+
+        [Fact]
+        public void MyPicture_DoubleClicked_OpensMyDetail()
+        {
+            FrmMain main = NewMainWindow();
+
+            Call(main, "mUser_userimg_DoubleClick", main, EventArgs.Empty);
+
+            Assert.True(Field<Form>(main, "frmViewDetail2").Visible);
+        }
+
+        [Fact]
+        public void SearchByName_FindsTheUserInTheOrganizerTree()
+        {
+            FrmMain main = NewMainWindow();
+            main.m_dsMaster.Tables["MA_ORGANIZER"].Rows.Add("1.1", "Sales");
+            Call(main, "OrganizerTreeMake", AsEnumerable(main.m_dsMaster.Tables["MA_ORGANIZER"]), AsEnumerable(main.m_dsMaster.Tables["MA_USERS"]), "1.1");
+            Field<Control>(main, "txtEditOrganizerSearch").Text = "Two";
+
+            Call(main, "txtEditOrganizerSearch_KeyDown", main, new KeyEventArgs(Keys.Enter));
+
+            Assert.Equal("1/1", Field<Control>(main, "labelSearchCount").Text);
+        }
+
+        [Fact]
+        public void Logout_ArmsTheCloseByLogout()
+        {
+            FrmMain main = NewMainWindow();
+
+            main.LogoutProcess();
+
+            Assert.True(Field<bool>(main, "bLogoutflag"));
+            Assert.Equal("CloseByLogout", ((object[])Field<Timer>(main, "timer2").Tag)[1]);
+        }
+    }
+}
