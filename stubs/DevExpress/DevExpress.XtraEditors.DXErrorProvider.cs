@@ -45,8 +45,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     }
 
     /// <summary>Validates controls by their rules and marks the failing ones with an ErrorProvider.</summary>
-    public class DXValidationProvider : Component
+    public class DXValidationProvider : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly Dictionary<Control, ValidationRule> rules = new Dictionary<Control, ValidationRule>();
         readonly ErrorProvider errors = new ErrorProvider();
         public DXValidationProvider() { }
@@ -66,8 +68,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void RemoveControlError(Control c) => errors.SetError(c, "");
     }
 
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly ErrorProvider errors = new ErrorProvider();
         public DXErrorProvider() { }
         public DXErrorProvider(IContainer c) { c?.Add(this); }
@@ -75,6 +79,5 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         public void SetError(Control c, string text) => errors.SetError(c, text);
         public void SetError(Control c, string text, ErrorType t) => errors.SetError(c, text);
         public string GetError(Control c) => errors.GetError(c);
-        public void ClearErrors() { }
     }
 }
