@@ -53,6 +53,13 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
         public void BeginUpdate() { }
         public void EndUpdate() => OnChanged();
+        /// <summary>Gives the editor control the colours and font its Appearance uses.</summary>
+        internal void ApplyAppearance(Control c)
+        {
+            if (Appearance.Options.UseFont) c.Font = Appearance.Font;
+            if (Appearance.Options.UseForeColor && !Appearance.ForeColor.IsEmpty) c.ForeColor = Appearance.ForeColor;
+            if (Appearance.Options.UseBackColor && !Appearance.BackColor.IsEmpty && (Appearance.BackColor.A == 255 || !(c is TextBoxBase))) c.BackColor = Appearance.BackColor;
+        }
         public virtual void Assign(RepositoryItem item) { if (item == null) return; ReadOnly = item.ReadOnly; NullText = item.NullText; AutoHeight = item.AutoHeight; Appearance.Assign(item.Appearance); }
         public virtual BaseEditPainter CreatePainter() => new BaseEditPainter();
         public virtual BaseEditViewInfo CreateViewInfo() => new BaseEditViewInfo(this);

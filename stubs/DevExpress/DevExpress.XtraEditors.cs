@@ -238,6 +238,8 @@ namespace DevExpress.XtraEditors
             UseSystemPasswordChar = properties.UseSystemPasswordChar;
             CharacterCasing = properties.CharacterCasing;
             if (properties.ContextMenu != null) ContextMenu = properties.ContextMenu;
+            properties.ApplyAppearance(this);
+            if (properties.BorderStyle == BorderStyles.NoBorder) BorderStyle = BorderStyles.NoBorder;
         }
 
         string lastText = "";
@@ -333,7 +335,7 @@ namespace DevExpress.XtraEditors
         public event ChangingEventHandler EditValueChanging;
         public virtual object EditValue { get => SelectedItem ?? (DropDownStyle == ComboBoxStyle.DropDownList ? null : Text); set { if (value != null && Items.Contains(value)) SelectedItem = value; else { SelectedIndex = -1; if (DropDownStyle != ComboBoxStyle.DropDownList) Text = Convert.ToString(value); } } }
         public void BeginInit() { }
-        public void EndInit() { if (properties.TextEditStyle == TextEditStyles.DisableTextEditor) DropDownStyle = ComboBoxStyle.DropDownList; SyncItems(); }
+        public void EndInit() { if (properties.TextEditStyle == TextEditStyles.DisableTextEditor) DropDownStyle = ComboBoxStyle.DropDownList; SyncItems(); properties.ApplyAppearance(this); }
         public void ShowPopup() => DroppedDown = true;
         public void ClosePopup() => DroppedDown = false;
         protected virtual void SyncItems()
@@ -417,7 +419,7 @@ namespace DevExpress.XtraEditors
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
         public void BeginInit() { }
-        public void EndInit() { if (Properties.Caption != null) Text = Properties.Caption; AutoCheck = !Properties.ReadOnly; }
+        public void EndInit() { if (Properties.Caption != null) Text = Properties.Caption; AutoCheck = !Properties.ReadOnly; Properties.ApplyAppearance(this); }
         protected override void OnCheckedChanged(EventArgs e) { base.OnCheckedChanged(e); Properties.RaiseCheckedChanged(this); EditValueChanged?.Invoke(this, e); Properties.RaiseEditValueChanged(this); }
         protected override void OnCreateControl() { base.OnCreateControl(); if (Properties.Caption != null) Text = Properties.Caption; }
     }
@@ -460,7 +462,7 @@ namespace DevExpress.XtraEditors
         public new Image Image { get => base.Image; set { EditValue = value; ImageChanged?.Invoke(this, EventArgs.Empty); } }
         void ApplySizeMode() => SizeMode = Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : Properties.SizeMode == PictureSizeMode.Zoom || Properties.SizeMode == PictureSizeMode.Squeeze ? PictureBoxSizeMode.Zoom : PictureBoxSizeMode.Normal;
         public void BeginInit() { }
-        public void EndInit() { ApplySizeMode(); if (base.Image == null && Properties.InitialImage != null && value == null) base.Image = null; }
+        public void EndInit() { ApplySizeMode(); Properties.ApplyAppearance(this); }
         public void LoadImage() { using (var d = new OpenFileDialog()) if (d.ShowDialog() == DialogResult.OK) Image = Image.FromFile(d.FileName); }
     }
 
