@@ -545,25 +545,3 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 }
-
-namespace DevExpress.XtraGrid.Views.Base.ViewInfo
-{
-    /// <summary>The layout of a view.</summary>
-    public class BaseViewInfo
-    {
-        public BaseViewInfo(BaseView view) { View = view; }
-        public BaseView View { get; }
-    }
-}
-
-namespace DevExpress.XtraGrid.Views.Base.Handler
-{
-    /// <summary>Handles a view's keys after the grid control.</summary>
-    public class BaseViewHandler
-    {
-        public BaseViewHandler(BaseView view) { BaseView = view; }
-        public BaseView BaseView { get; }
-        internal void ProcessKeyDown(KeyEventArgs e) => OnKeyDown(e);
-        protected virtual void OnKeyDown(KeyEventArgs e) { }
-    }
-}

@@ -153,9 +153,3 @@ namespace DevExpress.XtraTab
     public class TabPageChangingEventArgs : TabPageChangedEventArgs { public TabPageChangingEventArgs(XtraTabPage prev, XtraTabPage page) : base(prev, page) { } public bool Cancel { get; set; } }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
 }
-
-namespace DevExpress.XtraTab.ViewInfo
-{
-    public enum XtraTabHitTest { None, PageHeader, PageHeaderButtons, PageClient }
-    public class XtraTabHitInfo { public Point HitPoint { get; set; } public XtraTabPage Page { get; set; } public XtraTabHitTest HitTest { get; set; } }
-}

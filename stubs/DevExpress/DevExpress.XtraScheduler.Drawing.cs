@@ -1,0 +1,21 @@
+// Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraScheduler.Drawing, written from the callers in this repository.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraScheduler.Drawing
+{
+    public class SelectableIntervalViewInfo : ObjectInfoArgs { public TimeInterval Interval { get; set; } public bool Selected { get; set; } }
+    public class HeaderBase : SelectableIntervalViewInfo { public string Caption { get; set; } public SchedulerViewAppearance Appearance { get; } = new SchedulerViewAppearance(); public Rectangle ContentBounds => Bounds; }
+    public class DayHeader : HeaderBase { }
+    public class DayOfWeekHeader : HeaderBase { public DayOfWeek DayOfWeek { get; set; } }
+    public class AppointmentViewInfo : SelectableIntervalViewInfo { public Appointment Appointment { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+}
