@@ -133,9 +133,15 @@ namespace DevExpress.XtraNavBar
         internal int HeaderHeight => Math.Max(22, (Appearance.GroupHeader.Options.UseFont ? Appearance.GroupHeader.Font : Font).Height + 10);
 
         /// <summary>Places each expanded group's container under its header and sets the scroll range.</summary>
+        bool layingOut;
         internal void LayoutGroups()
         {
-            if (updates > 0 || IsDisposed) return;
+            if (updates > 0 || IsDisposed || layingOut) return;
+            layingOut = true;
+            try { LayoutGroupsCore(); } finally { layingOut = false; }
+        }
+        void LayoutGroupsCore()
+        {
             ViewInfoCore.Calc(ClientRectangle);
             int w = ClientSize.Width;
             foreach (var g in Groups)
@@ -228,8 +234,10 @@ namespace DevExpress.XtraNavBar
         internal void RaiseExpanded(NavBarGroup g, bool expand) { (expand ? GroupExpanded : GroupCollapsed)?.Invoke(this, new NavBarGroupEventArgs(g)); LayoutGroups(); }
     }
 
+    /// <summary>A group's client area; a new height moves the groups below it.</summary>
     public class NavBarGroupControlContainer : Panel
     {
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); NavBar?.LayoutGroups(); }
         public NavBarGroup OwnerGroup { get; internal set; }
         public NavBarControl NavBar => OwnerGroup?.NavBar;
     }
