@@ -103,7 +103,8 @@ namespace DevExpress.XtraGrid
             if (view == null) return;
             var fields = FieldNames();
             Columns.Clear();
-            foreach (var col in view.VisibleColumnsInOrder())
+            var shown = view.VisibleColumnsInOrder().ToList();
+            foreach (var col in shown)
             {
                 DataGridViewColumn c;
                 var type = fields.TryGetValue(col.FieldName ?? "", out var t) ? t : null;
@@ -119,7 +120,7 @@ namespace DevExpress.XtraGrid
                 c.MinimumWidth = Math.Max(2, col.MinWidth);
                 c.Width = Math.Max(c.MinimumWidth, col.Width);
                 c.SortMode = DataGridViewColumnSortMode.NotSortable;
-                c.FillWeight = Math.Max(1, col.Width);
+                c.FillWeight = Math.Max(1, Math.Min(col.Width, 60000 / Math.Max(1, shown.Count)));
                 if (col.OptionsColumn.FixedWidth || !col.OptionsColumn.AllowSize) c.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 if (!string.IsNullOrEmpty(col.DisplayFormat.FormatString)) c.DefaultCellStyle.Format = col.DisplayFormat.FormatString;
                 ApplyAppearance(col.AppearanceCell, c.DefaultCellStyle);
