@@ -16,6 +16,8 @@ namespace ProtocolTest.protocol
         public string Sub;
         public string Total;
         public string Login;
+        // Each "List" child with the USERID elements it holds.
+        public List<ucOrganizerPresenceList> List = new List<ucOrganizerPresenceList>();
 
          //解析
         public override long Parsing(XmlElement parseEl)
@@ -25,6 +27,8 @@ namespace ProtocolTest.protocol
             Sub = GetStr(parseEl, "Sub");
             Total = GetStr(parseEl, "Total");
             Login = GetStr(parseEl, "Login");
+            foreach (XmlElement listEl in parseEl.GetElementsByTagName("List"))
+                List.Add(new ucOrganizerPresenceList { List = System.Xml.Linq.XElement.Parse(listEl.OuterXml) });
             return 0;
         
        }
@@ -37,6 +41,7 @@ namespace ProtocolTest.protocol
         {
             [XmlElement("OP")]
             public List<ucOrganizerPresence> List = new List<ucOrganizerPresence>();
+            public bool IsHandleData;
         
              //解析
             public override long Parsing(XmlElement parseEl)
@@ -131,6 +136,10 @@ namespace ProtocolTest.protocol
    
         
   }
+    public class ucOrganizerPresenceList
+    {
+        public System.Xml.Linq.XElement List;
+    }
     public class ucOrganizerNotifiersAll
     {
  
