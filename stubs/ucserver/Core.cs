@@ -240,7 +240,7 @@ namespace ucserver
                     watchers.Add(r.User);
                 }
                 list.Add(X("OP", X("OId", id), X("Sub", (string)op.Element("Sub")), X("Total", users.Count), X("Login", users.Count(u => Online(u.Id))),
-                    X("List", users.Select(u => X("USERID", u.Id)))));
+                    users.Select(u => X("List", X("USERID", u.Id)))));
             }
             Reply(r, X(r.Context, list));
         }
