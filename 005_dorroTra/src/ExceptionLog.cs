@@ -14,15 +14,15 @@ namespace dorroTra
             ILog logger = LogManager.GetLogger(typeof(Exception));
 
             StackTrace st = new StackTrace(ex, true);
-            // GetFrame returns null when the exception was never thrown and has no trace, so the
-            // next line would then throw.
+            // GetFrame returns null when the exception was never thrown, or was raised by the
+            // runtime at a P/Invoke under Mono; the frame details are then left empty.
             StackFrame frame = st.GetFrame(0);
 
             // File, line and column come back empty or zero when no debug symbols are present.
-            string fileName = frame.GetFileName();
-            string methodName = frame.GetMethod().Name;
-            int lineNumber = frame.GetFileLineNumber();
-            int colNumber = frame.GetFileColumnNumber();
+            string fileName = frame?.GetFileName();
+            string methodName = frame?.GetMethod()?.Name;
+            int lineNumber = frame?.GetFileLineNumber() ?? 0;
+            int colNumber = frame?.GetFileColumnNumber() ?? 0;
 
             // The text is passed as a format string, so braces inside a message or title can make
             // formatting fail.

@@ -106,4 +106,13 @@ namespace dorroTra.Tests
             Assert.Equal("lee", info.ChatMessage.User.Id);
         }
     }
+
+    public class ExceptionLogTests
+    {
+        [Fact]
+        public void DumpOfAnExceptionWithoutStackFrameLogsWithoutThrowing()
+        {
+            new InvalidOperationException("never thrown").Dump("test");
+        }
+    }
 }
