@@ -357,23 +357,28 @@ namespace DevExpress.XtraEditors
     /// <summary>A combo box of ImageComboBoxItems; EditValue is the selected item's Value.</summary>
     public class ImageComboBoxEdit : ComboBoxEdit
     {
-        public ImageComboBoxEdit() { DropDownStyle = ComboBoxStyle.DropDownList; DrawMode = DrawMode.OwnerDrawFixed; }
+        object value;
+        public ImageComboBoxEdit() { DropDownStyle = ComboBoxStyle.DropDownList; DrawMode = DrawMode.OwnerDrawFixed; Properties.Items.ListChanged += ItemsChanged; }
         protected override RepositoryItemComboBox CreateProperties() => new RepositoryItemImageComboBox();
         internal override NotifyList<object> ItemsList() => shadow ?? (shadow = new NotifyList<object>());
         NotifyList<object> shadow;
         public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
+        /// <summary>Refills the list; the item whose Value is the edit value is selected.</summary>
         protected override void SyncItems()
         {
-            var sel = SelectedItem;
             BeginUpdate(); Items.Clear(); foreach (var i in Properties.Items) Items.Add(i); EndUpdate();
-            if (sel != null && Items.Contains(sel)) SelectedItem = sel;
+            SelectedItem = Properties.Items.GetItem(value);
         }
-        protected override void OnCreateControl() { Properties.Items.ListChanged -= ItemsChanged; Properties.Items.ListChanged += ItemsChanged; SyncItems(); base.OnCreateControl(); }
         void ItemsChanged(object s, EventArgs e) => SyncItems();
         public override object EditValue
         {
-            get => (SelectedItem as ImageComboBoxItem)?.Value;
-            set { if (Items.Count != Properties.Items.Count) SyncItems(); var it = Properties.Items.GetItem(value); SelectedItem = it; if (it == null) SelectedIndex = -1; }
+            get => value;
+            set { this.value = value; if (Items.Count != Properties.Items.Count) SyncItems(); var it = Properties.Items.GetItem(value); if (it == null) SelectedIndex = -1; else SelectedItem = it; }
+        }
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            if (SelectedItem is ImageComboBoxItem it) value = it.Value;
+            base.OnSelectedIndexChanged(e);
         }
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
@@ -408,6 +413,7 @@ namespace DevExpress.XtraEditors
             Properties.OwnerEdit = this;
             Properties.PropertiesChanged += (s, e) => AutoCheck = !Properties.ReadOnly;
             Appearance = new AppearanceObject(this);
+            BackColor = Color.Transparent;
         }
         public RepositoryItemCheckEdit Properties { get; }
         public AppearanceObject Appearance { get; }
