@@ -40,6 +40,7 @@ namespace UCE.Tests
             FrmMain main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
             main.m_cmucUser_info = new CUserinfo { USER_ID = "me", USER_NAME = "Me" };
             main.m_dorroTra = new dorroTraObject("1.0", "2026-01-01");
+            main.userOptionINI_path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uce-chat-tests.ini");
 
             FrmIStart form = new FrmIStart();
             form.m_frmMain = main;
