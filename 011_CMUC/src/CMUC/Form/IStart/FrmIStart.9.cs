@@ -185,7 +185,7 @@ namespace CMUC.Form.IStart
             }
             UnregistXmppEventHandler();
             UnRegistFileTransferServiceEventHandler();
-            this.optionService.OptionChanged -= new EventHandler<CMUC.Services.OptionChangedEventArgs>(optionService_OptionChanged);
+            UnRegistOptionServiceEventHandler();
             StopBusyWaitingTimer();
             m_frmMain.RemoveIStartForm(this);
         }
@@ -349,6 +349,15 @@ namespace CMUC.Form.IStart
         private void RegistOptionServiceEventHandler()
         {
             this.optionService.OptionChanged += new EventHandler<CMUC.Services.OptionChangedEventArgs>(optionService_OptionChanged);
+        }
+
+        private void UnRegistOptionServiceEventHandler()
+        {
+            if (this.optionService != null)
+            {
+                this.optionService.OptionChanged -= new EventHandler<CMUC.Services.OptionChangedEventArgs>(optionService_OptionChanged);
+                this.optionService = null;
+            }
         }
 
         private void optionService_OptionChanged(object sender, CMUC.Services.OptionChangedEventArgs e)
