@@ -88,7 +88,7 @@ namespace CMUC.Form.Common
             // The per-user Run key starts the program at Windows logon. The value name is the
             // product name, and the value is the quoted executable path, so a path with spaces
             // still launches.
-            RegistryKey IEkey = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+            RegistryKey IEkey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
             try
             {
                 if (argType)

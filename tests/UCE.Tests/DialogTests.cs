@@ -1,0 +1,290 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using CMUC.Class.Common;
+using CMUC.Class.DB;
+using CMUC.DefineClass.Userinfo;
+using dorroTra;
+using CMUC.Services;
+using CMUC.Services.Impl;
+using CMUC.Form.Common;
+using CMUC.Form.Conference;
+using CMUC.Form.Main;
+using CMUC.Form.Notice;
+using CMUC.Form.Task;
+using log4net.Appender;
+using log4net.Core;
+using log4net.Repository.Hierarchy;
+using Xunit;
+
+namespace UCE.Tests
+{
+    /// <summary>
+    /// The dialogs' jobs through their own handlers: server address and settings saved to the ini
+    /// files, notices listed from the stand-in, iSMS, conference rooms and tasks sent to the server,
+    /// the storage box listing what was saved, and saves with an empty required field refused.
+    /// </summary>
+    public class DialogTests : IClassFixture<UceFixture>
+    {
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly FrmMain main;
+
+        /// <summary>
+        /// A fresh setup.ini, and an empty main window holding what the dialogs read of it: user1, the
+        /// master tables with user2, the protocol object and the notice address of the stand-in.
+        /// </summary>
+        public DialogTests(UceFixture fixture)
+        {
+            fixture.WriteSetup();
+            Ini("InitFileFolder");
+            MultiLanguageUtil.SetCultureInfo();
+            // The first control of the thread installs the context the windows post their events to.
+            new Control().Dispose();
+            main = new FrmMain();
+            main.m_cmucUser_info = new CUserinfo { USER_ID = "user1", USER_NAME = "User One", USER_ORGANIZERID = "1.1" };
+            // Not connected: each request is built and logged, then finds no stream to go to.
+            main.m_dorroTra = new dorroTraObject("1.0", "2026-01-01");
+            main.m_dorroTra.dorroTraSetObject("user1", "pass1", "127.0.0.1", "5222", "1", "41");
+            main.m_dorroTra.m_Connect.Domain = "127.0.0.1";
+            main.m_dsMaster = MasterDataTable.CreateMasterDataTable();
+            System.Data.DataRow user2 = main.m_dsMaster.Tables["MA_USERS"].NewRow();
+            user2["User_Id"] = "user2";
+            user2["User_Name"] = "User Two";
+            user2["User_OrganizerId"] = "1.1";
+            main.m_dsMaster.Tables["MA_USERS"].Rows.Add(user2);
+            main.m_dsMaster.Tables["MA_SERVERINFO"].Rows.Add(main.m_dsMaster.Tables["MA_SERVERINFO"].NewRow());
+            object[] userFile = { "user1", null };
+            Ini("InitUserFileFolder", userFile);
+            main.userOptionINI_path = (string)userFile[1];
+            main.noticeURL = "http://127.0.0.1:9443/xml";
+            IMenuService menu = UCServiceManager.SharedManager.MenuService;
+            if (menu.MenuLevels == null)
+            {
+                menu.SetUrlInfo("http://127.0.0.1:9443/xml/getMenuLevel", "user1");
+                menu.RequestGetMenuLevelsAsync((levels, error) => { });
+                for (int i = 0; i < 100 && menu.MenuLevels == null; i++)
+                {
+                    Thread.Sleep(100);
+                    Application.DoEvents();
+                }
+            }
+        }
+
+        internal static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethods(Members).First(M => M.Name == name && M.GetParameters().Length == args.Length).Invoke(target, args);
+        }
+
+        internal static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, Members).GetValue(target);
+        }
+
+        /// <summary>A call of UCE's iniControl (internal to UCE.exe).</summary>
+        internal static object Ini(string name, params object[] args)
+        {
+            Type iniControl = typeof(FrmMain).Assembly.GetType("CMUC.DefineClass.INI.iniControl");
+            return iniControl.GetMethods(Members).First(M => M.Name == name && M.GetParameters().Length == args.Length).Invoke(null, args);
+        }
+
+        /// <summary>
+        /// Runs a handler, closing each message box it shows; returns their texts.
+        /// </summary>
+        private static List<string> Answering(Action handler)
+        {
+            List<string> shown = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown.Add(Field<string>(box, "msgbox_text"));
+                    box.Close();
+                }
+            };
+            timer.Start();
+            try { handler(); }
+            finally { timer.Dispose(); }
+            return shown;
+        }
+
+        /// <summary>Keeps the requests the client writes to the server from here on (dorroTra logs each).</summary>
+        private static MemoryAppender Requests()
+        {
+            MemoryAppender requests = new MemoryAppender();
+            Hierarchy hierarchy = (Hierarchy)log4net.LogManager.GetRepository(typeof(dorroTra.Connection).Assembly);
+            hierarchy.Root.AddAppender(requests);
+            hierarchy.Root.Level = Level.All;
+            hierarchy.Configured = true;
+            return requests;
+        }
+
+        private static string Sent(MemoryAppender requests, string context)
+        {
+            return requests.GetEvents().Select(E => E.RenderedMessage).LastOrDefault(M => M.StartsWith("PACKET " + context + " >>>>> Request :: <"));
+        }
+
+        [Fact]
+        public void ServerAddress_IsSavedToSetup()
+        {
+            FrmServerIpSetting form = new FrmServerIpSetting("login", null);
+            Field<Control>(form, "textEditIPInfo").Text = "127.0.0.1";
+            Field<Control>(form, "textEditPortInfo").Text = "5222";
+
+            Answering(() => Call(form, "save_Click", null, EventArgs.Empty));
+
+            Assert.Equal("127.0.0.1", Ini("get_iniProfileString", "SERVERIP", ""));
+            Assert.Equal("5222", Ini("get_iniProfileString", "SERVERPORT", ""));
+        }
+
+        [Fact]
+        public void ServerPortWithALetter_IsRefused()
+        {
+            FrmServerIpSetting form = new FrmServerIpSetting("login", null);
+            Field<Control>(form, "textEditIPInfo").Text = "127.0.0.1";
+            Field<Control>(form, "textEditPortInfo").Text = "52a2";
+
+            List<string> shown = Answering(() => Call(form, "save_Click", null, EventArgs.Empty));
+
+            Assert.Single(shown);
+            Assert.Equal("5222", Ini("get_iniProfileString", "SERVERPORT", ""));
+        }
+
+        [Fact]
+        public void Options_AreSavedAndReadBackOnReopening()
+        {
+            FrmOption form = new FrmOption(null, main);
+            Answering(() => Call(form, "FrmOption_Load", form, EventArgs.Empty));
+            Field<Control>(form, "txtEditRetryLoginIntervalMinute").Text = "7";
+
+            Answering(() => Call(form, "optionSave_Click", null, EventArgs.Empty));
+
+            Assert.Equal("7", Ini("get_iniProfileString", "RETRYLOGIN_INTERVAL", ""));
+            FrmOption reopened = new FrmOption(null, main);
+            Answering(() => Call(reopened, "FrmOption_Load", reopened, EventArgs.Empty));
+            Assert.Equal("7", Field<Control>(reopened, "txtEditRetryLoginIntervalMinute").Text);
+        }
+
+        [Fact]
+        public void NoticeWindow_ListsTheServersNotice()
+        {
+            FrmNotice form = new FrmNotice(main.UserInfo.USER_ID, main);
+            form.Show();
+
+            System.Data.DataTable notices = Field<System.Data.DataTable>(form, "tableNotice");
+            for (int i = 0; i < 100 && notices.Rows.Count == 0; i++)
+            {
+                Thread.Sleep(100);
+                Application.DoEvents();
+            }
+
+            Assert.Contains(notices.Rows.Cast<System.Data.DataRow>(), R => R["subject"].ToString().Trim() == "Welcome");
+        }
+
+        [Fact]
+        public void ISmsNote_IsSentToItsRecipient()
+        {
+            MemoryAppender requests = Requests();
+            FrmiSMS form = new FrmiSMS(main, new List<string> { "user2" });
+            Field<Control>(form, "description").Text = "meeting at three";
+
+            Answering(() => Call(form, "sbtRegister_Click", null, EventArgs.Empty));
+
+            string sent = Sent(requests, "ucISMS");
+            Assert.Contains("meeting at three", sent);
+            Assert.Contains("user2", sent);
+        }
+
+        [Fact]
+        public void ISmsNoteWithoutText_IsRefused()
+        {
+            MemoryAppender requests = Requests();
+            FrmiSMS form = new FrmiSMS(main, new List<string> { "user2" });
+
+            List<string> shown = Answering(() => Call(form, "sbtRegister_Click", null, EventArgs.Empty));
+
+            Assert.Single(shown);
+            Assert.Null(Sent(requests, "ucISMS"));
+        }
+
+        [Fact]
+        public void ConferenceRoom_IsCreatedWithItsMembers()
+        {
+            MemoryAppender requests = Requests();
+            FrmCreateConfRoom form = new FrmCreateConfRoom(main, "VoiceConf");
+            form.SetConfMemeber(new List<string> { "user2" });
+            Field<Control>(form, "txtConfTitle").Text = "Weekly";
+            Field<Control>(form, "tEPasswrod").Text = "1234";
+
+            Answering(() => Call(form, "sBtnRegister_Click", null, EventArgs.Empty));
+
+            string sent = Sent(requests, "ucConferenceRoomCreate");
+            Assert.Contains("Weekly", sent);
+            Assert.Contains("user2", sent);
+        }
+
+        [Fact]
+        public void ConferenceRoomWithoutTitle_IsRefused()
+        {
+            MemoryAppender requests = Requests();
+            FrmCreateConfRoom form = new FrmCreateConfRoom(main, "VoiceConf");
+            form.SetConfMemeber(new List<string> { "user2" });
+            Field<Control>(form, "tEPasswrod").Text = "1234";
+
+            List<string> shown = Answering(() => Call(form, "sBtnRegister_Click", null, EventArgs.Empty));
+
+            Assert.Single(shown);
+            Assert.Null(Sent(requests, "ucConferenceRoomCreate"));
+        }
+
+        [Fact]
+        public void Task_IsCreated()
+        {
+            MemoryAppender requests = Requests();
+            FrmTask form = new FrmTask(main, null);
+            Field<Control>(form, "textSubject").Text = "Report";
+            Field<Control>(form, "description").Text = "send the report";
+
+            Answering(() => Call(form, "sbtRegister_Click", null, EventArgs.Empty));
+
+            Assert.Contains("send the report", Sent(requests, "ucTaskCreate"));
+        }
+
+        [Fact]
+        public void TaskWithoutSubject_IsRefused()
+        {
+            MemoryAppender requests = Requests();
+            FrmTask form = new FrmTask(main, null);
+            Field<Control>(form, "description").Text = "send the report";
+
+            List<string> shown = Answering(() => Call(form, "sbtRegister_Click", null, EventArgs.Empty));
+
+            Assert.Single(shown);
+            Assert.Null(Sent(requests, "ucTaskCreate"));
+        }
+
+        [Fact]
+        public void StorageBox_ListsAReceivedFile()
+        {
+            DownloadContents contents;
+            contents.StorageType = FrmStorage.StorageTypes.File;
+            contents.FileName = "/tmp/report.txt";
+            contents.Timestamp = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            contents.Type = "inbound";
+            contents.Description = "";
+            contents.UUID = Guid.NewGuid().ToString();
+            contents.member = main.InboundMember(main.UserInfo.USER_ID, main.UserInfo.USER_NAME);
+            contents.master = main.InboundMember("user2", null);
+            main.SavingInformationToDotDat(contents);
+
+            FrmStorage form = new FrmStorage(main);
+            Call(form, "sbtFile_MouseClick", null, null);
+
+            System.Data.DataTable rows = Field<System.Data.DataTable>(form, "storageDataTable");
+            Assert.Contains(rows.Rows.Cast<System.Data.DataRow>(), R => R["datFileName"].ToString().Contains(contents.UUID));
+        }
+    }
+}
