@@ -14,7 +14,9 @@ using CMUC.Form.Common;
 using CMUC.Form.Conference;
 using CMUC.Form.Main;
 using CMUC.Form.Notice;
+using CMUC.Form.Schedule;
 using CMUC.Form.Task;
+using DevExpress.XtraScheduler;
 using log4net.Appender;
 using log4net.Core;
 using log4net.Repository.Hierarchy;
@@ -285,6 +287,38 @@ namespace UCE.Tests
 
             System.Data.DataTable rows = Field<System.Data.DataTable>(form, "storageDataTable");
             Assert.Contains(rows.Rows.Cast<System.Data.DataRow>(), R => R["datFileName"].ToString().Contains(contents.UUID));
+        }
+
+        private FrmSetAppointment NewScheduleEntry(string subject)
+        {
+            Appointment entry = new Appointment { Start = DateTime.Today.AddDays(1).AddHours(10), End = DateTime.Today.AddDays(1).AddHours(11) };
+            FrmSetAppointment form = new FrmSetAppointment(new SchedulerControl(), entry, false, main, null, false);
+            Answering(() => Call(form, "FrmSetAppointment_Load", form, EventArgs.Empty));
+            Field<Control>(form, "txSubject").Text = subject;
+            return form;
+        }
+
+        [Fact]
+        public void ScheduleEntry_IsCreated()
+        {
+            MemoryAppender requests = Requests();
+            FrmSetAppointment form = NewScheduleEntry("Review");
+
+            Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty));
+
+            Assert.Contains("Review", Sent(requests, "ucSchedule"));
+        }
+
+        [Fact]
+        public void ScheduleEntryWithoutSubject_IsRefused()
+        {
+            MemoryAppender requests = Requests();
+            FrmSetAppointment form = NewScheduleEntry("");
+
+            List<string> shown = Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty));
+
+            Assert.Single(shown);
+            Assert.Null(Sent(requests, "ucSchedule"));
         }
     }
 }
