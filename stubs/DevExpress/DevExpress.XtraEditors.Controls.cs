@@ -100,16 +100,15 @@ namespace DevExpress.XtraEditors.Controls
     public delegate void BeforeShowMenuEventHandler(object sender, BeforeShowMenuEventArgs e);
 
     /// <summary>An item of an image combo box: a value shown by its description and image.</summary>
-    public class ImageComboBoxItem
+    public class ImageComboBoxItem : ComboBoxItem
     {
-        public ImageComboBoxItem() { }
-        public ImageComboBoxItem(object value) { Value = value; Description = Convert.ToString(value); }
-        public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
+        public ImageComboBoxItem() : base(null) { }
+        public ImageComboBoxItem(object value) : base(value) { Description = Convert.ToString(value); }
+        public ImageComboBoxItem(string description, object value) : base(value) { Description = description; }
         public ImageComboBoxItem(object value, int imageIndex) : this(value) { ImageIndex = imageIndex; }
         public ImageComboBoxItem(string description, int imageIndex) : this(description, (object)description) { ImageIndex = imageIndex; }
         public ImageComboBoxItem(string description, object value, int imageIndex) : this(description, value) { ImageIndex = imageIndex; }
         public string Description { get; set; }
-        public object Value { get; set; }
         public int ImageIndex { get; set; } = -1;
         public override string ToString() => Description;
     }

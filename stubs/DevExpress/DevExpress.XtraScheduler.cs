@@ -80,9 +80,9 @@ namespace DevExpress.XtraScheduler
         public Appointment(DateTime start, DateTime end) { Start = start; End = end; }
         public Appointment(DateTime start, DateTime end, string subject) : this(start, end) { Subject = subject; }
         public object Id { get; set; }
-        public string Subject { get; set; }
-        public string Description { get; set; }
-        public string Location { get; set; }
+        public string Subject { get; set; } = "";
+        public string Description { get; set; } = "";
+        public string Location { get; set; } = "";
         public DateTime Start { get; set; }
         public DateTime End { get; set; }
         public TimeSpan Duration { get => End - Start; set => End = Start + value; }
@@ -324,6 +324,7 @@ namespace DevExpress.XtraScheduler
         public SchedulerControl()
         {
             View = System.Windows.Forms.View.Details; FullRowSelect = true; HideSelection = false;
+            Size = new Size(400, 300);
             Columns.Add("Start", 120); Columns.Add("End", 120); Columns.Add("Subject", 200); Columns.Add("Location", 120);
         }
         public SchedulerStorage Storage { get => storage; set { if (storage != null) storage.Changed -= StorageChanged; storage = value; if (value != null) value.Changed += StorageChanged; RefreshView(); } }
