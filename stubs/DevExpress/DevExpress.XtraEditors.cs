@@ -333,7 +333,9 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
-        public virtual object EditValue { get => SelectedItem ?? (DropDownStyle == ComboBoxStyle.DropDownList ? null : Text); set { if (value != null && Items.Contains(value)) SelectedItem = value; else { SelectedIndex = -1; if (DropDownStyle != ComboBoxStyle.DropDownList) Text = Convert.ToString(value); } } }
+        object pending;
+        /// <summary>The selected item, or the typed text; a value not in the list yet is selected once it comes.</summary>
+        public virtual object EditValue { get => SelectedItem ?? (DropDownStyle == ComboBoxStyle.DropDownList ? pending : Text); set { pending = value; if (value != null && Items.Contains(value)) SelectedItem = value; else { SelectedIndex = -1; if (DropDownStyle != ComboBoxStyle.DropDownList) Text = Convert.ToString(value); } } }
         public void BeginInit() { }
         public void EndInit() { if (properties.TextEditStyle == TextEditStyles.DisableTextEditor) DropDownStyle = ComboBoxStyle.DropDownList; SyncItems(); properties.ApplyAppearance(this); }
         public void ShowPopup() => DroppedDown = true;
@@ -343,6 +345,7 @@ namespace DevExpress.XtraEditors
             var sel = SelectedItem;
             BeginUpdate(); Items.Clear(); foreach (var i in ItemsList()) Items.Add(i); EndUpdate();
             if (sel != null && Items.Contains(sel)) SelectedItem = sel;
+            else if (pending != null && Items.Contains(pending)) SelectedItem = pending;
             if (properties.TextEditStyle == TextEditStyles.DisableTextEditor) DropDownStyle = ComboBoxStyle.DropDownList;
         }
         protected override void OnSelectedIndexChanged(EventArgs e)
