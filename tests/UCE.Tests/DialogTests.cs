@@ -292,7 +292,8 @@ namespace UCE.Tests
         private FrmSetAppointment NewScheduleEntry(string subject)
         {
             Appointment entry = new Appointment { Start = DateTime.Today.AddDays(1).AddHours(10), End = DateTime.Today.AddDays(1).AddHours(11) };
-            FrmSetAppointment form = new FrmSetAppointment(new SchedulerControl(), entry, false, main, null, false);
+            FrmScheduleManager manager = new FrmScheduleManager(main);
+            FrmSetAppointment form = (FrmSetAppointment)Call(manager, "CreateFrmSetAppointment", Field<SchedulerControl>(manager, "schedulerControlMain"), entry, false);
             Answering(() => Call(form, "FrmSetAppointment_Load", form, EventArgs.Empty));
             Field<Control>(form, "txSubject").Text = subject;
             return form;
