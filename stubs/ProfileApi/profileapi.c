@@ -4,7 +4,8 @@
  * names and values dropped, one pair of surrounding double quotes removed from a value read. Strings come
  * as UTF-8 (Mono marshals the P/Invoke's ANSI strings so); a file written as UTF-16 (byte order mark FF FE)
  * is read by dropping its zero bytes, which keeps its ASCII text, and is written back as UTF-8. A backslash
- * in the file's path separates folders, as on Windows. Mapped onto "kernel32" by the exe's .config. */
+ * in the file's path separates folders, as on Windows; no file name means win.ini, which here lies in the home
+ * folder. Mapped onto "kernel32" by the exe's .config. */
 #include <ctype.h>
 #include <stdio.h>
 #include <stdlib.h>
@@ -26,6 +27,10 @@ static char *trim(char *text)
 static FILE *open_profile(const char *fileName, const char *mode)
 {
     char path[LINE_MAX_LENGTH], *c;
+    if (fileName == NULL) {
+        snprintf(path, sizeof path, "%s/win.ini", getenv("HOME") != NULL ? getenv("HOME") : ".");
+        return fopen(path, mode);
+    }
     strncpy(path, fileName, sizeof path - 1);
     path[sizeof path - 1] = '\0';
     for (c = path; *c; c++) if (*c == '\\') *c = '/';
@@ -77,7 +82,7 @@ int GetPrivateProfileString(const char *appName, const char *keyName, const char
     int inSection = 0, length;
     FILE *file;
 
-    if (size <= 0) return 0;
+    if (returned == NULL || size <= 0) return 0;
     file = (appName != NULL && keyName != NULL) ? open_profile(fileName, "r") : NULL;
     if (file != NULL) {
         while (found == NULL && read_line(file, line, sizeof line)) {

@@ -15,7 +15,7 @@ namespace UCE.Tests
     {
         private const string SeededUserId = "user1";
         private const string SeededUserPassword = "pass1";
-        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
         public LoginTests(UceFixture fixture)
         {
