@@ -93,9 +93,9 @@ namespace UCE.Tests
         }
 
         /// <summary>
-        /// Runs a handler, closing each message box it shows; returns their texts.
+        /// Runs a handler, answering each message box it shows; returns their texts.
         /// </summary>
-        private static List<string> Answering(Action handler)
+        private static List<string> Answering(Action handler, DialogResult answer = DialogResult.OK)
         {
             List<string> shown = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -104,7 +104,7 @@ namespace UCE.Tests
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(F => F.GetType().Name == "MessageBoxForm").ToList())
                 {
                     shown.Add(Field<string>(box, "msgbox_text"));
-                    box.Close();
+                    box.DialogResult = answer;
                 }
             };
             timer.Start();
@@ -320,6 +320,59 @@ namespace UCE.Tests
 
             Assert.Single(shown);
             Assert.Null(Sent(requests, "ucSchedule"));
+        }
+
+        /// <summary>An unread note from user2 to user1, as the main window keeps the notes it received.</summary>
+        private string ReceivedNote()
+        {
+            string uuid = Guid.NewGuid().ToString();
+            System.Data.DataRow note = main.m_dsMaster.Tables["MA_iSMS"].NewRow();
+            note["UUID"] = uuid;
+            note["Master_UserId"] = "user2";
+            note["Master_UserName"] = "User Two";
+            note["Members_UserId"] = new List<string> { "user1" };
+            note["Content"] = "see you at three";
+            note["Timestamp"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            main.m_dsMaster.Tables["MA_iSMS"].Rows.Add(note);
+            return uuid;
+        }
+
+        [Fact]
+        public void ReceivedISmsNote_IsMarkedReadWhenOpened()
+        {
+            MemoryAppender requests = Requests();
+            string uuid = ReceivedNote();
+
+            FrmiSMS form = new FrmiSMS(main, null, uuid, true);
+
+            Assert.Equal("see you at three", Field<Control>(form, "description").Text);
+            Assert.Contains(uuid, Sent(requests, "ucISMSIsRead"));
+        }
+
+        [Fact]
+        public void ReceivedISmsNote_IsDeleted()
+        {
+            MemoryAppender requests = Requests();
+            string uuid = ReceivedNote();
+            FrmiSMS form = new FrmiSMS(main, null, uuid, true);
+
+            Answering(() => Call(form, "sbtDelete_Click", null, EventArgs.Empty), DialogResult.Yes);
+
+            string sent = Sent(requests, "ucISMS");
+            Assert.Contains("delete", sent);
+            Assert.Contains(uuid, sent);
+        }
+
+        [Fact]
+        public void StorageBox_ListsISmsNotes()
+        {
+            string uuid = ReceivedNote();
+
+            FrmStorage form = new FrmStorage(main);
+            Call(form, "sbtiSMS_MouseClick", null, null);
+
+            System.Data.DataTable rows = Field<System.Data.DataTable>(form, "storageDataTable");
+            Assert.Contains(rows.Rows.Cast<System.Data.DataRow>(), R => R.ItemArray.Contains(uuid));
         }
     }
 }
