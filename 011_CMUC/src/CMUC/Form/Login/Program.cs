@@ -217,19 +217,28 @@ namespace CMUC.Form.Login
 
         /// <summary>
         /// Mono 의 이름 있는 Mutex 는 그 프로세스 안에서만 보이므로, UCE 폴더의 파일 잠금으로 다른 UCE 가 실행 중인지 확인한다.
-        /// 잠금은 프로세스가 끝날 때까지 유지된다.
+        /// 잠금은 프로세스가 끝날 때까지 유지된다. 런처가 로그아웃/재로그인으로 다시 띄운 경우(/logout, /loginRetry)에는
+        /// 끝나고 있는 이전 UCE 를 10초까지 기다린다 (Windows 에서는 런처가 이전 UCE 를 먼저 끝낸다).
         /// </summary>
         private static bool LockInstanceFile()
         {
-            try
+            bool isRestart = Environment.GetCommandLineArgs().Any(arg => arg == "/logout" || arg == "/loginRetry");
+            instanceLockFile = new FileStream(Path.Combine(UceLibrary.GetRootFolder(), MutexKey + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            for (int tries = 0; ; tries++)
             {
-                instanceLockFile = new FileStream(Path.Combine(UceLibrary.GetRootFolder(), MutexKey + ".lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
-                instanceLockFile.Lock(0, 1);
-                return true;
-            }
-            catch (IOException)
-            {
-                return false;
+                try
+                {
+                    instanceLockFile.Lock(0, 1);
+                    return true;
+                }
+                catch (IOException) when (isRestart && tries < 100)
+                {
+                    Thread.Sleep(100);
+                }
+                catch (IOException)
+                {
+                    return false;
+                }
             }
         }
 
