@@ -1,7 +1,4 @@
 using System;
-using System.IO;
-using System.Net;
-using System.Text;
 using CMUC.Common.Model;
 using Newtonsoft.Json;
 
@@ -24,31 +21,7 @@ namespace CMUC.Services.Impl
 
         public void RequestQuickMenu(Action<QuickMenuLinkList, Exception> requestQuickMenuCallback)
         {
-            var requestUrl = string.Format("{0}/{1}", this.ServiceUri, this.UserId);
-
-            if (requestUrl.StartsWith("https"))
-            {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
-            }
-
-            var quickMenuRequest = WebRequest.Create(requestUrl) as HttpWebRequest;
-            quickMenuRequest.BeginGetResponse(ar =>
-            {
-                try
-                {
-                    var webResponse = quickMenuRequest.EndGetResponse(ar) as HttpWebResponse;
-                    using (var responseStream = webResponse.GetResponseStream())
-                    using (var reader = new StreamReader(responseStream, Encoding.UTF8))
-                    {
-                        var quickMenuList = JsonConvert.DeserializeObject<QuickMenuLinkList>(reader.ReadToEnd());
-                        requestQuickMenuCallback(quickMenuList, default(Exception));
-                    }
-                }
-                catch (Exception e)
-                {
-                    requestQuickMenuCallback(default(QuickMenuLinkList), e);
-                }
-            }, this);
+            WebServiceRequest.GetAsync(string.Format("{0}/{1}", this.ServiceUri, this.UserId), JsonConvert.DeserializeObject<QuickMenuLinkList>, requestQuickMenuCallback);
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Text;
 using System.Xml.Linq;
 using CMUC.Common.Model;
 
@@ -28,47 +26,7 @@ namespace CMUC.Services.Impl
 
         public void RequestTerms(Action<TermsList, Exception> requestTermsCallback)
         {
-            try
-            {
-                var requestUrl = string.Format("{0}/{1}", this.ServiceUri, this.UserId);
-
-                if (requestUrl.StartsWith("https"))
-                {
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
-                }
-
-                var termsRequest = WebRequest.Create(requestUrl) as HttpWebRequest;
-                termsRequest.BeginGetResponse(ar =>
-                {
-                    try
-                    {
-                        var webResponse = termsRequest.EndGetResponse(ar) as HttpWebResponse;
-                        using (var responseStream = webResponse.GetResponseStream())
-                        using (var reader = new StreamReader(responseStream, Encoding.UTF8))
-                        {
-                            var termsList = this.ParseTermsList(reader.ReadToEnd());
-                            if (requestTermsCallback != default(Action<TermsList, Exception>))
-                            {
-                                requestTermsCallback(termsList, default(Exception));
-                            }
-                        }
-                    }
-                    catch (Exception e)
-                    {
-                        if (requestTermsCallback != default(Action<TermsList, Exception>))
-                        {
-                            requestTermsCallback(default(TermsList), e);
-                        }
-                    }
-                }, this);
-            }
-            catch (Exception e)
-            {
-                if (requestTermsCallback != default(Action<TermsList, Exception>))
-                {
-                    requestTermsCallback(default(TermsList), e);
-                }
-            }
+            WebServiceRequest.GetAsync(string.Format("{0}/{1}", this.ServiceUri, this.UserId), this.ParseTermsList, requestTermsCallback);
         }
 
         private TermsList ParseTermsList(string responseXml)
