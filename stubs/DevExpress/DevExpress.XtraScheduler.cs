@@ -316,16 +316,17 @@ namespace DevExpress.XtraScheduler
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
 
     /// <summary>Lists the appointments of its storage that fall in the selected interval (a day, or the view's span), one per row.</summary>
-    public class SchedulerControl : ListView, ISupportInitialize
+    public class SchedulerControl : DataGridView, ISupportInitialize
     {
         SchedulerStorage storage;
         SchedulerViewType viewType;
         TimeInterval selected = new TimeInterval(DateTime.Today, DateTime.Today.AddDays(1));
         public SchedulerControl()
         {
-            View = System.Windows.Forms.View.Details; FullRowSelect = true; HideSelection = false;
-            Size = new Size(400, 300);
-            Columns.Add("Start", 120); Columns.Add("End", 120); Columns.Add("Subject", 200); Columns.Add("Location", 120);
+            ReadOnly = true; AllowUserToAddRows = false; AllowUserToDeleteRows = false; RowHeadersVisible = false;
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect; AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
+            BackgroundColor = SystemColors.Window; Size = new Size(400, 300);
+            foreach (var c in new[] { "Start", "End", "Subject", "Location" }) Columns.Add(c, c);
         }
         public SchedulerStorage Storage { get => storage; set { if (storage != null) storage.Changed -= StorageChanged; storage = value; if (value != null) value.Changed += StorageChanged; RefreshView(); } }
         public SchedulerStorage DataStorage { get => Storage; set => Storage = value; }
@@ -399,18 +400,17 @@ namespace DevExpress.XtraScheduler
 
         void RefreshView()
         {
-            BeginUpdate();
-            Items.Clear();
+            Rows.Clear();
             if (storage != null)
                 foreach (var a in storage.GetAppointments(VisibleInterval))
-                    Items.Add(new ListViewItem(new[] { a.AllDay ? a.Start.ToShortDateString() : a.Start.ToString("g"), a.AllDay ? "" : a.End.ToString("g"), a.Subject ?? "", a.Location ?? "" }) { Tag = a });
-            EndUpdate();
+                    Rows[Rows.Add(a.AllDay ? a.Start.ToShortDateString() : a.Start.ToString("g"), a.AllDay ? "" : a.End.ToString("g"), a.Subject ?? "", a.Location ?? "")].Tag = a;
+            ClearSelection();
         }
-        protected override void OnSelectedIndexChanged(EventArgs e)
+        protected override void OnSelectionChanged(EventArgs e)
         {
-            base.OnSelectedIndexChanged(e);
+            base.OnSelectionChanged(e);
             SelectedAppointments.Clear();
-            foreach (ListViewItem i in SelectedItems) SelectedAppointments.Add((Appointment)i.Tag);
+            foreach (DataGridViewRow r in SelectedRows) if (r.Tag is Appointment a) SelectedAppointments.Add(a);
         }
         protected override void OnDoubleClick(EventArgs e)
         {
