@@ -160,5 +160,23 @@ namespace UCE.Tests
 
             Assert.Equal("Project", form.Text);
         }
+        [Fact]
+        public void WhiteboardShareRequest_KeepsTheHostToJoin()
+        {
+            FrmIStart form = NewChatWindow(Room);
+            ReceiveChatMessage share = ChatLine(Room, "you", "request");
+            share.ChatMessage.Chat.Type = 5;
+            share.ChatMessage.ShareDesktopInfo.ShareType = "WBSH";
+            share.ChatMessage.ShareDesktopInfo.TargetIP = "127.0.0.2";
+            share.ChatMessage.ShareDesktopInfo.TargetPort = "60001";
+            share.ChatMessage.ShareDesktopInfo.Step = "request";
+            share.ChatMessage.ShareDesktopInfo.SenderID = "you";
+
+            Call(form, "ReceiveChatMessageThread", share);
+
+            Assert.Equal("127.0.0.2", form.m_IStartShareHostIP);
+            Assert.Equal("60001", form.m_IStartShareHostPort);
+            Assert.Empty(Lines(form));
+        }
     }
 }
