@@ -160,6 +160,7 @@ namespace UCE.Tests
 
             Assert.Equal("Project", form.Text);
         }
+
         [Fact]
         public void WhiteboardShareRequest_KeepsTheHostToJoin()
         {
