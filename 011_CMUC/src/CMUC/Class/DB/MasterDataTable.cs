@@ -77,6 +77,8 @@ namespace CMUC.Class.DB
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("User_Type", typeof(string));
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("User_Enable", typeof(string));
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("User_Email", typeof(string));
+            _dataset.Tables["MA_SERVERINFO"].Columns.Add("User_XMPPId", typeof(string));
+            _dataset.Tables["MA_SERVERINFO"].Columns.Add("User_XMPPPwd", typeof(string));
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("Extension_Id", typeof(string));
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("Extension_MediaId", typeof(int));
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("Extension_Type", typeof(string));
@@ -124,6 +126,9 @@ namespace CMUC.Class.DB
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("uc_user_relation", typeof(string));
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("uc_user_addrbook", typeof(string));
             _dataset.Tables["MA_SERVERINFO"].Columns.Add("uc_public_addrbook", typeof(string));
+            _dataset.Tables["MA_SERVERINFO"].Columns.Add("ucConf_SN", typeof(string));
+            _dataset.Tables["MA_SERVERINFO"].Columns.Add("ucConf_CN", typeof(string));
+            _dataset.Tables["MA_SERVERINFO"].Columns.Add("ucConf_State", typeof(string));
 
             _dataset.Tables.Add("MA_SERVERINFO_CONFIG");
             _dataset.Tables["MA_SERVERINFO_CONFIG"].Columns.Add("ConfigId", typeof(string));
