@@ -254,15 +254,19 @@ namespace DevExpress.XtraEditors.Repository
     public enum CalendarTimeEditing { Default, True, False }
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { public bool ShowMeridian { get; set; } public int TimeEditStyle { get; set; } public TimeFormat TimeFormat { get; set; } public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; } }
     public enum TimeFormat { HourMinSec, HourMin, Hour }
+    /// <summary>A track bar's range and steps; a change reaches the owning TrackBarControl at once.</summary>
     public class RepositoryItemTrackBar : RepositoryItem
     {
-        public int Minimum { get; set; }
-        public int Maximum { get; set; } = 10;
-        public int TickFrequency { get; set; } = 1;
-        public TickStyle TickStyle { get; set; } = TickStyle.BottomRight;
-        public int SmallChange { get; set; } = 1;
-        public int LargeChange { get; set; } = 5;
-        public Orientation Orientation { get; set; }
+        int min, max = 10, tick = 1, small = 1, large = 5;
+        TickStyle tickStyle = TickStyle.BottomRight;
+        Orientation orientation;
+        public int Minimum { get => min; set { min = value; OnChanged(); } }
+        public int Maximum { get => max; set { max = value; OnChanged(); } }
+        public int TickFrequency { get => tick; set { tick = value; OnChanged(); } }
+        public TickStyle TickStyle { get => tickStyle; set { tickStyle = value; OnChanged(); } }
+        public int SmallChange { get => small; set { small = value; OnChanged(); } }
+        public int LargeChange { get => large; set { large = value; OnChanged(); } }
+        public Orientation Orientation { get => orientation; set { orientation = value; OnChanged(); } }
         public bool ShowValueToolTip { get; set; }
         public bool HighlightSelectedRange { get; set; }
         public Color ThumbColor { get; set; }

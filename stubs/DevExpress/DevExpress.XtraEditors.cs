@@ -525,7 +525,15 @@ namespace DevExpress.XtraEditors
     /// <summary>A TrackBar whose range comes from Properties.</summary>
     public class TrackBarControl : TrackBar, ISupportInitialize
     {
+        public TrackBarControl() { Properties.PropertiesChanged += (s, e) => ApplyRange(); ApplyRange(); }
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
+        void ApplyRange()
+        {
+            int lo = Properties.Minimum, hi = Math.Max(Properties.Minimum, Properties.Maximum);
+            SetRange(lo, hi);
+            Value = Math.Max(lo, Math.Min(hi, Value));
+            TickFrequency = Properties.TickFrequency; TickStyle = Properties.TickStyle; SmallChange = Properties.SmallChange; LargeChange = Properties.LargeChange; Orientation = Properties.Orientation;
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel => Properties.LookAndFeel;
         public object EditValue { get => Value; set => Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); }
@@ -533,7 +541,7 @@ namespace DevExpress.XtraEditors
         public object MenuManager { get; set; }
         public string ToolTip { get; set; }
         public void BeginInit() { }
-        public void EndInit() { Minimum = Properties.Minimum; Maximum = Math.Max(Properties.Minimum, Properties.Maximum); TickFrequency = Properties.TickFrequency; TickStyle = Properties.TickStyle; SmallChange = Properties.SmallChange; LargeChange = Properties.LargeChange; Orientation = Properties.Orientation; }
+        public void EndInit() => ApplyRange();
         protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); Properties.RaiseValueChanged(this); EditValueChanged?.Invoke(this, e); }
     }
     public class ZoomTrackBarControl : TrackBarControl { }
