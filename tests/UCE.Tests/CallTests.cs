@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using BrabeVan;
-using CMUC.Class.DB;
 using CMUC.Form.IStart;
 using CMUC.NexusLib;
 using NexusSipLib;
@@ -31,7 +30,6 @@ namespace UCE.Tests
         private static FrmIStart NewCallWindow()
         {
             FrmIStart form = ChatTests.NewChatWindow(null);
-            form.m_frmMain.m_dsMaster = MasterDataTable.CreateMasterDataTable();
             typeof(FrmIStart).GetProperty("IsFormLoaded").SetValue(form, true);
             return form;
         }

@@ -41,6 +41,7 @@ namespace UCE.Tests
             main.m_cmucUser_info = new CUserinfo { USER_ID = "me", USER_NAME = "Me" };
             main.m_dorroTra = new dorroTraObject("1.0", "2026-01-01");
             main.userOptionINI_path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uce-chat-tests.ini");
+            main.m_dsMaster = CMUC.Class.DB.MasterDataTable.CreateMasterDataTable();
 
             FrmIStart form = new FrmIStart();
             form.m_frmMain = main;
