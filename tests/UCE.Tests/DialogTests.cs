@@ -374,5 +374,32 @@ namespace UCE.Tests
             System.Data.DataTable rows = Field<System.Data.DataTable>(form, "storageDataTable");
             Assert.Contains(rows.Rows.Cast<System.Data.DataRow>(), R => R.ItemArray.Contains(uuid));
         }
+
+        [Fact]
+        public void ContactsImportedFromExcel_LeaveOutRowsWithoutAPhone()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
+            NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("contacts");
+            string[][] lines =
+            {
+                new[] { "Name", "Company", "OrganizerName", "Position", "MobilePhone", "OfficePhone", "FaxNumber", "HomePhone", "OfficeAddress", "HomeAddress", "Email" },
+                new[] { "Kim", "UCE", "Sales", "Staff", "010-1234-5678", "", "", "", "", "", "kim@uce.example" },
+                new[] { "Lee", "UCE", "Sales", "Staff", "", "", "", "", "", "", "lee@uce.example" },
+            };
+            for (int r = 0; r < lines.Length; r++)
+                for (int c = 0; c < lines[r].Length; c++)
+                    (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue(lines[r][c]);
+            using (System.IO.FileStream file = System.IO.File.Create(path))
+                book.Write(file);
+            FrmOption form = new FrmOption(null, main);
+            Field<Control>(form, "txtFilePath").Text = path;
+            Field<Control>(form, "btnSelectExcel").Text = MultiLanguageUtil.m_ResourceManager.GetString("text_ok");
+
+            Answering(() => Call(form, "btnSelectExcel_Click", null, EventArgs.Empty));
+
+            System.Data.DataTable imported = Field<System.Data.DataTable>(form, "excelImportData");
+            Assert.Equal(new[] { "Kim|01012345678" }, imported.Rows.Cast<System.Data.DataRow>().Select(R => R["Name"] + "|" + R["MobilePhone"]));
+        }
     }
 }
