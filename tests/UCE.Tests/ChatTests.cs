@@ -62,6 +62,7 @@ namespace UCE.Tests
             receive.ChatMessage.Chat.Type = 1;
             receive.ChatMessage.Chat.Message = message;
             receive.ChatMessage.Chat.UnreadCount = 1;
+            receive.ChatMessage.Chat.InvokeDate = "2026-12-15T04:00:00";
             receive.ChatMessage.User.Id = userId;
             receive.ChatMessage.User.Name = userId;
             return receive;

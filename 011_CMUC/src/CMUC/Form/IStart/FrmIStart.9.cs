@@ -103,9 +103,38 @@ namespace CMUC.Form.IStart
         }
         #endregion
 
+        /// <summary>
+        /// 대화 목록(ChatSizeCalc)이 재고 그리는 글꼴과 색
+        /// </summary>
+        private void InitChatFontAndBrush()
+        {
+            string fontName = MultiLanguageUtil.m_ResourceManager.GetString("font_language");
+            chatTextFont = new Font(fontName, CMUC.Class.Lib.DpiFontSize.DpiFontSizeChange(9F));
+            chatTextHyperLinkFont = new Font(fontName, CMUC.Class.Lib.DpiFontSize.DpiFontSizeChange(9F), FontStyle.Underline);
+            chatCountFont = new Font(fontName, CMUC.Class.Lib.DpiFontSize.DpiFontSizeChange(8F));
+            chatDownloadPercentFont = new Font(fontName, CMUC.Class.Lib.DpiFontSize.DpiFontSizeChange(8F));
+            barLineDateFont = new Font(fontName, CMUC.Class.Lib.DpiFontSize.DpiFontSizeChange(8F));
+            barLineMemberFont = new Font(fontName, CMUC.Class.Lib.DpiFontSize.DpiFontSizeChange(8F));
+
+            chatBulkBgBrush = ChatFontInto.HexColorToBrush("#B2C7D9");
+            chatTextBrush = ChatFontInto.HexColorToBrush("#000000");
+            chatTextBgBrushMe = ChatFontInto.HexColorToBrush("#FFEB33");
+            chatTextBgBrushOther = ChatFontInto.HexColorToBrush("#FFFFFF");
+            chatSelectedBgBrush = ChatFontInto.HexColorToBrush("#9DB4C8");
+            chatTextHyperLinkBrush = ChatFontInto.HexColorToBrush("#0066CC");
+            chatTextPercentBrush = ChatFontInto.HexColorToBrush("#666666");
+            chatDividerByteAndHypeBrush = ChatFontInto.HexColorToBrush("#999999");
+            chatCountBrush = ChatFontInto.HexColorToBrush("#FF9900");
+            barLineDateBrush = ChatFontInto.HexColorToBrush("#FFFFFF");
+            barLineDateBgBrush = ChatFontInto.HexColorToBrush("#8FA5B8");
+            barLineMemberBrush = ChatFontInto.HexColorToBrush("#555555");
+            barLineMemberBgBrush = ChatFontInto.HexColorToBrush("#C5D3DF");
+        }
+
         #region Form 이벤트
         private void IStart_Load(object sender, EventArgs e)
         {
+            InitChatFontAndBrush();
             chatRecordList = new List<MyChatRecordList>();
             gridControlChatList.DataSource = chatRecordList;
             SetDragDropMessageHandle();
@@ -1029,8 +1058,11 @@ namespace CMUC.Form.IStart
         private void SessionHangupCall(CallService.SessionImpl session)
         {
             if (session == null) return;
-            if (session.IsConnected)
+            // CTI clears the connection in every state; SIP ends, declines or cancels the leg
+            if (!m_frmMain.IsCallServiceSIP)
                 session.HangUpCall();
+            else if (session.IsConnected)
+                session.DisconnectCall();
             else if (isInbound == true)
                 session.DeclineCall();
             else
