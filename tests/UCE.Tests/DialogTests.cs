@@ -268,8 +268,8 @@ namespace UCE.Tests
             Assert.Null(Sent(requests, "ucTaskCreate"));
         }
 
-        [Fact]
-        public void StorageBox_ListsAReceivedFile()
+        /// <summary>A file received from user2, recorded as FrmMain records each download for the storage box.</summary>
+        private string ReceivedFile()
         {
             DownloadContents contents;
             contents.StorageType = FrmStorage.StorageTypes.File;
@@ -280,13 +280,37 @@ namespace UCE.Tests
             contents.UUID = Guid.NewGuid().ToString();
             contents.member = main.InboundMember(main.UserInfo.USER_ID, main.UserInfo.USER_NAME);
             contents.master = main.InboundMember("user2", null);
-            main.SavingInformationToDotDat(contents);
+            return main.SavingInformationToDotDat(contents) + ".dat";
+        }
+
+        private static System.Data.DataRow[] Listed(FrmStorage form, string datFile)
+        {
+            return Field<System.Data.DataTable>(form, "storageDataTable").Rows.Cast<System.Data.DataRow>().Where(R => R["datFileName"].ToString() == datFile).ToArray();
+        }
+
+        [Fact]
+        public void StorageBox_ListsAReceivedFile()
+        {
+            string datFile = ReceivedFile();
 
             FrmStorage form = new FrmStorage(main);
             Call(form, "sbtFile_MouseClick", null, null);
 
-            System.Data.DataTable rows = Field<System.Data.DataTable>(form, "storageDataTable");
-            Assert.Contains(rows.Rows.Cast<System.Data.DataRow>(), R => R["datFileName"].ToString().Contains(contents.UUID));
+            Assert.Single(Listed(form, datFile));
+        }
+
+        [Fact]
+        public void StorageBox_DeletesACheckedFile()
+        {
+            string datFile = ReceivedFile();
+            FrmStorage form = new FrmStorage(main);
+            Call(form, "sbtFile_MouseClick", null, null);
+            Listed(form, datFile)[0]["deleteCheck"] = true;
+
+            Answering(() => Call(form, "sbtDelete_MouseClick", null, null), DialogResult.Yes);
+
+            Assert.False(System.IO.File.Exists(datFile));
+            Assert.Empty(Listed(form, datFile));
         }
 
         private FrmSetAppointment NewScheduleEntry(string subject)
