@@ -134,6 +134,22 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void MemberJoining_IsShownInTheRoom()
+        {
+            FrmIStart form = NewChatWindow(Room);
+            ReceiveChatMemberIn memberIn = new ReceiveChatMemberIn();
+            memberIn.ChatMemberIn.Chat.GroupUUID = Room;
+            memberIn.ChatMemberIn.Members = new[] { new ReceiveChatEvent.ucUser { Id = "other", Name = "Other" } };
+
+            Call(form, "m_dorroTra_ReceiveChatMemberIn", null, new UCEventArgs(memberIn));
+            Application.DoEvents();
+
+            MyChatRecordList line = Lines(form).Single();
+            Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.MEMBER_IN, line.ChatDisplayType);
+            Assert.Equal("Other", line.Message);
+        }
+
+        [Fact]
         public void MemberLeaving_IsRemovedFromMembers()
         {
             FrmIStart form = NewChatWindow(Room);
