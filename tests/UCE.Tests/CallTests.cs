@@ -48,7 +48,8 @@ namespace UCE.Tests
             Assert.True(form.m_frmMain.ctiService.OpenServer(false, "127.0.0.1", "1", "2001", ""));
 
             form.CallExecute("2001");
-            WaitFor(() => form.SessionCurrent != null && AVSession.HasSession(2));
+            // The member's leg rings once the CTI thread has added it: the line is then alerting.
+            WaitFor(() => form.SessionCurrent != null && form.m_frmMain.ctiService.BLA_State == BLA_STATE.ALERTING);
             AVSession.GetSession(2).AcceptCall();
             WaitFor(() => form.IsCallConnected);
             Handler("btnCallHangup_MouseClick").Invoke(form, new object[] { form, null });
