@@ -43,6 +43,9 @@ namespace UCE.Tests
             fixture.WriteSetup();
             Ini("InitFileFolder");
             MultiLanguageUtil.SetCultureInfo();
+            // The screen's DPI the fonts are scaled by, as Program.Main sets it at start.
+            using (System.Drawing.Graphics screen = System.Drawing.Graphics.FromHwnd(IntPtr.Zero))
+                typeof(FrmMain).Assembly.GetType("CMUC.Class.Lib.DpiFontSize").GetMethod("SetDpiX").Invoke(null, new object[] { screen.DpiX });
             // The first control of the thread installs the context the windows post their events to.
             new Control().Dispose();
             main = new FrmMain();
