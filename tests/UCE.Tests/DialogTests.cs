@@ -258,6 +258,48 @@ namespace UCE.Tests
             Assert.Contains("send the report", Sent(requests, "ucTaskCreate"));
         }
 
+        /// <summary>A task of user1's own, as the main window keeps the tasks it listed.</summary>
+        private System.Data.DataRow MyTask()
+        {
+            System.Data.DataRow task = main.m_dsMaster.Tables["MA_TASK"].NewRow();
+            task["TaskId"] = Guid.NewGuid().ToString();
+            task["TaskName"] = "Report";
+            task["Description"] = "send the report";
+            task["IsComplete"] = "";
+            task["Master_UserId"] = "user1";
+            task["Master_UserName"] = "User One";
+            task["Master_OrganizerId"] = "1.1";
+            task["Member_UserId"] = "";
+            task["UpdateDateTime"] = DateTime.Now.ToString("s");
+            main.m_dsMaster.Tables["MA_TASK"].Rows.Add(task);
+            return task;
+        }
+
+        [Fact]
+        public void Task_IsUpdated()
+        {
+            MemoryAppender requests = Requests();
+            FrmTask form = new FrmTask(main, MyTask());
+            Call(form, "sbtRegister_Click", null, EventArgs.Empty);
+            Field<Control>(form, "description").Text = "send it today";
+
+            Answering(() => Call(form, "sbtRegister_Click", null, EventArgs.Empty));
+
+            Assert.Contains("send it today", Sent(requests, "ucTaskUpdate"));
+        }
+
+        [Fact]
+        public void Task_IsDeleted()
+        {
+            MemoryAppender requests = Requests();
+            System.Data.DataRow task = MyTask();
+            FrmTask form = new FrmTask(main, task);
+
+            Answering(() => Call(form, "sbtClose_Click", null, EventArgs.Empty), DialogResult.Yes);
+
+            Assert.Contains(task["TaskId"].ToString(), Sent(requests, "ucTaskDelete"));
+        }
+
         [Fact]
         public void TaskWithoutSubject_IsRefused()
         {
