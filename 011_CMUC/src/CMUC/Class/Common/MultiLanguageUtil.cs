@@ -17,17 +17,17 @@ namespace CMUC.Class.Common
         /// </summary>
         public static void SetCultureInfo()
         {
-            CultureInfo cultureInfo = new CultureInfo(GetCultureInfo());
+            CultureInfo cultureInfo = new CultureInfo(iniControl.get_iniProfileString("SELECT_LANGUAGE", "", "UI"));
             Thread.CurrentThread.CurrentUICulture = cultureInfo;
             CultureInfo.DefaultThreadCurrentUICulture = cultureInfo;
         }
 
         /// <summary>
-        /// 설정된 언어 이름
+        /// 지정된 UI 언어 이름 (SetCultureInfo 전에는 현재 스레드의 UI 언어)
         /// </summary>
         public static string GetCultureInfo()
         {
-            return iniControl.get_iniProfileString("SELECT_LANGUAGE", "", "UI");
+            return (CultureInfo.DefaultThreadCurrentUICulture ?? Thread.CurrentThread.CurrentUICulture).Name;
         }
     }
 }
