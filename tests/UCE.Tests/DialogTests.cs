@@ -55,11 +55,14 @@ namespace UCE.Tests
             main.m_dorroTra.dorroTraSetObject("user1", "pass1", "127.0.0.1", "5222", "1", "41");
             main.m_dorroTra.m_Connect.Domain = "127.0.0.1";
             main.m_dsMaster = MasterDataTable.CreateMasterDataTable();
-            System.Data.DataRow user2 = main.m_dsMaster.Tables["MA_USERS"].NewRow();
-            user2["User_Id"] = "user2";
-            user2["User_Name"] = "User Two";
-            user2["User_OrganizerId"] = "1.1";
-            main.m_dsMaster.Tables["MA_USERS"].Rows.Add(user2);
+            foreach (string[] user in new[] { new[] { "user1", "User One" }, new[] { "user2", "User Two" } })
+            {
+                System.Data.DataRow row = main.m_dsMaster.Tables["MA_USERS"].NewRow();
+                row["User_Id"] = user[0];
+                row["User_Name"] = user[1];
+                row["User_OrganizerId"] = "1.1";
+                main.m_dsMaster.Tables["MA_USERS"].Rows.Add(row);
+            }
             main.m_dsMaster.Tables["MA_SERVERINFO"].Rows.Add(main.m_dsMaster.Tables["MA_SERVERINFO"].NewRow());
             object[] userFile = { "user1", null };
             Ini("InitUserFileFolder", userFile);
@@ -358,14 +361,39 @@ namespace UCE.Tests
             Assert.Empty(Listed(form, datFile));
         }
 
-        private FrmSetAppointment NewScheduleEntry(string subject)
+        private FrmSetAppointment OpenScheduleEntry(Appointment entry)
         {
-            Appointment entry = new Appointment { Start = DateTime.Today.AddDays(1).AddHours(10), End = DateTime.Today.AddDays(1).AddHours(11) };
             FrmScheduleManager manager = new FrmScheduleManager(main);
             FrmSetAppointment form = (FrmSetAppointment)Call(manager, "CreateFrmSetAppointment", Field<SchedulerControl>(manager, "schedulerControlMain"), entry, false);
             Answering(() => Call(form, "FrmSetAppointment_Load", form, EventArgs.Empty));
+            return form;
+        }
+
+        private FrmSetAppointment NewScheduleEntry(string subject)
+        {
+            FrmSetAppointment form = OpenScheduleEntry(new Appointment { Start = DateTime.Today.AddDays(1).AddHours(10), End = DateTime.Today.AddDays(1).AddHours(11) });
             Field<Control>(form, "txSubject").Text = subject;
             return form;
+        }
+
+        /// <summary>An entry of user1's own on the schedule server, as the schedule manager lists it.</summary>
+        private Appointment MyScheduleEntry()
+        {
+            DateTime start = DateTime.Today.AddDays(1).AddHours(10);
+            System.Data.DataRow row = main.m_dsMaster.Tables["MA_SCHEDULE"].NewRow();
+            row["UUID"] = Guid.NewGuid().ToString();
+            row["Title"] = "Review";
+            row["SCHEDULE_SERVER"] = "uc";
+            row["Status"] = "1";
+            row["OPEN_FLAG"] = "1";
+            row["StartTime"] = start.ToString("yyyy-MM-dd HH:mm:ss");
+            row["EndTime"] = start.AddHours(1).ToString("yyyy-MM-dd HH:mm:ss");
+            row["Members"] = new List<string>();
+            row["MasterUserId"] = "user1";
+            main.m_dsMaster.Tables["MA_SCHEDULE"].Rows.Add(row);
+            Appointment entry = new Appointment { Start = start, End = start.AddHours(1), Subject = "Review" };
+            entry.CustomFields["UUID"] = row["UUID"];
+            return entry;
         }
 
         [Fact]
@@ -469,6 +497,35 @@ namespace UCE.Tests
 
             System.Data.DataTable imported = Field<System.Data.DataTable>(form, "excelImportData");
             Assert.Equal(new[] { "Kim|01012345678" }, imported.Rows.Cast<System.Data.DataRow>().Select(R => R["Name"] + "|" + R["MobilePhone"]));
+        }
+
+        [Fact]
+        public void ScheduleEntry_IsEdited()
+        {
+            MemoryAppender requests = Requests();
+            FrmSetAppointment form = OpenScheduleEntry(MyScheduleEntry());
+            Answering(() => Call(form, "btnModify_Click", null, EventArgs.Empty));
+            Field<Control>(form, "txSubject").Text = "Review moved";
+
+            Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty));
+
+            string sent = Sent(requests, "ucSchedule");
+            Assert.Contains("Review moved", sent);
+            Assert.Contains("Verb='put'", sent);
+        }
+
+        [Fact]
+        public void ScheduleEntry_IsDeleted()
+        {
+            MemoryAppender requests = Requests();
+            Appointment entry = MyScheduleEntry();
+            FrmSetAppointment form = OpenScheduleEntry(entry);
+
+            Answering(() => Call(form, "btnDelete_Click", null, EventArgs.Empty));
+
+            string sent = Sent(requests, "ucSchedule");
+            Assert.Contains(entry.CustomFields["UUID"].ToString(), sent);
+            Assert.Contains("Verb='delete'", sent);
         }
     }
 }
