@@ -207,6 +207,27 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void ISmsNoteWithAttachment_IsSentOnceTheFileIsUploaded()
+        {
+            MemoryAppender requests = Requests();
+            UCServiceManager.SharedManager.ChatFileTransferService.SetUrlInfo("http://127.0.0.1:9443/chatfile", "http://127.0.0.1:9443/ismsfile");
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + "-minutes.txt");
+            System.IO.File.WriteAllText(file, "minutes of the meeting");
+            FrmiSMS form = new FrmiSMS(main, new List<string> { "user2" });
+            Call(form, "AddToAttachedFileTable", new object[] { new[] { file } });
+            Field<Control>(form, "description").Text = "minutes attached";
+
+            Answering(() => Call(form, "sbtRegister_Click", null, EventArgs.Empty));
+            for (int i = 0; i < 100 && Sent(requests, "ucISMS") == null; i++)
+            {
+                Thread.Sleep(100);
+                Application.DoEvents();
+            }
+
+            Assert.Contains(System.IO.Path.GetFileName(file), Sent(requests, "ucISMS"));
+        }
+
+        [Fact]
         public void ISmsNoteWithoutText_IsRefused()
         {
             MemoryAppender requests = Requests();
