@@ -325,6 +325,19 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void NewMemo_IsCreatedFromTheRegisterWindow()
+        {
+            MemoryAppender requests = Requests();
+            FrmTaskRegister form = new FrmTaskRegister(main, null, false, "");
+            Field<Control>(form, "textSubject").Text = "Plan";
+            Field<Control>(form, "description").Text = "plan the week";
+
+            Answering(() => Call(form, "sbtRegister_Click", null, EventArgs.Empty));
+
+            Assert.Contains("plan the week", Sent(requests, "ucTaskCreate"));
+        }
+
+        [Fact]
         public void TaskWithoutSubject_IsRefused()
         {
             MemoryAppender requests = Requests();
