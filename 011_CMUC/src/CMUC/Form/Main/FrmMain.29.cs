@@ -841,15 +841,9 @@ namespace CMUC.Form.Main
                         return;
                     }
                 }
-                // A new IM value of AVAILABLE is not stored, so PRESENCE_IM keeps its previous
-                // value. UpdateMyIM still runs with whatever is stored, so the icon is redrawn
-                // from the old value.
                 if (this.m_cmucUser_info.PRESENCE_IM != imPresence)
                 {
-                    if (imPresence != ((int)Commons.ePresence.AVAILABLE).ToString())
-                    {
-                        this.m_cmucUser_info.PRESENCE_IM = imPresence;
-                    }
+                    this.m_cmucUser_info.PRESENCE_IM = imPresence;
                     UpdateMyIM(this.m_cmucUser_info.PRESENCE_IM);
                     if (this.frmViewDetail2 != null)
                     {
