@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using CMUC.Class.Common;
 using CMUC.Class.DB;
+using CMUC.Extensions;
 using CMUC.DefineClass.Userinfo;
 using dorroTra;
 using CMUC.Services;
@@ -174,6 +175,41 @@ namespace UCE.Tests
             FrmOption reopened = new FrmOption(null, main);
             Answering(() => Call(reopened, "FrmOption_Load", reopened, EventArgs.Empty));
             Assert.Equal("7", Field<Control>(reopened, "txtEditRetryLoginIntervalMinute").Text);
+        }
+
+        private FrmOption PasswordTab(string current, string changed)
+        {
+            Ini("set_iniProfileString", "UCE_LOGINPASSWORD", "pass1".ToAesEncryptString("AES_KEY_PLACEHOLDER"));
+            FrmOption form = new FrmOption(null, main);
+            Answering(() => Call(form, "FrmOption_Load", form, EventArgs.Empty));
+            form.TabPageControl.SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(form, "TabPagePassword");
+            Field<Control>(form, "TextEditCurrentPassword").Text = current;
+            Field<Control>(form, "TextEditNewPassword").Text = changed;
+            Field<Control>(form, "TextEditNewPasswordAgain").Text = changed;
+            return form;
+        }
+
+        [Fact]
+        public void Password_IsChanged()
+        {
+            MemoryAppender requests = Requests();
+            FrmOption form = PasswordTab("pass1", "pass3");
+
+            Answering(() => Call(form, "optionSave_Click", null, EventArgs.Empty));
+
+            Assert.Contains("pass3", Sent(requests, "ucUserInfoChange"));
+        }
+
+        [Fact]
+        public void PasswordChangeWithAWrongCurrentPassword_IsRefused()
+        {
+            MemoryAppender requests = Requests();
+            FrmOption form = PasswordTab("pass2", "pass3");
+
+            List<string> shown = Answering(() => Call(form, "optionSave_Click", null, EventArgs.Empty));
+
+            Assert.Equal(new[] { MultiLanguageUtil.m_ResourceManager.GetString("msg_favorite_not_matched_present_pw") }, shown);
+            Assert.Null(Sent(requests, "ucUserInfoChange"));
         }
 
         [Fact]
