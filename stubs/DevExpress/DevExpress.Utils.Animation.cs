@@ -1,8 +1,6 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.Utils.Animation, written from the callers in this repository.
-using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace DevExpress.Utils.Animation

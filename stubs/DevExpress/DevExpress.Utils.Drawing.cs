@@ -1,7 +1,5 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.Utils.Drawing, written from the callers in this repository.
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 

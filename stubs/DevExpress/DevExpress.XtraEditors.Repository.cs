@@ -1,7 +1,6 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraEditors.Repository, written from the callers in this repository.
 // A repository item holds an editor's settings; a grid column or a tree column uses it to show its cells.
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

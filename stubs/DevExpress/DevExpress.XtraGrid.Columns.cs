@@ -2,11 +2,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
+using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid.Columns
 {

@@ -1,16 +1,7 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraGrid.Scrolling, written from the callers in this repository.
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils;
-using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using System;
+using System.Drawing;
 
 namespace DevExpress.XtraGrid.Scrolling
 {

@@ -1,14 +1,4 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraGrid.Views.BandedGrid.ViewInfo, written from the callers in this repository.
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid.Views.BandedGrid.ViewInfo

@@ -1,6 +1,5 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraGrid.Views.Grid, written from the callers in this repository.
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;

@@ -2,15 +2,15 @@
 // GridControl is a DataGridView that shows its DataSource through the visible columns of its MainView.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid

@@ -1,15 +1,10 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraNavBar.ViewInfo, written from the callers in this repository.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.Utils.Drawing;
-using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraNavBar.ViewInfo;
+using System.Windows.Forms;
 
 namespace DevExpress.XtraNavBar.ViewInfo
 {

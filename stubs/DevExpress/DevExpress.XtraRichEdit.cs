@@ -1,12 +1,12 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraRichEdit, written from the callers in this repository.
 // RichEditControl is a RichTextBox; its Document edits the box's text by character positions.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraRichEdit.API.Native;
+using System;
 
 namespace DevExpress.XtraRichEdit
 {

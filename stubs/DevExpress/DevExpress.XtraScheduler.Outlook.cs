@@ -1,15 +1,4 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraScheduler.Outlook, written from the callers in this repository.
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Data;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils;
-using DevExpress.Utils.Drawing;
-using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraScheduler.Outlook
 {

@@ -1,12 +1,5 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraTab.ViewInfo, written from the callers in this repository.
-using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using DevExpress.LookAndFeel;
-using DevExpress.Utils;
-using DevExpress.XtraEditors.Controls;
 
 namespace DevExpress.XtraTab.ViewInfo
 {

@@ -1,8 +1,7 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraWaitForm, written from the callers in this repository.
 using System;
-using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraWaitForm;
+using System.Drawing;
 
 namespace DevExpress.XtraWaitForm
 {
