@@ -1796,7 +1796,25 @@ namespace CMUC.Form.Login
                 break;
             }
 
+            // Mono 이 실행한 프로세스의 이름은 런타임(mono)이므로, /proc 의 명령줄로도 런처를 찾는다.
+            if (!exists && Directory.Exists("/proc"))
+            {
+                exists = Directory.GetDirectories("/proc").Any(processFolder => ReadCommandLine(processFolder).Contains("bravoLia UCE.exe"));
+            }
+
             return exists;
+        }
+
+        private static string ReadCommandLine(string processFolder)
+        {
+            try
+            {
+                return File.ReadAllText(Path.Combine(processFolder, "cmdline"));
+            }
+            catch (Exception)
+            {
+                return string.Empty;
+            }
         }
         public void CloseByExit(LogoutReason logoutReason, LogoutResults logoutResult)
         {
