@@ -122,10 +122,10 @@ namespace CMUC.Form.Main
                 DataRow row = null;
                 if (userDataRows != null)
                 {
-                    // The lookup matches only users whose User_Del_Flag is "N".
+                    // The lookup matches only users whose User_Enable is "1".
                     string whereStrgin = String.IsNullOrWhiteSpace(strWheres) ? strUserInfo[0] : strWheres;
                     row = (from r in userDataRows
-                           where r.Field<string>("User_Id") == whereStrgin && r.Field<string>("User_Del_Flag").Equals("N")
+                           where r.Field<string>("User_Id") == whereStrgin && r.Field<string>("User_Enable") == "1"
                            select r).FirstOrDefault<DataRow>();
                 }
 
