@@ -731,10 +731,14 @@ namespace CMUC.Form.Main
 
             string searchText = TextEdit_Conf_Search.Text;
             btnConferenceSearchX.Visible = !string.IsNullOrEmpty(searchText);
-            GridControlConference.DataSource = m_dsMaster.Tables["MA_CONFROOM"].AsEnumerable()
-                .Where(R => R.Field<string>("CreateWay") == "1" && R.Field<string>("Name").Contains(searchText)).AsDataView();
-            GridControlConfVideo.DataSource = m_dsMaster.Tables["MA_CONFROOM"].AsEnumerable()
-                .Where(R => R.Field<string>("CreateWay") == "2" && R.Field<string>("Name").Contains(searchText)).AsDataView();
+            DataTable rooms = m_dsMaster.Tables["MA_CONFROOM"];
+            Func<string, DataTable> roomsMadeFor = createWay =>
+            {
+                List<DataRow> found = rooms.AsEnumerable().Where(R => R.Field<string>("CreateWay") == createWay && R.Field<string>("Name").Contains(searchText)).ToList();
+                return found.Count > 0 ? found.CopyToDataTable() : rooms.Clone();
+            };
+            GridControlConference.DataSource = roomsMadeFor("1");
+            GridControlConfVideo.DataSource = roomsMadeFor("2");
             panelConfVoiceText.Visible = advBGVconfVoice.RowCount == 0;
             panelConfVideoText.Visible = advBGVconfVideo.RowCount == 0;
         }
