@@ -3,33 +3,42 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using CMUC.Class.Common;
+using CMUC.Extensions;
 using CMUC.Form.Login;
 using Xunit;
 
 namespace UCE.Tests
 {
     /// <summary>
-    /// A login through FrmLogin's own path (its login button) against the stand-in servers.
+    /// A login through FrmLogin's own path against the stand-in servers: the saved id and password of an automatic
+    /// login in UCE.exe, and the login button in this process.
     /// </summary>
     public class LoginTests : IClassFixture<UceFixture>
     {
-        private const string SeededUserId = "user1";
-        private const string SeededUserPassword = "pass1";
+        private const string SeededUserId = "user3";
+        private const string SeededUserPassword = "pass3";
+        private const string MainWindowLoaded = "Loading End";
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+        private readonly UceFixture fixture;
 
         public LoginTests(UceFixture fixture)
         {
+            this.fixture = fixture;
             fixture.WriteSetup();
         }
 
+        /// <summary>
+        /// UCE.exe logs in with the saved id and password (stored as FrmLogin stores them), shows the main window
+        /// and the main window's loading ends.
+        /// </summary>
         [Fact]
         public void SeededUserOpensTheMainWindow()
         {
-            RunLogin(SeededUserId, SeededUserPassword, login =>
-            {
-                Form mainForm = (Form)Get(login, "mainForm");
-                return !login.Visible && mainForm.Visible;
-            });
+            fixture.WriteSetup(login: string.Format("AUTOLOGIN=1\nUCE_LOGINID={0}\nSAVEPASSWORD=1\nUCE_LOGINPASSWORD=\"{1}\"\n",
+                SeededUserId, SeededUserPassword.ToAesEncryptString("AES_KEY_PLACEHOLDER")));
+            fixture.RunUce(() => fixture.ReadLog().Contains(MainWindowLoaded));
+            Assert.Contains("[FrmLogin][mainForm.Show()]", fixture.ReadLog());
+            Assert.Contains(MainWindowLoaded, fixture.ReadLog());
         }
 
         [Fact]

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Concurrent;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 using Xunit;
 
 namespace UCE.Tests
@@ -36,16 +33,15 @@ namespace UCE.Tests
         [Fact]
         public void SameVersionGoesOnToTheLoginWindow()
         {
-            string logFile = Path.Combine(fixture.RootFolder, "LOG", "UCE.log");
             ConcurrentQueue<string> requests = Start("PC|A-UCE-Rls1908-4.2.2|0A1B|http://127.0.0.1/SetupUCE.msi|NORMAL",
-                () => File.Exists(logFile) && ReadShared(logFile).Contains("FrmLogin isLogoutRestart"));
+                () => fixture.ReadLog().Contains("FrmLogin isLogoutRestart"));
             Assert.DoesNotContain(SetupFilePath, requests);
-            Assert.Contains("FrmLogin isLogoutRestart", ReadShared(logFile));
+            Assert.Contains("FrmLogin isLogoutRestart", fixture.ReadLog());
         }
 
         /// <summary>
         /// Answers the update check with the given text on a port of its own, runs UCE.exe until it asks for the
-        /// setup file or started is true (at most a minute), and returns the paths it asked for.
+        /// setup file or started is true, and returns the paths it asked for.
         /// </summary>
         private ConcurrentQueue<string> Start(string updateCheckAnswer, Func<bool> started)
         {
@@ -62,14 +58,7 @@ namespace UCE.Tests
                 listener.Start();
                 listener.BeginGetContext(Answer, Tuple.Create(listener, requests, updateCheckAnswer));
 
-                string folder = AppDomain.CurrentDomain.BaseDirectory;
-                using (Process uce = Process.Start(new ProcessStartInfo("mono", "UCE.exe") { WorkingDirectory = folder, UseShellExecute = false }))
-                {
-                    for (int i = 0; i < 600 && !requests.Contains(SetupFilePath) && !started() && !uce.HasExited; i++)
-                        Thread.Sleep(100);
-                    if (!uce.HasExited)
-                        uce.Kill();
-                }
+                fixture.RunUce(() => requests.Contains(SetupFilePath) || started());
                 listener.Stop();
             }
             return requests;
@@ -93,12 +82,6 @@ namespace UCE.Tests
             byte[] body = path.StartsWith("/xml/client/version/pc/") ? Encoding.UTF8.GetBytes(state.Item3) : new byte[0];
             context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
-        }
-
-        private static string ReadShared(string file)
-        {
-            using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
-                return reader.ReadToEnd();
         }
     }
 }
