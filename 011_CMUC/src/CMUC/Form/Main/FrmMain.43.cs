@@ -732,15 +732,19 @@ namespace CMUC.Form.Main
             string searchText = TextEdit_Conf_Search.Text;
             btnConferenceSearchX.Visible = !string.IsNullOrEmpty(searchText);
             DataTable rooms = m_dsMaster.Tables["MA_CONFROOM"];
-            Func<string, DataTable> roomsMadeFor = createWay =>
-            {
-                List<DataRow> found = rooms.AsEnumerable().Where(R => R.Field<string>("CreateWay") == createWay && R.Field<string>("Name").Contains(searchText)).ToList();
-                return found.Count > 0 ? found.CopyToDataTable() : rooms.Clone();
-            };
-            GridControlConference.DataSource = roomsMadeFor("1");
-            GridControlConfVideo.DataSource = roomsMadeFor("2");
+            GridControlConference.DataSource = RowsAsTable(rooms.AsEnumerable().Where(R => R.Field<string>("CreateWay") == "1" && R.Field<string>("Name").Contains(searchText)), rooms);
+            GridControlConfVideo.DataSource = RowsAsTable(rooms.AsEnumerable().Where(R => R.Field<string>("CreateWay") == "2" && R.Field<string>("Name").Contains(searchText)), rooms);
             panelConfVoiceText.Visible = advBGVconfVoice.RowCount == 0;
             panelConfVideoText.Visible = advBGVconfVideo.RowCount == 0;
+        }
+
+        /// <summary>
+        /// The rows as a table of the same columns for a grid to show (mono has no LINQ DataView).
+        /// </summary>
+        private static DataTable RowsAsTable(IEnumerable<DataRow> rows, DataTable table)
+        {
+            List<DataRow> found = rows.ToList();
+            return found.Count > 0 ? found.CopyToDataTable() : table.Clone();
         }
 
         private void TextEdit_Conf_Search_EditValueChanged(object sender, EventArgs e)

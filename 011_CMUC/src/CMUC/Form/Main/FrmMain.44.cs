@@ -173,7 +173,7 @@ namespace CMUC.Form.Main
                                                                   where
                                                                 pd.ItemArray.Any(item => item != null && item.ToString().Contains(searchKey))
                                                                    select pd;
-                        gridControlPublicAddress.DataSource = selectPublicresult.AsDataView();
+                        gridControlPublicAddress.DataSource = RowsAsTable(selectPublicresult, public_table);
                         // The focus returns to the first row of the new filtered view.
                         advPublicAddressView.MoveFirst();
                         gridControlPublicAddress.EndUpdate();
@@ -191,7 +191,7 @@ namespace CMUC.Form.Main
                                                                    where
                                                                  pd.ItemArray.Any(item => item != null && item.ToString().Contains(searchKey))
                                                                     select pd;
-                        gridControlPrivateAddress.DataSource = selectPrivateresult.AsDataView();
+                        gridControlPrivateAddress.DataSource = RowsAsTable(selectPrivateresult, Private_table);
                         advPrivateAddressView.MoveFirst();
                         gridControlPrivateAddress.EndUpdate();
                         ContentsRedraw_ForPrivateAddress(false);

@@ -459,7 +459,7 @@ namespace CMUC.Form.Main
                                    || w.Field<string>("Last_Chat").Contains(searchText)
                                select w;
 
-                    gridControlChatHistory.DataSource = final_dr.AsDataView();
+                    gridControlChatHistory.DataSource = RowsAsTable(final_dr, m_dsMaster.Tables["MA_CHATHISTORY"]);
                 }
 
                 if (advBGVchatHistory.RowCount > 0) panelChatText.Visible = false;
