@@ -414,7 +414,7 @@ namespace DevExpress.XtraEditors
         {
             Properties = new RepositoryItemCheckEdit();
             Properties.OwnerEdit = this;
-            Properties.PropertiesChanged += (s, e) => AutoCheck = !Properties.ReadOnly;
+            Properties.PropertiesChanged += (s, e) => { AutoCheck = !Properties.ReadOnly; if (Properties.Caption != null) Text = Properties.Caption; };
             Appearance = new AppearanceObject(this);
             BackColor = Color.Transparent;
         }

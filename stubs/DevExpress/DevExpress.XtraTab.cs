@@ -105,7 +105,11 @@ namespace DevExpress.XtraTab
         public int TabPageWidth { get; set; }
         public DefaultBoolean HeaderAutoFill { get; set; }
         public XtraTabPage HotTrackedTabPage { get; private set; }
-        public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set { if (value != null && base.TabPages.Contains(value)) SelectedTab = value; } }
+        public XtraTabPage SelectedTabPage
+        {
+            get => SelectedTab as XtraTabPage;
+            set { if (value == null || !base.TabPages.Contains(value)) return; if (SelectedTab == value && IsHandleCreated) Reselect(value); else SelectedTab = value; }
+        }
         public new int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
@@ -116,13 +120,28 @@ namespace DevExpress.XtraTab
         internal void ShowPage(XtraTabPage p)
         {
             if (base.TabPages.Contains(p) || !p.PageVisible) return;
+            var selected = SelectedTab;
             int at = TabPages.All.TakeWhile(x => x != p).Count(x => base.TabPages.Contains(x));
             base.TabPages.Insert(at, p);
+            if (selected != null && IsHandleCreated) Reselect(selected);
+        }
+
+        bool reselecting;
+        /// <summary>Selects a page again through another one, quietly: Mono's TabControl shows a page inserted at the selected index only after the selection moves.</summary>
+        void Reselect(TabPage p)
+        {
+            int i = base.TabPages.IndexOf(p);
+            if (i < 0 || TabCount < 2) return;
+            reselecting = true;
+            try { SelectedIndex = i == 0 ? 1 : 0; SelectedIndex = i; }
+            finally { reselecting = false; }
         }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is XtraTabPage p && !TabPages.Contains(p)) { TabPages.All.Add(p); p.OwnerControl = this; } }
+        protected override void OnDeselecting(TabControlCancelEventArgs e) { base.OnDeselecting(e); if (!reselecting && e.TabPage is XtraTabPage p) previous = p; }
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
+            if (reselecting) return;
             var a = new TabPageChangingEventArgs(SelectedTabPage, e.TabPage as XtraTabPage);
             SelectedPageChanging?.Invoke(this, a);
             e.Cancel = a.Cancel;
@@ -130,8 +149,9 @@ namespace DevExpress.XtraTab
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            if (reselecting) return;
             var now = SelectedTabPage;
-            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous, now));
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(previous ?? TabPages.All.FirstOrDefault(), now));
             previous = now;
         }
         protected override void OnMouseMove(MouseEventArgs e)

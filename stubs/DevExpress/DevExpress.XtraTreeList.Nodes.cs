@@ -106,7 +106,7 @@ namespace DevExpress.XtraTreeList.Nodes
         {
             if (View == null) return;
             var col = TreeList.Columns.VisibleColumns.FirstOrDefault() ?? TreeList.Columns.FirstOrDefault();
-            View.Text = col == null ? Convert.ToString(tag) : GetDisplayText(col);
+            View.Text = col == null ? Convert.ToString(tag) : GetValue(col) is System.Drawing.Image ? "" : GetDisplayText(col);
             View.ImageIndex = ImageIndex; View.SelectedImageIndex = SelectImageIndex >= 0 ? SelectImageIndex : ImageIndex;
             TreeList.StyleNode(this);
         }

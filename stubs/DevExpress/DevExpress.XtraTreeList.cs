@@ -1,5 +1,6 @@
 // Stands in for the DevExpress WinForms suite (not served): DevExpress.XtraTreeList, written from the callers in this repository.
-// TreeList keeps its nodes (with one value per column) and shows the visible ones in a TreeView, by the first visible column's text.
+// TreeList keeps its nodes (with one value per column) and shows the visible ones in a TreeView: the first visible column
+// takes the row, the other visible columns sit at its right end, each cell drawn through CustomDrawNodeCell.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -119,6 +120,7 @@ namespace DevExpress.XtraTreeList
             Columns = new TreeListColumnCollection(this);
             Selection = new TreeListMultiSelection(this);
             HideSelection = false;
+            DrawMode = TreeViewDrawMode.OwnerDrawText;
             FullRowSelect = true;
             NodesIterator = new TreeListNodesIterator(this);
         }
@@ -280,6 +282,31 @@ namespace DevExpress.XtraTreeList
             }
         }
         protected override void OnAfterSelect(TreeViewEventArgs e) { base.OnAfterSelect(e); if (!syncing) { syncing = true; FocusedNode = e.Node?.Tag as TreeListNode; syncing = false; } }
+        /// <summary>Draws a row's cells: the first visible column from the node's text start, the others at the right end.</summary>
+        protected override void OnDrawNode(DrawTreeNodeEventArgs e)
+        {
+            if (!(e.Node.Tag is TreeListNode n) || e.Bounds.Height <= 0) { e.DrawDefault = true; base.OnDrawNode(e); return; }
+            var cols = Columns.VisibleColumns;
+            if (cols.Count == 0) { e.DrawDefault = true; base.OnDrawNode(e); return; }
+            bool selected = (e.State & TreeNodeStates.Selected) != 0;
+            int right = ClientSize.Width;
+            var cache = new GraphicsCache(e.Graphics);
+            for (int i = cols.Count - 1; i >= 0; i--)
+            {
+                var col = cols[i];
+                int left = i == 0 ? e.Bounds.X : Math.Max(e.Bounds.X, right - col.Width);
+                var a = new CustomDrawNodeCellEventArgs { Node = n, Column = col, Cache = cache, Bounds = new Rectangle(left, e.Bounds.Y, Math.Max(0, right - left), e.Bounds.Height), CellValue = n.GetValue(col), Focused = selected };
+                a.CellText = a.CellValue is Image ? "" : n.GetDisplayText(col);
+                a.Appearance.BackColor = selected ? SystemColors.Highlight : Appearance.Row.Options.UseBackColor ? Appearance.Row.BackColor : BackColor;
+                a.Appearance.ForeColor = selected ? SystemColors.HighlightText : n.View.ForeColor.IsEmpty ? ForeColor : n.View.ForeColor;
+                a.Appearance.Font = n.View.NodeFont ?? (col.AppearanceCell.Options.UseFont ? col.AppearanceCell.Font : Font);
+                CustomDrawNodeCell?.Invoke(this, a);
+                if (!a.Handled) a.DefaultDraw();
+                right = left;
+            }
+            base.OnDrawNode(e);
+        }
+
         protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
         {
             base.OnBeforeCheck(e);
@@ -356,7 +383,27 @@ namespace DevExpress.XtraTreeList
     public delegate void NodeChangedEventHandler(object sender, NodeChangedEventArgs e);
     public class GetCustomNodeCellStyleEventArgs : NodeEventArgs { public GetCustomNodeCellStyleEventArgs(TreeListNode n, TreeListColumn c, AppearanceObject a) : base(n) { Column = c; Appearance = a; } public TreeListColumn Column { get; } public AppearanceObject Appearance { get; } }
     public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
-    public class CustomDrawNodeCellEventArgs : EventArgs { public TreeListNode Node { get; set; } public TreeListColumn Column { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public string CellText { get; set; } public object CellValue { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); public bool Handled { get; set; } public bool Focused { get; set; } public void DefaultDraw() { } }
+    public class CustomDrawNodeCellEventArgs : EventArgs
+    {
+        public TreeListNode Node { get; set; }
+        public TreeListColumn Column { get; set; }
+        public GraphicsCache Cache { get; set; }
+        public Graphics Graphics => Cache?.Graphics;
+        public Rectangle Bounds { get; set; }
+        public string CellText { get; set; }
+        public object CellValue { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool Handled { get; set; }
+        public bool Focused { get; set; }
+        /// <summary>Fills the cell with the appearance's back colour and draws its image or text.</summary>
+        public void DefaultDraw()
+        {
+            using (var b = new SolidBrush(Appearance.BackColor)) Graphics.FillRectangle(b, Bounds);
+            if (CellValue is Image img) Graphics.DrawImage(img, Bounds.X, Bounds.Y + Math.Max(0, (Bounds.Height - img.Height) / 2), Math.Min(img.Width, Bounds.Width), Math.Min(img.Height, Bounds.Height));
+            else TextRenderer.DrawText(Graphics, CellText ?? "", Appearance.Font, Bounds, Appearance.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+            Handled = true;
+        }
+    }
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
     public class CustomDrawNodeCheckBoxEventArgs : EventArgs { public TreeListNode Node { get; set; } public GraphicsCache Cache { get; set; } public Graphics Graphics => Cache?.Graphics; public Rectangle Bounds { get; set; } public bool Handled { get; set; } public ObjectInfoArgs ObjectArgs { get; set; } }
     public delegate void CustomDrawNodeCheckBoxEventHandler(object sender, CustomDrawNodeCheckBoxEventArgs e);
