@@ -131,6 +131,7 @@ namespace DevExpress.XtraTreeList.Nodes
             base.Add(n);
             n.Owner = this; n.ParentNode = parent;
             if (n.Visible && ViewCollection != null) tree.Silently(() => { foreach (var t in ViewCollection.Cast<TreeNode>().Where(t => t.Tag == null).ToList()) t.Remove(); ViewCollection.Add(n.CreateView()); });
+            tree.FitNodeHeight(n);
             tree.RaiseNodeChanged(n, NodeChangeTypeEnum.Add);
         }
         public new bool Remove(TreeListNode n)

@@ -329,6 +329,14 @@ namespace DevExpress.XtraTreeList
         protected override void OnAfterCollapse(TreeViewEventArgs e) { base.OnAfterCollapse(e); if (!syncing && e.Node.Tag is TreeListNode n) { n.SetExpandedFromView(false); AfterCollapse?.Invoke(this, new NodeEventArgs(n)); } }
         protected override void OnMouseDown(MouseEventArgs e) { var tn = GetNodeAt(e.Location); if (tn != null && e.Button == MouseButtons.Right && OptionsSelection.SelectNodesOnRightClick) SelectedNode = tn; base.OnMouseDown(e); }
 
+        /// <summary>TreeView rows share one height: it grows to the tallest a CalcNodeHeight handler asks for.</summary>
+        internal void FitNodeHeight(TreeListNode n)
+        {
+            if (CalcNodeHeight == null) return;
+            var e = new CalcNodeHeightEventArgs(n, ItemHeight);
+            CalcNodeHeight(this, e);
+            if (e.NodeHeight > ItemHeight) ItemHeight = Math.Min(255, e.NodeHeight);
+        }
         internal void Silently(Action a) { bool s = syncing; syncing = true; try { a(); } finally { syncing = s; } }
         internal void RaiseNodeChanged(TreeListNode n, NodeChangeTypeEnum t) => NodeChanged?.Invoke(this, new NodeChangedEventArgs(n, t));
         internal void RaiseCellValueChanged(TreeListNode n, TreeListColumn c, object v) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(n, c, v));
