@@ -87,7 +87,12 @@ namespace UCE.Tests
             }
             finally
             {
-                login.BeginInvoke(new Action(Application.ExitThread));
+                // FrmLogin's own closing work (its option handler, tray icon and pipe server), then its thread ends.
+                login.BeginInvoke(new Action(() =>
+                {
+                    login.FrmLogin_FormClosed(login, new FormClosedEventArgs(CloseReason.ApplicationExitCall));
+                    Application.ExitThread();
+                }));
                 uiThread.Join(10000);
             }
         }
