@@ -18,6 +18,7 @@ namespace UCE.Tests
         private const string SeededUserId = "user3";
         private const string SeededUserPassword = "pass3";
         private const string MainWindowLoaded = "Loading End";
+        private const string MainWindowShown = "[FrmLogin][mainForm.Show()]";
         private const BindingFlags Members = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
         private readonly UceFixture fixture;
 
@@ -36,9 +37,9 @@ namespace UCE.Tests
         {
             fixture.WriteSetup(login: string.Format("AUTOLOGIN=1\nUCE_LOGINID={0}\nSAVEPASSWORD=1\nUCE_LOGINPASSWORD=\"{1}\"\n",
                 SeededUserId, SeededUserPassword.ToAesEncryptString("AES_KEY_PLACEHOLDER")));
-            fixture.RunUce(() => fixture.ReadLog().Contains(MainWindowLoaded));
-            Assert.Contains("[FrmLogin][mainForm.Show()]", fixture.ReadLog());
+            fixture.RunUce(() => fixture.ReadLog().Contains(MainWindowShown));
             Assert.Contains(MainWindowLoaded, fixture.ReadLog());
+            Assert.Contains(MainWindowShown, fixture.ReadLog());
         }
 
         [Fact]
