@@ -162,19 +162,24 @@ namespace ucserver
             }
             ChatMessage m = new ChatMessage { UUID = NewId(), Sender = r.User, Text = (string)chat.Element("Message") ?? "", Type = (string)chat.Element("Type") ?? "1", Date = Now(), Extra = extra };
             room.Messages.Add(m);
-            room.Read[r.User] = room.Messages.Count;
+            MarkRead(room, r.User, room.Messages.Count);
             Reply(r, MessageXml(r.Context, room, m, r.User));
             foreach (string user in room.Members.Where(u => u != r.User))
                 Event(user, "post", "ucChatMessage", MessageXml("ucChatMessage", room, m, user));
         }
 
-        /// <summary>ucChatMsgExt: a message to a list of members, in their one-to-one or a new room.</summary>
+        /// <summary>
+        /// ucChatMsgExt: a message to a list of members, in their one-to-one or a new room. The sender's sessions get it
+        /// as a ucChatMessage too: a chat window that has no room yet learns it from a message to the same members.
+        /// </summary>
         private void ChatMsgExt(Request r)
         {
             XElement chat = r.Item.Element("ucChat");
             List<string> ids = MemberIds(r.Item).Where(id => id != r.User).ToList();
             Room room = ids.Count == 1 ? Rooms.FirstOrDefault(x => x.Members.Count == 2 && x.Members.Contains(r.User) && x.Members.Contains(ids[0])) : null;
-            PostMessage(r, room ?? NewRoom(r.User, ids, (string)chat?.Element("Type")), chat, r.Item.Elements("ucFileInfo").ToArray());
+            room = room ?? NewRoom(r.User, ids, (string)chat?.Element("Type"));
+            PostMessage(r, room, chat, r.Item.Elements("ucFileInfo").ToArray());
+            Event(r.User, "post", "ucChatMessage", MessageXml("ucChatMessage", room, room.Messages.Last(), r.User));
         }
 
         /// <summary>ucChatSavedMessage: len messages of the room older than the uuid given (the newest without one).</summary>
@@ -196,6 +201,20 @@ namespace ucserver
                 X("moreData", X("uuid", start < room.Messages.Count ? room.Messages[start].UUID : ""), X("len", len), X("sortBy", -1), X("more", start > 0 ? "Y" : "N"))));
         }
 
+        /// <summary>
+        /// Marks the room read by the user up to the count of messages given. When that reads messages of others, the
+        /// other members are told, so that their windows count one reader less on the messages.
+        /// </summary>
+        private XElement MarkRead(Room room, string user, int upTo)
+        {
+            int before = room.ReadCount(user);
+            room.Read[user] = Math.Max(upTo, before);
+            XElement read = X("ucChat", X("GroupUUID", room.Id), X("UnreadMessage", room.Unread(user)), X("ModificationDate", Now()));
+            if (room.Messages.Take(room.ReadCount(user)).Skip(before).Any(m => m.Sender != user))
+                EventAll(room.Members, user, "put", "ucChatReadNoti", X("ucChatReadNoti", X("ucChats", read)));
+            return read;
+        }
+
         /// <summary>ucChatReadNoti: the rooms are read up to the message given (all of it without one).</summary>
         private void ChatReadNoti(Request r)
         {
@@ -206,8 +225,7 @@ namespace ucserver
                 if (room == null)
                     continue;
                 int upTo = room.Messages.FindIndex(m => m.UUID == (string)chat.Element("UUID")) + 1;
-                room.Read[r.User] = upTo > 0 ? Math.Max(upTo, room.ReadCount(r.User)) : room.Messages.Count;
-                chats.Add(X("ucChat", X("GroupUUID", room.Id), X("UnreadMessage", room.Unread(r.User)), X("ModificationDate", Now())));
+                chats.Add(MarkRead(room, r.User, upTo > 0 ? upTo : room.Messages.Count));
             }
             Reply(r, X("ucChatReadNoti", X("ucChats", chats)));
         }

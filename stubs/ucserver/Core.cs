@@ -63,6 +63,11 @@ namespace ucserver
                 user.Fields["Type"] = "1";
                 Users.Add(user);
             }
+            // Favourites: a group row (no target) and a row per member, numbered in order for each owner.
+            foreach (string[] g in Records(file, "R"))
+                foreach (string target in new[] { "" }.Concat(g[3].Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)))
+                    Relations.Add(new Relation { UUID = NewId(), Owner = g[1], Group = g[2], Target = target, TargetOrg = target == "" ? "" : FindUser(target)?["OrganizerId"] ?? "",
+                        Option = "", Order = (Relations.Count(x => x.Owner == g[1]) + 1).ToString("000") });
             Calls = Records(file, "H").ToList();
             foreach (string[] n in Records(file, "N"))
                 Notices.Add(new Notice { Id = n[1], Subject = n[2], Content = n[3], Date = Now() });
