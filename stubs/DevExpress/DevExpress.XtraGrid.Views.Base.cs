@@ -196,6 +196,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public Control ActiveEditor => GridControl?.EditingControl;
         public GridColumnSortInfoCollection SortInfo => sortInfo ?? (sortInfo = new GridColumnSortInfoCollection(this));
         GridColumnSortInfoCollection sortInfo;
+        bool sorted;
         public void BeginSort() => GridControl?.BeginUpdate();
         public void EndSort() { GridControl?.EndUpdate(); ApplySort(); }
         public event EventHandler StartSorting, EndSorting;
@@ -208,8 +209,11 @@ namespace DevExpress.XtraGrid.Views.Base
             var dv = src as DataView ?? (src as DataTable)?.DefaultView;
             if (dv == null) return;
             var parts = SortInfo.Where(i => i.Column?.FieldName != null && dv.Table.Columns.Contains(i.Column.FieldName) && i.SortOrder != ColumnSortOrder.None).Select(i => "[" + i.Column.FieldName + "]" + (i.SortOrder == ColumnSortOrder.Descending ? " DESC" : " ASC"));
+            var sort = string.Join(", ", parts);
+            if (sort.Length == 0 && !sorted) return;
+            sorted = sort.Length > 0;
             StartSorting?.Invoke(this, EventArgs.Empty);
-            dv.Sort = string.Join(", ", parts);
+            dv.Sort = sort;
             EndSorting?.Invoke(this, EventArgs.Empty);
         }
         public string FindFilterText { get; set; }
