@@ -232,7 +232,8 @@ namespace ucserver
 
         /// <summary>
         /// ucOrganizerPresences answers the count of users and of users online per organizer, with their ids;
-        /// ucOrganizerNotifiers also subscribes to the presence of the organizers' users.
+        /// ucOrganizerNotifiers also subscribes to the presence of the organizers' users and pushes their presence now
+        /// (the client asks no more for the users it is notified of).
         /// </summary>
         private void OrganizerPresences(Request r)
         {
@@ -252,6 +253,9 @@ namespace ucserver
                     users.Select(u => X("List", X("USERID", u.Id)))));
             }
             Reply(r, X(r.Context, list));
+            List<string> ids = r.Item.Elements("OP").SelectMany(op => Users.Where(u => u["OrganizerId"] == (string)op.Element("OId"))).Select(u => u.Id).ToList();
+            if (r.Context == "ucOrganizerNotifiers" && ids.Count > 0)
+                EventTo(r.From, r.User, "put", "ucPresenceNotify", X("ucPresenceNotify", Presences(ids)));
         }
 
         /// <summary>ucOrganizers: every organizer, or with SearchByUserName those holding a user of that name.</summary>
