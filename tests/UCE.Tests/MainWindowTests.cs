@@ -108,6 +108,8 @@ namespace UCE.Tests
             Call(main, "ReceiveUserRelationInfosEvent_Thread", GroupCreated("r-1", "Team"));
 
             Assert.Equal(new[] { "Team" }, Groups(main));
+            // The group's grid is filled with the rows of that group.
+            Assert.Equal("user2", main.CopyRelationInfoDataTable(main.m_dsMaster.Tables["MA_RELATIONINFO"], "Team").Rows[0]["Relation_TargetUserId"]);
         }
 
         [Fact]

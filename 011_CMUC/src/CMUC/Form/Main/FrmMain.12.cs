@@ -348,8 +348,8 @@ namespace CMUC.Form.Main
         }
 
         /// <summary>
-        /// Returns a copy of the relation rows whose target is key, with the same schema as the
-        /// source table. Rows with both User_Id and Relation_TargetUserId empty are skipped.
+        /// Returns a copy of the relation rows of the group named key, with the same schema as the
+        /// source table. Rows with both User_Id and Relation_TargetUserId empty (the group's own row) are skipped.
         /// </summary>
         public DataTable CopyRelationInfoDataTable(DataTable orgDataTable, string key)
         {
@@ -360,7 +360,7 @@ namespace CMUC.Form.Main
                 // This sets the flag on the caller's table, and the setting stays after this
                 // method returns.
                 orgDataTable.CaseSensitive = true;
-                filteredResult = orgDataTable.AsEnumerable().Where(r => (r.Field<string>("Relation_TargetUserId") == key)).ToArray();
+                filteredResult = orgDataTable.AsEnumerable().Where(r => (r.Field<string>("Relation_GroupName") == key)).ToArray();
                 for (int index = 0; index < filteredResult.Length; ++index)
                 {
                     if (filteredResult[index]["User_Id"].ToString() != "" || filteredResult[index]["Relation_TargetUserId"].ToString() != "")
