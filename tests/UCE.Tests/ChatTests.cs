@@ -197,5 +197,29 @@ namespace UCE.Tests
             Assert.Equal("60001", form.m_IStartShareHostPort);
             Assert.Empty(Lines(form));
         }
+
+        [Fact]
+        public void SavedMessages_AreShownOnArrival()
+        {
+            FrmIStart form = NewChatWindow(Room);
+            System.Data.DataTable history = form.m_frmMain.m_dsMaster.Tables["MA_CHATHISTORY"];
+            System.Data.DataRow room = history.NewRow();
+            room["GroupUUID"] = Room;
+            room["memberList"] = new List<string> { "me", "you" };
+            history.Rows.Add(room);
+            ReceiveChatSavedMessage saved = new ReceiveChatSavedMessage();
+            saved.ChatSavedMessage.ChatInfos.ChatInfo = new ReceiveChatSavedMessage.ucChatInfo[1];
+            saved.ChatSavedMessage.ChatInfos.ChatInfo[0].Chat.GroupUUID = Room;
+            saved.ChatSavedMessage.ChatInfos.ChatInfo[0].Chat.UUID = "saved-1";
+            saved.ChatSavedMessage.ChatInfos.ChatInfo[0].Chat.Type = 1;
+            saved.ChatSavedMessage.ChatInfos.ChatInfo[0].Chat.Message = "saved";
+            saved.ChatSavedMessage.ChatInfos.ChatInfo[0].Chat.InvokeDate = "2026-12-15T04:00:00";
+            saved.ChatSavedMessage.ChatInfos.ChatInfo[0].User.Id = "you";
+
+            Call(form, "m_dorroTra_ReceiveChatSavedMessage", null, new UCEventArgs(saved));
+            Application.DoEvents();
+
+            Assert.Equal(1, Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewChatList").RowCount);
+        }
     }
 }

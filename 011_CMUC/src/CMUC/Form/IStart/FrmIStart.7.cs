@@ -443,7 +443,7 @@ namespace CMUC.Form.IStart
             DataRow chatRow = m_frmMain.m_dsMaster.Tables["MA_CHATHISTORY"].AsEnumerable().FirstOrDefault(D => D.Field<string>("GroupUUID") == GroupUUID);
             if (chatRow == null) return true;
 
-            if (chatRow.Field<List<string>>("MultiUserFlag").Equals("1"))
+            if ("1".Equals(chatRow.Field<string>("MultiUserFlag")))
             {
                 return true;
             }
