@@ -320,7 +320,7 @@ namespace DevExpress.XtraEditors
             properties = CreateProperties();
             properties.OwnerEdit = this;
             ItemsList().ListChanged += (s, e) => SyncItems();
-            properties.PropertiesChanged += (s, e) => Enabled = !properties.ReadOnly;
+            properties.PropertiesChanged += (s, e) => { if (properties.ReadOnly) DropDownStyle = ComboBoxStyle.DropDownList; };
             Appearance = new AppearanceObject(this);
         }
         protected virtual RepositoryItemComboBox CreateProperties() => new RepositoryItemComboBox();
@@ -348,6 +348,20 @@ namespace DevExpress.XtraEditors
             else if (pending != null && Items.Contains(pending)) SelectedItem = pending;
             if (properties.TextEditStyle == TextEditStyles.DisableTextEditor) DropDownStyle = ComboBoxStyle.DropDownList;
         }
+        MouseEventArgs down; bool clicked;
+        protected override void OnMouseDown(MouseEventArgs e) { down = e; clicked = false; base.OnMouseDown(e); }
+        protected override void OnMouseClick(MouseEventArgs e) { clicked = true; base.OnMouseClick(e); }
+        /// <summary>Mono's ComboBox raises Click but not MouseClick: a click with no MouseClick after it raises one.</summary>
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            var d = down;
+            if (d != null && IsHandleCreated) BeginInvoke((Action)(() => { if (!clicked) OnMouseClick(new MouseEventArgs(d.Button, 1, d.X, d.Y, 0)); }));
+        }
+        /// <summary>A read-only editor takes clicks but neither keys nor its list.</summary>
+        protected override void OnKeyDown(KeyEventArgs e) { if (properties.ReadOnly) { e.Handled = true; e.SuppressKeyPress = true; } base.OnKeyDown(e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { if (properties.ReadOnly) e.Handled = true; base.OnKeyPress(e); }
+        protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); if (properties.ReadOnly) BeginInvoke((Action)(() => DroppedDown = false)); }
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);

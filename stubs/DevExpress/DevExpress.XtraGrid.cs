@@ -87,9 +87,13 @@ namespace DevExpress.XtraGrid
         public void BeginUpdate() => updates++;
         public void EndUpdate() { if (updates > 0 && --updates == 0) Rebuild(); }
         public void ForceInitialize() => Rebuild();
+        /// <summary>Shows the source's rows again (a grid not shown binds anew), keeping the heights CalcRowHeight gives.</summary>
         public void RefreshDataSource()
         {
-            if (base.DataSource != null && BindingContext != null) (BindingContext[base.DataSource] as CurrencyManager)?.Refresh();
+            var src = base.DataSource;
+            if (src != null && (!IsHandleCreated || !Visible)) { base.DataSource = null; base.DataSource = src; }
+            else if (src != null && BindingContext != null) (BindingContext[src] as CurrencyManager)?.Refresh();
+            (View as GridView)?.CalcRowHeights(this);
             Invalidate();
         }
 
