@@ -70,11 +70,12 @@ namespace UCE.Tests
             main.userOptionINI_path = (string)userFile[1];
             main.noticeURL = "http://127.0.0.1:9443/xml";
             IMenuService menu = UCServiceManager.SharedManager.MenuService;
-            if (menu.MenuLevels == null)
+            // Another test class may have left the shared menu service with no levels.
+            if (menu.MenuLevels == null || menu.MenuLevels.Count == 0)
             {
                 menu.SetUrlInfo("http://127.0.0.1:9443/xml/getMenuLevel", "user1");
                 menu.RequestGetMenuLevelsAsync((levels, error) => { });
-                for (int i = 0; i < 100 && menu.MenuLevels == null; i++)
+                for (int i = 0; i < 100 && (menu.MenuLevels == null || menu.MenuLevels.Count == 0); i++)
                 {
                     Thread.Sleep(100);
                     Application.DoEvents();

@@ -178,6 +178,8 @@ namespace UCE.Tests
 
             Assert.True(Field<bool>(main, "bLogoutflag"));
             Assert.Equal("CloseByLogout", ((object[])Field<Timer>(main, "timer2").Tag)[1]);
+            // Disarmed, so that its tick does not end the test process while later tests run.
+            Field<Timer>(main, "timer2").Stop();
         }
     }
 }
