@@ -1,13 +1,20 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using CMUC.DefineClass.Userinfo;
 using CMUC.Form.IStart;
 using CMUC.Form.Main;
+using CMUC.Services.Impl;
 using dorroTra;
+using log4net.Appender;
+using log4net.Core;
+using log4net.Repository.Hierarchy;
 using MyChatXtraGrid;
 using Xunit;
 
@@ -15,9 +22,10 @@ namespace UCE.Tests
 {
     /// <summary>
     /// The chat jobs of the chat window, through its own handlers. The main window is an empty
-    /// FrmMain holding only the user and the protocol object the chat window reads.
+    /// FrmMain holding only the user and the protocol object the chat window reads; a file goes to
+    /// the stand-in's web server.
     /// </summary>
-    public class ChatTests
+    public class ChatTests : IClassFixture<UceFixture>
     {
         private const string Room = "room-1";
 
@@ -39,7 +47,10 @@ namespace UCE.Tests
             new Control().Dispose();
             FrmMain main = (FrmMain)FormatterServices.GetUninitializedObject(typeof(FrmMain));
             main.m_cmucUser_info = new CUserinfo { USER_ID = "me", USER_NAME = "Me" };
+            // Not connected: each request is built and logged, then finds no stream to go to.
             main.m_dorroTra = new dorroTraObject("1.0", "2026-01-01");
+            main.m_dorroTra.dorroTraSetObject("me", "pass", "127.0.0.1", "5222", "1", "41");
+            main.m_dorroTra.m_Connect.Domain = "127.0.0.1";
             main.userOptionINI_path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uce-chat-tests.ini");
             main.m_dsMaster = CMUC.Class.DB.MasterDataTable.CreateMasterDataTable();
 
@@ -71,6 +82,22 @@ namespace UCE.Tests
         private static List<MyChatRecordList> Lines(FrmIStart form)
         {
             return Field<List<MyChatRecordList>>(form, "chatRecordList");
+        }
+
+        /// <summary>Keeps the requests the client writes to the server from here on (dorroTra logs each).</summary>
+        private static MemoryAppender Requests()
+        {
+            MemoryAppender requests = new MemoryAppender();
+            Hierarchy hierarchy = (Hierarchy)log4net.LogManager.GetRepository(typeof(Connection).Assembly);
+            hierarchy.Root.AddAppender(requests);
+            hierarchy.Root.Level = Level.All;
+            hierarchy.Configured = true;
+            return requests;
+        }
+
+        private static string Sent(MemoryAppender requests, string context)
+        {
+            return requests.GetEvents().Select(E => E.RenderedMessage).LastOrDefault(M => M.StartsWith("PACKET " + context + " >>>>> Request :: <"));
         }
 
         [Fact]
@@ -220,6 +247,61 @@ namespace UCE.Tests
             Application.DoEvents();
 
             Assert.Equal(1, Field<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridViewChatList").RowCount);
+        }
+
+        [Fact]
+        public void MemberAddedToRoom_IsInvited()
+        {
+            MemoryAppender requests = Requests();
+            FrmIStart form = NewChatWindow(Room);
+            System.Data.DataRow room = form.m_frmMain.m_dsMaster.Tables["MA_CHATHISTORY"].NewRow();
+            room["GroupUUID"] = Room;
+            room["memberList"] = new List<string> { "me", "you" };
+            form.m_frmMain.m_dsMaster.Tables["MA_CHATHISTORY"].Rows.Add(room);
+            System.Data.DataRow user = form.m_frmMain.m_dsMaster.Tables["MA_USERS"].NewRow();
+            user["User_Id"] = "other";
+            form.m_frmMain.m_dsMaster.Tables["MA_USERS"].Rows.Add(user);
+            form.dt_iStartEntry.Rows.Add("0", "other", "2003", "2003", "Other", "1.1");
+
+            Call(form, "sButtonInvite_Click", form, EventArgs.Empty);
+
+            string sent = Sent(requests, "ucChatMemberInPut");
+            Assert.Contains("<GroupUUID>" + Room + "</GroupUUID>", sent);
+            Assert.Contains("<Id>other</Id><OrganizerId>1.1</OrganizerId><Name>Other</Name>", sent);
+            Assert.DoesNotContain("<Id>you</Id>", sent);
+        }
+
+        [Fact]
+        public void FileDroppedInRoom_IsUploadedAndSent_AndShownWhereReceived()
+        {
+            MemoryAppender requests = Requests();
+            UCServiceManager.SharedManager.ChatFileTransferService.SetUrlInfo("http://127.0.0.1:9443/chatfile", "http://127.0.0.1:9443/ismsfile");
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "-plan.txt");
+            File.WriteAllText(file, "the plan");
+            FrmIStart form = NewChatWindow(Room);
+            form.dt_iStartEntry.Rows[0]["User_OrganizerId"] = "1.1";
+            Call(form, "RegistFileTransferServiceEventHandler");
+
+            Call(form, "gridControlChatList_DragDrop", form, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            for (int i = 0; i < 100 && Sent(requests, "ucChatSendFile") == null; i++)
+            {
+                Thread.Sleep(100);
+                Application.DoEvents();
+            }
+
+            string fileId = Regex.Match(Sent(requests, "ucChatSendFile") ?? "", "<FileURI>([^<]+)</FileURI><FileName>" + Regex.Escape(Path.GetFileName(file)) + "</FileName>").Groups[1].Value;
+            Assert.NotEqual("", fileId);
+            Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.FILEUPLOADCOMPLETE, Lines(form).Single().ChatDisplayType);
+            FrmIStart receiver = NewChatWindow(Room);
+            ReceiveChatMessage received = ChatLine(Room, "you", Path.GetFileName(file));
+            received.ChatMessage.Chat.Type = 4; // a file line
+            received.ChatMessage.FileInfo.FileURI = fileId;
+            received.ChatMessage.FileInfo.FileName = Path.GetFileName(file);
+            Call(receiver, "ReceiveChatMessageThread", received);
+            MyChatRecordList line = Lines(receiver).Single();
+            Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.FILEDOWNLOADSTART, line.ChatDisplayType);
+            Assert.Equal(Path.GetFileName(file), line.Message);
+            Assert.Equal(fileId, line.FileURI);
         }
     }
 }
