@@ -28,7 +28,8 @@ namespace UCE.Tests
     /// <summary>
     /// The dialogs' jobs through their own handlers: server address and settings saved to the ini
     /// files, notices listed from the stand-in, iSMS, conference rooms and tasks sent to the server,
-    /// the storage box listing what was saved, and saves with an empty required field refused.
+    /// tasks hidden, conference rooms listed by date, searched and removed, the storage box listing
+    /// what was saved, and saves with an empty required field refused.
     /// </summary>
     public class DialogTests : IClassFixture<UceFixture>
     {
@@ -385,6 +386,126 @@ namespace UCE.Tests
 
             Assert.Single(shown);
             Assert.Null(Sent(requests, "ucTaskCreate"));
+        }
+
+        /// <summary>A memo user2 shares with user1, as the main window lists it on the shared memo tab.</summary>
+        private System.Data.DataRow SharedTask()
+        {
+            System.Data.DataRow task = MyTask();
+            task["Master_UserId"] = "user2";
+            task["Master_UserName"] = "User Two";
+            task["Member_UserId"] = "user1";
+            task["IsHidden"] = MultiLanguageUtil.m_ResourceManager.GetString("text_view");
+            return task;
+        }
+
+        [Fact]
+        public void SharedTask_IsHidden()
+        {
+            MemoryAppender requests = Requests();
+            System.Data.DataRow task = SharedTask();
+            DevExpress.XtraBars.BarItem hide = Field<DevExpress.XtraBars.BarItem>(main, "PopUpBtnItem_iPostit_visible");
+            hide.Tag = new List<System.Data.DataRow> { task };
+
+            Call(main, "PopUpBtnItem_iPostit_visible_ItemClick", hide, new DevExpress.XtraBars.ItemClickEventArgs(hide, null));
+
+            string sent = requests.GetEvents().Select(E => E.RenderedMessage).LastOrDefault(M => M.Contains("ucTaskIsHidden"));
+            Assert.Contains(task["TaskId"].ToString(), sent);
+            Assert.Contains("<IsFlag>1</IsFlag>", sent);
+        }
+
+        [Fact]
+        public void TaskHiddenAnswer_MarksTheTaskHidden()
+        {
+            System.Data.DataRow task = SharedTask();
+            ProtocolTest.protocol.ucTaskIsHidden data = new ProtocolTest.protocol.ucTaskIsHidden();
+            data.IsHiddenFlags.FlagInfos.Add(new ProtocolTest.protocol.FlagInfo { UUID = task["TaskId"].ToString(), IsFlag = 1 });
+            dorroTra.ResponseClass.ReceiveTaskIsHidden answer = new dorroTra.ResponseClass.ReceiveTaskIsHidden { MessageType = "EventMessage", Data = data };
+
+            Call(main, "m_dorroTra_ReceiveTaskIsHidden", null, new UCEventArgs(answer));
+            for (int i = 0; i < 50 && task["IsHidden"].ToString() != MultiLanguageUtil.m_ResourceManager.GetString("text_hiding"); i++)
+            {
+                Thread.Sleep(100);
+                Application.DoEvents();
+            }
+
+            Assert.Equal(MultiLanguageUtil.m_ResourceManager.GetString("text_hiding"), task["IsHidden"]);
+        }
+
+        [Fact]
+        public void ListedTaskTheServerKeepsHidden_IsShownAsHidden()
+        {
+            dorroTra.ReceiveTask list = new dorroTra.ReceiveTask();
+            dorroTra.ReceiveTask.ucTaskInfo task = new dorroTra.ReceiveTask.ucTaskInfo { TaskId = Guid.NewGuid().ToString(), TaskName = "Report", Description = "send the report", IsHidden = "true", IsReaded = "1", UpdateDateTime = DateTime.Now.ToString("s") };
+            task.Master.UserId = "user2";
+            list.Task.TaskInfos.TaskInfo = new[] { task };
+
+            Call(main, "ReceiveTask_Thread", list);
+
+            Assert.Equal(MultiLanguageUtil.m_ResourceManager.GetString("text_hiding"), main.m_dsMaster.Tables["MA_TASK"].Select("TaskId = '" + task.TaskId + "'")[0]["IsHidden"]);
+        }
+
+        /// <summary>The server's list of conference rooms: a voice room opened now and one reserved for tomorrow.</summary>
+        private void ListedConferenceRooms()
+        {
+            ReceiveConference list = new ReceiveConference { MessageType = "ResponseMessage", PacketType = "ucConfGetRoomTotal" };
+            list.Reply.ReplyCode = "0";
+            list.Conference.RoomInfos.RoomInfo = new[]
+            {
+                new ReceiveConference.ucRoomInfo { CreateWay = "1", Usage = "1", GroupNumber = "7001", Name = "Weekly", Password = "1234", ReservedDate = DateTime.Now.ToString("s"), UTCTime = "" },
+                new ReceiveConference.ucRoomInfo { CreateWay = "1", Usage = "2", GroupNumber = "7002", Name = "Budget", Password = "1234", ReservedDate = "", UTCTime = DateTime.UtcNow.AddDays(1).ToString("s") },
+            };
+            Call(main, "ReceiveConference_Thread", list);
+        }
+
+        private string[] ListedRooms()
+        {
+            System.Data.DataTable rooms = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(main, "GridControlConference").DataSource;
+            return rooms.Rows.Cast<System.Data.DataRow>().Select(R => R["Name"] + "|" + R["GroupDate"]).ToArray();
+        }
+
+        [Fact]
+        public void ConferenceRooms_AreListedByDate()
+        {
+            ListedConferenceRooms();
+
+            string tomorrow = DateTime.Now.AddDays(1).ToString(MultiLanguageUtil.m_ResourceManager.GetString("date_yyyy_mm_dd"), new System.Globalization.CultureInfo(MultiLanguageUtil.GetCultureInfo()));
+            Assert.Equal(new[] { "Weekly|" + MultiLanguageUtil.m_ResourceManager.GetString("text_today"), "Budget|" + tomorrow }, ListedRooms());
+        }
+
+        [Fact]
+        public void ConferenceRooms_AreSearchedByName()
+        {
+            ListedConferenceRooms();
+
+            Field<Control>(main, "TextEdit_Conf_Search").Text = "Week";
+            Call(main, "TextEdit_Conf_Search_EditValueChanged", null, EventArgs.Empty);
+
+            Assert.Equal(new[] { "Weekly|" + MultiLanguageUtil.m_ResourceManager.GetString("text_today") }, ListedRooms());
+        }
+
+        private void ConferenceRoomEvent(string groupNumber, string usage)
+        {
+            ReceiveConference room = new ReceiveConference { MessageType = "EventMessage", PacketType = "ucConfEventRoom" };
+            room.Conference.CreateWay = "1";
+            room.Conference.Usage = usage;
+            room.Conference.GroupNumber = groupNumber;
+            room.Conference.Name = "Standup";
+            room.Conference.Password = "1234";
+            room.Conference.ReservedDate = DateTime.Now.ToString("s");
+            room.Conference.UTCTime = "";
+            Call(main, "ReceiveConference_Thread", room);
+        }
+
+        [Fact]
+        public void OpenedConferenceRoom_IsRemovedWhenItCloses()
+        {
+            ConferenceRoomEvent("7003", "1");
+            Assert.Contains("Standup|" + MultiLanguageUtil.m_ResourceManager.GetString("text_today"), ListedRooms());
+
+            ConferenceRoomEvent("7003", "0");
+
+            Assert.DoesNotContain(ListedRooms(), R => R.StartsWith("Standup|"));
         }
 
         /// <summary>A file received from user2, recorded as FrmMain records each download for the storage box.</summary>

@@ -74,10 +74,12 @@ namespace CMUC.Form.Main
                             {
                                 case Constants.ENUM_USAGE_STATUS.ENUM_USAGE_STATUS_IDLE:
                                     rows = m_dsMaster.Tables["MA_CONFROOM"].Select(string.Format("GroupNumber = '{0}'", conference.Conference.GroupNumber));
-                                    // Only the first row with this GroupNumber is marked deleted.
+                                    // Only the first row with this GroupNumber is removed; the
+                                    // delete is accepted so the list redraw reads no deleted row.
                                     // rows.Length then goes to mainTabNew as 1 if the room was
                                     // listed and 0 if it was not.
                                     if (rows.Length > 0) rows[0].Delete();
+                                    m_dsMaster.Tables["MA_CONFROOM"].AcceptChanges();
 
                                     this.Notify("chkNotiReservation",  //instance
                                         string.Format(MultiLanguageUtil.m_ResourceManager.GetString("text_conference_room"), MultiLanguageUtil.m_ResourceManager.GetString("txt_confer_close")), //Title
