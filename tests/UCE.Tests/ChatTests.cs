@@ -13,8 +13,6 @@ using CMUC.Form.Main;
 using CMUC.Services.Impl;
 using dorroTra;
 using log4net.Appender;
-using log4net.Core;
-using log4net.Repository.Hierarchy;
 using MyChatXtraGrid;
 using Xunit;
 
@@ -82,22 +80,6 @@ namespace UCE.Tests
         private static List<MyChatRecordList> Lines(FrmIStart form)
         {
             return Field<List<MyChatRecordList>>(form, "chatRecordList");
-        }
-
-        /// <summary>Keeps the requests the client writes to the server from here on (dorroTra logs each).</summary>
-        private static MemoryAppender Requests()
-        {
-            MemoryAppender requests = new MemoryAppender();
-            Hierarchy hierarchy = (Hierarchy)log4net.LogManager.GetRepository(typeof(Connection).Assembly);
-            hierarchy.Root.AddAppender(requests);
-            hierarchy.Root.Level = Level.All;
-            hierarchy.Configured = true;
-            return requests;
-        }
-
-        private static string Sent(MemoryAppender requests, string context)
-        {
-            return requests.GetEvents().Select(E => E.RenderedMessage).LastOrDefault(M => M.StartsWith("PACKET " + context + " >>>>> Request :: <"));
         }
 
         [Fact]
@@ -252,7 +234,7 @@ namespace UCE.Tests
         [Fact]
         public void MemberAddedToRoom_IsInvited()
         {
-            MemoryAppender requests = Requests();
+            MemoryAppender requests = DialogTests.Requests();
             FrmIStart form = NewChatWindow(Room);
             System.Data.DataRow room = form.m_frmMain.m_dsMaster.Tables["MA_CHATHISTORY"].NewRow();
             room["GroupUUID"] = Room;
@@ -265,7 +247,7 @@ namespace UCE.Tests
 
             Call(form, "sButtonInvite_Click", form, EventArgs.Empty);
 
-            string sent = Sent(requests, "ucChatMemberInPut");
+            string sent = DialogTests.Sent(requests, "ucChatMemberInPut");
             Assert.Contains("<GroupUUID>" + Room + "</GroupUUID>", sent);
             Assert.Contains("<Id>other</Id><OrganizerId>1.1</OrganizerId><Name>Other</Name>", sent);
             Assert.DoesNotContain("<Id>you</Id>", sent);
@@ -274,7 +256,7 @@ namespace UCE.Tests
         [Fact]
         public void FileDroppedInRoom_IsUploadedAndSent_AndShownWhereReceived()
         {
-            MemoryAppender requests = Requests();
+            MemoryAppender requests = DialogTests.Requests();
             UCServiceManager.SharedManager.ChatFileTransferService.SetUrlInfo("http://127.0.0.1:9443/chatfile", "http://127.0.0.1:9443/ismsfile");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "-plan.txt");
             File.WriteAllText(file, "the plan");
@@ -283,13 +265,13 @@ namespace UCE.Tests
             Call(form, "RegistFileTransferServiceEventHandler");
 
             Call(form, "gridControlChatList_DragDrop", form, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
-            for (int i = 0; i < 100 && Sent(requests, "ucChatSendFile") == null; i++)
+            for (int i = 0; i < 100 && DialogTests.Sent(requests, "ucChatSendFile") == null; i++)
             {
                 Thread.Sleep(100);
                 Application.DoEvents();
             }
 
-            string fileId = Regex.Match(Sent(requests, "ucChatSendFile") ?? "", "<FileURI>([^<]+)</FileURI><FileName>" + Regex.Escape(Path.GetFileName(file)) + "</FileName>").Groups[1].Value;
+            string fileId = Regex.Match(DialogTests.Sent(requests, "ucChatSendFile") ?? "", "<FileURI>([^<]+)</FileURI><FileName>" + Regex.Escape(Path.GetFileName(file)) + "</FileName>").Groups[1].Value;
             Assert.NotEqual("", fileId);
             Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.FILEUPLOADCOMPLETE, Lines(form).Single().ChatDisplayType);
             FrmIStart receiver = NewChatWindow(Room);

@@ -123,7 +123,7 @@ namespace UCE.Tests
         }
 
         /// <summary>Keeps the requests the client writes to the server from here on (dorroTra logs each).</summary>
-        private static MemoryAppender Requests()
+        internal static MemoryAppender Requests()
         {
             MemoryAppender requests = new MemoryAppender();
             Hierarchy hierarchy = (Hierarchy)log4net.LogManager.GetRepository(typeof(dorroTra.Connection).Assembly);
@@ -133,7 +133,7 @@ namespace UCE.Tests
             return requests;
         }
 
-        private static string Sent(MemoryAppender requests, string context)
+        internal static string Sent(MemoryAppender requests, string context)
         {
             return requests.GetEvents().Select(E => E.RenderedMessage).LastOrDefault(M => M.StartsWith("PACKET " + context + " >>>>> Request :: <"));
         }
