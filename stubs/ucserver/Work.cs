@@ -45,7 +45,8 @@ namespace ucserver
             m_Handlers["ucISMS"] = Isms;
             m_Handlers["ucISMS/ucISMSExt"] = r => PostNote(r, X("ISMSInfo", r.Item.Elements().Where(e => new[] { "Title", "Description", "Master", "Members", "CreateDateTime" }.Contains(e.Name.LocalName))));
             m_Handlers["ucISMSCount"] = r => Reply(r, X("ucISMSCount", X("ISMSCount", Mine(m_Notes, r.User).Count(n => n.Owner != r.User && !n.Read.Contains(r.User)))));
-            m_Handlers["ucISMSIsRead"] = r => MarkFlags(r, m_Notes, "Read");
+            // A read mark is also pushed to the senders of the notes read.
+            m_Handlers["ucISMSIsRead"] = r => { MarkFlags(r, m_Notes, "Read"); EventAll(m_Notes.Where(n => r.Item.Descendants("UUID").Any(u => (string)u == n.Id)).Select(n => n.Owner), r.User, "put", "ucISMSIsRead", X("ucISMSIsRead", r.Item.Elements())); };
             m_Handlers["ucSchedule"] = Schedule;
             m_Handlers["ucTask"] = Task;
             m_Handlers["ucTaskCount"] = r => Reply(r, X("ucTaskCount", X("TaskCount", Mine(m_Tasks, r.User).Count(t => !t.Read.Contains(r.User) && !t.Hidden.Contains(r.User)))));
@@ -209,7 +210,7 @@ namespace ucserver
                 XElement more = r.Item.Element("moreData");
                 string type = (string)more?.Element("UserType") ?? "0";
                 bool hidden = (string)more?.Element("includeHidden") == "1";
-                List<Item> mine = Mine(m_Tasks, r.User).Where(t => (hidden || !t.Hidden.Contains(r.User)) && (type == "1" ? t.Owner == r.User : type != "2" || t.Owner != r.User)).Reverse().ToList();
+                List<Item> mine = Mine(m_Tasks, r.User).Where(t => (hidden || !t.Hidden.Contains(r.User)) && (type != "1" || t.Owner == r.User)).Reverse().ToList();
                 int len, start = mine.FindIndex(t => t.Id == (string)more?.Element("uuid")) + 1;
                 if (!int.TryParse((string)more?.Element("len"), out len) || len <= 0)
                     len = 50;
@@ -252,7 +253,7 @@ namespace ucserver
         }
 
         /// <summary>
-        /// ucConference: the payload element names the operation: create a room (the users invited are told), list the
+        /// ucConference: the payload element names the operation: create a room (its members are told), list the
         /// rooms of a date, a room's detail, remove it, add users, and the sender's call.
         /// </summary>
         private void ConferenceRequest(Request r)
@@ -270,10 +271,16 @@ namespace ucserver
                 case "ucConfSetRoomUsage":
                     room = new Conference { Owner = r.User, Room = X("ucRoomInfo", item.Elements().Where(e => e.Name != "ucUserInfos")) };
                     room.Room.SetElementValue("GroupNumber", ++m_Number);
+                    // A room without a date is in use from now (Usage 1, dated now), one with a date is reserved (Usage 2).
+                    room.Room.SetElementValue("Usage", room["ReservedDate"] == "" ? 1 : 2);
+                    if (room["ReservedDate"] == "")
+                        room.Room.SetElementValue("ReservedDate", DateTime.Now.ToString("s"));
                     room.Users.AddRange(new[] { r.User }.Concat(UserIds(item)).Distinct());
                     m_Conferences.Add(room);
                     Reply(r, X(name, room.Room.Elements()));
-                    EventAll(room.Users, r.User, "post", "ucConference", X("ucConfEventRoom", room.Room.Elements(), X("RoomStatus", 1), UserInfos(room.Users)));
+                    // Every member, the maker too, is told of the room and then of its members (the maker first).
+                    EventAll(room.Users, null, "post", "ucConference", X("ucConfEventRoom", room.Room.Elements(), X("RoomStatus", 1), UserInfos(room.Users)));
+                    EventAll(room.Users, null, "put", "ucConference", X("ucConfEventMember", X("GroupNumber", room["GroupNumber"]), UserInfos(room.Users)));
                     return;
                 case "ucConfGetRoomTotal":
                     string date = (string)item.Element("ReservedDate") ?? "";
@@ -285,8 +292,9 @@ namespace ucserver
                     return;
                 case "ucConfSetRoomRemove":
                     m_Conferences.Remove(room);
+                    room.Room.SetElementValue("Usage", 0);
                     Reply(r, X(name, X("GroupNumber", room["GroupNumber"])));
-                    EventAll(room.Users, r.User, "delete", "ucConference", X("ucConfEventRoom", room.Room.Elements(), X("RoomStatus", 0)));
+                    EventAll(room.Users, null, "delete", "ucConference", X("ucConfEventRoom", room.Room.Elements(), X("RoomStatus", 0)));
                     return;
                 case "ucConfMemberAdd":
                     List<string> added = UserIds(item).Where(u => !room.Users.Contains(u)).ToList();

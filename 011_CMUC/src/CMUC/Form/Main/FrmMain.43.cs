@@ -734,6 +734,9 @@ namespace CMUC.Form.Main
             DataTable rooms = m_dsMaster.Tables["MA_CONFROOM"];
             GridControlConference.DataSource = RowsAsTable(rooms.AsEnumerable().Where(R => R.Field<string>("CreateWay") == "1" && R.Field<string>("Name").Contains(searchText)), rooms);
             GridControlConfVideo.DataSource = RowsAsTable(rooms.AsEnumerable().Where(R => R.Field<string>("CreateWay") == "2" && R.Field<string>("Name").Contains(searchText)), rooms);
+            // The hidden grids are the templates: the lists shown are their nav bars, one group per date.
+            AddNavControl("음성회의", navBarControlConfVoice, GridControlConference, (DataTable)GridControlConference.DataSource);
+            AddNavControl("화상회의", navBarControlConfVideo, GridControlConfVideo, (DataTable)GridControlConfVideo.DataSource);
             panelConfVoiceText.Visible = advBGVconfVoice.RowCount == 0;
             panelConfVideoText.Visible = advBGVconfVideo.RowCount == 0;
         }
