@@ -14,6 +14,7 @@ namespace UCE.Tests
         private const string MainWindowLoaded = "Loading End";
         private const string MainWindowShown = "[FrmLogin][mainForm.Show()]";
         private const string AuthenticationRefused = "ENUM_XMPP_MSG_TYPE : xmpp_Fail_AuthError";
+        private const string SipRegistered = "GetRegCallBackEvent::state:RVSIP_REG_CLIENT_STATE_REGISTERED";
         private readonly UceFixture fixture;
 
         public LoginTests(UceFixture fixture)
@@ -30,6 +31,16 @@ namespace UCE.Tests
             RunSavedLogin(SeededUserPassword, MainWindowShown);
             Assert.Contains(MainWindowLoaded, fixture.ReadLog());
             Assert.Contains(MainWindowShown, fixture.ReadLog());
+        }
+
+        /// <summary>
+        /// The seeded user's login registers its extension with the SIP registrar the server info names.
+        /// </summary>
+        [Fact]
+        public void SeededUserRegistersItsExtension()
+        {
+            RunSavedLogin(SeededUserPassword, SipRegistered);
+            Assert.Contains(SipRegistered, fixture.ReadLog());
         }
 
         /// <summary>
