@@ -63,11 +63,10 @@ namespace UCE.Tests
         {
             FrmIStart form = NewCallWindow();
             typeof(CMUC.Form.Main.FrmMain).GetProperty("IsCallServiceSIP").GetSetMethod(true).Invoke(form.m_frmMain, new object[] { true });
-            // The main window hands each call event of the stack to the chat window on the UI thread.
-            System.Threading.SynchronizationContext ui = System.Threading.SynchronizationContext.Current;
+            // The stack reports each call event on the thread that set the callback, as the main window hands it to the chat window.
             MethodInfo onCall = Handler("GetCallCallBackEvent");
             form.m_frmMain.callControler = new NexusSipCallControler();
-            form.m_frmMain.callControler.SetCallCallBack(E => ui.Post(O => onCall.Invoke(form, new object[] { E }), null));
+            form.m_frmMain.callControler.SetCallCallBack(E => onCall.Invoke(form, new object[] { E }));
             NexusSipRegControler registration = new NexusSipRegControler();
             registration.RegisterInit("1001", "", "", "", "127.0.0.1:5060");
             Assert.Equal(0, registration.Register());

@@ -99,10 +99,13 @@ namespace NexusSipLib
 
         private CallCallback appCallCallBack;
         private NativeCallCallback nativeCallCallBack;
+        // The stack reports calls on the thread that set the callback (the window's), as the application's handlers expect.
+        private System.Threading.SynchronizationContext callContext;
 
         public void SetCallCallBack(CallCallback callback)
         {
             appCallCallBack = callback;
+            callContext = System.Threading.SynchronizationContext.Current;
             nativeCallCallBack = new NativeCallCallback(OnNativeCallEvent);
             NexusSipLibApi.nexusApiAppSetCallCallBack(nativeCallCallBack);
         }
@@ -122,7 +125,10 @@ namespace NexusSipLib
             evtData.busyService = native.busyService;
             evtData.mediaType = native.mediaType;
             evtData.diversion = native.diversion;
-            appCallCallBack(evtData);
+            if (callContext == null || callContext == System.Threading.SynchronizationContext.Current)
+                appCallCallBack(evtData);
+            else
+                callContext.Post(E => appCallCallBack((uaCallEv)E), evtData);
         }
 
         public void SetReferCallBack(ReferCallback callback)
