@@ -95,6 +95,7 @@ namespace CMUC.Form.IStart
             this.soundService = CMUC.Services.Impl.UCServiceManager.SharedManager.SoundService;  
             this.chatFileTransferService = CMUC.Services.Impl.UCServiceManager.SharedManager.ChatFileTransferService;
             this.optionService = CMUC.Services.Impl.UCServiceManager.SharedManager.OptionService;
+            this.menuService = CMUC.Services.Impl.UCServiceManager.SharedManager.MenuService;
 
             this.m_frmMain = argMainForm;
             // Height of the chat input area: 69 pixels per line times DEFAULT_CHAT_LINE_SHOW_COUNT
