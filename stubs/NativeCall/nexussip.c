@@ -9,7 +9,8 @@
 #include <string.h>
 #include <unistd.h>
 
-#define REGISTRY "/tmp/nexussip-stand-in"
+/* The registry of the numbers opened through this stand-in: clients sharing it reach each other. */
+#define REGISTRY (getenv("NEXUSSIP_STAND_IN") ? getenv("NEXUSSIP_STAND_IN") : "/tmp/nexussip-stand-in")
 #define MAX_CALLS 64
 
 enum { RV_NO = 0, RV_YES = 1 };

@@ -6,9 +6,11 @@
 #include "peer.h"
 #include <pthread.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
 
-#define REGISTRY "/tmp/nxcapi-stand-in"
+/* The registry of the numbers opened through this stand-in: clients sharing it reach each other. */
+#define REGISTRY (getenv("NXCAPI_STAND_IN") ? getenv("NXCAPI_STAND_IN") : "/tmp/nxcapi-stand-in")
 #define MAX_CALLS 64
 #define MAX_EVENTS 64
 #define DN_LEN 24
