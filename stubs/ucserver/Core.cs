@@ -153,11 +153,12 @@ namespace ucserver
                 X("UpChatFile", web + "/chatfile"), X("DownChatFile", web + "/chatfile"), X("ChatFile", web + "/chatfile"), X("ChatFileThumb", web + "/chatfile/thumb"));
             XElement[] more = new[] { 3, 10, 24 }.Select(t => X("ucMedia", X("Id", t), X("Type", t), X("Name", "web"), X("Enable", 1), X("IP", Host), X("Port", Web.Port),
                 X("ChatFile", web + "/chatfile"), X("ChatFileThumb", web + "/chatfile/thumb"))).ToArray();
-            // The SIP registrar (type 1) the call service registers with, and the main window's title and photo upload (type 10, id 0).
+            // The SIP registrar (type 1) and the CTI server (type 9) the call service registers with, and the main window's title and photo upload (type 10, id 0).
             XElement sip = X("ucMedia", X("Id", 2), X("UserOrganizerId", u["OrganizerId"]), X("Type", 1), X("Name", "sip"), X("Enable", 1), X("IP", Host), X("Port", 5060));
+            XElement cti = X("ucMedia", X("Id", 9), X("UserOrganizerId", u["OrganizerId"]), X("Type", 9), X("Name", "cti"), X("Enable", 1), X("IP", Host), X("Port", 5070));
             XElement title = X("ucMedia", X("Id", 0), X("Type", 10), X("Name", "title"), X("Enable", 1), X("IP", Host), X("Port", Web.Port),
                 X("TN", "UCE"), X("NewUser", web + "/image/"), X("NewUserThumb", web + "/image/"));
-            XElement info = X("ucServerInfo", X("ucMedias", media, sip, title, more), UserXml(u),
+            XElement info = X("ucServerInfo", X("ucMedias", media, sip, cti, title, more), UserXml(u),
                 X("ucExtension", X("Id", u["Extension"]), X("MediaId", 1), X("OrganizerId", u["OrganizerId"]), X("Name", u["Name"]), X("Type", 1), X("Enable", 1)),
                 X("ucProvisioning", X("SIPServer", X("Id", 1), X("IP", Host), X("Port", 5060)), X("DSP", X("DTMF", "2"))),
                 X("ucConfigs"), X("ucServers", X("IP", Host)), X("Version", X("MasterVersion", "1.0.0"), X("ApplicationVersion", Web.Version)),
