@@ -931,7 +931,7 @@ namespace CMUC.Form.IStart
                 {
                     // 통화 상태는 INVITING 부터 콜백(GetCallCallBackEvent)으로 온다
                     isOutbound = true;
-                    m_frmMain.callControler.MakeCall(string.Format("<sip:{0}@{1}>", dn, m_frmMain.m_cmucUser_info.LOCAL_IP),
+                    m_frmMain.callControler.MakeCall(string.Format("<sip:{0}@{1}>", dn, m_frmMain.m_cmucUser_info.SIP_IP),
                         isVideo ? global::NexusSipLib.UaCallMediaType.SDP_CALL_MEDIATYPE_AUDIO_VIDEO : global::NexusSipLib.UaCallMediaType.SDP_CALL_MEDIATYPE_AUDIO);
                 }
                 else
