@@ -82,7 +82,7 @@ namespace DevExpress.XtraGrid
         public DefaultBoolean AllowRestoreSelectionAndFocusedRow { get; set; }
         public ToolTipController ToolTipController { get => toolTips; set { toolTips = value; value?.Attach(this); } }
         ToolTipController toolTips;
-        public new object DataSource { get => base.DataSource; set { base.DataSource = null; Rebuild(); base.DataSource = value; Rebuild(); } }
+        public new object DataSource { get => base.DataSource; set { if (BindingContext == null) BindingContext = new BindingContext(); if (!IsHandleCreated && Parent != null) CreateHandle(); base.DataSource = null; Rebuild(); base.DataSource = value; Rebuild(); } }
 
         public void BeginUpdate() => updates++;
         public void EndUpdate() { if (updates > 0 && --updates == 0) Rebuild(); }

@@ -639,6 +639,17 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void ReceivedISmsNote_IsListed()
+        {
+            ReceiveIsms received = new ReceiveIsms { MessageType = "EventMessage", Verb = "post" };
+            received.ISMSInfo = new[] { new ReceiveIsms.ucISMSInfo { UUID = Guid.NewGuid().ToString(), UserId = "user2", UserName = "User Two", Description = "see you at three", IsReaded = "0" } };
+
+            Call(main, "ReceiveIsms_Thread", received);
+
+            Assert.EndsWith("(1)", Field<Control>(main, "xTabAllSms").Text);
+        }
+
+        [Fact]
         public void ReceivedISmsNote_IsDeleted()
         {
             MemoryAppender requests = Requests();
