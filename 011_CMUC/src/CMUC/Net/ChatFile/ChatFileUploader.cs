@@ -116,7 +116,7 @@ namespace CMUC.Net.ChatFile
             string part4 = string.Format("--{0}\r\nContent-Disposition: form-data; name=\"fileId\"; filename=\"{1}\";\r\nContent-Type: application/octet-stream\r\n", BOUNDARY, localFileInfo.Name);
             using (MemoryStream m = new MemoryStream())
             {
-                using (StreamWriter sr = new StreamWriter(m, encoding))
+                using (StreamWriter sr = new StreamWriter(m, encoding) { NewLine = "\r\n" })
                 {
                     sr.WriteLine(part1);
                     sr.WriteLine(part2);
@@ -138,7 +138,7 @@ namespace CMUC.Net.ChatFile
         {
             using (MemoryStream m = new MemoryStream())
             {
-                using (StreamWriter sr = new StreamWriter(m))
+                using (StreamWriter sr = new StreamWriter(m) { NewLine = "\r\n" })
                 {
                     sr.WriteLine("\r\n--{0}--", BOUNDARY);
                     sr.Flush();
