@@ -203,6 +203,7 @@ namespace ucserver
             List<XElement> extra = payload.OfType<XElement>().Where(e => e.Name == "Header").ToList();
             XElement header = X("Header", new XAttribute("Verb", verb), new XAttribute("Noun", "master"), new XAttribute("Context", context),
                 new XAttribute("Revision", "1.0"), X("InvokeId", ++m_EventId), X("UserLoginId", jid), X("UserId", user), X("Timestamp", Now()), extra.SelectMany(e => e.Elements()));
+            Console.WriteLine(">> " + user + " " + verb + " " + context);
             Send(jid, X("EventMessage", header, X("Payload", payload.Except(extra))));
         }
 

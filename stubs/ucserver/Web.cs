@@ -94,6 +94,7 @@ namespace ucserver
         {
             HttpListenerRequest request = context.Request;
             string[] path = request.Url.AbsolutePath.Trim('/').Split('/').Select(HttpUtility.UrlDecode).ToArray();
+            Console.WriteLine("<< web " + request.HttpMethod + " " + request.Url.PathAndQuery);
             byte[] body;
             using (MemoryStream buffer = new MemoryStream())
             {
