@@ -16,7 +16,7 @@
 enum { RV_NO = 0, RV_YES = 1 };
 enum { REG_STATE_REGISTERED = 5, REG_STATE_TERMINATED = 1, REG_REASON_SUCCESS = 1 };
 enum {
-    CALL_INVITING = 1, CALL_OFFERING = 4, CALL_CONNECTED = 6, CALL_DISCONNECTED = 7,
+    CALL_INVITING = 1, CALL_OFFERING = 4, CALL_CONNECTED = 6, CALL_DISCONNECTED = 7, CALL_TERMINATED = 9,
     CALL_PROCEEDING = 13
 };
 
@@ -117,6 +117,7 @@ static void send_to_peer(int index, const char *verb)
 static void end_call(int index, int responseCode)
 {
     report(index, CALL_DISCONNECTED, responseCode);
+    report(index, CALL_TERMINATED, responseCode);
     calls[index].used = 0;
 }
 
