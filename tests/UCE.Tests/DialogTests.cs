@@ -458,10 +458,12 @@ namespace UCE.Tests
             Call(main, "ReceiveConference_Thread", list);
         }
 
+        /// <summary>The voice rooms as the main window shows them: the rows of each date group of its nav bar.</summary>
         private string[] ListedRooms()
         {
-            System.Data.DataTable rooms = (System.Data.DataTable)Field<DevExpress.XtraGrid.GridControl>(main, "GridControlConference").DataSource;
-            return rooms.Rows.Cast<System.Data.DataRow>().Select(R => R["Name"] + "|" + R["GroupDate"]).ToArray();
+            return Field<NavbarControlUCE>(main, "navBarControlConfVoice").Groups
+                .SelectMany(G => ((System.Data.DataTable)((DevExpress.XtraGrid.GridControl)G.ControlContainer.Controls[0]).DataSource).Rows.Cast<System.Data.DataRow>())
+                .Select(R => R["Name"] + "|" + R["GroupDate"]).ToArray();
         }
 
         [Fact]
@@ -470,7 +472,7 @@ namespace UCE.Tests
             ListedConferenceRooms();
 
             string tomorrow = DateTime.Now.AddDays(1).ToString(MultiLanguageUtil.m_ResourceManager.GetString("date_yyyy_mm_dd"), new System.Globalization.CultureInfo(MultiLanguageUtil.GetCultureInfo()));
-            Assert.Equal(new[] { "Weekly|" + MultiLanguageUtil.m_ResourceManager.GetString("text_today"), "Budget|" + tomorrow }, ListedRooms());
+            Assert.Equal(new[] { "Budget|" + tomorrow, "Weekly|" + MultiLanguageUtil.m_ResourceManager.GetString("text_today") }, ListedRooms());
         }
 
         [Fact]
