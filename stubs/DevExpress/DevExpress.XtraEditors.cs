@@ -518,7 +518,7 @@ namespace DevExpress.XtraEditors
         public TimeMaskBox MaskBox => maskBox ?? (maskBox = new TimeMaskBox(Properties.Mask));
         TimeMaskBox maskBox;
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
-        public DateTime Time { get => Value; set => Value = value < MinDate ? MinDate : value; }
+        public DateTime Time { get => Value; set => Value = value < MinDate ? MinDate.Date + value.TimeOfDay : value; }
         public object EditValue { get => Value; set { if (value is DateTime d) Time = d; else if (value is TimeSpan t) Time = DateTime.Today + t; } }
         public event EventHandler EditValueChanged;
         protected override void OnValueChanged(EventArgs e) { base.OnValueChanged(e); EditValueChanged?.Invoke(this, e); Properties.RaiseEditValueChanged(this); }
