@@ -50,7 +50,8 @@ namespace ucserver
             m_Handlers["ucSchedule"] = Schedule;
             m_Handlers["ucTask"] = Task;
             m_Handlers["ucTaskCount"] = r => Reply(r, X("ucTaskCount", X("TaskCount", Mine(m_Tasks, r.User).Count(t => !t.Read.Contains(r.User) && !t.Hidden.Contains(r.User)))));
-            m_Handlers["ucTaskIsHidden"] = r => MarkFlags(r, m_Tasks, "Hidden");
+            // A hidden mark is also pushed to the sender's sessions: the client applies it from that event (TaskHiddenHandler).
+            m_Handlers["ucTaskIsHidden"] = r => { MarkFlags(r, m_Tasks, "Hidden"); Event(r.User, "put", "ucTaskIsHidden", X("ucTaskIsHidden", r.Item.Elements())); };
             m_Handlers["ucTaskIsRead"] = r => MarkFlags(r, m_Tasks, "Read");
             m_Handlers["ucConference"] = ConferenceRequest;
             m_Handlers["ucAddressBooks"] = AddressBooks;

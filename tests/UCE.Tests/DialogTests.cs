@@ -445,6 +445,31 @@ namespace UCE.Tests
             Assert.Equal(MultiLanguageUtil.m_ResourceManager.GetString("text_hiding"), main.m_dsMaster.Tables["MA_TASK"].Select("TaskId = '" + task.TaskId + "'")[0]["IsHidden"]);
         }
 
+        [Fact]
+        public void SharedTask_IsListed()
+        {
+            dorroTra.ReceiveTask received = new dorroTra.ReceiveTask { MessageType = "EventMessage", Verb = "post" };
+            dorroTra.ReceiveTask.ucTaskInfo task = new dorroTra.ReceiveTask.ucTaskInfo { TaskId = Guid.NewGuid().ToString(), TaskName = "Report", Description = "send the report", IsHidden = "false", IsReaded = "0", UpdateDateTime = DateTime.Now.ToString("s") };
+            task.Master.UserId = "user2";
+            received.Task.TaskInfos.TaskInfo = new[] { task };
+
+            Call(main, "ReceiveTask_Thread", received);
+
+            Assert.Single(Field<DevExpress.XtraNavBar.NavBarControl>(main, "navBarControlTaskOther").Groups);
+        }
+
+        [Fact]
+        public void DeletedSharedTask_LeavesTheList()
+        {
+            string id = SharedTask()["TaskId"].ToString();
+            dorroTra.ReceiveTask deleted = new dorroTra.ReceiveTask { MessageType = "EventMessage", Verb = "delete" };
+            deleted.Task.TaskInfos.TaskInfo = new[] { new dorroTra.ReceiveTask.ucTaskInfo { TaskId = id, TaskName = "Report", UpdateDateTime = DateTime.Now.ToString("s") } };
+
+            Call(main, "ReceiveTask_Thread", deleted);
+
+            Assert.Empty(main.m_dsMaster.Tables["MA_TASK"].Select("TaskId = '" + id + "'"));
+        }
+
         /// <summary>The server's list of conference rooms: a voice room opened now and one reserved for tomorrow.</summary>
         private void ListedConferenceRooms()
         {
@@ -599,6 +624,7 @@ namespace UCE.Tests
             Answering(() => Call(form, "btnOK_Click", null, EventArgs.Empty));
 
             Assert.Contains("Review", Sent(requests, "ucSchedule"));
+            Assert.Contains("<From>10:00:00</From>", Sent(requests, "ucSchedule"));
         }
 
         [Fact]

@@ -38,6 +38,9 @@ namespace CMUC.Form.Main
                 {
                     foreach (DataRow oldRow in taskTable.AsEnumerable().Where(w => w.Field<string>("TaskId") == taskInfo.TaskId).ToList())
                         taskTable.Rows.Remove(oldRow);
+                    // A deleted task (the delete answer or event) leaves only its old row removed.
+                    if (ev.Verb == "delete")
+                        continue;
 
                     DataRow row = taskTable.NewRow();
                     row["TaskId"] = taskInfo.TaskId;
@@ -54,13 +57,17 @@ namespace CMUC.Form.Main
                     row["Master_OrganizerId"] = taskInfo.Master.UserOrganizerId;
                     if (taskInfo.Members.Member != null)
                     {
-                        row["Member_UserId"] = string.Join(",", taskInfo.Members.Member.Select(member => member.UserId));
+                        // Member ids are joined by char 2, which FrmTask and the memo list menu split them by.
+                        row["Member_UserId"] = string.Join("\u0002", taskInfo.Members.Member.Select(member => member.UserId));
                         row["Member_UserName"] = string.Join(",", taskInfo.Members.Member.Select(member => member.UserName));
                         row["Member_OrganizerId"] = string.Join(",", taskInfo.Members.Member.Select(member => member.UserOrganizerId));
                     }
                     row["Deadline"] = taskInfo.DeadLine;
                     row["CreateDateTime"] = taskInfo.CreateDateTime;
                     row["UpdateDateTime"] = taskInfo.UpdateDateTime;
+                    // The memo tabs group their rows by GroupDate: today's under the today text, older ones under their date.
+                    DateTime updated = Convert.ToDateTime(taskInfo.UpdateDateTime);
+                    row["GroupDate"] = updated.Date == DateTime.Today ? Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_today") : updated.ToString(Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("date_yyyy_mm_dd"), new System.Globalization.CultureInfo(strMultiLanguage));
                     row["Timezone"] = taskInfo.TimeZone;
                     taskTable.Rows.Add(row);
                 }
