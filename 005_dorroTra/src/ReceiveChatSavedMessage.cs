@@ -219,6 +219,8 @@ namespace dorroTra
                                     });
                                 }
                             }
+
+                            i++;
                         }
                     }
 

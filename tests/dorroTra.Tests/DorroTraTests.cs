@@ -105,6 +105,19 @@ namespace dorroTra.Tests
             Assert.Equal("hi", info.ChatMessage.Message);
             Assert.Equal("lee", info.ChatMessage.User.Id);
         }
+
+        [Fact]
+        public void ChatSavedMessageReplyGivesEveryMessage()
+        {
+            ReceiveChatSavedMessage saved = Receive<ReceiveChatSavedMessage>(handler => m_server.Client.ReceiveChatSavedMessage += handler, "ResponseMessage", "ucChatSavedMessage", "<Reply><ReplyCode>0</ReplyCode></Reply>",
+                "<ucChatSavedMessage><ucChatInfos><ucChatInfo><ucChat><UUID>m-1</UUID><GroupUUID>g-11</GroupUUID><Message>first</Message><InvokeDate>2026-12-15 06:17:23</InvokeDate></ucChat><ucUser><Id>kim</Id></ucUser>"
+                + "<ucFileInfo><FileURI /><FileName /><FileSize /></ucFileInfo></ucChatInfo><ucChatInfo><ucChat><UUID>m-2</UUID><GroupUUID>g-11</GroupUUID><Message>second</Message><InvokeDate>2026-12-15 06:17:43</InvokeDate></ucChat>"
+                + "<ucUser><Id>lee</Id></ucUser></ucChatInfo></ucChatInfos><moreData><uuid>m-1</uuid><len>30</len><sortBy>-1</sortBy><more>N</more></moreData></ucChatSavedMessage>");
+
+            Assert.Equal(new[] { "first", "second" }, saved.ChatSavedMessage.ChatInfos.ChatInfo.Select(info => info.Chat.Message));
+            Assert.Equal(new[] { "kim", "lee" }, saved.ChatSavedMessage.ChatInfos.ChatInfo.Select(info => info.User.Id));
+            Assert.Equal("2026-12-15 06:17:43", saved.ChatSavedMessage.ChatInfos.ChatInfo[1].Chat.InvokeDate);
+        }
     }
 
     public class ExceptionLogTests
