@@ -145,6 +145,7 @@ namespace UCE.Tests
         [Fact]
         public void MemberJoining_IsShownInTheRoom()
         {
+            MemoryAppender log = DialogTests.Requests();
             FrmIStart form = NewChatWindow(Room);
             ReceiveChatMemberIn memberIn = new ReceiveChatMemberIn();
             memberIn.ChatMemberIn.Chat.GroupUUID = Room;
@@ -156,18 +157,21 @@ namespace UCE.Tests
             MyChatRecordList line = Lines(form).Single();
             Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.MEMBER_IN, line.ChatDisplayType);
             Assert.Equal("Other", line.Message);
+            // The one who came in joins the window's members (this main window draws no member rows).
+            Assert.Contains(log.GetEvents(), E => E.RenderedMessage == "AddGridUsersEntry uuid: other");
         }
 
         [Fact]
         public void MemberLeaving_IsRemovedFromMembers()
         {
             FrmIStart form = NewChatWindow(Room);
-            ReceiveChatMemberOut memberOut = new ReceiveChatMemberOut();
-            memberOut.ChatMeberOut.Chat.GroupUUID = Room;
-            memberOut.ChatMeberOut.User.Id = "you";
-            memberOut.ChatMeberOut.User.Name = "You";
+            // Leaving from the chat list tells the others with ucChatMemberOutMulti.
+            ReceiveChatMemberOutMulti memberOut = new ReceiveChatMemberOutMulti();
+            memberOut.OutList.Chat = new[] { new ReceiveChatMemberOutMulti.ucChat { GroupUUID = Room } };
+            memberOut.OutUser.Id = "you";
+            memberOut.OutUser.Name = "You";
 
-            Call(form, "m_dorroTra_ReceiveChatMemberOut", null, new UCEventArgs(memberOut));
+            Call(form, "m_dorroTra_ReceiveChatMemberOutMulti", null, new UCEventArgs(memberOut));
             Application.DoEvents();
 
             Assert.Equal(0, form.dt_iStartEntry.Rows.Count);
@@ -275,6 +279,8 @@ namespace UCE.Tests
             Assert.NotEqual("", fileId);
             Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.FILEUPLOADCOMPLETE, Lines(form).Single().ChatDisplayType);
             FrmIStart receiver = NewChatWindow(Room);
+            receiver.iStartformResize("0.1.1.0.0", null);
+            receiver.Show();
             ReceiveChatMessage received = ChatLine(Room, "you", Path.GetFileName(file));
             received.ChatMessage.Chat.Type = 4; // a file line
             received.ChatMessage.FileInfo.FileURI = fileId;
@@ -284,6 +290,23 @@ namespace UCE.Tests
             Assert.Equal((int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.FILEDOWNLOADSTART, line.ChatDisplayType);
             Assert.Equal(Path.GetFileName(file), line.Message);
             Assert.Equal(fileId, line.FileURI);
+
+            // A click on the line's save link downloads the file.
+            Call(receiver, "RegistFileTransferServiceEventHandler");
+            receiver.m_frmMain.userPhoto = new CMUC.Form.Common.UserPhoto();
+            MyChatGridControl grid = Field<MyChatGridControl>(receiver, "gridControlChatList");
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                grid.DrawToBitmap(shot, grid.ClientRectangle);
+            System.Drawing.Rectangle link = line.ChatSizeObject.axisTextHyperLinkBounds;
+            link.Offset(grid.GetCellDisplayRectangle(0, 0, false).Location);
+            Call(receiver, "gridViewChatList_MouseDown", Field<DevExpress.XtraGrid.Views.Grid.GridView>(receiver, "gridViewChatList"), new MouseEventArgs(MouseButtons.Left, 1, link.X + 1, link.Y + 1, 0));
+            for (int i = 0; i < 100 && line.ChatDisplayType != (int)FrmIStart.ENUM_CHAT_DISPLAY_TYPE.FILEDOWNLOADCOMPLETE; i++)
+            {
+                Thread.Sleep(100);
+                Application.DoEvents();
+            }
+            Assert.Equal("the plan", File.ReadAllText(line.LocalFilePath));
+            receiver.Hide();
         }
     }
 }

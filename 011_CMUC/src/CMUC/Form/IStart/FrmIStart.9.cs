@@ -232,7 +232,8 @@ namespace CMUC.Form.IStart
 
         private void FrmIStart_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Escape && !IsSessionObjectAlloc)
+            // 대화 목록의 Esc 는 선택 해제 (gridViewChatList_KeyDown)
+            if (e.KeyCode == Keys.Escape && !IsSessionObjectAlloc && !gridControlChatList.ContainsFocus)
             {
                 this.Close();
             }
@@ -365,7 +366,7 @@ namespace CMUC.Form.IStart
         {
             foreach (string userId in ChattingMemberList(GroupUUID))
             {
-                if (userId != m_frmMain.m_cmucUser_info.USER_ID && !IsThereAlreadyEntry(userId))
+                if (userId != m_frmMain.m_cmucUser_info.USER_ID)
                 {
                     AddGridUsersEntry(userId);
                 }
@@ -400,6 +401,7 @@ namespace CMUC.Form.IStart
             m_frmMain.m_dorroTra.ReceiveChatSavedMessage += new UCEventHandler(m_dorroTra_ReceiveChatSavedMessage);
             m_frmMain.m_dorroTra.ReceiveChatMemberIn += new UCEventHandler(m_dorroTra_ReceiveChatMemberIn);
             m_frmMain.m_dorroTra.ReceiveChatMemberOut += new UCEventHandler(m_dorroTra_ReceiveChatMemberOut);
+            m_frmMain.m_dorroTra.ReceiveChatMemberOutMulti += new UCEventHandler(m_dorroTra_ReceiveChatMemberOutMulti);
             m_frmMain.m_dorroTra.ReceiveChatRoomTitleChange += new UCEventHandler(m_dorroTra_ReceiveChatRoomTitleChange);
             m_frmMain.m_dorroTra.ReceiveChatReadNoti += new UCEventHandler(m_dorroTra_ReceiveChatReadNoti);
         }
@@ -410,6 +412,7 @@ namespace CMUC.Form.IStart
             m_frmMain.m_dorroTra.ReceiveChatSavedMessage -= new UCEventHandler(m_dorroTra_ReceiveChatSavedMessage);
             m_frmMain.m_dorroTra.ReceiveChatMemberIn -= new UCEventHandler(m_dorroTra_ReceiveChatMemberIn);
             m_frmMain.m_dorroTra.ReceiveChatMemberOut -= new UCEventHandler(m_dorroTra_ReceiveChatMemberOut);
+            m_frmMain.m_dorroTra.ReceiveChatMemberOutMulti -= new UCEventHandler(m_dorroTra_ReceiveChatMemberOutMulti);
             m_frmMain.m_dorroTra.ReceiveChatRoomTitleChange -= new UCEventHandler(m_dorroTra_ReceiveChatRoomTitleChange);
             m_frmMain.m_dorroTra.ReceiveChatReadNoti -= new UCEventHandler(m_dorroTra_ReceiveChatReadNoti);
         }
@@ -475,7 +478,7 @@ namespace CMUC.Form.IStart
                 if (receive.ChatMemberIn.Chat.GroupUUID != GroupUUID || receive.ChatMemberIn.Members == null) return;
                 foreach (var member in receive.ChatMemberIn.Members)
                 {
-                    if (member.Id != m_frmMain.m_cmucUser_info.USER_ID && !IsThereAlreadyEntry(member.Id))
+                    if (member.Id != m_frmMain.m_cmucUser_info.USER_ID)
                     {
                         AddGridUsersEntry(member.Id);
                     }
@@ -491,19 +494,34 @@ namespace CMUC.Form.IStart
             ReceiveChatMemberOut receive = (ReceiveChatMemberOut)args.eventor;
             sc.Post(o =>
             {
-                if (receive.ChatMeberOut.Chat.GroupUUID != GroupUUID) return;
-                var user = receive.ChatMeberOut.User;
-                if (user.Id == m_frmMain.m_cmucUser_info.USER_ID)
-                {
-                    // 내가 나간 대화방
-                    GroupUUID = null;
-                    this.Close();
-                    return;
-                }
-                DeleteUserFromEntryTable(user.Id);
-                AddChatRecord("", (int)ENUM_CHAT_TYPE.ENUM_MESSAGE_MEMBER_OUT, "", user.Id, user.Name, "", user.Name, 0, DateTime.Now.ToString("s"), null, null, 0);
-                gridViewChatList.RefreshData();
+                if (receive.ChatMeberOut.Chat.GroupUUID == GroupUUID) ChatMemberOut(receive.ChatMeberOut.User.Id, receive.ChatMeberOut.User.Name);
             }, null);
+        }
+
+        /// <summary>
+        /// 대화방 목록에서 나간 경우 (여러 대화방을 한번에)
+        /// </summary>
+        private void m_dorroTra_ReceiveChatMemberOutMulti(object source, UCEventArgs args)
+        {
+            ReceiveChatMemberOutMulti receive = (ReceiveChatMemberOutMulti)args.eventor;
+            sc.Post(o =>
+            {
+                if (receive.OutList.Chat != null && receive.OutList.Chat.Any(C => C.GroupUUID == GroupUUID)) ChatMemberOut(receive.OutUser.Id, receive.OutUser.Name);
+            }, null);
+        }
+
+        private void ChatMemberOut(string userId, string userName)
+        {
+            if (userId == m_frmMain.m_cmucUser_info.USER_ID)
+            {
+                // 내가 나간 대화방
+                GroupUUID = null;
+                this.Close();
+                return;
+            }
+            DeleteUserFromEntryTable(userId);
+            AddChatRecord("", (int)ENUM_CHAT_TYPE.ENUM_MESSAGE_MEMBER_OUT, "", userId, userName, "", userName, 0, DateTime.Now.ToString("s"), null, null, 0);
+            gridViewChatList.RefreshData();
         }
 
         private void m_dorroTra_ReceiveChatRoomTitleChange(object source, UCEventArgs args)
@@ -668,6 +686,15 @@ namespace CMUC.Form.IStart
         private void gridViewChatList_MouseDown(object sender, MouseEventArgs e)
         {
             ChatListMouseDownSelect(sender, e);
+
+            // 받은 파일의 저장 링크 : 파일을 내려받는다
+            var hit = gridViewChatList.CalcHitInfo(e.Location);
+            MyChatRecordList record = hit.InRowCell ? gridViewChatList.GetRow(hit.RowHandle) as MyChatRecordList : null;
+            if (record == null || record.ChatDisplayType != (int)ENUM_CHAT_DISPLAY_TYPE.FILEDOWNLOADSTART) return;
+            Rectangle link = record.ChatSizeObject.axisTextHyperLinkBounds;
+            link.Offset(((DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo)gridViewChatList.GetViewInfo()).GetGridCellInfo(hit).Bounds.Location);
+            if (link.Contains(e.Location))
+                DownloadChatFile(record.UUID, record.FileURI, record.Message);
         }
 
         private void moveGotoRow(DevExpress.XtraGrid.Views.Grid.GridView view, int rowHandle)
@@ -763,7 +790,7 @@ namespace CMUC.Form.IStart
                     return;
                 }
                 string invokeId = Path.GetFileName(fileName) + DateTime.Now.ToString("yyyyMMddHHmmssfff");
-                AddChatRecord(invokeId, (int)ENUM_CHAT_TYPE.ENUM_MESSAGE_FILE, "", m_frmMain.m_cmucUser_info.USER_ID, m_frmMain.m_cmucUser_info.USER_NAME, "", fileName, 0, DateTime.Now.ToString("s"), fileName, fileName, new FileInfo(fileName).Length);
+                AddChatRecord(invokeId, (int)ENUM_CHAT_TYPE.ENUM_MESSAGE_FILE, "", m_frmMain.m_cmucUser_info.USER_ID, m_frmMain.m_cmucUser_info.USER_NAME, "", fileName, 0, DateTime.Now.ToString("s"), fileName, Path.GetFileName(fileName), new FileInfo(fileName).Length);
                 chatRecordList.Last().ChatDisplayType = (int)ENUM_CHAT_DISPLAY_TYPE.FILEUPLOADSTART;
                 chatRecordList.Last().ChatSizeObject = ChatSizeCalc.Create(this, chatRecordList.Last());
                 MeasureChatRecord(chatRecordList.Last());
@@ -859,8 +886,13 @@ namespace CMUC.Form.IStart
             if (chatRecordList == null || chatRecordList.Any(R => R.UUID == fileURI)) return;
             AddChatRecord(fileURI, (int)ENUM_CHAT_TYPE.ENUM_MESSAGE_FILE, "", "", "", "", fileName, 0, DateTime.Now.ToString("s"), fileURI, fileName, 0);
             gridViewChatList.RefreshData();
+            DownloadChatFile(fileURI, fileURI, fileName);
+        }
+
+        private void DownloadChatFile(string invokeId, string fileURI, string fileName)
+        {
             string localFilePath = Path.Combine(UceLibrary.GetRootFileFolder(), fileName);
-            chatFileTransferService.Download(fileURI, fileURI, localFilePath, m_frmMain.m_cmucUser_info.USER_ID, m_frmMain.m_cmucUser_info.USER_ORGANIZERID, m_frmMain.m_cmucUser_info.USER_ID, "chat");
+            chatFileTransferService.Download(invokeId, fileURI, localFilePath, m_frmMain.m_cmucUser_info.USER_ID, m_frmMain.m_cmucUser_info.USER_ORGANIZERID, m_frmMain.m_cmucUser_info.USER_ID, "chat");
         }
 
         private void sButtonFile_Click(object sender, EventArgs e)
