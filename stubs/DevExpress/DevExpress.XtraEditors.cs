@@ -263,7 +263,7 @@ namespace DevExpress.XtraEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (EnterMoveNextControl && e.KeyCode == Keys.Enter) { Parent?.SelectNextControl(this, true, true, true, true); e.Handled = true; }
+            if (EnterMoveNextControl && e.KeyCode == Keys.Enter && !AcceptsReturn) { Parent?.SelectNextControl(this, true, true, true, true); e.Handled = true; }
             base.OnKeyDown(e);
         }
 
