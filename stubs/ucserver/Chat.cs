@@ -241,7 +241,7 @@ namespace ucserver
             room.Title = (string)r.Item.Element("ucChat").Element("Title") ?? "";
             XElement change = X("ucChatRoomTitleChange", X("ucChat", X("GroupUUID", room.Id), X("Title", room.Title)));
             Reply(r, change);
-            EventAll(room.Members, r.User, "put", "ucChatRoomTitleChange", change);
+            EventAll(room.Members, null, "put", "ucChatRoomTitleChange", change);
         }
 
         /// <summary>ucChatGroupNoti: the sender's alarm flag per room.</summary>
