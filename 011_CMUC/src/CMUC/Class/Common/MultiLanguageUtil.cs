@@ -17,7 +17,7 @@ namespace CMUC.Class.Common
         /// </summary>
         public static void SetCultureInfo()
         {
-            CultureInfo cultureInfo = new CultureInfo(iniControl.get_iniProfileString("SELECT_LANGUAGE", "", "UI"));
+            CultureInfo cultureInfo = new CultureInfo(iniControl.get_iniProfileString("SELECT_LANGUAGE", "ko-KR", "UI"));
             Thread.CurrentThread.CurrentUICulture = cultureInfo;
             CultureInfo.DefaultThreadCurrentUICulture = cultureInfo;
         }
