@@ -151,7 +151,7 @@ namespace ucserver
         }
 
         /// <summary>
-        /// ucSchedule: post and put store a scheduleInfo (its members are told), get answers one schedule or those of
+        /// ucSchedule: post and put store a scheduleInfo (its maker and members are told), get answers one schedule or those of
         /// the dates asked one per reply, delete removes one.
         /// </summary>
         private void Schedule(Request r)
@@ -193,7 +193,8 @@ namespace ucserver
             }
             XElement answer = X("ucSchedule", schedule.Data);
             Reply(r, answer);
-            EventAll(schedule.Audience, r.User, r.Verb, "ucSchedule", answer);
+            // The maker is told too: the client adds, changes and removes its entries from these events only.
+            EventAll(schedule.Audience, null, r.Verb, "ucSchedule", answer);
         }
 
         private static bool Overlaps(XElement period, string from, string to)

@@ -251,15 +251,8 @@ namespace CMUC.Form.Schedule
 
             this.Owner = this.m_mainFrm;
 
-            // The schedule manager loses its owner only if its window has already been created.
-            if (this.frmSchedule.Created)
-            {
-                this.frmSchedule.Owner = null;
-            }
-            else
-            {
-
-            }
+            // The schedule manager keeps its owner: under Mono, taking the owner from a shown form
+            // (Form.RemoveOwnedForm) moves its window under a hidden parent, and it never shows again.
 
 
 
