@@ -170,6 +170,28 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void UserRightClickedInTheOrganizerTree_ShowsTheMenuWithChat()
+        {
+            FrmMain main = NewMainWindow();
+            main.m_dsMaster.Tables["MA_USERS"].Rows[1]["User_Enable"] = "1";
+            main.m_dsMaster.Tables["MA_ORGANIZER"].Rows.Add("1.1", "Sales");
+            Call(main, "OrganizerTreeMake", AsEnumerable(main.m_dsMaster.Tables["MA_ORGANIZER"]), AsEnumerable(main.m_dsMaster.Tables["MA_USERS"]), "1.1");
+            DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(main, "uctreeOrg");
+            DevExpress.XtraTreeList.Nodes.TreeListNode user2 = tree.FindNodeByFieldValue("TreeKey", "user2");
+            tree.Selection.Add(user2);
+            // As uctreeOrg_MouseClick does before it hands the right-click on.
+            typeof(FrmMain).GetField("m_selectedUser", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, "user2");
+            UCServiceManager.SharedManager.MenuService.MenuLevels[CMUC.Services.MenuName.즐겨찾기_iSMS_보내기] = "Y";
+
+            Call(main, "ClickMember", null, user2, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+
+            DevExpress.XtraBars.PopupMenu menu = Field<DevExpress.XtraBars.PopupMenu>(main, "popupMenu");
+            Assert.True(menu.Visible);
+            Assert.Equal(new[] { "user2" }, Field<DevExpress.XtraBars.BarItem>(main, "PopUpBtnItem_SendMsg").Tag);
+            menu.HidePopup();
+        }
+
+        [Fact]
         public void Logout_ArmsTheCloseByLogout()
         {
             FrmMain main = NewMainWindow();

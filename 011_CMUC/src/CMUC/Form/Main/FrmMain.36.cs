@@ -22,7 +22,7 @@ namespace CMUC.Form.Main
         public IEnumerable<DataRow> userIdsInOrganizer(string orgId)
         {
             var users = from user in m_dsMaster.Tables["MA_USERS"].AsEnumerable()
-                        where user.Field<string>("ORG_ID") == orgId
+                        where user.Field<string>("User_OrganizerId") == orgId
                         select user;
 
             return users;

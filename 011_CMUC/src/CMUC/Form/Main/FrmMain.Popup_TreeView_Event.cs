@@ -41,12 +41,12 @@ namespace CMUC.Form.Main
 				var OrganizerUserArray = new List<string>();
 				string orgId = treelistNode.GetDisplayText(DefineConstant.COLNAME_TREE_KEY);
 
-				// Only a department node adds its own MA_ORGANIZER row. The group-target lookup
-				// below works from this list, so for any other node it receives an empty list.
+				// Only a department node adds its own favourites rows (kept under its id). The
+				// group-target lookup below works from this list, so for any other node it receives an
+				// empty list.
 				if (uctreeOrg.FindNodeByFieldValue(DefineConstant.COLNAME_TREE_KEY, orgId).IsOrganizerNode())
 				{
-					var MA_ORGANIZER = m_dsMaster.Tables["MA_ORGANIZER"].AsEnumerable().FirstOrDefault(D => D.Field<string>("Org_Id") == orgId);
-					array.Add(MA_ORGANIZER);
+					array.AddRange(m_dsMaster.Tables["MA_RELATIONINFO"].AsEnumerable().Where(D => D.Field<string>("User_Id") == orgId));
 				}
 
 				// Both menus are cleared first so that links from the previous right-click do not
@@ -465,7 +465,7 @@ namespace CMUC.Form.Main
 				// group is listed, skipping only entries with an empty name.
 				if (selectedUserList.Count == 1)
 				{
-					var arrayPresenceGridGroup = GetPresenceMoveTargetGroupName(selectedUserList);
+					var arrayPresenceGridGroup = GetPresenceGridGroups(m_selectedUser);
 					foreach (string groupNameTemp in arrayPresenceGridGroup)
 					{
 						string groupName = groupNameTemp;

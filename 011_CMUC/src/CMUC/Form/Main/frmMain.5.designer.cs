@@ -475,7 +475,7 @@ namespace CMUC.Form.Main
 
                     m_selectedUser = uctreeOrg.Selection[i].GetDisplayText("TreeKey") != null ? uctreeOrg.Selection[i].GetDisplayText("TreeKey") : "";
 
-                    DataRow drRow = m_dsMaster.Tables["MA_USERS"].AsEnumerable().FirstOrDefault(r => r.Field<string>("User_Id").Equals(m_selectedUser) && r.Field<string>("User_OrganizerName").Equals(nodeText));
+                    DataRow drRow = m_dsMaster.Tables["MA_USERS"].AsEnumerable().FirstOrDefault(r => r.Field<string>("User_Id").Equals(m_selectedUser));
 
                     if (drRow == null)
                     {
@@ -535,7 +535,7 @@ namespace CMUC.Form.Main
 
                     m_selectedUser = uctreeOrg.Selection[i].GetDisplayText("TreeKey") != null ? uctreeOrg.Selection[i].GetDisplayText("TreeKey") : "";
 
-                    DataRow drRow = m_dsMaster.Tables["MA_USERS"].AsEnumerable().FirstOrDefault(r => r.Field<string>("User_Id").Equals(m_selectedUser) && r.Field<string>("User_OrganizerName").Equals(nodeText));
+                    DataRow drRow = m_dsMaster.Tables["MA_USERS"].AsEnumerable().FirstOrDefault(r => r.Field<string>("User_Id").Equals(m_selectedUser));
 
                     if (string.IsNullOrWhiteSpace(m_selectedUser) || m_selectedUser == m_cmucUser_info.USER_ID)
                     {
@@ -675,7 +675,7 @@ namespace CMUC.Form.Main
                         m_selecteddn = uctreeOrg.Selection[i].GetDisplayText("Telno") != null ? uctreeOrg.Selection[i].GetDisplayText("Telno") : "";
                         m_OrganizerId = uctreeOrg.Selection[i].GetDisplayText("Orgid") != null ? uctreeOrg.Selection[i].GetDisplayText("Orgid") : "";
 
-                        DataRow drRow = m_dsMaster.Tables["MA_USERS"].AsEnumerable().FirstOrDefault(r => r.Field<string>("User_Id").Equals(m_selectedUser) && r.Field<string>("User_OrganizerName").Equals(nodeText));
+                        DataRow drRow = m_dsMaster.Tables["MA_USERS"].AsEnumerable().FirstOrDefault(r => r.Field<string>("User_Id").Equals(m_selectedUser));
 
                         if (string.IsNullOrWhiteSpace(m_selectedUser) || m_selectedUser == m_cmucUser_info.USER_ID)
                         {
