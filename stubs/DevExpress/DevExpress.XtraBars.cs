@@ -387,13 +387,18 @@ namespace DevExpress.XtraBars
         public void AddItems(BarItem[] items) { foreach (var i in items) AddItem(i); }
         public void ClearLinks() => ItemLinks.Clear();
         public void BeginInit() { }
-        public void EndInit() { }
+        /// <summary>Links the designer's items, as the suite does; code that builds the menu clears them first.</summary>
+        public void EndInit() => LoadPersistInfo();
         public void Reset() => ClearLinks();
-
-        public void ShowPopup(Point screen)
+        void LoadPersistInfo()
         {
             foreach (var p in LinksPersistInfo) if (!ItemLinks.Any(l => l.Item == p.Item)) ItemLinks.Add(p.Item).BeginGroup = p.BeginGroup;
             LinksPersistInfo.Clear();
+        }
+
+        public void ShowPopup(Point screen)
+        {
+            LoadPersistInfo();
             if (!RaiseBeforePopup()) return;
             strip?.Dispose();
             strip = new ContextMenuStrip();
