@@ -177,10 +177,10 @@ namespace CMUC.Form.Main
 								{
 									var checkedIrgId = uctreeOrg.GetAllCheckedNodes()[j].GetDisplayText(DefineConstant.COLNAME_TREE_KEY);
 
-									// Irg_Id is matched with Contains, not equality, so a
-									// department id that appears inside a longer Irg_Id also pulls
-									// in those users.
-									var selectedUsers = m_dsMaster.Tables["MA_USERS"].AsEnumerable().Where(R => R.Field<string>("User_Id") != null && R.Field<string>("Irg_Id").Contains(checkedIrgId));
+									// User_OrganizerId is matched with Contains, not equality, so
+									// a department id that appears inside a longer
+									// User_OrganizerId also pulls in those users.
+									var selectedUsers = m_dsMaster.Tables["MA_USERS"].AsEnumerable().Where(R => R.Field<string>("User_Id") != null && R.Field<string>("User_OrganizerId").Contains(checkedIrgId));
 									
 									if (selectedUsers == null) return;
 
