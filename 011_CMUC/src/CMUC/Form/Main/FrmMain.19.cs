@@ -903,6 +903,9 @@ namespace CMUC.Form.Main
             //사내 공지 목록
             RequestNoticeList();
 
+            //퀵메뉴 목록
+            RequestQuickMenu();
+
             //일정 : 기간 설정
             var syear = DateTime.Now.Year.ToString();
             // Both schedule windows cover the past 14 days up to now. The first pair is local time
