@@ -124,11 +124,10 @@ namespace CMUC.Form.Main {
 
             EnumerableRowCollection<string> organizerList = m_dsMaster.Tables["MA_ORGANIZER"]
                                                                 .AsEnumerable()
-                                                                .Where(D => D.Field<string>("Organizer_Parent").Equals(organizerId) == true)
+                                                                .Where(D => D.Field<string>("Organizer_Id").Equals(organizerId) == true)
                                                                 .Select(userRow => userRow.Field<string>("Organizer_Id"));
 
-            // Except removes child organizers already held under the "DEP" option. It also drops
-            // duplicate ids.
+            // Except leaves the department out when it is already held under the "DEP" option.
             IEnumerable<string> selectedList = organizerList
                                                 .Except(memberList);
 
