@@ -361,7 +361,7 @@ namespace ucserver
 
         private XElement RelationInfoXml(Relation x)
         {
-            return X("ucUserRelationInfo", RelationXml(x), x.Target == "" ? X("ucUser", X("Id", "")) : UserXml(x.Target));
+            return X("ucUserRelationInfo", RelationXml(x), x.Target == "" || x.Option == "DEP" ? X("ucUser", X("Id", "")) : UserXml(x.Target));
         }
 
         /// <summary>
