@@ -44,28 +44,26 @@ namespace CMUC.Form.Main
                         }
                         else
                         {
-                            // A three-part tag whose first part is "2" takes the branch that
-                            // gathers users by display path for each selected node; any other tag
-                            // gathers the users whose Org_Code equals this node's TreeKey.
+                            // A three-part tag whose first part is "2" (a user) takes the branch
+                            // that gathers the selected users; any other tag gathers the users
+                            // whose User_OrganizerId equals this node's TreeKey.
                             if (strList.Length == 3 && strList[0] == "2")
                             {
                                 for (int i = 0; i < uctreeOrg.Selection.Count; i++)
                                 {
                                     string nodeText = uctreeOrg.Selection[i].GetDisplayText(uctreeOrg.Selection[i].TreeList.Columns[0]);
 
-                                    // The match takes the node's own path and every deeper path,
-                                    // so for "Sales" it takes "Sales" and "Sales.East" but not
-                                    // "SalesOps". The same user can be added twice when two
-                                    // selected nodes overlap.
+                                    // The match takes the user whose User_Id is the node's key
+                                    // (and any whose id extends it after a '.').
                                     var list = m_dsMaster.Tables["MA_USERS"].AsEnumerable()
-                                            .Where(row => row.Field<string>("Org_Name_Full_Path") == nodeText || row.Field<string>("Org_Name_Full_Path").StartsWith(nodeText + ".")).ToList();
+                                            .Where(row => row.Field<string>("User_Id") == nodeText || row.Field<string>("User_Id").StartsWith(nodeText + ".")).ToList();
                                     resList.AddRange(list);
                                 }
                             }
                             else
                             {
                                 var list = m_dsMaster.Tables["MA_USERS"].AsEnumerable()
-                                         .Where(row => row.Field<string>("Org_Code") == orgId);
+                                         .Where(row => row.Field<string>("User_OrganizerId") == orgId);
                                 resList.AddRange(list);
                             }
                         }
@@ -622,7 +620,7 @@ namespace CMUC.Form.Main
         }
 
         /// <summary>
-        /// Returns the User_Id of the first user whose Org_Code equals the given department key, or
+        /// Returns the User_Id of the first user whose User_OrganizerId equals the given department key, or
         /// an empty string when the lookup throws.
         /// </summary>
         private string GetOrganizerUserId(string organizerId)
@@ -631,7 +629,7 @@ namespace CMUC.Form.Main
             try
             {
                 var row = m_dsMaster.Tables["MA_USERS"].AsEnumerable()
-                         .FirstOrDefault(i => i.Field<string>("Org_Code") == organizerId);
+                         .FirstOrDefault(i => i.Field<string>("User_OrganizerId") == organizerId);
 
                 userId = row.Field<string>("User_Id");
             }
