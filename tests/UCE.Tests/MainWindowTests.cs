@@ -192,6 +192,46 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void DepartmentAddedToAFavouritesGroup_SendsTheDepartment()
+        {
+            FrmMain main = NewMainWindow();
+            main.m_dorroTra.dorroTraSetObject("user1", "pass1", "127.0.0.1", "5222", "1", "41");
+            main.m_dorroTra.m_Connect.Domain = "127.0.0.1";
+            main.m_dsMaster.Tables["MA_ORGANIZER"].Rows.Add("1.1", "Sales");
+            main.m_iMaxGroupMemberCount = 100;
+            main.m_iMaxPresneceMemberCount = 1000;
+            log4net.Appender.MemoryAppender requests = DialogTests.Requests();
+
+            main.PresenceAddGroup("1.1", "Team");
+
+            Assert.Contains("<TargetUserId>1.1</TargetUserId>", DialogTests.Sent(requests, "ucUserRelation"));
+        }
+
+        [Fact]
+        public void DepartmentCheckedAloneAndClicked_ShowsTheQuickMenu()
+        {
+            FrmMain main = NewMainWindow();
+            typeof(FrmMain).GetField("serverInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, new ReceiveServerInfo());
+            main.m_dsMaster.Tables["MA_ORGANIZER"].Rows.Add("1.1", "Sales");
+            Call(main, "OrganizerTreeMake", AsEnumerable(main.m_dsMaster.Tables["MA_ORGANIZER"]), AsEnumerable(main.m_dsMaster.Tables["MA_USERS"]), "");
+            dorroTra.ResponseClass.ReceiveOrganizerNotifiers notifiers = new dorroTra.ResponseClass.ReceiveOrganizerNotifiers { MessageType = "EventMessage", Data = new ProtocolTest.protocol.ucOrganizerNotifiers() };
+            notifiers.Data.List.Add(new ProtocolTest.protocol.ucOrganizerPresence { OId = "1.1", Sub = "1", Total = "2", Login = "1" });
+            Call(main, "m_dorroTra_ReceiveOrganizerNotifiers", null, new UCEventArgs(notifiers));
+            Application.DoEvents();
+            DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(main, "uctreeOrg");
+            tree.Size = new System.Drawing.Size(300, 300);
+            tree.CreateControl();
+            tree.FindNodeByFieldValue("TreeKey", "1.1").Checked = true;
+            System.Drawing.Rectangle sales = ((TreeView)tree).Nodes[0].Bounds;
+
+            Call(main, "uctreeOrg_MouseClick", tree, new MouseEventArgs(MouseButtons.Left, 1, sales.Left + 2, sales.Top + 2, 0));
+
+            Form quickMenu = Field<Form>(main, "frmQuickMenu");
+            Assert.True(quickMenu.Visible);
+            quickMenu.Close();
+        }
+
+        [Fact]
         public void Logout_ArmsTheCloseByLogout()
         {
             FrmMain main = NewMainWindow();

@@ -254,11 +254,12 @@ namespace CMUC.Form.Main
         }
 
         /// <summary>
-        /// Notifier pushes are applied on the UI context. Unlike the presence reply, there is no
-        /// login check here.
+        /// Notifier pushes are applied on the UI context: the departments' member counts (dh), then
+        /// the users' notification flags. Unlike the presence reply, there is no login check here.
         /// </summary>
         private void m_dorroTra_ReceiveOrganizerNotifiers(object source, UCEventArgs args)
         {
+            sc.Post(new dh { bqi = this, args = args }.ApplyOrganizerNotifiers, null);
             sc.Post(sd =>
             {
                 try
