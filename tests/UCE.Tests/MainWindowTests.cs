@@ -218,6 +218,7 @@ namespace UCE.Tests
             notifiers.Data.List.Add(new ProtocolTest.protocol.ucOrganizerPresence { OId = "1.1", Sub = "1", Total = "2", Login = "1" });
             Call(main, "m_dorroTra_ReceiveOrganizerNotifiers", null, new UCEventArgs(notifiers));
             Application.DoEvents();
+            Assert.Equal(1, main.m_dsMaster.Tables["MA_ORGANIZER"].Rows[0]["Organizer_Notification"]);
             DevExpress.XtraTreeList.TreeList tree = Field<DevExpress.XtraTreeList.TreeList>(main, "uctreeOrg");
             tree.Size = new System.Drawing.Size(300, 300);
             tree.CreateControl();

@@ -272,7 +272,7 @@ namespace CMUC.Form.Main
                         foreach (ucOrganizerPresence ONotifier in ResponseONotifiers.List)
                         {
                             var Ofilter = from orNode in m_dsMaster.Tables["MA_ORGANIZER"].AsEnumerable()
-                                          where orNode["User_ID"].ToString() == ONotifier.OId
+                                          where orNode["Organizer_Id"].ToString() == ONotifier.OId
                                           select orNode;
 
                             if (Ofilter != null && Ofilter.Any())
