@@ -242,10 +242,12 @@ namespace ucserver
         private void OrganizerPresences(Request r)
         {
             List<XElement> list = new List<XElement>();
+            List<string> ids = new List<string>();
             foreach (XElement op in r.Item.Elements("OP"))
             {
                 string id = (string)op.Element("OId");
                 List<User> users = Users.Where(u => u["OrganizerId"] == id).ToList();
+                ids.AddRange(users.Select(u => u.Id));
                 if (r.Context == "ucOrganizerNotifiers")
                 {
                     HashSet<string> watchers;
@@ -257,7 +259,6 @@ namespace ucserver
                     users.Select(u => X("List", X("USERID", u.Id)))));
             }
             Reply(r, X(r.Context, list));
-            List<string> ids = r.Item.Elements("OP").SelectMany(op => Users.Where(u => u["OrganizerId"] == (string)op.Element("OId"))).Select(u => u.Id).ToList();
             if (r.Context == "ucOrganizerNotifiers" && ids.Count > 0)
                 EventTo(r.From, r.User, "put", "ucPresenceNotify", X("ucPresenceNotify", Presences(ids)));
         }

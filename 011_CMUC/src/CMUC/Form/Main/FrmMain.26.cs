@@ -471,14 +471,15 @@ namespace CMUC.Form.Main
             SetCodecPriority();
             this.InitCallServiceEventHandler();
             // The line registers with the SIP registrar (media type 1) or opens at the CTI server (type 9).
-            DataRow callMedia = IsCallServiceSIP ? GetMediaInfoFormTable() : GetMediaCTI_InfoFormTable();
             if (IsCallServiceSIP)
             {
-                LoginToSipServer(callMedia.GetStringFieldWithTrim("Media_IP") + ":" + callMedia.GetStringFieldWithTrim("Media_Port"), true);
+                DataRow sipMedia = GetMediaInfoFormTable();
+                LoginToSipServer(sipMedia.GetStringFieldWithTrim("Media_IP") + ":" + sipMedia.GetStringFieldWithTrim("Media_Port"), true);
             }
             else
             {
-                LoginToCtiServer(callMedia.GetStringFieldWithTrim("Media_IP"), callMedia.GetStringFieldWithTrim("Media_Port"));
+                DataRow ctiMedia = GetMediaCTI_InfoFormTable();
+                LoginToCtiServer(ctiMedia.GetStringFieldWithTrim("Media_IP"), ctiMedia.GetStringFieldWithTrim("Media_Port"));
             }
 
             InitShareInfo();

@@ -49,8 +49,9 @@ namespace CMUC.Form.Main
                     row["ShowDescription"] = taskInfo.Description;
                     row["IsComplete"] = taskInfo.IsComplete;
                     // IsHidden holds the localized text the shared memo tab filters by, as the hidden flag handler writes it.
-                    row["IsHidden"] = Class.Common.MultiLanguageUtil.m_ResourceManager.GetString(taskInfo.IsHidden == "true" || taskInfo.IsHidden == "1" ? "text_hiding" : "text_view");
-                    Class.DB.DataRowExtensions.SetImage(row, "OtherTaskHiddenImg", row["IsHidden"].ToString() == Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_hiding") ? Properties.Resources.hide_icon : Properties.Resources.view_icon);
+                    bool isHidden = taskInfo.IsHidden == "true" || taskInfo.IsHidden == "1";
+                    row["IsHidden"] = Class.Common.MultiLanguageUtil.m_ResourceManager.GetString(isHidden ? "text_hiding" : "text_view");
+                    Class.DB.DataRowExtensions.SetImage(row, "OtherTaskHiddenImg", isHidden ? Properties.Resources.hide_icon : Properties.Resources.view_icon);
                     row["IsReaded"] = taskInfo.IsReaded;
                     row["Master_UserId"] = taskInfo.Master.UserId;
                     row["Master_UserName"] = taskInfo.Master.UserName;
