@@ -1,5 +1,6 @@
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 using System.Xml.Schema;
 using protocol;
@@ -28,7 +29,16 @@ namespace ProtocolTest.protocol
             Total = GetStr(parseEl, "Total");
             Login = GetStr(parseEl, "Login");
             foreach (XmlElement listEl in parseEl.GetElementsByTagName("List"))
-                List.Add(new ucOrganizerPresenceList { List = System.Xml.Linq.XElement.Parse(listEl.OuterXml) });
+            {
+                // The callers read the entries by unqualified names: the message's namespace is dropped.
+                System.Xml.Linq.XElement list = System.Xml.Linq.XElement.Parse(listEl.OuterXml);
+                foreach (System.Xml.Linq.XElement el in list.DescendantsAndSelf())
+                {
+                    el.Attributes().Where(a => a.IsNamespaceDeclaration).ToList().ForEach(a => a.Remove());
+                    el.Name = el.Name.LocalName;
+                }
+                List.Add(new ucOrganizerPresenceList { List = list });
+            }
             return 0;
         
        }
