@@ -244,7 +244,7 @@ namespace ucserver
                 return;
             }
             Server server = new Server(args[0], args[1], int.Parse(args[2]), args[3]);
-            new Web(server, int.Parse(args[4]), args[5], args[0]).Start();
+            new Web(server, int.Parse(args[4]), args[5], args[6], args[0]).Start();
             Thread.Sleep(Timeout.Infinite);
         }
     }

@@ -39,7 +39,7 @@ namespace ucserver
     public class Web
     {
         public static int Port;
-        public static string Version;
+        public static string Version, Mode;
         private readonly Server m_Server;
         private readonly HttpListener m_Listener = new HttpListener();
         private readonly string m_DataFile;
@@ -47,11 +47,12 @@ namespace ucserver
         private Timer m_Timer;
         private readonly Dictionary<string, string> m_Keys = new Dictionary<string, string>(), m_Pages = new Dictionary<string, string>();
 
-        public Web(Server server, int port, string version, string dataFile)
+        public Web(Server server, int port, string version, string mode, string dataFile)
         {
             m_Server = server;
             Port = port;
             Version = version;
+            Mode = mode;
             m_DataFile = dataFile;
             m_DataTime = File.GetLastWriteTimeUtc(dataFile);
             m_Listener.Prefixes.Add("http://*:" + port + "/");
@@ -125,9 +126,9 @@ namespace ucserver
                 case "ready":
                     return m_Server.Ready ? "ready" : null;
                 case "client":
-                    // /xml/client/version/pc/<current>: the version this stand-in offers and where its setup lies.
+                    // /xml/client/version/pc/<current>: the version this stand-in offers, where its setup lies and its mode.
                     string setup = "http://" + m_Server.Host + ":" + Port + "/deploy3/direct/setup-file/pc/SetupUCE.msi";
-                    return "PC|" + Version + "|" + Md5(new byte[0]) + "|" + setup + "|NORMAL";
+                    return "PC|" + Version + "|" + Md5(new byte[0]) + "|" + setup + "|" + Mode;
                 case "deploy3":
                     return new byte[0];
                 case "getMenuLevel":

@@ -46,7 +46,7 @@ public class ApplicationUpdaterTests
     [Fact]
     public void FmxAnswerTurnsOnFmxModeWithoutAnUpdate()
     {
-        var info = Check("A-UCE-Rls1908-4.2.2", "PC|A-UCE-Rls1908-4.3.0|0A1B|http://x/SetupUCE.msi|FMX|1");
+        var info = Check("A-UCE-Rls1908-4.2.2", "PC|A-UCE-Rls1908-4.3.0|0A1B|http://x/SetupUCE.msi|FMX");
         Assert.True(info.IsFMXMode);
         Assert.False(info.UpdateAvailable);
     }

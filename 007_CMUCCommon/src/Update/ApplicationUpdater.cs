@@ -297,7 +297,7 @@ namespace CMUC.Common.Update
 
 
             //FMX 모드일 경우
-            if ((versionString.Length > 5) && (versionString[4].Equals("FMX")))
+            if ((versionString.Length > 4) && (versionString[4].Equals("FMX")))
             {
                 this.IsFMXMode = true;
                 this.UpdateAvailable = false;
