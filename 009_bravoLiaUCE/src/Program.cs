@@ -18,6 +18,8 @@ namespace bravoLia.UCE
 
         private static ManualResetEvent processExitMonitor = new ManualResetEvent(false);
 
+        private static FileStream launcherLockFile;
+
         static void Main(string[] args)
             {
             LogConfigure();
@@ -39,11 +41,11 @@ namespace bravoLia.UCE
 
                 using (Mutex appLauncherMutex = new Mutex(false, "bravoLia-UCE Launcher"))
                     {
-                    if (!appLauncherMutex.WaitOne(TimeSpan.FromMilliseconds(500), false))
+                    if (!appLauncherMutex.WaitOne(TimeSpan.FromMilliseconds(500), false) || !LockLauncherFile())
                         {
                         try
                             {
-                            foreach (var app in Process.GetProcessesByName(CMUC_PROCESS_NAME))
+                            foreach (var app in ApplicationArguments.GetProcessesByName(CMUC_PROCESS_NAME, Path.Combine(ApplicationArguments.GetExecutePath(), CMUC_FILE_NAME)))
                                 {
                                 try
                                     {
@@ -111,11 +113,11 @@ namespace bravoLia.UCE
                 {
                 using (Mutex appLauncherMutex = new Mutex(false, "bravoLia-UCE Launcher"))
                     {
-                    if (!appLauncherMutex.WaitOne(TimeSpan.FromMilliseconds(500), false))
+                    if (!appLauncherMutex.WaitOne(TimeSpan.FromMilliseconds(500), false) || !LockLauncherFile())
                         {
                         try
                             {
-                            foreach (var app in Process.GetProcessesByName(CMUC_PROCESS_NAME))
+                            foreach (var app in ApplicationArguments.GetProcessesByName(CMUC_PROCESS_NAME, Path.Combine(ApplicationArguments.GetExecutePath(), CMUC_FILE_NAME)))
                                 {
                                 try
                                     {
@@ -154,6 +156,24 @@ namespace bravoLia.UCE
                         processExitMonitor.Set();
                         }
                     }
+                }
+            }
+
+        /// <summary>
+        /// Under Mono a named mutex is seen only inside its own process, so a running launcher is also told by a
+        /// lock on a file in the launcher's folder, held until this process ends.
+        /// </summary>
+        private static bool LockLauncherFile()
+            {
+            launcherLockFile = new FileStream(Path.Combine(GetRootFolder(), "bravoLia-UCE Launcher.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
+                {
+                launcherLockFile.Lock(0, 1);
+                return true;
+                }
+            catch (IOException)
+                {
+                return false;
                 }
             }
 

@@ -1,3 +1,8 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using CMUC.Common;
 using CMUC.Extensions;
 using Xunit;
 
@@ -53,6 +58,42 @@ namespace UCE.Tests
             RunSavedLogin("wrong" + SeededUserPassword, AuthenticationRefused);
             Assert.Contains(AuthenticationRefused, fixture.ReadLog());
             Assert.DoesNotContain(MainWindowShown, fixture.ReadLog());
+        }
+
+        /// <summary>
+        /// A ucecall link given to a second launcher while the first one's UCE shows its login window reaches that
+        /// window over the named pipe, and it logs in as the link's user.
+        /// </summary>
+        [Fact]
+        public void LinkGivenToASecondLauncherLogsTheRunningClientIn()
+        {
+            fixture.WriteSetup();
+            File.Delete(fixture.LogFile);
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            using (Process first = Process.Start(new ProcessStartInfo("mono", "\"bravoLia UCE.exe\"") { WorkingDirectory = folder, UseShellExecute = false }))
+            {
+                try
+                {
+                    WaitForLog("namedPipeServer.Start() [True]");
+                    Process.Start(new ProcessStartInfo("mono", "\"bravoLia UCE.exe\" \"ucecall:///id=user2&pw=pass2\"") { WorkingDirectory = folder, UseShellExecute = false }).WaitForExit();
+                    WaitForLog(MainWindowShown);
+                }
+                finally
+                {
+                    foreach (Process uce in ApplicationArguments.GetProcessesByName("UCE", Path.Combine(folder, "UCE.exe")))
+                        uce.Kill();
+                    first.WaitForExit(10000);
+                }
+            }
+            Assert.Contains("NamedPipeCommandReceived. [UCELogin]", fixture.ReadLog());
+            Assert.Contains("UserID=user2 ", fixture.ReadLog());
+            Assert.Contains(MainWindowShown, fixture.ReadLog());
+        }
+
+        private void WaitForLog(string text)
+        {
+            for (int i = 0; i < 600 && !fixture.ReadLog().Contains(text); i++)
+                Thread.Sleep(100);
         }
 
         private void RunSavedLogin(string password, string until)

@@ -5,8 +5,9 @@ using System.IO.Pipes;
 namespace CMUC.Common.Net.NamedPipe
 {
     public class NamedPipeServer : IDisposable {
-        // Pipe 이름
-        public const string PIPENAME = "NamedPipesOfCMUC";
+        // Pipe 이름. Mono 에서는 파이프가 임시 폴더의 소켓 파일이라 컴퓨터 안의 모든 사용자 폴더가 같은 파이프를 쓰게 되므로,
+        // UCE 의 잠금 파일처럼 사용자 데이터 폴더마다 다른 이름을 쓴다.
+        public static readonly string PIPENAME = "NamedPipesOfCMUC" + (Environment.OSVersion.Platform == PlatformID.Unix ? Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData).Replace('/', '_') : string.Empty);
         // Pipe 시작여부
         public bool IsStarted { get; private set; }
         // 서버 스트림

@@ -1788,7 +1788,8 @@ namespace CMUC.Form.Login
             bool exists = false;
 
             //필요 함수 변수 선언부
-            Process[] processes = Process.GetProcessesByName("bravoLia UCE");
+            // Mono 이 실행한 프로세스의 이름은 런타임(mono)이므로, /proc 의 명령줄로도 런처를 찾는다.
+            Process[] processes = ApplicationArguments.GetProcessesByName("bravoLia UCE", "bravoLia UCE.exe");
 
             foreach (Process process in processes)
             {
@@ -1796,25 +1797,7 @@ namespace CMUC.Form.Login
                 break;
             }
 
-            // Mono 이 실행한 프로세스의 이름은 런타임(mono)이므로, /proc 의 명령줄로도 런처를 찾는다.
-            if (!exists && Directory.Exists("/proc"))
-            {
-                exists = Directory.GetDirectories("/proc").Any(processFolder => ReadCommandLine(processFolder).Contains("bravoLia UCE.exe"));
-            }
-
             return exists;
-        }
-
-        private static string ReadCommandLine(string processFolder)
-        {
-            try
-            {
-                return File.ReadAllText(Path.Combine(processFolder, "cmdline"));
-            }
-            catch (Exception)
-            {
-                return string.Empty;
-            }
         }
         public void CloseByExit(LogoutReason logoutReason, LogoutResults logoutResult)
         {

@@ -112,7 +112,7 @@ namespace CMUC.Form.Login
                         if (userPw != null)
                         {
                             userPw = userPw.ToEscapeCharactorString();
-                            userPw = userPw.ToAesEncryptString(MutexKey);
+                            userPw = userPw.ToAesEncryptString("AES_KEY_PLACEHOLDER");
                         }
 
                         LOG.InfoFormat("Main::Argument : [{0}]", string.Join(" ", args.Select(a => a.StartsWith("/pw") ? "/pw:****" : a)));
