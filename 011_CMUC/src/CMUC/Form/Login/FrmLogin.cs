@@ -976,7 +976,8 @@ namespace CMUC.Form.Login
                 HideFormAndTrayNotifyIcon2();
                 frmCheckPersonalInfo = new FrmCheckPersonalInfo(this, termsList.Version, termsList.Terms1, termsList.Terms2);
                 frmCheckPersonalInfo.SetLocationAndSize();
-                frmCheckPersonalInfo.ShowDialog();
+                // Mono 에서는 모달 창 안의 Application.Exit 가 그 모달 루프만 끝내므로 (동의하지 않고 종료해도 프로세스가 남는다), 모달 없이 띄운다.
+                frmCheckPersonalInfo.Show();
             }
             else
             {
