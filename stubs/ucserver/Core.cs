@@ -164,6 +164,7 @@ namespace ucserver
                 X("ucConfigs", X("ucConfig", X("ConfigId", 300), X("ConfigName", "favourites groups"), X("ConfigValue", 20)),
                     X("ucConfig", X("ConfigId", 301), X("ConfigName", "members per group"), X("ConfigValue", 100)),
                     X("ucConfig", X("ConfigId", 302), X("ConfigName", "presence members"), X("ConfigValue", 1000)),
+                    X("ucConfig", X("ConfigId", 400), X("ConfigName", "national code"), X("ConfigValue", 82)),
                     X("ucConfig", X("ConfigId", 330), X("ConfigName", "attachment size"), X("ConfigValue", 10000000))), X("ucServers", X("IP", Host)), X("Version", X("MasterVersion", "1.0.0"), X("ApplicationVersion", Web.Version)),
                 X("SIPFarm", X("IP", Host)), X("CloudInfo", X("EMSPORTAL", web + "/"), X("CS", web), X("NS", web), X("MS", web)), X("OS", "PC"));
             Respond(r, "ucServerInfo", "0", null, null, info);

@@ -178,7 +178,7 @@ namespace ucserver
             return new XElement("result", new XAttribute("status", 0), new XAttribute("statusMsg", "OK"), new XAttribute("fileId", id), new XAttribute("fileName", m_Server.Files[id].Item1));
         }
 
-        /// <summary>/xml/history/0/&lt;user&gt; lists the user's calls (JSON); historyDelete/&lt;connect id&gt;/&lt;sequence&gt; and historyDeleteAll/&lt;type&gt;/&lt;user&gt; drop them.</summary>
+        /// <summary>/xml/history/0/&lt;user&gt; lists the user's calls (JSON; UserId is the other party's, by the number's extension); historyDelete/&lt;connect id&gt;/&lt;sequence&gt; and historyDeleteAll/&lt;type&gt;/&lt;user&gt; drop them.</summary>
         private object History(string[] path)
         {
             List<string[]> calls = m_Server.Calls;
@@ -189,7 +189,7 @@ namespace ucserver
             else
                 return "[" + string.Join(",", calls.Where(c => c[1] == path.Last()).Select(c => string.Format("{{\"UserId\":\"{0}\",\"ConnectId\":\"{1}\",\"Sequence\":\"{2}\",\"CaseNo\":\"{1}\",\"CallHistoryType\":\"{3}\"," +
                     "\"CallTime\":\"{4}\",\"CallGroundDivision\":\"\",\"CallStartTime\":\"{4}\",\"CallEndTime\":\"{4}\",\"TelNo\":\"{5}\",\"TalkTime\":\"{6}\"," +
-                    "\"DeleteYN\":\"N\",\"ServerName\":\"\"}}", c[1], c[2], c[3], new[] { "Incoming", "Outgoing", "Miss", "Rejection" }[int.Parse(c[4])], c[5].Replace(' ', 'T'), c[6], c[7]))) + "]";
+                    "\"DeleteYN\":\"N\",\"ServerName\":\"\"}}", m_Server.Users.FirstOrDefault(u => u["Extension"] == c[6])?.Id ?? "", c[2], c[3], new[] { "Incoming", "Outgoing", "Miss", "Rejection" }[int.Parse(c[4])], c[5].Replace(' ', 'T'), c[6], c[7]))) + "]";
             return "SUCCESS";
         }
 
