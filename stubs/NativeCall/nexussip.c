@@ -1,7 +1,9 @@
 /* Stand-in for the native SIP stack NexusSipLib.dll and the media engine NexusVoipLib.dll.
  * Registration always succeeds. A call to another user registered through this stand-in on the
  * same machine rings there, connects when answered and ends when either side hangs up, each step
- * reported through the call callback as the real stack does. No media flows. */
+ * reported through the call callback as the real stack does. No media flows. A registered user's voicemail box,
+ * which the UC server stand-in keeps in the registry folder as a message-summary body (<number>.mwi), is reported
+ * through the subscription notify callback, as a SIP server's message-waiting NOTIFY. */
 #include "peer.h"
 #include <pthread.h>
 #include <stdio.h>
@@ -43,8 +45,15 @@ typedef struct {
     const char *diversion;
 } uaCallEv;
 
+typedef struct {
+    const char *eventName;
+    const char *body;
+    int blaState;
+} uaSubsNotifyEv;
+
 typedef void (*reg_callback)(uaRegEv);
 typedef void (*call_callback)(uaCallEv);
+typedef void (*sub_notify_callback)(uaSubsNotifyEv);
 
 typedef struct {
     int used;
@@ -56,6 +65,8 @@ typedef struct {
 
 static reg_callback regCallBack;
 static call_callback callCallBack;
+static sub_notify_callback subNotifyCallBack;
+static int registered;
 static char userName[64];
 static call_t calls[MAX_CALLS];
 static pthread_mutex_t lock = PTHREAD_MUTEX_INITIALIZER;
@@ -121,11 +132,34 @@ static void end_call(int index, int responseCode)
     calls[index].used = 0;
 }
 
-/* INVITE <from> <fromIndex> <mediaType> | RINGING/ANSWER/BYE <toIndex> <fromIndex> */
+/* The message-waiting NOTIFY (a body with no BLA state), when the server keeps a voicemail box for the user. */
+static void report_message_summary(void)
+{
+    char path[512], body[256];
+    size_t length;
+    uaSubsNotifyEv ev;
+    FILE *file;
+    snprintf(path, sizeof(path), "%s/%s.mwi", REGISTRY, userName);
+    if (subNotifyCallBack == NULL || (file = fopen(path, "r")) == NULL)
+        return;
+    length = fread(body, 1, sizeof(body) - 1, file);
+    fclose(file);
+    body[length] = 0;
+    ev.eventName = "message-summary";
+    ev.body = body;
+    ev.blaState = -1;
+    subNotifyCallBack(ev);
+}
+
+/* INVITE <from> <fromIndex> <mediaType> | RINGING/ANSWER/BYE <toIndex> <fromIndex> | MWI */
 static void on_message(const char *message)
 {
     char verb[16], from[64];
     int first = 0, second = 0, mediaType = 1, index;
+    if (strcmp(message, "MWI") == 0) {
+        report_message_summary();
+        return;
+    }
     if (strncmp(message, "INVITE ", 7) == 0) {
         sscanf(message, "%15s %63s %d %d", verb, from, &first, &mediaType);
         index = new_call(from, 1, mediaType, first);
@@ -155,7 +189,13 @@ void nexusApiAppSetCallMediaEventCallBack(void *callback) { (void)callback; }
 void nexusApiAppSetReinviteCallBack(void *callback) { (void)callback; }
 void nexusApiAppSetRtpReceiveCallBack(void *callback) { (void)callback; }
 void nexusApiAppSetSubCallBack(void *callback) { (void)callback; }
-void nexusApiAppSetSubNotifyCallBack(void *callback) { (void)callback; }
+/* Once the user is registered and the callback set, the NOTIFY comes on the listener's thread, as from the network. */
+void nexusApiAppSetSubNotifyCallBack(sub_notify_callback callback)
+{
+    subNotifyCallBack = callback;
+    if (registered)
+        peer_send(REGISTRY, userName, "MWI");
+}
 
 int nexusApiInitProductStack(void) { return 0; }
 void nexusApiSetOtherSide(unsigned int enable) { (void)enable; }
@@ -194,15 +234,20 @@ static void report_registration(int state, int isUnRegister)
 
 int nexusApiRegister(void)
 {
+    int subscribed = subNotifyCallBack != NULL;
     if (peer_register(REGISTRY, userName, on_message) != 0)
         return -1;
+    registered = 1;
     report_registration(REG_STATE_REGISTERED, 0);
+    if (subscribed)
+        peer_send(REGISTRY, userName, "MWI");
     return 0;
 }
 
 int nexusApiUnRegister(void)
 {
     peer_unregister(REGISTRY, userName);
+    registered = 0;
     report_registration(REG_STATE_TERMINATED, 1);
     return 0;
 }

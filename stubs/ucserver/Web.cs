@@ -69,6 +69,22 @@ namespace ucserver
                 }
             }) { IsBackground = true }.Start();
             m_Timer = new Timer(state => m_Server.Locked(NewNotices), null, 2000, 2000);
+            MessageSummaries();
+        }
+
+        /// <summary>
+        /// Each extension's voicemail box as a message-summary body (RFC 3842: new/old (urgent new/urgent old)), written to
+        /// the SIP stand-in's registry folder (NEXUSSIP_STAND_IN, as the clients have it), which reports it on registration.
+        /// </summary>
+        private void MessageSummaries()
+        {
+            string folder = Environment.GetEnvironmentVariable("NEXUSSIP_STAND_IN") ?? "/tmp/nexussip-stand-in";
+            Directory.CreateDirectory(folder);
+            foreach (User user in m_Server.Users)
+            {
+                int count = Server.Records(m_DataFile, "V").Count(v => v[1] == user.Raw);
+                File.WriteAllText(Path.Combine(folder, user["Extension"] + ".mwi"), "Messages-Waiting: " + (count > 0 ? "yes" : "no") + "\r\nVoice-Message: " + count + "/0 (0/0)\r\n");
+            }
         }
 
         /// <summary>Notices added to the data file while the stand-in runs are pushed to the users online.</summary>

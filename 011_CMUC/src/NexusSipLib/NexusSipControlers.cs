@@ -125,10 +125,16 @@ namespace NexusSipLib
             evtData.busyService = native.busyService;
             evtData.mediaType = native.mediaType;
             evtData.diversion = native.diversion;
-            if (callContext == null || callContext == System.Threading.SynchronizationContext.Current)
-                appCallCallBack(evtData);
+            Report(callContext, appCallCallBack.Invoke, evtData);
+        }
+
+        /// <summary>Hands an event to the application's callback on the thread that set it.</summary>
+        internal static void Report<T>(System.Threading.SynchronizationContext context, Action<T> callback, T evtData)
+        {
+            if (context == null || context == System.Threading.SynchronizationContext.Current)
+                callback(evtData);
             else
-                callContext.Post(E => appCallCallBack((uaCallEv)E), evtData);
+                context.Post(E => callback((T)E), evtData);
         }
 
         public void SetReferCallBack(ReferCallback callback)
@@ -197,9 +203,30 @@ namespace NexusSipLib
             NexusSipLibApi.nexusApiAppSetSubCallBack(callback);
         }
 
+        /// <summary>
+        /// The NOTIFY as the stack passes it: its strings as pointers (Mono marshals no string array in a struct),
+        /// read into uaSubsNotifyEv's one-element arrays before the application's callback gets it.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        public struct NativeSubsNotifyEv
+        {
+            public IntPtr eventName;
+            public IntPtr body;
+            public UaBLAState blaState;
+        }
+
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+        public delegate void NativeSubNotifyCallback(NativeSubsNotifyEv evtData);
+
+        private NativeSubNotifyCallback nativeSubNotifyCallBack;
+
+        // Reported on the thread that set the callback (the window's), as the call events are.
         public void SetSubNotifyCallBack(SubNotifyCallback callback)
         {
-            NexusSipLibApi.nexusApiAppSetSubNotifyCallBack(callback);
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            nativeSubNotifyCallBack = native => NexusSipCallControler.Report(context, callback.Invoke, new uaSubsNotifyEv { eventName = new[] { Marshal.PtrToStringAnsi(native.eventName) },
+                    body = new[] { Marshal.PtrToStringAnsi(native.body) }, blaState = native.blaState });
+            NexusSipLibApi.nexusApiAppSetSubNotifyCallBack(nativeSubNotifyCallBack);
         }
 
         public int SubscriptionCallInfo(RvBool subscribe, RvBool isMADN)

@@ -74,7 +74,7 @@ namespace NexusSipLib
         public static extern void nexusApiAppSetSubCallBack([MarshalAs(UnmanagedType.FunctionPtr)] NexusSipSubControler.SubCallback callback);
 
         [DllImport(NEXUS_SIP_DLL, CallingConvention = CallingConvention.Cdecl)]
-        public static extern void nexusApiAppSetSubNotifyCallBack([MarshalAs(UnmanagedType.FunctionPtr)] NexusSipSubControler.SubNotifyCallback callback);
+        public static extern void nexusApiAppSetSubNotifyCallBack([MarshalAs(UnmanagedType.FunctionPtr)] NexusSipSubControler.NativeSubNotifyCallback callback);
 
         [DllImport(NEXUS_SIP_DLL, CallingConvention = CallingConvention.Cdecl)]
         public static extern void nexusApiSetCodecs(UaCodecType[] codecs, int count);
