@@ -915,6 +915,9 @@ namespace CMUC.Form.IStart
             if (session == null || IsSessionObjectAlloc) return;
             SessionCurrent = new CallService.SessionImpl(session);
             isInbound = true;
+            // The caller joins the window's members when it is a user (a window opened for the call has none).
+            string callerId = UriUtility.GetUUIDFromRemotePartyUri(SessionCurrent.RemotePartyUri, m_frmMain.m_dsMaster);
+            if (!string.IsNullOrWhiteSpace(callerId)) AddGridUsersEntry(callerId);
             updateSipDNInfo(SessionCurrent.RemotePartyUri, false);
             updateSipInfo(InviteEventTypes.INCOMING, SessionCurrent.MediaType.ToString());
             CheckCallBtnStatus(InviteEventTypes.INCOMING);
