@@ -1,9 +1,13 @@
 using System;
+using System.Data;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BrabeVan;
 using CMUC.Form.IStart;
+using CMUC.Form.Main;
+using CMUC.Services.Impl;
 using CMUC.NexusLib;
 using NexusSipLib;
 using Xunit;
@@ -15,8 +19,13 @@ namespace UCE.Tests
     /// handlers: it rings, the member answers and the window hangs up. The member is this same
     /// client's own number, so the native stand-ins carry both legs.
     /// </summary>
-    public class CallTests
+    public class CallTests : IClassFixture<UceFixture>
     {
+        public CallTests(UceFixture fixture)
+        {
+            MainWindowTests.Prepare(fixture);
+        }
+
         private static void WaitFor(Func<bool> condition)
         {
             Stopwatch watch = Stopwatch.StartNew();
@@ -79,6 +88,51 @@ namespace UCE.Tests
             WaitFor(() => form.SessionCurrent == null);
 
             registration.UnRegister();
+        }
+
+        /// <summary>
+        /// The main window's dial pad calls a number over SIP: the number is looked up as its user's
+        /// (through the national code of config 400), the sound device is there, and the call window
+        /// dials, is answered and hangs up.
+        /// </summary>
+        [Fact]
+        public void DialPadCall_FromTheMainWindow_IsAnsweredAndHungUp()
+        {
+            FrmMain main = MainWindowTests.NewMainWindow();
+            PropertyInfo useNexusLib = typeof(UCServiceManager).GetProperty("UseNexusLib");
+            useNexusLib.SetValue(UCServiceManager.SharedManager, true);
+            typeof(FrmMain).GetProperty("IsCallServiceSIP").GetSetMethod(true).Invoke(main, new object[] { true });
+            DataSet master = main.m_dsMaster;
+            master.Tables["MA_SERVERINFO_CONFIG"].Rows.Add("400", "", "national code", "82");
+            DataRow me = master.Tables["MA_SERVERINFO"].NewRow();
+            me["User_Id"] = "user1";
+            master.Tables["MA_SERVERINFO"].Rows.Add(me);
+            master.Tables["MA_EXTENSION"].Rows.Add("1001", "1", "user1");
+
+            NexusSipRegControler registration = new NexusSipRegControler();
+            typeof(FrmMain).GetField("regControler", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, registration);
+            main.subControler = new NexusSipSubControler { BLA_State = UaBLAState.UA_BLA_IDLE };
+            main.callControler = new NexusSipCallControler();
+            MethodInfo onCall = typeof(FrmMain).GetMethod("GetCallCallBackEvent", BindingFlags.Instance | BindingFlags.NonPublic);
+            main.callControler.SetCallCallBack(E => onCall.Invoke(main, new object[] { E }));
+            registration.RegisterInit("1001", "", "", "", "127.0.0.1:5060");
+            Assert.Equal(0, registration.Register());
+
+            main.btnKeypad_Click(main, EventArgs.Empty);
+            FrmIDialpad pad = (FrmIDialpad)typeof(FrmMain).GetField("frmiDial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            ((Control)typeof(FrmIDialpad).GetField("txtDialNumber", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pad)).Text = "1001";
+            typeof(FrmIDialpad).GetMethod("btnCall_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pad, new object[] { pad, EventArgs.Empty });
+
+            FrmIStart form = null;
+            WaitFor(() => (form = main.m_iStartFormList.FirstOrDefault(F => F.SessionCurrent != null)) != null);
+            Assert.Equal("User One", form.Text);
+            Assert.Equal(0, NexusSipLibApi.nexusApiAcceptCall((int)form.SessionCurrent.Id + 1));
+            WaitFor(() => form.IsCallConnected);
+            Handler("btnCallHangup_MouseClick").Invoke(form, new object[] { form, null });
+            WaitFor(() => form.SessionCurrent == null);
+
+            registration.UnRegister();
+            useNexusLib.SetValue(UCServiceManager.SharedManager, false);
         }
     }
 }

@@ -23,6 +23,12 @@ namespace UCE.Tests
     {
         public MainWindowTests(UceFixture fixture)
         {
+            Prepare(fixture);
+        }
+
+        /// <summary>What a main window needs before it is made: setup.ini, the data folders, the language.</summary>
+        internal static void Prepare(UceFixture fixture)
+        {
             fixture.WriteSetup();
             // UceLibrary first: iniControl's path is read from it.
             UceLibrary.GetRootFolder();
@@ -42,7 +48,7 @@ namespace UCE.Tests
             return (T)typeof(FrmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
         }
 
-        private static FrmMain NewMainWindow()
+        internal static FrmMain NewMainWindow()
         {
             new Control().Dispose();
             FrmMain main = new FrmMain();
