@@ -70,6 +70,22 @@ namespace ucserver
                 }
             }) { IsBackground = true }.Start();
             m_Timer = new Timer(state => m_Server.Locked(NewNotices), null, 2000, 2000);
+            MessageSummaries();
+        }
+
+        /// <summary>
+        /// Each extension's voicemail box as a message-summary body (RFC 3842: new/old (urgent new/urgent old)), written to
+        /// the SIP stand-in's registry folder (NEXUSSIP_STAND_IN, as the clients have it), which reports it on registration.
+        /// </summary>
+        private void MessageSummaries()
+        {
+            string folder = Environment.GetEnvironmentVariable("NEXUSSIP_STAND_IN") ?? "/tmp/nexussip-stand-in";
+            Directory.CreateDirectory(folder);
+            foreach (User user in m_Server.Users)
+            {
+                int count = Server.Records(m_DataFile, "V").Count(v => v[1] == user.Raw);
+                File.WriteAllText(Path.Combine(folder, user["Extension"] + ".mwi"), "Messages-Waiting: " + (count > 0 ? "yes" : "no") + "\r\nVoice-Message: " + count + "/0 (0/0)\r\n");
+            }
         }
 
         /// <summary>Notices added to the data file while the stand-in runs are pushed to the users online.</summary>
@@ -179,7 +195,7 @@ namespace ucserver
             return new XElement("result", new XAttribute("status", 0), new XAttribute("statusMsg", "OK"), new XAttribute("fileId", id), new XAttribute("fileName", m_Server.Files[id].Item1));
         }
 
-        /// <summary>/xml/history/0/&lt;user&gt; lists the user's calls (JSON); historyDelete/&lt;connect id&gt;/&lt;sequence&gt; and historyDeleteAll/&lt;type&gt;/&lt;user&gt; drop them.</summary>
+        /// <summary>/xml/history/0/&lt;user&gt; lists the user's calls (JSON; UserId is the other party's, by the number's extension); historyDelete/&lt;connect id&gt;/&lt;sequence&gt; and historyDeleteAll/&lt;type&gt;/&lt;user&gt; drop them.</summary>
         private object History(string[] path)
         {
             List<string[]> calls = m_Server.Calls;
@@ -190,7 +206,7 @@ namespace ucserver
             else
                 return "[" + string.Join(",", calls.Where(c => c[1] == path.Last()).Select(c => string.Format("{{\"UserId\":\"{0}\",\"ConnectId\":\"{1}\",\"Sequence\":\"{2}\",\"CaseNo\":\"{1}\",\"CallHistoryType\":\"{3}\"," +
                     "\"CallTime\":\"{4}\",\"CallGroundDivision\":\"\",\"CallStartTime\":\"{4}\",\"CallEndTime\":\"{4}\",\"TelNo\":\"{5}\",\"TalkTime\":\"{6}\"," +
-                    "\"DeleteYN\":\"N\",\"ServerName\":\"\"}}", c[1], c[2], c[3], new[] { "Incoming", "Outgoing", "Miss", "Rejection" }[int.Parse(c[4])], c[5].Replace(' ', 'T'), c[6], c[7]))) + "]";
+                    "\"DeleteYN\":\"N\",\"ServerName\":\"\"}}", m_Server.Users.FirstOrDefault(u => u["Extension"] == c[6])?.Id ?? "", c[2], c[3], new[] { "Incoming", "Outgoing", "Miss", "Rejection" }[int.Parse(c[4])], c[5].Replace(' ', 'T'), c[6], c[7]))) + "]";
             return "SUCCESS";
         }
 
