@@ -47,8 +47,8 @@ namespace CMUC.Form.Main
                     row["TaskName"] = taskInfo.TaskName;
                     row["Description"] = taskInfo.Description;
                     row["ShowDescription"] = taskInfo.Description;
-                    row["IsComplete"] = taskInfo.IsComplete;
-                    // IsHidden holds the localized text the shared memo tab filters by, as the hidden flag handler writes it.
+                    // IsComplete and IsHidden hold the localized texts the memo lists compare with (IsHidden as the hidden flag handler writes it).
+                    row["IsComplete"] = Class.Common.MultiLanguageUtil.m_ResourceManager.GetString(taskInfo.IsComplete == "true" || taskInfo.IsComplete == "1" ? "text_memo_completed" : "text_memo_on_going");
                     bool isHidden = taskInfo.IsHidden == "true" || taskInfo.IsHidden == "1";
                     row["IsHidden"] = Class.Common.MultiLanguageUtil.m_ResourceManager.GetString(isHidden ? "text_hiding" : "text_view");
                     Class.DB.DataRowExtensions.SetImage(row, "OtherTaskHiddenImg", isHidden ? Properties.Resources.hide_icon : Properties.Resources.view_icon);
