@@ -49,7 +49,7 @@ namespace ucserver
         {
             foreach (string[] o in Records(file, "O"))
                 Organizers.Add(new Organizer { Id = o[1], Name = o[2], Parent = o[3] });
-            string[] names = { "Id", "Name", "OrganizerId", "", "Extension", "Position", "Email", "MobilePhone", "Enable" };
+            string[] names = { "Id", "Name", "OrganizerId", "", "Extension", "Position", "Email", "MobilePhone", "Enable", "Class" };
             foreach (string[] u in Records(file, "U"))
             {
                 User user = new User { Id = nexusJid.nexusEscapeNode(u[1]), Raw = u[1], Password = u[4] };

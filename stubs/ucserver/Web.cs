@@ -135,7 +135,7 @@ namespace ucserver
                 case "user":
                     return User(request, path, body);
                 case "ucConfig":
-                    return "{\"QuickMenuCall\":[{\"Order\":\"1\"}],\"QuickMenuLink\":[]}";
+                    return QuickMenu();
                 case "ucNoticeNewCount":
                     return new XElement("result", new XElement("count", m_Server.Notices.Count(n => !n.ReadBy.Contains(UserOf(last)))));
                 case "ucNoticeList":
@@ -288,7 +288,7 @@ namespace ucserver
                 case "uc_user":
                     names = new[] { "user_id", "organizer_id", "user_name", "company", "position_name", "class_name", "nickname", "joindate_today", "user_logoff", "user_type",
                         "user_status", "email", "user_option", "internal_phone", "detail_description", "mobile_phone", "sort_order", "extension_id", "extension_type", "thumnail_uri" };
-                    rows = m_Server.Users.Select((u, i) => new[] { u.Id, u["OrganizerId"], u["Name"], u["CompanyName"], u["Position"], "", u["Nick"], u["Today"], "", u["Type"],
+                    rows = m_Server.Users.Select((u, i) => new[] { u.Id, u["OrganizerId"], u["Name"], u["CompanyName"], u["Position"], u["Class"], u["Nick"], u["Today"], "", u["Type"],
                         u["Enable"], u["Email"], "", u["Extension"], u["Description"], u["MobilePhone"], (i + 1).ToString(), u["Extension"], "1", u["ThumbNail"] });
                     break;
                 case "uc_user_option":
@@ -307,7 +307,9 @@ namespace ucserver
                     break;
                 case "uc_public_addrbook":
                 case "uc_user_addrbook":
-                    names = Server.BookFields.Select(f => f.ToLowerInvariant()).ToArray();
+                    // The loader's names for Server.BookFields, in their order.
+                    names = new[] { "addr_id", "user_id", "user_organizer_id", "name", "picture_uri", "thumbnail_uri", "company_name", "organization_name", "position",
+                        "office_phone_number", "mobile_phone_number", "home_phone_number", "office_fax_number", "office_address", "home_address", "email", "description", "modification_date", "datalink_option" };
                     rows = m_Server.Books.Where(b => owner == null ? b.Owner == "" : b.Owner == owner.Id).Select(b => Server.BookFields.Select(f => b[f]).ToArray());
                     break;
                 default:
@@ -316,6 +318,19 @@ namespace ucserver
             XElement table = new XElement("table", new XAttribute("name", Path.GetFileNameWithoutExtension(path.Last())),
                 rows.Select((row, i) => new XElement("row", new XAttribute("count", i + 1), names.Select((n, j) => new XElement("field", new XAttribute("name", n), row[j])))));
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?>" + table.ToString(SaveOptions.DisableFormatting);
+        }
+
+        /// <summary>
+        /// /xml/ucConfig/getQuickMenu/&lt;user&gt;: the buttons of the Q record, each in the list of its kind, numbered by its place in
+        /// the record; the link takes the record's name, page (on this web side) and icon.
+        /// </summary>
+        private string QuickMenu()
+        {
+            string[] q = Server.Records(m_DataFile, "Q").First();
+            string[] kinds = q[1].Split(' ');
+            string link = string.Format(",\"Name\":\"{0}\",\"Url\":\"http://{1}:{2}{3}\",\"Icon\":\"{4}\"", q[2], m_Server.Host, Port, q[3], q[4]);
+            return "{" + string.Join(",", kinds.Distinct().Select(k => "\"" + k + "\":[" + string.Join(",", kinds.Select((e, i) => e != k ? null :
+                "{\"Order\":\"" + (i + 1) + "\"" + (k == "QuickMenuLink" ? link : "") + "}").Where(e => e != null)) + "]")) + "}";
         }
 
         /// <summary>The user id in a web call's user or jid (user@host).</summary>

@@ -127,9 +127,10 @@ namespace ucserver
             if (!int.TryParse((string)more?.Element("len"), out len) || len <= 0)
                 len = 50;
             List<Item> page = r.Verb == "get" ? mine.Skip(start).Take(len).ToList() : m_Notes.Where(n => ids.Contains(n.Id)).ToList();
-            // A page comes in one reply, so its counts (which the client compares before asking for the next) are equal.
+            // A page comes in one reply, so its counts (which the client compares before asking for the next) are equal; an empty
+            // page has no ISMSInfos, as the client pages on from the last note of a list it gets.
             Respond(r, r.Context, "0", null, r.Verb == "get" ? new[] { Option("TotalDataCount", page.Count), Option("CurrentCount", page.Count) } : null,
-                X("ucISMS", X("ISMSInfos", page.Select(n => View(n, r.User, "IsReaded", null))),
+                X("ucISMS", page.Count > 0 ? X("ISMSInfos", page.Select(n => View(n, r.User, "IsReaded", null))) : null,
                 r.Verb == "get" ? X("moreData", X("sortBy", -1), X("len", len), X("uuid", page.LastOrDefault()?.Id), X("more", start + len < mine.Count ? "Y" : "N")) : null));
         }
 
