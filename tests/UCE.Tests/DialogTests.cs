@@ -446,6 +446,19 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void ListedCompletedTask_ShowsItsStateText()
+        {
+            dorroTra.ReceiveTask list = new dorroTra.ReceiveTask();
+            dorroTra.ReceiveTask.ucTaskInfo task = new dorroTra.ReceiveTask.ucTaskInfo { TaskId = Guid.NewGuid().ToString(), TaskName = "Report", Description = "send the report", IsComplete = "true", IsHidden = "false", IsReaded = "1", UpdateDateTime = DateTime.Now.ToString("s") };
+            task.Master.UserId = "user2";
+            list.Task.TaskInfos.TaskInfo = new[] { task };
+
+            Call(main, "ReceiveTask_Thread", list);
+
+            Assert.Equal(MultiLanguageUtil.m_ResourceManager.GetString("text_memo_completed"), main.m_dsMaster.Tables["MA_TASK"].Select("TaskId = '" + task.TaskId + "'")[0]["IsComplete"]);
+        }
+
+        [Fact]
         public void SharedTask_IsListed()
         {
             dorroTra.ReceiveTask received = new dorroTra.ReceiveTask { MessageType = "EventMessage", Verb = "post" };

@@ -233,6 +233,24 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void OrganizerNotifierReply_SetsItsUsersNotificationFlags()
+        {
+            FrmMain main = NewMainWindow();
+            main.m_dsMaster.Tables["MA_ORGANIZER"].Rows.Add("1.1", "Sales");
+            // The reply's payload as dorroTra parses it: under the message's namespace.
+            System.Xml.XmlDocument message = new System.Xml.XmlDocument();
+            message.LoadXml("<message xmlns='jabber:client'><ucOrganizerNotifiers><OP><OId>1.1</OId><Sub>1</Sub><Total>2</Total><Login>2</Login>" +
+                "<List><USERID>user1</USERID></List><List><USERID>user2</USERID></List></OP></ucOrganizerNotifiers></message>");
+            ProtocolTest.protocol.ucOrganizerNotifiers data = new ProtocolTest.protocol.ucOrganizerNotifiers();
+            data.Parsing((System.Xml.XmlElement)message.DocumentElement.FirstChild);
+
+            Call(main, "m_dorroTra_ReceiveOrganizerNotifiers", null, new UCEventArgs(new dorroTra.ResponseClass.ReceiveOrganizerNotifiers { MessageType = "ResponseMessage", Data = data }));
+            Application.DoEvents();
+
+            Assert.Equal(new object[] { true, true }, main.m_dsMaster.Tables["MA_USERS"].Rows.Cast<DataRow>().Select(R => R["Notification"]).ToArray());
+        }
+
+        [Fact]
         public void Logout_ArmsTheCloseByLogout()
         {
             FrmMain main = NewMainWindow();
