@@ -71,8 +71,8 @@ namespace DevExpress.XtraTab
         internal void RemoveCore(XtraTabPage p) => ((TabControl)owner).TabPages.Remove(p);
         public void Clear() { foreach (var p in All.ToArray()) Remove(p); }
         public void RemoveAt(int i) => Remove(All[i]);
-        /// <summary>Puts a page at a new index.</summary>
-        public void Move(int index, XtraTabPage p) { All.Remove(p); RemoveCore(p); All.Insert(Math.Min(index, All.Count), p); owner.ShowPage(p); }
+        /// <summary>Puts a page at a new index; the selected page stays selected.</summary>
+        public void Move(int index, XtraTabPage p) => owner.KeepSelection(() => { All.Remove(p); RemoveCore(p); All.Insert(Math.Min(index, All.Count), p); owner.ShowPage(p); });
         public bool Contains(XtraTabPage p) => All.Contains(p);
         public int IndexOf(XtraTabPage p) => All.IndexOf(p);
         public System.Collections.Generic.IEnumerator<XtraTabPage> GetEnumerator() => All.GetEnumerator();
@@ -127,6 +127,15 @@ namespace DevExpress.XtraTab
         }
 
         bool reselecting;
+        /// <summary>Changes the pages quietly and selects the page selected before again, as the suite keeps the selection when pages move.</summary>
+        internal void KeepSelection(Action change)
+        {
+            var selected = SelectedTab;
+            reselecting = true;
+            try { change(); }
+            finally { reselecting = false; }
+            if (selected != null && SelectedTab != selected) Reselect(selected);
+        }
         /// <summary>Selects a page again through another one, quietly: Mono's TabControl shows a page inserted at the selected index only after the selection moves.</summary>
         void Reselect(TabPage p)
         {
