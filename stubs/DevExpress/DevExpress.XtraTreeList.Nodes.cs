@@ -109,6 +109,8 @@ namespace DevExpress.XtraTreeList.Nodes
             View.Text = col == null ? Convert.ToString(tag) : GetValue(col) is System.Drawing.Image ? "" : GetDisplayText(col);
             View.ImageIndex = ImageIndex; View.SelectedImageIndex = SelectImageIndex >= 0 ? SelectImageIndex : ImageIndex;
             TreeList.StyleNode(this);
+            // The row is drawn again with its new values, as the suite does (its cells are owner-drawn, so a text left alone repaints nothing).
+            View.TreeView?.Invalidate(new System.Drawing.Rectangle(0, View.Bounds.Y, View.TreeView.ClientSize.Width, View.Bounds.Height));
         }
     }
 

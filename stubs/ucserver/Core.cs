@@ -169,6 +169,7 @@ namespace ucserver
             Respond(r, "ucServerInfo", "0", null, null, info);
             XElement presence = r.Item.Element("ucPresence");
             Presence(u, (string)presence?.Element("IM") ?? "2", (string)presence?.Element("Call") ?? "22", (string)presence?.Element("Video") ?? "41");
+            OrganizerNotify(u);
         }
 
         /// <summary>Stores a user's presence and pushes it to the user's sessions and watchers.</summary>
@@ -195,8 +196,25 @@ namespace ucserver
         private void LoggedOff(string id)
         {
             User u = FindUser(id);
-            if (u != null)
-                Presence(u, "1", "22", "42");
+            if (u == null)
+                return;
+            Presence(u, "1", "22", "42");
+            OrganizerNotify(u);
+        }
+
+        /// <summary>A user logged in or out: the users subscribed to its organizer's notifiers get the organizer's new counts.</summary>
+        private void OrganizerNotify(User u)
+        {
+            HashSet<string> watchers;
+            string id = u["OrganizerId"];
+            if (m_OrganizerWatchers.TryGetValue(id, out watchers))
+                EventAll(watchers, null, "put", "ucOrganizerNotifiers", X("ucOrganizerNotifiers", OrganizerPresence(id, "", Users.Where(x => x["OrganizerId"] == id).ToList())));
+        }
+
+        /// <summary>An organizer's OP: the count of its users and of those online, with their ids.</summary>
+        private XElement OrganizerPresence(string id, string sub, List<User> users)
+        {
+            return X("OP", X("OId", id), X("Sub", sub), X("Total", users.Count), X("Login", users.Count(u => Online(u.Id))), users.Select(u => X("List", X("USERID", u.Id))));
         }
 
         private void SetPresence(Request r)
@@ -255,8 +273,7 @@ namespace ucserver
                         m_OrganizerWatchers[id] = watchers = new HashSet<string>();
                     watchers.Add(r.User);
                 }
-                list.Add(X("OP", X("OId", id), X("Sub", (string)op.Element("Sub")), X("Total", users.Count), X("Login", users.Count(u => Online(u.Id))),
-                    users.Select(u => X("List", X("USERID", u.Id)))));
+                list.Add(OrganizerPresence(id, (string)op.Element("Sub"), users));
             }
             Reply(r, X(r.Context, list));
             if (r.Context == "ucOrganizerNotifiers" && ids.Count > 0)
