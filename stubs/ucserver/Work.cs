@@ -249,6 +249,12 @@ namespace ucserver
             return X("ucUserInfos", users.Select(u => X("ucUserInfo", X("UserId", u), X("UserStatus", 0))));
         }
 
+        /// <summary>A room's ucConfEventMember: all its members, the maker first, as the client reads the maker and the count.</summary>
+        private static XElement MemberEvent(Conference room)
+        {
+            return X("ucConfEventMember", X("GroupNumber", room["GroupNumber"]), UserInfos(room.Users));
+        }
+
         private static IEnumerable<string> UserIds(XElement item)
         {
             return item.Descendants("UserId").Select(u => u.Value).Where(u => u != "");
@@ -282,12 +288,15 @@ namespace ucserver
                     Reply(r, X(name, room.Room.Elements()));
                     // Every member, the maker too, is told of the room and then of its members (the maker first).
                     EventAll(room.Users, null, "post", "ucConference", X("ucConfEventRoom", room.Room.Elements(), X("RoomStatus", 1), UserInfos(room.Users)));
-                    EventAll(room.Users, null, "put", "ucConference", X("ucConfEventMember", X("GroupNumber", room["GroupNumber"]), UserInfos(room.Users)));
+                    EventAll(room.Users, null, "put", "ucConference", MemberEvent(room));
                     return;
                 case "ucConfGetRoomTotal":
                     string date = (string)item.Element("ReservedDate") ?? "";
-                    Reply(r, X(name, X("ReservedDate", date), X("ucRoomInfos", m_Conferences.Where(c => c.Users.Contains(r.User) && c["ReservedDate"].StartsWith(date.Length > 10 ? date.Substring(0, 10) : date))
-                        .Select(c => c.Room))));
+                    List<Conference> listed = m_Conferences.Where(c => c.Users.Contains(r.User) && c["ReservedDate"].StartsWith(date.Length > 10 ? date.Substring(0, 10) : date)).ToList();
+                    Reply(r, X(name, X("ReservedDate", date), X("ucRoomInfos", listed.Select(c => c.Room))));
+                    // The client takes a listed room's maker and members from its ucConfEventMember (the list carries none).
+                    foreach (Conference c in listed)
+                        EventTo(r.From, r.User, "put", "ucConference", MemberEvent(c));
                     return;
                 case "ucConfGetRoomDetail":
                     Reply(r, X(name, room.Room.Elements(), UserInfos(room.Users)));
@@ -302,7 +311,7 @@ namespace ucserver
                     List<string> added = UserIds(item).Where(u => !room.Users.Contains(u)).ToList();
                     room.Users.AddRange(added);
                     Reply(r, X(name, X("GroupNumber", room["GroupNumber"]), UserInfos(added)));
-                    EventAll(room.Users, r.User, "put", "ucConference", X("ucConfEventMember", X("GroupNumber", room["GroupNumber"]), UserInfos(added)));
+                    EventAll(room.Users, r.User, "put", "ucConference", MemberEvent(room));
                     return;
                 case "ucCallInfo":
                     room = m_Conferences.LastOrDefault(c => c.Users.Contains(r.User));
