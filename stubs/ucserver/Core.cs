@@ -319,7 +319,10 @@ namespace ucserver
                 Reply(r, UserOptionXml(u));
         }
 
-        /// <summary>ucUserInfoChange: stores each given field of the sender and tells the other users online.</summary>
+        /// <summary>
+        /// ucUserInfoChange: stores each given field of the sender and tells the other users online; a Password becomes
+        /// the user's password and its XMPP account's (prosodyctl register overwrites it), so only the new one logs in.
+        /// </summary>
         private void UserInfoChange(Request r)
         {
             User u = FindUser(r.User);
@@ -329,7 +332,12 @@ namespace ucserver
                 return;
             }
             foreach (XElement field in r.Item.Element("ucUser")?.Elements() ?? Enumerable.Empty<XElement>())
-                if (field.Name != "Id" && field.Name != "OrganizerId")
+                if (field.Name == "Password")
+                {
+                    u.Password = field.Value;
+                    System.Diagnostics.Process.Start("prosodyctl", "--config \"" + m_ProsodyConfig + "\" register " + u.Id + " " + Host + " \"" + u.Password.Replace("\"", "\\\"") + "\"").WaitForExit();
+                }
+                else if (field.Name != "Id" && field.Name != "OrganizerId")
                     u.Fields[field.Name.LocalName] = field.Value;
             XElement change = X("ucUserInfoChange", UserXml(u), UserOptionXml(u));
             Reply(r, change);

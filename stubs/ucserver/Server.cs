@@ -54,10 +54,13 @@ namespace ucserver
         /// <summary>Escaped user id to the full jids of its sessions.</summary>
         private readonly Dictionary<string, HashSet<string>> m_Sessions = new Dictionary<string, HashSet<string>>();
         private int m_EventId;
+        /// <summary>The prosody config start wrote beside the data file copy; prosodyctl changes accounts through it.</summary>
+        private readonly string m_ProsodyConfig;
 
         public Server(string dataFile, string host, int port, string password)
         {
             Host = host;
+            m_ProsodyConfig = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(dataFile)), "prosody.cfg.lua");
             Load(dataFile);
             RegisterCore();
             RegisterChat();
