@@ -511,6 +511,31 @@ namespace UCE.Tests
             Assert.Equal(new[] { "Weekly|" + MultiLanguageUtil.m_ResourceManager.GetString("text_today") }, ListedRooms());
         }
 
+        [Fact]
+        public void ListedConferenceRoom_OpensItsMenu()
+        {
+            ListedConferenceRooms();
+            // What the server sends after the list: the room's members, the maker first.
+            ReceiveConference members = new ReceiveConference { MessageType = "EventMessage", PacketType = "ucConfEventMember" };
+            members.Conference.GroupNumber = "7002";
+            members.Conference.UserInfos.UserInfo = new[] { new ReceiveConference.ucUserInfo { UserId = "user1" }, new ReceiveConference.ucUserInfo { UserId = "user2" } };
+            Call(main, "ReceiveConference_Thread", members);
+            Field<DevExpress.XtraTab.XtraTabControl>(main, "main_tab").SelectedTabPage = Field<DevExpress.XtraTab.XtraTabPage>(main, "xTabConf");
+            DevExpress.XtraGrid.GridControl grid = Field<NavbarControlUCE>(main, "navBarControlConfVoice").Groups
+                .Select(G => (DevExpress.XtraGrid.GridControl)G.ControlContainer.Controls[0]).First(G => ((System.Data.DataTable)G.DataSource).Rows[0]["Name"].Equals("Budget"));
+            grid.Size = new System.Drawing.Size(300, 200);
+            grid.CreateControl();
+            System.Drawing.Rectangle row = grid.GetRowDisplayRectangle(0, false);
+
+            Call(main, "advBandedGridView_Click", grid.MainView, new MouseEventArgs(MouseButtons.Right, 1, row.Left + 2, row.Top + 2, 0));
+
+            DevExpress.XtraBars.PopupMenu menu = Field<DevExpress.XtraBars.PopupMenu>(main, "popupMenuIPostit");
+            Assert.True(menu.Visible);
+            Assert.Equal(new object[] { "7002", "7002" }, menu.ItemLinks.Select(L => L.Item.Tag));
+            Assert.Equal(new[] { Field<DevExpress.XtraBars.BarItem>(main, "PopUpBtnItem_confroom_detail"), Field<DevExpress.XtraBars.BarItem>(main, "PopUpBtnItem_confroom_delete") }, menu.ItemLinks.Select(L => L.Item));
+            menu.HidePopup();
+        }
+
         private void ConferenceRoomEvent(string groupNumber, string usage)
         {
             ReceiveConference room = new ReceiveConference { MessageType = "EventMessage", PacketType = "ucConfEventRoom" };
