@@ -170,6 +170,7 @@ namespace ucserver
             Respond(r, "ucServerInfo", "0", null, null, info);
             XElement presence = r.Item.Element("ucPresence");
             Presence(u, (string)presence?.Element("IM") ?? "2", (string)presence?.Element("Call") ?? "22", (string)presence?.Element("Video") ?? "41");
+            OrganizerNotify(u);
         }
 
         /// <summary>Stores a user's presence and pushes it to the user's sessions and watchers.</summary>
@@ -196,8 +197,25 @@ namespace ucserver
         private void LoggedOff(string id)
         {
             User u = FindUser(id);
-            if (u != null)
-                Presence(u, "1", "22", "42");
+            if (u == null)
+                return;
+            Presence(u, "1", "22", "42");
+            OrganizerNotify(u);
+        }
+
+        /// <summary>A user logged in or out: the users subscribed to its organizer's notifiers get the organizer's new counts.</summary>
+        private void OrganizerNotify(User u)
+        {
+            HashSet<string> watchers;
+            string id = u["OrganizerId"];
+            if (m_OrganizerWatchers.TryGetValue(id, out watchers))
+                EventAll(watchers, null, "put", "ucOrganizerNotifiers", X("ucOrganizerNotifiers", OrganizerPresence(id, "", Users.Where(x => x["OrganizerId"] == id).ToList())));
+        }
+
+        /// <summary>An organizer's OP: the count of its users and of those online, with their ids.</summary>
+        private XElement OrganizerPresence(string id, string sub, List<User> users)
+        {
+            return X("OP", X("OId", id), X("Sub", sub), X("Total", users.Count), X("Login", users.Count(u => Online(u.Id))), users.Select(u => X("List", X("USERID", u.Id))));
         }
 
         private void SetPresence(Request r)
@@ -256,8 +274,7 @@ namespace ucserver
                         m_OrganizerWatchers[id] = watchers = new HashSet<string>();
                     watchers.Add(r.User);
                 }
-                list.Add(X("OP", X("OId", id), X("Sub", (string)op.Element("Sub")), X("Total", users.Count), X("Login", users.Count(u => Online(u.Id))),
-                    users.Select(u => X("List", X("USERID", u.Id)))));
+                list.Add(OrganizerPresence(id, (string)op.Element("Sub"), users));
             }
             Reply(r, X(r.Context, list));
             if (r.Context == "ucOrganizerNotifiers" && ids.Count > 0)
@@ -303,7 +320,10 @@ namespace ucserver
                 Reply(r, UserOptionXml(u));
         }
 
-        /// <summary>ucUserInfoChange: stores each given field of the sender and tells the other users online.</summary>
+        /// <summary>
+        /// ucUserInfoChange: stores each given field of the sender and tells the other users online; a Password becomes
+        /// the user's password and its XMPP account's (prosodyctl register overwrites it), so only the new one logs in.
+        /// </summary>
         private void UserInfoChange(Request r)
         {
             User u = FindUser(r.User);
@@ -313,7 +333,12 @@ namespace ucserver
                 return;
             }
             foreach (XElement field in r.Item.Element("ucUser")?.Elements() ?? Enumerable.Empty<XElement>())
-                if (field.Name != "Id" && field.Name != "OrganizerId")
+                if (field.Name == "Password")
+                {
+                    u.Password = field.Value;
+                    System.Diagnostics.Process.Start("prosodyctl", "--config \"" + m_ProsodyConfig + "\" register " + u.Id + " " + Host + " \"" + u.Password.Replace("\"", "\\\"") + "\"").WaitForExit();
+                }
+                else if (field.Name != "Id" && field.Name != "OrganizerId")
                     u.Fields[field.Name.LocalName] = field.Value;
             XElement change = X("ucUserInfoChange", UserXml(u), UserOptionXml(u));
             Reply(r, change);
