@@ -81,9 +81,10 @@ namespace ucserver
         {
             string folder = Environment.GetEnvironmentVariable("NEXUSSIP_STAND_IN") ?? "/tmp/nexussip-stand-in";
             Directory.CreateDirectory(folder);
+            List<string[]> boxes = Server.Records(m_DataFile, "V").ToList();
             foreach (User user in m_Server.Users)
             {
-                int count = Server.Records(m_DataFile, "V").Count(v => v[1] == user.Raw);
+                int count = boxes.Count(v => v[1] == user.Raw);
                 File.WriteAllText(Path.Combine(folder, user["Extension"] + ".mwi"), "Messages-Waiting: " + (count > 0 ? "yes" : "no") + "\r\nVoice-Message: " + count + "/0 (0/0)\r\n");
             }
         }
@@ -346,8 +347,8 @@ namespace ucserver
             string[] q = Server.Records(m_DataFile, "Q").First();
             string[] kinds = q[1].Split(' ');
             string link = string.Format(",\"Name\":\"{0}\",\"Url\":\"http://{1}:{2}{3}\",\"Icon\":\"{4}\"", q[2], m_Server.Host, Port, q[3], q[4]);
-            return "{" + string.Join(",", kinds.Distinct().Select(k => "\"" + k + "\":[" + string.Join(",", kinds.Select((e, i) => e != k ? null :
-                "{\"Order\":\"" + (i + 1) + "\"" + (k == "QuickMenuLink" ? link : "") + "}").Where(e => e != null)) + "]")) + "}";
+            return "{" + string.Join(",", kinds.Select((k, i) => new { k, i }).GroupBy(b => b.k, b => "{\"Order\":\"" + (b.i + 1) + "\"" + (b.k == "QuickMenuLink" ? link : "") + "}")
+                .Select(g => "\"" + g.Key + "\":[" + string.Join(",", g) + "]")) + "}";
         }
 
         /// <summary>The user id in a web call's user or jid (user@host).</summary>
