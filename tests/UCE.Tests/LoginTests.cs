@@ -67,6 +67,33 @@ namespace UCE.Tests
         [Fact]
         public void LinkGivenToASecondLauncherLogsTheRunningClientIn()
         {
+            RunLinkLogin(() => WaitForLog("namedPipeServer.Start() [True]"));
+        }
+
+        /// <summary>
+        /// A login window hidden with its close button is brought back by a second launcher over the named pipe, and
+        /// the pipe then takes a link from a third launcher, which logs it in as the link's user.
+        /// </summary>
+        [Fact]
+        public void HiddenLoginWindowBroughtBackByASecondLauncherTakesALinkFromAThird()
+        {
+            RunLinkLogin(() =>
+            {
+                Xdotool("search --sync --onlyvisible --name \"bravoLia UCE\" mousemove 804 196 click 1");
+                for (int i = 0; i < 50 && Xdotool("search --onlyvisible --name \"bravoLia UCE\"") == 0; i++)
+                    Thread.Sleep(100);
+                Launch(string.Empty);
+                WaitForLog("NamedPipeCommandReceived. [Message]");
+            });
+            Assert.Contains("NamedPipeCommandReceived. [Message]", fixture.ReadLog());
+        }
+
+        /// <summary>
+        /// Starts the launcher, does before while its UCE runs, then gives a ucecall link for user2 to another
+        /// launcher and checks that UCE logged in with it.
+        /// </summary>
+        private void RunLinkLogin(Action before)
+        {
             fixture.WriteSetup();
             File.Delete(fixture.LogFile);
             string folder = AppDomain.CurrentDomain.BaseDirectory;
@@ -74,8 +101,8 @@ namespace UCE.Tests
             {
                 try
                 {
-                    WaitForLog("namedPipeServer.Start() [True]");
-                    Process.Start(new ProcessStartInfo("mono", "\"bravoLia UCE.exe\" \"ucecall:///id=user2&pw=pass2\"") { WorkingDirectory = folder, UseShellExecute = false }).WaitForExit();
+                    before();
+                    Launch("\"ucecall:///id=user2&pw=pass2\"");
                     WaitForLog(MainWindowShown);
                 }
                 finally
@@ -88,6 +115,20 @@ namespace UCE.Tests
             Assert.Contains("NamedPipeCommandReceived. [UCELogin]", fixture.ReadLog());
             Assert.Contains("UserID=user2 ", fixture.ReadLog());
             Assert.Contains(MainWindowShown, fixture.ReadLog());
+        }
+
+        private static void Launch(string args)
+        {
+            Process.Start(new ProcessStartInfo("mono", "\"bravoLia UCE.exe\" " + args) { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false }).WaitForExit();
+        }
+
+        private static int Xdotool(string args)
+        {
+            using (Process xdotool = Process.Start(new ProcessStartInfo("xdotool", args) { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                xdotool.WaitForExit(60000);
+                return xdotool.ExitCode;
+            }
         }
 
         private void WaitForLog(string text)

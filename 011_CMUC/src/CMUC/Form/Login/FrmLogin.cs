@@ -549,6 +549,7 @@ namespace CMUC.Form.Login
 
         private void namedPipeServer_NamedPipeCommandReceived(object sender, NamedPipeCommandReceivedEventArgs e)
         {
+            if (InvokeRequired) { BeginInvoke(new EventHandler<NamedPipeCommandReceivedEventArgs>(namedPipeServer_NamedPipeCommandReceived), sender, e); return; }
             LOG.InfoFormat("NamedPipeCommandReceived. [{0}]", e.Command);
 
             switch (e.Command)

@@ -307,6 +307,7 @@ namespace CMUC.Form.Main
 
         private void NamedPipeServer_NamedPipeCommandReceived(object sender, NamedPipeCommandReceivedEventArgs e)
         {
+            if (InvokeRequired) { BeginInvoke(new EventHandler<NamedPipeCommandReceivedEventArgs>(NamedPipeServer_NamedPipeCommandReceived), sender, e); return; }
             LOG.InfoFormat("NamedPipeCommandReceived. [{0}]", e.Command);
             switch (e.Command)
             {
