@@ -319,7 +319,7 @@ namespace DevExpress.XtraEditors
         {
             properties = CreateProperties();
             properties.OwnerEdit = this;
-            ItemsList().ListChanged += (s, e) => SyncItems();
+            ItemsList().ListChanged += (s, e) => Sync();
             properties.PropertiesChanged += (s, e) => { if (properties.ReadOnly) DropDownStyle = ComboBoxStyle.DropDownList; };
             Appearance = new AppearanceObject(this);
         }
@@ -333,19 +333,20 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
-        object pending;
+        object pending; bool syncing;
         /// <summary>The selected item, or the typed text; a value not in the list yet is selected once it comes.</summary>
         public virtual object EditValue { get => SelectedItem ?? (DropDownStyle == ComboBoxStyle.DropDownList ? pending : Text); set { pending = value; if (value != null && Items.Contains(value)) SelectedItem = value; else { SelectedIndex = -1; if (DropDownStyle != ComboBoxStyle.DropDownList) Text = Convert.ToString(value); } } }
         public void BeginInit() { }
-        public void EndInit() { if (properties.TextEditStyle == TextEditStyles.DisableTextEditor) DropDownStyle = ComboBoxStyle.DropDownList; SyncItems(); properties.ApplyAppearance(this); }
+        public void EndInit() { if (properties.TextEditStyle == TextEditStyles.DisableTextEditor) DropDownStyle = ComboBoxStyle.DropDownList; Sync(); properties.ApplyAppearance(this); }
         public void ShowPopup() => DroppedDown = true;
         public void ClosePopup() => DroppedDown = false;
+        /// <summary>A rebuild of the list keeps the edit value and raises no event for it.</summary>
+        internal void Sync() { syncing = true; SyncItems(); syncing = false; }
         protected virtual void SyncItems()
         {
-            var sel = SelectedItem;
+            if (SelectedItem != null) pending = SelectedItem;
             BeginUpdate(); Items.Clear(); foreach (var i in ItemsList()) Items.Add(i); EndUpdate();
-            if (sel != null && Items.Contains(sel)) SelectedItem = sel;
-            else if (pending != null && Items.Contains(pending)) SelectedItem = pending;
+            if (pending != null && Items.Contains(pending)) SelectedItem = pending;
             if (properties.TextEditStyle == TextEditStyles.DisableTextEditor) DropDownStyle = ComboBoxStyle.DropDownList;
         }
         MouseEventArgs down; bool clicked;
@@ -364,6 +365,7 @@ namespace DevExpress.XtraEditors
         protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); if (properties.ReadOnly) BeginInvoke((Action)(() => DroppedDown = false)); }
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (syncing) return;
             base.OnSelectedIndexChanged(e);
             properties.RaiseSelectedIndexChanged(this);
             EditValueChanged?.Invoke(this, e);
@@ -386,7 +388,7 @@ namespace DevExpress.XtraEditors
             BeginUpdate(); Items.Clear(); foreach (var i in Properties.Items) Items.Add(i); EndUpdate();
             SelectedItem = Properties.Items.GetItem(value);
         }
-        void ItemsChanged(object s, EventArgs e) => SyncItems();
+        void ItemsChanged(object s, EventArgs e) => Sync();
         public override object EditValue
         {
             get => value;

@@ -179,6 +179,20 @@ namespace UCE.Tests
             Assert.Equal("7", Field<Control>(reopened, "txtEditRetryLoginIntervalMinute").Text);
         }
 
+        [Fact]
+        public void SavedShortcutKeys_AreShownByTheOptionsWindow()
+        {
+            main.m_dsMaster.Tables["MA_SERVERINFO_CONFIG"].Rows.Add("400", null, null, "82");
+            string[] boxes = { "cbShortcutKey", "cbShortcutKeyStart", "cbShortcutKeyStop" }, keys = { "q", "w", "e" };
+            for (int i = 0; i < boxes.Length; i++)
+                Ini("set_userOptionString", "CALL_INFO", "Call" + boxes[i].Substring(2), keys[i], main.userOptionINI_path);
+            FrmOption form = new FrmOption(null, main);
+
+            Answering(() => Call(form, "FrmOption_Load", form, EventArgs.Empty));
+
+            Assert.Equal(keys, boxes.Select(B => Field<Control>(form, B).Text));
+        }
+
         private FrmOption PasswordTab(string current, string changed)
         {
             Ini("set_iniProfileString", "UCE_LOGINPASSWORD", "pass1".ToAesEncryptString("AES_KEY_PLACEHOLDER"));
