@@ -779,6 +779,8 @@ namespace CMUC.Form.Main
                         if (row == null)
                         {
                             row = addressTable.NewRow();
+                            // A private row is of kind 0, as the loaded book's rows are: the private view shows that kind.
+                            if (!isPublic) row["Contacts_Kind"] = "0";
                             addressTable.Rows.Add(row);
                         }
                         row["Key"] = addressBook.Key;
