@@ -190,7 +190,7 @@ namespace UCE.Tests
 
             Answering(() => Call(form, "FrmOption_Load", form, EventArgs.Empty));
 
-            Assert.Equal(keys, boxes.Select(B => Field<Control>(form, B).Text));
+            Assert.Equal(keys, boxes.Select(b => Field<Control>(form, b).Text));
         }
 
         private FrmOption PasswordTab(string current, string changed)
