@@ -16,6 +16,8 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItem : Component, ISupportInitialize
     {
         bool readOnly;
+        /// <summary>A font set on Appearance goes to the owning editor at once; colours wait for its EndInit.</summary>
+        public RepositoryItem() { Appearance.Changed += (s, e) => { if (OwnerEdit != null && Appearance.Options.UseFont) OwnerEdit.Font = Appearance.Font; }; }
         public string Name { get; set; }
         public object Tag { get; set; }
         public bool AutoHeight { get; set; } = true;

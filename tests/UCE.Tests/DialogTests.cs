@@ -170,6 +170,12 @@ namespace UCE.Tests
             FrmOption form = new FrmOption(null, main);
             Answering(() => Call(form, "FrmOption_Load", form, EventArgs.Empty));
             Field<Control>(form, "txtEditRetryLoginIntervalMinute").Text = "7";
+            DevExpress.XtraEditors.ComboBoxEdit fontSize = Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbChatFontSize");
+            Control preview = Field<Control>(form, "txtEditChatFontPreview");
+            fontSize.SelectedIndex = 2;
+            float big = preview.Font.Size;
+            fontSize.SelectedIndex = 0;
+            Assert.True(big > preview.Font.Size);
 
             Answering(() => Call(form, "optionSave_Click", null, EventArgs.Empty));
 
