@@ -332,23 +332,23 @@ namespace CMUCPresence
             goalGridViewForGroups.Click += advBandedGridView_Click;
             goalGridViewForGroups.DoubleClick += advBandedGridView_DoubleClick;
 
-            // "0" hides the photo band and collapses column index 1; other values leave it shown.
+            // "0" hides the photo band and collapses column index 2; other values leave it shown.
             // Indexes follow the column order set in InitializeComponent.
             if (showHideColumnPhoto.CompareTo("0") == 0)
             {
                 goalGridViewForGroups.Bands["gridBand2"].Visible = false; // gridBand2 = Thumbnail
-                goalGridViewForGroups.Columns[1].Visible = false;
-                goalGridViewForGroups.Columns[1].MinWidth = 0;
-                goalGridViewForGroups.Columns[1].Width = 0;
+                goalGridViewForGroups.Columns[2].Visible = false;
+                goalGridViewForGroups.Columns[2].MinWidth = 0;
+                goalGridViewForGroups.Columns[2].Width = 0;
             }
 
-            // "0" hides the video band and collapses column index 5.
+            // "0" hides the video band and collapses column index 6.
             if (showHideColumnVideo.CompareTo("0") == 0)
             {
                 goalGridViewForGroups.Bands["gridBand8"].Visible = false;
-                goalGridViewForGroups.Columns[5].Visible = false;
-                goalGridViewForGroups.Columns[5].MinWidth = 0;
-                goalGridViewForGroups.Columns[5].Width = 0;
+                goalGridViewForGroups.Columns[6].Visible = false;
+                goalGridViewForGroups.Columns[6].MinWidth = 0;
+                goalGridViewForGroups.Columns[6].Width = 0;
             }
 
 
