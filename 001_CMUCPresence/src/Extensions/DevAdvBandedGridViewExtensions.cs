@@ -17,15 +17,15 @@ namespace CMUCPresence.Extensions
 
             if (view != null)
             {
-                for (int i1 = 0; i1 < view.Table.Rows.Count; i1++)
+                for (int i1 = 0; i1 < view.Count; i1++)
                 {
                     // The loop index is passed as a data source index, and the row at that index
-                    // in the table is what gets yielded.
+                    // in the view is what gets yielded.
                     int rhandle = advBandedGridView.GetRowHandle(i1);
 
                     if (advBandedGridView.IsRowVisible(rhandle) == RowVisibleState.Visible)
                     {
-                        yield return view.Table.Rows[i1];
+                        yield return view[i1].Row;
                     }
                 }
             }
