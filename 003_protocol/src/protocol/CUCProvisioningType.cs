@@ -21,6 +21,10 @@ namespace protocol
 			foreach(System.Xml.XmlNode node in parseEl.ChildNodes)
 			{
 				System.Xml.XmlElement temp = node as System.Xml.XmlElement;
+				if (temp == null)
+				{
+					continue;
+				}
 
 				// A repeated section name builds a new object and replaces the earlier one.
 				switch (temp.Name)
@@ -103,6 +107,10 @@ namespace protocol
 			foreach(System.Xml.XmlNode node in parseEl.ChildNodes)
 			{
 				System.Xml.XmlElement temp = node as System.Xml.XmlElement;
+				if (temp == null)
+				{
+					continue;
+				}
 
 				switch (temp.Name)
 				{
