@@ -75,9 +75,9 @@ namespace protocol
             }
             catch (Exception e)
             {
-                // An exception after the header parse succeeded still returns that earlier result,
-                // which can be 0.
+                // Any exception, including one after the header parse succeeded, reports failure.
                 ExceptionLog.Dump(e);
+                lResult = -1;
             }
             return lResult;
         }
