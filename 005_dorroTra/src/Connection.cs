@@ -691,9 +691,9 @@ namespace dorroTra
 
         public void LoginStart()
         {
-            // The first callback comes 120000 ms (2 minutes) after the call, then every 1 ms until
-            // LoginStop pauses it. Each callback reports xmpp_Fail_UceServerNoResponse.
-            m_TimerLogin.Change(120000, 1);
+            // The callback comes once, 120000 ms (2 minutes) after the call, unless LoginStop
+            // pauses it first. It reports xmpp_Fail_UceServerNoResponse.
+            m_TimerLogin.Change(120000, Timeout.Infinite);
         }
 
         public void Start()
@@ -753,7 +753,7 @@ namespace dorroTra
 
         /// <summary>
         /// Fires only after the login timer's due time. The timer must be stopped with LoginStop
-        /// once login completes, or the no-response failure keeps being reported.
+        /// once login completes, or the no-response failure is reported.
         /// </summary>
         private void OnTimerLoginCallback(object state)
         {
