@@ -72,7 +72,7 @@ namespace dorroTra
                             this.ChatMessage.Chat.Message = ct.GetMessage();
                             this.ChatMessage.Chat.InOut = ct.GetInOut();
                             this.ChatMessage.Chat.Type = ct.GetType();
-                            this.ChatMessage.Chat.CheckRead = ct.GetUUID();
+                            this.ChatMessage.Chat.CheckRead = ct.GetCheckRead();
                             this.ChatMessage.Chat.UnreadCount = ct.GetUnreadCount();
                             this.ChatMessage.Chat.Enable = ct.GetEnable();
                             this.ChatMessage.Chat.InvokeDate = ct.GetInvokeDate();
