@@ -99,7 +99,7 @@ namespace dorroTra
                         Chat.Message = val.ucChatExtType.ucChat.GetMessage();
                         Chat.InOut = val.ucChatExtType.ucChat.GetInOut();
                         Chat.Type = val.ucChatExtType.ucChat.GetType();
-                        Chat.CheckRead = val.ucChatExtType.ucChat.GetUUID();
+                        Chat.CheckRead = val.ucChatExtType.ucChat.GetCheckRead();
                         Chat.UnreadCount = val.ucChatExtType.ucChat.GetUnreadCount();
 
 
