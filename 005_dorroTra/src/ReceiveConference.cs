@@ -208,6 +208,7 @@ namespace dorroTra
                                 Conference.RoomInfo.Usage = CUCConferenceType.GetRoomInfoType().GetUsage();
                                 Conference.RoomInfo.GroupNumber = CUCConferenceType.GetRoomInfoType().GetGroupNumber();
                                 Conference.RoomInfo.ReservedDate = CUCConferenceType.GetRoomInfoType().GetReservedDate();
+                                Conference.RoomInfo.UTCTime = CUCConferenceType.GetRoomInfoType().GetUTCTime();
                                 Conference.RoomInfo.Name = CUCConferenceType.GetRoomInfoType().GetName();
                                 Conference.RoomInfo.Password = CUCConferenceType.GetRoomInfoType().GetPassword();
                             }
