@@ -31,7 +31,7 @@ namespace dorroTra
             }
 
             CUCPayloadType pt = msg.GetPayloadType();
-            if (null != pt)
+            if (null != pt && null != pt.ucUserInfo)
             {
                //			1. 유저의 개인 속성
                CUCUserType u = pt.ucUserInfo.GetUserType();
