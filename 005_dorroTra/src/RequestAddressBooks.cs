@@ -27,10 +27,13 @@ namespace dorroTra
 
         public RequestAddressBooks(Connection con, String[] parm)
         {
-            // With fewer than two parameters nothing is set, not even connect or requestStatus, so
-            // GetRequestXml would go on to use a null connection.
+            // With fewer than two parameters only requestStatus is set, so GetRequestXml returns
+            // the error text.
             if (parm.Length < 2)
+            {
+                requestStatus = "Request Error";
                 return;
+            }
 
             connect = con;
 
@@ -57,7 +60,7 @@ namespace dorroTra
                     break;
 
                 case "delete":
-                    if (parm.Length < 3) // 요청 오류
+                    if (parm.Length < 4) // 요청 오류
                     {
                         requestStatus = "Request Error";
                         return;
@@ -77,8 +80,7 @@ namespace dorroTra
                             // built.
                             break;
                         }
-                        // parm[3] is read for every entry, yet only three parameters were checked
-                        // above.
+                        // parm[3] is read for every entry.
                         m_payloadData += "<ucAddressBook><DataLink_Option>" + protocol.XML.xml_safe(parm[3]) + "</DataLink_Option><Key>" + protocol.XML.xml_safe(aBook[0]) + "</Key></ucAddressBook>";
                     }
                     break;
