@@ -17,10 +17,10 @@ namespace dorroTra
             string[] uuid;
             for (int i = 0; i < uuids.Length; i++)
             {
-                // Empty parts are removed, so an empty UUID shifts GroupUUID into slot 0 and
-                // leaves slot 1 missing, which throws IndexOutOfRangeException.
-                uuid = (uuids[i]).Split(new char[] { '\u0002' }, StringSplitOptions.RemoveEmptyEntries);
-                this.m_chats += "<ucChat><UUID>" + protocol.XML.xml_safe(uuid[0]) + "</UUID><GroupUUID>" + protocol.XML.xml_safe(uuid[1]) + "</GroupUUID></ucChat>";
+                // Empty parts are kept, so an empty UUID stays in slot 0 and GroupUUID in slot 1;
+                // a missing GroupUUID part is sent as empty.
+                uuid = (uuids[i]).Split(new char[] { '\u0002' }, StringSplitOptions.None);
+                this.m_chats += "<ucChat><UUID>" + protocol.XML.xml_safe(uuid[0]) + "</UUID><GroupUUID>" + protocol.XML.xml_safe(uuid.Length > 1 ? uuid[1] : "") + "</GroupUUID></ucChat>";
             }
         }
 
