@@ -27,7 +27,7 @@ namespace dorroTra
                         m_scheduleUUID = "<scheduleUUID>" + protocol.XML.xml_safe(parm[1]) + "</scheduleUUID>";
                     }
 
-                    if (parm.Length >= 3)
+                    if (parm.Length >= 5)
                     {
                         m_scheduleDate = "<scheduleDate><From>" + parm[2] + "</From><To>" + parm[3] + "</To><Timezone>" + parm[4] + "</Timezone></scheduleDate>";
                     }
@@ -53,7 +53,7 @@ namespace dorroTra
 
                 case "post":
 
-                    if (parm.Length < 3)
+                    if (parm.Length < 6)
                     {
                         requestStatus = "Request Error";
                         return;
@@ -191,7 +191,7 @@ namespace dorroTra
                     break;
 
                 case "put":
-                    if (parm.Length < 3)
+                    if (parm.Length < 8)
                     {
                         requestStatus = "Request Error";
                         return;
