@@ -73,13 +73,13 @@ namespace CMUC.Common.Net.NamedPipe
                 return;
 
             try {
+                IsStarted = false;
+
                 // 서버스트림이 연결되어 있다면,
                 if (serverStream.IsConnected)
                     serverStream.Disconnect();
 
                 serverStream.Close();
-
-                IsStarted = false;
             }
             catch (Exception e) {
                 // 예외 발생 이벤트 호출
@@ -104,7 +104,10 @@ namespace CMUC.Common.Net.NamedPipe
                 var commandBytes = new byte[4];
                 do
                 {
-                    readBytes = namedPipeServerStream.Read(commandBytes, readBytes, commandBytes.Length - readBytes);
+                    var n = namedPipeServerStream.Read(commandBytes, readBytes, commandBytes.Length - readBytes);
+                    if (n == 0)
+                        return;
+                    readBytes += n;
                 } while (readBytes < commandBytes.Length);
 
                 var command = (NamedPipeCommand)(BitConverter.ToInt32(commandBytes, 0));
@@ -138,8 +141,11 @@ namespace CMUC.Common.Net.NamedPipe
             {
                 try
                 {
-                    Stop();
-                    Start();
+                    if (IsStarted)
+                    {
+                        Stop();
+                        Start();
+                    }
                 }
                 catch (Exception e)
                 {
