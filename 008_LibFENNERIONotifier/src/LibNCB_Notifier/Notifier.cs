@@ -30,6 +30,7 @@ namespace LibNCB_Notifier
 
         public Notifier()
         {
+            this.CreateMMF();
         }
 
         [DllImport("kernel32.dll", SetLastError=true)]
