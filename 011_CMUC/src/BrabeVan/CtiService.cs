@@ -174,6 +174,8 @@ namespace BrabeVan
 
                         return true;
                     }
+
+                    threadNxcapi.Abort();
                 }
 				
 				// When open or monitoring does not return 1, this throws so that the single catch
@@ -457,8 +459,8 @@ namespace BrabeVan
         }
         /// <summary>
         /// This runs on its own thread, started by OpenServer, until server loss or an abort from
-        /// CloseServer. Session fields and BLA_State are written here while other threads may read
-        /// them.
+        /// CloseServer, or from OpenServer when monitoring fails to start. Session fields and
+        /// BLA_State are written here while other threads may read them.
         /// </summary>
         private void nxcapiGetEvent()
         {
@@ -980,8 +982,9 @@ namespace BrabeVan
                             // Because the surviving session already took callRefId, this lookup by
                             // the primary old reference finds a different session, if any; that
                             // one gets PreDispose instead of a temporary session being created and
-                            // removed, so the BLA state is not disturbed.
-                            bResult													= isCallAlive(i_eventData.priOldCallRefId, out consultSession);
+                            // removed, so the BLA state is not disturbed. The lookup is skipped when
+                            // the two references are equal, as it would find the survivor itself.
+                            bResult													= i_eventData.callRefId != i_eventData.priOldCallRefId && isCallAlive(i_eventData.priOldCallRefId, out consultSession);
 
                             if (bResult)
                             {
