@@ -50,10 +50,10 @@ namespace CMUC.Class.Common
 			switch (position)
 			{
 				case ScreenPositionEnum.SCREEN_RELATIVE:
-					// The offset is added here and again after the switch, so a relative placement
-					// moves by twice the offset: (-160,50) shifts the popup by (-320,100).
-					point.X = myForm.Location.X + offset.X;
-					point.Y = myForm.Location.Y + offset.Y;
+					// The offset is added once, after the switch: (-160,50) shifts the popup by
+					// (-160,50).
+					point.X = myForm.Location.X;
+					point.Y = myForm.Location.Y;
 					break;
 				case ScreenPositionEnum.SCREEN_LEFT_TOP:
 					point.X = myForm.Location.X - newForm.Size.Width;
