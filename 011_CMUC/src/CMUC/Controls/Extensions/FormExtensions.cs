@@ -169,6 +169,7 @@ namespace CMUC.Controls.Extensions
                 AttachThreadInput(foreThread, appThread, true);
                 BringWindowToTop(hWnd);
                 ShowWindow(hWnd, 5);
+                AttachThreadInput(foreThread, appThread, false);
             }
             else
             {
