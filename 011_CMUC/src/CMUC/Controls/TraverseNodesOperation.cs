@@ -125,8 +125,10 @@ namespace CMUC.Controls
 
                 // Query
                 bReturn =
-                     userName.ToUpper().Contains(searchKey.ToUpper()) ||
-                     chosung.Contains(searchKey) ||
+                     (userName != null &&
+                      userName.ToUpper().Contains(searchKey.ToUpper())) ||
+                     (chosung != null &&
+                      chosung.Contains(searchKey)) ||
                      (!string.IsNullOrWhiteSpace(organizerName) &&
                       organizerName.ToUpper().Contains(searchKey.ToUpper())) ||
                      (!string.IsNullOrWhiteSpace(companyName) &&
