@@ -47,6 +47,10 @@ namespace CMUC.Form.Common
 
         private void chkCheckContactsBeforeSync_CheckedChanged(object sender, EventArgs e)
         {
+            if( chkCheckContactsBeforeSync.Checked == true )
+            {
+                chkDeleteContactsBeforeSync.Checked = false;
+            }
         }
 
         //outlook group controls
@@ -187,8 +191,10 @@ namespace CMUC.Form.Common
 
                             tempFirst = tempselectedMemberList.FirstOrDefault();
                             // IndexOf gives -1 if the anchor is not among the rows the view
-                            // currently shows, and Skip(-1) then acts like Skip(0).
+                            // currently shows, and the click is then ignored.
                             int firstIndex = allRows.ToList().IndexOf(tempFirst);
+                            if (firstIndex < 0)
+                                return;
                             int secondIndex = allRows.ToList().IndexOf(rowData);
                             // Only the anchor is kept, so the new range replaces any earlier Shift
                             // range instead of adding to it.
