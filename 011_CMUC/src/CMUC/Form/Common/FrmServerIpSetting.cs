@@ -148,8 +148,14 @@ namespace CMUC.Form.Common
                 if (isIxnefen)
                 {
                     // In the customer list mode the address comes from the selected list item's
-                    // value, not from the hidden text box. This cast assumes an item is selected.
+                    // value, not from the hidden text box. With no item selected, nothing is saved.
                     ImageComboBoxItem item = (ImageComboBoxItem)cbEditIPInfo.SelectedItem;
+                    if (item == null)
+                    {
+                        MessageBox.Show(strServerIpSetting_Msg_01, MultiLanguageUtil.m_ResourceManager.GetString("text_notice"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        cbEditIPInfo.Focus();
+                        return;
+                    }
                     strIp = item.Value.ToString().Trim();
                 }
                 else
