@@ -351,8 +351,9 @@ namespace CMUC.Form.Common
 
 
         /// <summary>
-        /// Deletes only the .dat records of the selected rows, then reloads the file view.
-        /// Downloaded files are kept.
+        /// In the file view, deletes only the .dat records of the selected rows, then reloads the
+        /// file view. Downloaded files are kept. In the message view, the selected messages are
+        /// handed to FrmMain for deletion.
         /// </summary>
         private void PopUpBtnItem_SelectedDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -361,6 +362,12 @@ namespace CMUC.Form.Common
             if (MessageBox.Show(m_mainFrm.m_msg_main_memo_0006, MultiLanguageUtil.m_ResourceManager.GetString("text_notice"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 int[] selectedRowHandles = view.GetSelectedRows();
+
+                if (currentStorageType == StorageTypes.iSMS)
+                {
+                    m_mainFrm.RequestIsmsDelete(string.Join(((char)1).ToString(), selectedRowHandles.Select(h => view.GetDataRow(h)).Where(r => r != null).Select(r => r.Field<string>("datFileName")).ToArray()), "FrmStorage");
+                    return;
+                }
 
                 for (int i = 0; i < selectedRowHandles.Count(); i++)
                 {
