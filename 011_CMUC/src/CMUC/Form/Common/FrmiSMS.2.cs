@@ -504,18 +504,12 @@ namespace CMUC.Form.Common
             {
                 string fileName = fileNames[index];
 
-                // At most 10 transfers may be active in the service. Files beyond that limit are
-                // silently not uploaded, and the loop stops.
-                if (CanFileUpload() == false)
-                {
-                    return;
-                }
-
                 try
                 {
-                    // A missing file aborts the whole batch. If transfers are already running they
-                    // are cancelled; otherwise the form is unlocked back to compose mode.
-                    if (File.Exists(fileName) == false)
+                    // At most 10 transfers may be active in the service. A missing file, or
+                    // reaching that limit, aborts the whole batch. If transfers are already running
+                    // they are cancelled; otherwise the form is unlocked back to compose mode.
+                    if (CanFileUpload() == false || File.Exists(fileName) == false)
                     {                        
                         if (downLoadFileHash.Count > 0 || sendFileHash.Count > 0)
                         {
