@@ -216,6 +216,7 @@ namespace CMUC.Form.Common
                 else
                 {
                     fileinfo = new FileInfo(saveFilePath);
+                    targetFileName = fileinfo.FullName;
                 }
 
                 IChatFileTransfer cFile = chatFileTransferService.Download(fileName, fileId, targetFileName, m_mainFrm.UserInfo.USER_ID, m_mainFrm.UserInfo.USER_ORGANIZERID, sendUserId, "isms");
@@ -384,11 +385,11 @@ namespace CMUC.Form.Common
                     AllFileByteSize += fileInfo.Length;
                 }
 
-                // The file-count limit only holds while the grid has 9 rows or fewer: with 9 rows,
-                // 9 + 1 = 10 passes, and with 10 rows it is refused. The size limit is checked
+                // The file-count limit counts the grid rows plus the newly chosen files, so the
+                // total never goes over 10. The size limit is checked
                 // against the total of the newly chosen files only, not against files already
                 // attached.
-                if (advGridViewAttachedFile.DataRowCount + 1 > 10 || fileNames.Length > 10 || AllFileByteSize > m_mainFrm.m_MAX_IMAGE_FILE_BYTE)
+                if (advGridViewAttachedFile.DataRowCount + fileNames.Length > 10 || fileNames.Length > 10 || AllFileByteSize > m_mainFrm.m_MAX_IMAGE_FILE_BYTE)
                 {
                     LOG.InfoFormat("File Count : {0}, File Size : {1}", (advGridViewAttachedFile.DataRowCount + 1).ToString(), AllFileByteSize.ToString());
 
