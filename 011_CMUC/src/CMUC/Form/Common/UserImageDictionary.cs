@@ -47,12 +47,13 @@ namespace CMUC.Form.Common
                     // The plain image is written next to the .aes file only long enough to load
                     // it, then deleted.
                     FileAES.DecryptFile(Path.ChangeExtension(fileName, "aes"), fileName);
-                    // Reading through a stream that is then closed keeps the decoded bitmap tied
-                    // to data already read; a failure here skips the delete and leaves the plain
+                    // Copying the decoded image before the stream is closed keeps the bitmap
+                    // independent of the stream; a failure here skips the delete and leaves the plain
                     // file behind.
                     using (var fileStream = File.OpenRead(fileName))
                     {
-                        orgImage = (Bitmap)Image.FromStream(fileStream);
+                        using (var loadedImage = Image.FromStream(fileStream))
+                            orgImage = new Bitmap(loadedImage);
                     }
 
                     File.Delete(fileName);
