@@ -648,6 +648,9 @@ namespace CMUC.Form.Common
             catch (Exception ex)
             {
                 ExceptionLog.Dump(ex, "ImportFile");
+                if (splashScreenManager2.IsSplashFormVisible)
+                    splashScreenManager2.CloseWaitForm();
+                MessageBox.Show(MultiLanguageUtil.m_ResourceManager.GetString("msg_cant_import_excel_files"));
             }
         }
 
@@ -772,7 +775,13 @@ namespace CMUC.Form.Common
                     }
 
                     // OPR 실행
-                    frmMain.PrivateAddressBookParsing((string)frmMain.addressBookQueue.Dequeue());
+                    if (frmMain.addressBookQueue.Count > 0)
+                        frmMain.PrivateAddressBookParsing((string)frmMain.addressBookQueue.Dequeue());
+                    else
+                    {
+                        UploadingAddr(true);
+                        splashScreenManager2.CloseWaitForm();
+                    }
                 }
             }
             catch (Exception ex)
