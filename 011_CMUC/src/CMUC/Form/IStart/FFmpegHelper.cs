@@ -39,10 +39,10 @@ namespace CMUC.Form.IStart
                 case PlatformID.Win32NT:
                 case PlatformID.Win32S:
                 case PlatformID.Win32Windows:
-                    // Only logs the media folder under the current directory; the search path set
-                    // below is a different one.
+                    // Logs the media folder under the current directory; the search path set
+                    // below is the same folder.
                     LOG.Debug("FFmpegHelper::RegisterFFmpegBinaries::Directory.GetCurrentDirectory() : " + Path.Combine(Directory.GetCurrentDirectory(), "media"));
-                    RegisterLibrariesSearchPath("C:\\Users\\devuser\\Downloads\\ffmpeg-3.4.1-win32-shared\\ffmpeg-3.4.1-win32-shared\\bin");
+                    RegisterLibrariesSearchPath(Path.Combine(Directory.GetCurrentDirectory(), "media"));
                     return;
                 case PlatformID.Unix:
                 case PlatformID.MacOSX:
