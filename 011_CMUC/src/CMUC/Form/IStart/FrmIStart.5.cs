@@ -658,7 +658,7 @@ namespace CMUC.Form.IStart
                         updateSipInfo(InviteEventTypes.CONNECTED, SessionCurrent.MediaType.ToString());
                     }
                     string uuid = UriUtility.GetUUIDFromUserDN(uri, m_frmMain.m_dsMaster);
-                    if (uuid.Trim() == "")
+                    if (string.IsNullOrWhiteSpace(uuid))
                     {
                         break;
                     }
@@ -751,9 +751,12 @@ namespace CMUC.Form.IStart
                     }
                     else
                     {
-                        this.SessionTransfer.HangUpCall();
-                        this.SessionTransfer.Dispose();
-                        this.SessionTransfer = null;
+                        if (this.SessionTransfer != null)
+                        {
+                            this.SessionTransfer.HangUpCall();
+                            this.SessionTransfer.Dispose();
+                            this.SessionTransfer = null;
+                        }
                         SessionCurrent.HangUpCall();
                         SessionCurrent.Dispose();
                         SessionCurrent = null;
