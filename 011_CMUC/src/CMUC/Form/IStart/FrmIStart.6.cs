@@ -502,7 +502,7 @@ namespace CMUC.Form.IStart
                     break;
                 case global::NexusSipLib.RvSipCallLegState.RVSIP_CALL_LEG_STATE_DISCONNECTED:
                 case global::NexusSipLib.RvSipCallLegState.RVSIP_CALL_LEG_STATE_TERMINATED:
-                    LOG.Debug("++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++2->" + this.SessionCurrent.Id);
+                    LOG.Debug("++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++2->" + (this.SessionCurrent != null ? this.SessionCurrent.Id.ToString() : string.Empty));
 
                     btnCallHold.SetBackImage = global::CMUC.Properties.Resources.call_hold_btn;
                     btnCallMute.SetBackImage = global::CMUC.Properties.Resources.call_mute_btn;
