@@ -323,13 +323,14 @@ namespace CMUC.Form.IStart
             ffmpeg.av_init_packet(packet);
             try
             {
+                int error;
                 fixed (byte* p = buffer)
                 {
                     packet->data = p;
                     packet->size = length;
-                }
 
-                var error = ffmpeg.avcodec_send_packet(pCodecContext, packet);
+                    error = ffmpeg.avcodec_send_packet(pCodecContext, packet);
+                }
                 LOG.Debug("frmIStart::decodeBuffer:width:" + pCodecContext->width + ", height : " + pCodecContext->height);
                 if (pCodecContext->width < 200 || pCodecContext->height < 200) { return; }
 
@@ -430,12 +431,14 @@ namespace CMUC.Form.IStart
 
         public unsafe void SendRtpPacket_DoWork1(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            VideoCapture videoCapture = null;
+            Mat frame = null;
             try
             {
                 LocalVideoEncoder();
 
-                VideoCapture videoCapture = new VideoCapture(0);
-                Mat frame = new Mat();
+                videoCapture = new VideoCapture(0);
+                frame = new Mat();
 
                 var _sessionCurrent = SessionCurrent.SessionObject as NexusSipCallSession;
                 callIdx = _sessionCurrent.callIndex;
@@ -475,6 +478,11 @@ namespace CMUC.Form.IStart
             catch (Exception ex)
             {
                 dorroTra.ExceptionLog.Dump(ex, "SendRtpPacket_DoWork");
+            }
+            finally
+            {
+                if (frame != null) frame.Dispose();
+                if (videoCapture != null) videoCapture.Dispose();
             }
         }
 
@@ -529,8 +537,6 @@ namespace CMUC.Form.IStart
                 if (error == -11) return false;
                 if (error < 0)
                     throw new InvalidOperationException("Could not receive packet");
-
-                AVFormatContext* formatContext = ffmpeg.avformat_alloc_context();
 
                 byte[] encoded = new byte[packet->size];
                 byte[] startCode = new byte[] { 0x00, 0x00, 0x00, 0x01 };
