@@ -211,13 +211,13 @@ namespace CMUC.Form.IStart
                             SleepModeControl.PreventScreenAndSleep();
                         }
 
-                        // The session is cast and used before the null check that follows. A
-                        // CONNECTED event with no current session therefore throws here and lands
-                        // in the outer catch. The cast also assumes SessionObject is always a
-                        // NexusSipCallSession.
-                        var nexusSipCallSession = (NexusSipCallSession)SessionCurrent.SessionObject;
+                        // The session is cast only when a current session exists; otherwise
+                        // the connected flag on the session is skipped. The cast also assumes
+                        // SessionObject is always a NexusSipCallSession.
+                        var nexusSipCallSession = (SessionCurrent != null) ? (NexusSipCallSession)SessionCurrent.SessionObject : null;
                         IsCallConnected = true;
-                        nexusSipCallSession.IsConnected = true;
+                        if (nexusSipCallSession != null)
+                            nexusSipCallSession.IsConnected = true;
 
                         if (ShowCallingTime == true)
                         {
@@ -515,12 +515,11 @@ namespace CMUC.Form.IStart
                                     bool bStart = true;
                                     DateTime dtRunning = DateTime.Now;
 
-                                    // Only the Seconds component (0 to 59) of the stored TimeSpan
-                                    // is used, not the total. A held time of 2 minutes 5 seconds
-                                    // restarts the clock from now plus 5 seconds. Because
-                                    // CallingTime was stored as a negative value, the Seconds
-                                    // value is also zero or negative.
-                                    ResetCallDurationTime(bStart, dtRunning.AddSeconds((int)SessionTransfer.CallingTime.Seconds));
+                                    // The total seconds of the stored TimeSpan are used. Because
+                                    // CallingTime was stored as a negative value, the total is
+                                    // zero or negative, so the clock goes on from the time the call
+                                    // had run when the consultation began.
+                                    ResetCallDurationTime(bStart, dtRunning.AddSeconds((int)SessionTransfer.CallingTime.TotalSeconds));
                                 }
 
                                 turnFrmIStart(SessionTransfer.SessionObject);
@@ -685,15 +684,15 @@ namespace CMUC.Form.IStart
                 // Every case above falls through to here, including the ones that set
                 // SessionCurrent to null or returned early only on some paths. After the
                 // DISCONNECTED/TERMINATED branch clears the current session, SessionCurrent is
-                // null at this point, so reading Id throws and the outer catch logs it. Any new
+                // null at this point, and the state update still runs for that ended call. Any new
                 // step that must run after a hang-up has to go inside the switch, not here.
-                if (SessionCurrent.Id == evtData.callIndex)
+                if ((SessionCurrent == null) ? (evtData.state == RvSipCallLegState.RVSIP_CALL_LEG_STATE_DISCONNECTED || evtData.state == RvSipCallLegState.RVSIP_CALL_LEG_STATE_TERMINATED) : (SessionCurrent.Id == evtData.callIndex))
                 {
                     if (evtData.state == RvSipCallLegState.RVSIP_CALL_LEG_STATE_TERMINATED)
                     {
                         // When the state is TERMINATED, that same state is passed on unchanged.
-                        // The null checks on SessionCurrent in both calls are only reached while
-                        // the session is still set, because of the Id read above.
+                        // The null checks on SessionCurrent in both calls cover the case where
+                        // the session was cleared by the hang-up handling above.
                         updateSipInfo(RvSipCallLegState.RVSIP_CALL_LEG_STATE_TERMINATED, (SessionCurrent != null) ? SessionCurrent.NexusSipMediaType : UaCallMediaType.SDP_CALL_MEDIATYPE_NOTSET);
                     }
                     else
