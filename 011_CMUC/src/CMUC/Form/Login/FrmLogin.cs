@@ -1178,7 +1178,7 @@ namespace CMUC.Form.Login
                     LOG.Warn("LoginRequestMenuLevel AesDecrypt Exception", ex);
                 }
 
-                INI.iniControl.set_iniProfileStringINI("SAVEPASSWORD", this.chkAutoLogin.Checked ? "1" : "0", "UC");
+                INI.iniControl.set_iniProfileStringINI("SAVEPASSWORD", this.chkSavePassword.Checked ? "1" : "0", "UC");
                 INI.iniControl.set_iniProfileString("AUTOLOGIN", this.chkAutoLogin.Checked ? "1" : "0");
                 //메인을 띄웠으니, 로그인창을 숨긴다.
                 this.notifyIcon.Visible = false;
