@@ -30,8 +30,8 @@ namespace CMUC.Form.Main
                 privateAddrContents.UUID = "";
 
                 // The array is sized to the whole selection and indexed by i, so a key skipped
-                // below leaves its slot holding default field values rather than shrinking the
-                // array.
+                // below leaves its slot holding default field values; those slots are left out
+                // of the saved contents.
                 PrivateAddrMember[] member = new PrivateAddrMember[selectedMemberList.Count()];
                 string strKey = "$PrivateAddr_";
                 for (int i = 0; i < selectedMemberList.Count(); i++)
@@ -75,7 +75,7 @@ namespace CMUC.Form.Main
                         }
                     }
                 }
-                privateAddrContents.member = member;
+                privateAddrContents.member = member.Where(m => m.UUID != null).ToArray();
 
                 // The master entry describes the signed-in user as the owner of the saved
                 // contents.
