@@ -168,7 +168,6 @@ namespace CMUC.Form.Main
                 return false;
             }
 
-            result = true;
             return result;
         }
 
