@@ -226,15 +226,16 @@ namespace CMUC.Form.Main
         #region 사이드바 데이터 세팅
         /// <summary>
         /// Keeps only group rows, meaning those with both a blank target user id and a blank
-        /// option. They are sorted case-insensitively by order text, then by name. CopyToDataTable
-        /// throws when no rows match.
+        /// option. They are sorted case-insensitively by order text, then by name. When no rows
+        /// match, an empty table with the source schema is used.
         /// </summary>
         public void drawDataTable(DataTable userRelationTable)
         {
-            dataSource = userRelationTable.AsEnumerable()
+            var groupRows = userRelationTable.AsEnumerable()
                          .Where(D => (string.IsNullOrWhiteSpace(D.Field<string>("Relation_TargetUserId")) &&
                                          string.IsNullOrWhiteSpace(D.Field<string>("Relation_Option"))))
-                            .OrderBy(D => D.Field<string>("Relation_Order"), new CaseInsensitiveComparer()).ThenBy(D => D.Field<string>("Relation_GroupName"), new CaseInsensitiveComparer()).CopyToDataTable();
+                            .OrderBy(D => D.Field<string>("Relation_Order"), new CaseInsensitiveComparer()).ThenBy(D => D.Field<string>("Relation_GroupName"), new CaseInsensitiveComparer()).ToList();
+            dataSource = groupRows.Count > 0 ? groupRows.CopyToDataTable() : userRelationTable.Clone();
 
 
             // Every row starts unticked, whatever the source table held in "CheckBox".
