@@ -218,9 +218,8 @@ namespace CMUC.Form.Main
                     // recipients. Any other entry is shown as incoming from its sender.
                     if (iSMSInfo.UserId.Equals(UserInfo.USER_ID))
                     {
-                        // Member is dereferenced here without the null check used above, so a null
-                        // Member on an outgoing entry throws. The catch then drops that entry.
-                        if (iSMSInfo.Member.Count() == 0)
+                        // A null Member on an outgoing entry is treated like an empty member list.
+                        if (iSMSInfo.Member == null || iSMSInfo.Member.Count() == 0)
                         {
                             memberInfo = "";
                         }
@@ -255,7 +254,7 @@ namespace CMUC.Form.Main
                         myImage = TextInImage.MakeTextInImage_ChatMemberImg(userImage, memberImage);
 
                         drNew.SetField<string>("UserView", memberInfo);
-                        if (iSMSInfo.Member.Count() == 0)
+                        if (iSMSInfo.Member == null || iSMSInfo.Member.Count() == 0)
                         {
                             drNew.SetImage("ThumbNailURI_Image", userImage);
                         }
