@@ -286,8 +286,8 @@ namespace CMUC.Form.Main {
                     m_selectedUser = selectedRow.Field<string>("Key");
                     addMemberList.Add(m_selectedUser);
                 }
-                // AddressBooksAddPresence is called here only when more than one row is selected.
-                if(addMemberList.Count > 1) AddressBooksAddPresence(addMemberList,groupName);
+                // AddressBooksAddPresence is called here only when at least one row is selected.
+                if(addMemberList.Count > 0) AddressBooksAddPresence(addMemberList,groupName);
                 
             }
             // Reached after either tab's path, except for the early returns above.
