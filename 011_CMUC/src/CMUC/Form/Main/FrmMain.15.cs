@@ -415,14 +415,15 @@ namespace CMUC.Form.Main
             var data = m_dsMaster.Tables["MA_RELATIONINFO"].AsEnumerable().Where(dataRow => selectGroup.Contains(dataRow.Field<string>("Relation_GroupName")))
                .OrderBy(dataRow => dataRow.Field<string>("Relation_Order")).ThenBy(dataRow => dataRow.Field<string>("Relation_GroupName")).Distinct();
             // This second ordering replaces the first one and compares Relation_Order and
-            // Relation_GroupName without regard to case. Distinct compares whole rows, so a group
-            // with several rows can appear more than once in the result.
+            // Relation_GroupName without regard to case. Distinct compares whole rows, so repeated
+            // group names are skipped while the list is built.
             data = data.OrderBy(E => E.Field<string>("Relation_Order"), new CaseInsensitiveComparer()).ThenBy(
                     E => E.Field<string>("Relation_GroupName"), new CaseInsensitiveComparer());
             List<string> relationGroupList = new List<string>();
             foreach (System.Data.DataRow dr in data)
             {
-                relationGroupList.Add(dr["Relation_GroupName"].ToString());
+                if (!relationGroupList.Contains(dr["Relation_GroupName"].ToString()))
+                    relationGroupList.Add(dr["Relation_GroupName"].ToString());
             }
             return relationGroupList;
         }
@@ -459,13 +460,14 @@ namespace CMUC.Form.Main
             var data = m_dsMaster.Tables["MA_RELATIONINFO"].AsEnumerable().Where(dataRow => selectGroup.Contains(dataRow.Field<string>("Relation_GroupName")))
                 .OrderBy(dataRow => dataRow.Field<string>("Relation_Order")).ThenBy(dataRow => dataRow.Field<string>("Relation_GroupName")).Distinct();
             // This ordering replaces the earlier one and ignores case. Distinct works on whole
-            // rows, so one group name can still appear several times.
+            // rows, so repeated group names are skipped while the list is built.
             data = data.OrderBy(E => E.Field<string>("Relation_Order"), new CaseInsensitiveComparer()).ThenBy(
                     E => E.Field<string>("Relation_GroupName"), new CaseInsensitiveComparer());
             List<string> relationGroupList = new List<string>();
             foreach (System.Data.DataRow dr in data)
             {
-                relationGroupList.Add(dr["Relation_GroupName"].ToString());
+                if (!relationGroupList.Contains(dr["Relation_GroupName"].ToString()))
+                    relationGroupList.Add(dr["Relation_GroupName"].ToString());
             }
             return relationGroupList;
         }
