@@ -260,7 +260,7 @@ LOG.DebugFormat("+++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++
         {
             int cnt = GetRandomInt(100);
             Func<int, int> Fib = null;
-            Fib = n => n <= 1 ? n : Fib(n - 1) + Fib(n - 2);
+            Fib = n => { int a = 0, b = 1; for (int i = 0; i < n; i++) { int t = a + b; a = b; b = t; } return a; };
             var args = new FibArgs();
             args.n = cnt;
             // The isNowCallingRefreshCallHistoryFromAdmin flag lets only one refresh run at a
