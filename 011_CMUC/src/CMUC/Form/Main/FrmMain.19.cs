@@ -584,12 +584,18 @@ namespace CMUC.Form.Main
                         if (UCServiceManager.SharedManager.UseNexusLib)
                         {
                             // callExeForm is only created on the NexusLib path. On the other path
-                            // it stays null, and the calls after this point would throw.
+                            // it stays null, and the pickup stops below.
                             callExeForm = new IStart.FrmIStart(this, "1.0.1.0.0", null, null, "BLAmakeCall:" + m_cmucUser_info.EXTENTION_ID, null, null, null);                            
                         }
                         else
                         {
 
+                        }
+
+                        if (callExeForm == null)
+                        {
+                            LOG.Error("BLA Call failed : no call window created...");
+                            return;
                         }
 
                         AddIStartForm(callExeForm);
