@@ -193,7 +193,7 @@ namespace CMUC.Form.Main
             // the active editor is expected to be a check editor.
             TreeList tree = sender as TreeList;
             //Show a focused node's ID at the top left corner of the checked cell editor.
-            if (tree.FocusedColumn == tree.Columns["Title_or_IM_Image"])
+            if (tree.FocusedColumn == tree.Columns["Title_or_IM_Image"] && tree.ActiveEditor is DevExpress.XtraEditors.CheckEdit)
                 ((tree.ActiveEditor as DevExpress.XtraEditors.CheckEdit).Properties as
                     DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit).Caption =
                         "Node ID: " + tree.FocusedNode.Id.ToString();
@@ -303,11 +303,12 @@ namespace CMUC.Form.Main
                                         customTextBounds2.Width = customTextBounds2.Width - img.Width - 5;
 
                                         using (SolidBrush brushGray = new SolidBrush(Color.FromArgb(153, 153, 153)))
+                                        using (Font fontGray = new Font(MultiLanguageUtil.m_ResourceManager.GetString("font_language"), DpiFontSize.DpiFontSizeChange(8f)))
                                         {
                                             // Column 9 is drawn in gray at 8pt, scaled for DPI, in
                                             // the font named by the language resource.
                                             e.Cache.DrawString((string)e.Node.GetValue(9),
-                                                new Font(MultiLanguageUtil.m_ResourceManager.GetString("font_language"), DpiFontSize.DpiFontSizeChange(8f)),
+                                                fontGray,
                                                 brushGray,
                                                 customTextBounds2,
                                                 e.Appearance.GetStringFormat());
