@@ -698,8 +698,8 @@ namespace CMUC.Form.Main
         /// </summary>
         private void OnTimedEvent(object source, ElapsedEventArgs e)
         {
-            // TimeSpan.Minutes is only the minutes component (0-59), not the total minutes. For
-            // example, 1 h 3 min elapsed gives 3, so a 5-minute limit is not met at that tick.
+            // TimeSpan.Minutes is only the minutes component (0-59), not the total minutes. The
+            // limit check below therefore compares TotalMinutes.
             TimeSpan tsAutoElapse = DateTime.Now - sessionElapseTime;
 
             // The default interval is "5" minutes. int.Parse throws on a non-numeric value, and
@@ -710,7 +710,7 @@ namespace CMUC.Form.Main
 
             if (!string.IsNullOrWhiteSpace(checkTime))
             {
-                if (tsAutoElapse.Minutes >= int.Parse(checkTime))
+                if (tsAutoElapse.TotalMinutes >= int.Parse(checkTime))
                 {
                     aTimer.Stop();
                     aTimer.Dispose();
