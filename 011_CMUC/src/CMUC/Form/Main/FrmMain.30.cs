@@ -204,10 +204,10 @@ namespace CMUC.Form.Main {
                     #region Extension
                     // Extension Image
                     if (Extenstion_id != null)
-                        dataRowArray[0]["Extension_id"] = Extenstion_id;
+                        row2["Extension_id"] = Extenstion_id;
 
                     if (Extenstion_type != null)
-                        dataRowArray[0]["Extension_type"] = Extenstion_type;
+                        row2["Extension_type"] = Extenstion_type;
                     #endregion
 
                     #region
@@ -591,6 +591,7 @@ namespace CMUC.Form.Main {
                                         // refreshes its member list and is reused. The early
                                         // return below skips creating a new window.
                                         imStartForm.GetIMMembers_iStart();
+                                        imStartForm.SharingFunctionAfterStartChat(sharingKind);
                                         
                                     }
                                 }
@@ -631,9 +632,10 @@ namespace CMUC.Form.Main {
                 }
             }
 
-            // This runs for both a reused window and a new one, so the requested sharing mode
-            // always starts once a window is found.
-            frmProcess.SharingFunctionAfterStartChat(sharingKind);
+            // This runs for an activated window and a new one; a window reused in the loop above
+            // starts the requested sharing mode there.
+            if (frmProcess != null)
+                frmProcess.SharingFunctionAfterStartChat(sharingKind);
 
         }
         public void GreateChatRoom(List<string> selectedUserIdList)
@@ -811,8 +813,8 @@ namespace CMUC.Form.Main {
                         {
                             sUserName = rowTmp.Field<String>("User_Name");
                             // Only the last address returned is kept. If none is returned, sEmail
-                            // still holds the value from an earlier row and may be reused for this
-                            // contact.
+                            // stays empty and this contact is skipped.
+                            sEmail = string.Empty;
                             foreach(string strTemp in GetPrivateUserEmailInfo(rowTmp.Field<String>("User_Id")))
                             {
                                 sEmail = strTemp;
