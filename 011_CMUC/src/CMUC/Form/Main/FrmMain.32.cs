@@ -557,6 +557,11 @@ namespace CMUC.Form.Main
             // The title row is the first media row with Media_Id 0, Media_Type 10 and a non-null
             // MainTitle.
             DataRow drMainTitle = m_dsMaster.Tables["MA_MEDIAINFO"].AsEnumerable().FirstOrDefault(R => R.Field<Int32>("Media_Id").Equals(0) && R.Field<Int32>("Media_Type").Equals(10) && R.Field<string>("MainTitle") != null);
+            if (drMainTitle == null)
+            {
+                LOG.Info("mainTitleSet End");
+                return;
+            }
             LOG.Debug("mainTitleSet MainTitle : " + drMainTitle.Field<string>("MainTitle"));
 
             if (!String.IsNullOrEmpty(drMainTitle.Field<string>("MainTitle")))
