@@ -375,7 +375,7 @@ namespace CMUC.Form.Main
                                                                       (user, relationRow) => new { user = user, relationRow = relationRow })
                                                                 .Select(b => new { UserInfo = b, Notification = b.user.Field<Boolean>("Notification") })
                                                                 .Where(b => !b.Notification)
-                                                                .Select(b => b.UserInfo.user).Take(BLUE_THREAD_SLEEP).Distinct();
+                                                                .Select(b => b.UserInfo.user).Take(BLUE_THREAD_SLEEP).Distinct().ToList();
 
             // The array is sized from the same query that the loop fills it from. If no rows
             // match, it is empty and an empty request is sent.
