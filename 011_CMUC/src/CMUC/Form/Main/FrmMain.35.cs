@@ -191,6 +191,8 @@ namespace CMUC.Form.Main
                 }
 
                 itemNavbarControlUCE.BeginUpdate();
+                try
+                {
 
                 foreach (NavBarGroup item in itemNavbarControlUCE.Groups)
                 {
@@ -325,7 +327,11 @@ namespace CMUC.Form.Main
                     }
                 }
 
-                itemNavbarControlUCE.EndUpdate();
+                }
+                finally
+                {
+                    itemNavbarControlUCE.EndUpdate();
+                }
             }
             catch (Exception ex)
             {
