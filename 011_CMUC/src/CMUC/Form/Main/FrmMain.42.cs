@@ -431,13 +431,18 @@ namespace CMUC.Form.Main
                 {
                     if(downloadAddr.StartsWith("https"))
                     {
-                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                        ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
                         ServicePointManager.ServerCertificateValidationCallback = (_, __, ___, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
                     }
 
                     WebClient webClient = new WebClient();
                     webClient.DownloadFileCompleted += (s, e) =>
                     {
+                        if (e.Error != null || e.Cancelled)
+                        {
+                            LOG.Error("imgUpdatSuccess download failed.", e.Error);
+                            return;
+                        }
                         imgUpdatSuccessStep2(imgPathType, toFilePath, fileName, addrKey);
                     };
 
@@ -514,7 +519,7 @@ namespace CMUC.Form.Main
                         }
 
 
-                        callHistoryDataRows = m_dsMaster.Tables["MA_CALLHISTORY"].Select(search);
+                        callHistoryDataRows = string.IsNullOrEmpty(search) ? new DataRow[0] : m_dsMaster.Tables["MA_CALLHISTORY"].Select(search);
                         if (callHistoryDataRows.Length > 0 && callHistoryDataRows != null)
                         {
                             foreach (DataRow callHistoryDatarow in callHistoryDataRows)
@@ -722,7 +727,7 @@ namespace CMUC.Form.Main
             // https 인지 판단 
             if (requestUrl.StartsWith("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
                 ServicePointManager.ServerCertificateValidationCallback = (_, __, ___, sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
             }
 
