@@ -81,6 +81,8 @@ namespace CMUC.Form.Main
                                     // are expanded and hidden, then shown again after EndUpdate.
                                     tl.Visible = false;
                                     tl.BeginUpdate();
+                                    try
+                                    {
                                     uctreeOrg.CollapseAll();
 
                                     foreach (DataRow r in results)
@@ -154,8 +156,12 @@ namespace CMUC.Form.Main
                                         }
 
                                     }
-                                    tl.EndUpdate();
-                                    tl.Visible = true;
+                                    }
+                                    finally
+                                    {
+                                        tl.EndUpdate();
+                                        tl.Visible = true;
+                                    }
                                     SetTopTreeMember(0);
                                 }
 
