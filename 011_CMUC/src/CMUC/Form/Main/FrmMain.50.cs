@@ -181,6 +181,10 @@ namespace CallService
 			}
 			set
 			{
+				if (!(this.SessionObject is CMUC.NexusSipLib.SessionService.NexusSipCallSession))
+				{
+					return;
+				}
 				if (value)
 				{
 					(this.SessionObject as CMUC.NexusSipLib.SessionService.NexusSipCallSession).isGroupCall = RvBool.RV_YES;
