@@ -120,6 +120,12 @@ namespace CMUC.Form.Main
 
             m_dorroTra.ReceiveServerInfo -= new dorroTra.UCEventHandler(ReceiveUCServerInfo);
             m_dorroTra.ReceiveChatSavedMessage -= new dorroTra.UCEventHandler(m_dorroTra_ReceiveChatSavedMessage);
+            m_dorroTra.ReceiveIsmsCount -= new dorroTra.UCEventHandler(ReceiveiSMSCount);
+            m_dorroTra.ReceiveIsmsIsRead -= new dorroTra.UCEventHandler(ReceiveiSMSIsRead);
+            m_dorroTra.ReceiveNoticeSync -= new dorroTra.UCEventHandler(ReceiveNoticeSync);
+            m_dorroTra.ReceiveChatGroupNoti -= new dorroTra.UCEventHandler(m_dorroTra_ReceiveChatGroupNoti);
+            m_dorroTra.ReceiveOrganizerPresences -= new dorroTra.UCEventHandler(m_dorroTra_ReceiveOrganizerPresences);
+            m_dorroTra.ReceiveOrganizerNotifiers -= new dorroTra.UCEventHandler(m_dorroTra_ReceiveOrganizerNotifiers);
         }
 
         #endregion
@@ -255,9 +261,10 @@ namespace CMUC.Form.Main
                         if (relationInfo.userRelation.Option == "DEP")
                         {
                             // The Organizer_Id is placed inside a Select filter string. If no
-                            // organizer matches, drow is null and the lines below throw, so this
-                            // entry and every later entry in the batch are skipped.
+                            // organizer matches, drow is null and this entry is skipped.
                             DataRow drow = m_dsMaster.Tables[CMUCDataName.Table.MA_ORGANIZER].Select(string.Format("Organizer_Id='{0}'", relationInfo.userRelation.TargetUserId)).FirstOrDefault();
+                            if (drow == null)
+                                continue;
 
                             drowRelationInfos[RelationName.User_View] = drow[OrganizerName.Organizer_Name];
                             drowRelationInfos[RelationName.User_Id] = drow[OrganizerName.Organizer_Id];
@@ -658,6 +665,14 @@ namespace CMUC.Form.Main
 
         private void ReceiveUserRelations(object source, dorroTra.UCEventArgs args)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(delegate
+                {
+                    ReceiveUserRelations(source, args);
+                }));
+                return;
+            }
             try
             {
                 dorroTra.ReceiveUserRelations receiveData = args.eventor as dorroTra.ReceiveUserRelations;
@@ -700,12 +715,8 @@ namespace CMUC.Form.Main
                             m_dsMaster.Tables[CMUCDataName.Table.MA_RELATIONINFO].EndLoadData();
                             PresenceAllGroupMaking();
 
-                            // The delete-group dialog is redrawn only when this handler is called
-                            // off the UI thread. On the UI thread it is skipped.
-                            if (this.InvokeRequired)
-                            {
-                                this.BeginInvoke(new MethodInvoker(frmDeleteGroupDrawDataTable));
-                            }
+                            // The delete-group dialog is redrawn after the groups are rebuilt.
+                            this.BeginInvoke(new MethodInvoker(frmDeleteGroupDrawDataTable));
 
                         }
                         catch (Exception ex)
