@@ -64,7 +64,7 @@ namespace CMUC.Form.Main
                                     // if at least one entry in the batch carries the CALLREJECT
                                     // cause; every other failure code gets the generic
                                     // send-failure dialog.
-                                    var isCallReject = ev.ISMSInfo.Any(ISMS => ISMS.Cause == "CALLREJECT");
+                                    var isCallReject = ev.ISMSInfo != null && ev.ISMSInfo.Any(ISMS => ISMS.Cause == "CALLREJECT");
 
                                     if (isCallReject)
                                     {
