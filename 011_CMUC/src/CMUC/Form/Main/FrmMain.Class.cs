@@ -146,10 +146,9 @@ namespace CMUC.Form.Main
                         row["MasterUserName"] = this.GetUserName(ev.scheduleList[i].master.UserId);
                         row["Label"] = "2";
 
-                        // strList is reused for every schedule, and the row keeps a reference to
-                        // it. Clearing it here also empties the list held by rows stored earlier
-                        // in this loop.
-                        strList.Clear();
+                        // strList is made new for every schedule, because the row keeps a
+                        // reference to it and rows stored earlier in this loop must keep theirs.
+                        strList = new List<string>();
 
 						// [자동완성] - 멤버 중에 자기 이름이 있을 경우 - 대상 스케줄
 						if(ev.scheduleList[i].member != null)
