@@ -668,10 +668,10 @@ namespace CMUC.Form.Main
 
         private void btnSendCompanyEmail_Click(object sender, EventArgs e)
         {
-            // Sends mail to the fax box's text. An empty or whitespace value does nothing.
-            if (string.IsNullOrWhiteSpace(lblOfficeFax.Text)) return;
+            // Sends mail to the e-mail box's text. An empty or whitespace value does nothing.
+            if (string.IsNullOrWhiteSpace(memoCompanyEmail.Text)) return;
 
-            m_mainFrm.EmailProvider.Open(lblOfficeFax.Text.Trim());
+            m_mainFrm.EmailProvider.Open(memoCompanyEmail.Text.Trim());
         }
         #endregion
 
