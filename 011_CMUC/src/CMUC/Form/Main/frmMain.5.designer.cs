@@ -412,7 +412,8 @@ namespace CMUC.Form.Main
                     LOG.Error("ShowQuickMenu Exception", e);
                 }
             }
-            frmQuickMenu.SetSkinButtonVisible(false);
+            if (frmQuickMenu != null)
+                frmQuickMenu.SetSkinButtonVisible(false);
         }
         public void CloseFormQuickMenu()
         {
