@@ -15,11 +15,10 @@ namespace CMUC.Form
         {
           if (message.Msg == WM_PASTE)
                 {
-                    MessageBox.Show("1231231231231231231231");
+                    LogManager.GetLogger(typeof(MyMemoEdit)).Debug("1231231231231231231231");
                 }
 
-            // The base call runs after the message box closes, so the paste still happens once the
-            // pop-up is dismissed.
+            // The base call runs after the paste is logged, so the paste still happens as normal.
             base.WndProc(ref message);
         }
     }
