@@ -6,6 +6,7 @@ using System.Text;
 using System.IO;
 using System.Web;
 using System.Windows.Forms;
+using System.Threading;
 using CMUC.Form.Main;
 using nexusXMPP;
 using log4net;
@@ -306,11 +307,11 @@ namespace CMUC.Form.Notice
                         string getRequestMessage = m_mainFrm.noticeURL + "/ucNoticeReadFlag/" + noticeSenderJid + "/" + notice_id + "/0";
 
                         // The read-flag request field is shared by every caller that marks a
-                        // notice read. A second mark before the first callback ends overwrites it,
-                        // and the first EndGetResponse is then given the wrong request.
+                        // notice read. Each request is passed as the async state, so its callback
+                        // ends that request even if a second mark overwrites the field.
                         readNoticeHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(getRequestMessage);
 
-                        IAsyncResult asynchronousResult = readNoticeHttpWebRequest.BeginGetResponse(new AsyncCallback(ReadNoticeHttpResponseCallback), this);
+                        IAsyncResult asynchronousResult = readNoticeHttpWebRequest.BeginGetResponse(new AsyncCallback(ReadNoticeHttpResponseCallback), readNoticeHttpWebRequest);
 
                         // Marked read locally straight away so the icon clears without waiting for
                         // the server. AcceptChanges keeps the row from showing as modified.
@@ -416,10 +417,13 @@ namespace CMUC.Form.Notice
             {
                 dorroTra.ExceptionLog.Dump(we, "NoticeHttpResponseCallback #1");
             }
+            catch (Exception ex)
+            {
+                dorroTra.ExceptionLog.Dump(ex, "NoticeHttpResponseCallback #1");
+            }
             
             // This block sits outside the first try so the busy flag is cleared even when the
-            // response failed with a WebException. Any other exception type in the first block
-            // skips it, and the flag stays set.
+            // first block failed with an exception.
             try
             {
                 if (null != httpRequestTimer)
@@ -522,7 +526,7 @@ namespace CMUC.Form.Notice
 
                     readNoticeHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(getRequestMessage);
 
-                    IAsyncResult asynchronousResult = readNoticeHttpWebRequest.BeginGetResponse(new AsyncCallback(ReadNoticeHttpResponseCallback), this);
+                    IAsyncResult asynchronousResult = readNoticeHttpWebRequest.BeginGetResponse(new AsyncCallback(ReadNoticeHttpResponseCallback), readNoticeHttpWebRequest);
                 }
             }
             catch (System.Exception ex)
@@ -534,7 +538,8 @@ namespace CMUC.Form.Notice
         {
             try
             {
-                HttpWebResponse httpWebResponse = (HttpWebResponse)readNoticeHttpWebRequest.EndGetResponse(asynchronousResult);
+                HttpWebRequest request = (HttpWebRequest)asynchronousResult.AsyncState;
+                HttpWebResponse httpWebResponse = (HttpWebResponse)request.EndGetResponse(asynchronousResult);
                 FrmNotice.LOG.Debug("FrmNotice ReadNoticeHttpResponseCallback~~~~~~" + httpWebResponse.ResponseUri);
                 asynchronousResult.AsyncWaitHandle.Close();
                 httpWebResponse.Close();
@@ -543,7 +548,7 @@ namespace CMUC.Form.Notice
                 // list, presumably so its unread count follows. This callback runs on a
                 // thread-pool thread.
                 m_mainFrm.RequestNoticeList();
-                readNoticeHttpWebRequest = null;
+                Interlocked.CompareExchange(ref readNoticeHttpWebRequest, null, request);
             }
             catch (System.Net.WebException we)
             {
@@ -734,7 +739,7 @@ namespace CMUC.Form.Notice
 
                         readNoticeHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(getRequestMessage);
 
-                        IAsyncResult asynchronousResult = readNoticeHttpWebRequest.BeginGetResponse(new AsyncCallback(ReadNoticeHttpResponseCallback), this);
+                        IAsyncResult asynchronousResult = readNoticeHttpWebRequest.BeginGetResponse(new AsyncCallback(ReadNoticeHttpResponseCallback), readNoticeHttpWebRequest);
                     }
                 }
             }
@@ -769,7 +774,7 @@ namespace CMUC.Form.Notice
 
                 readNoticeHttpWebRequest = (HttpWebRequest)HttpWebRequest.Create(getRequestMessage);
 
-                IAsyncResult asynchronousResult = readNoticeHttpWebRequest.BeginGetResponse(new AsyncCallback(ReadNoticeHttpResponseCallback), this);
+                IAsyncResult asynchronousResult = readNoticeHttpWebRequest.BeginGetResponse(new AsyncCallback(ReadNoticeHttpResponseCallback), readNoticeHttpWebRequest);
 
                 r[0]["IsReaded"] = "true";
                 r[0].AcceptChanges();
