@@ -466,7 +466,7 @@ namespace CMUC.Form.Schedule
                     {
                         for (int i = 0; i < m_FrmSetAppointmentList.Count(); i++)
                         {
-                            m_FrmSetAppointmentList[0].SetNewAppointment(schedulerControlMain);
+                            m_FrmSetAppointmentList[i].SetNewAppointment(schedulerControlMain);
                         }
 
                     }
@@ -1305,6 +1305,14 @@ namespace CMUC.Form.Schedule
             catch (Exception ee)
             {
                 LOG.Error("googleBGWorker_RunWorkerCompleted Exception", ee);
+            }
+            finally
+            {
+                if (googleBGWorker != null)
+                {
+                    googleBGWorker.Dispose();
+                    googleBGWorker = null;
+                }
             }
         }
 
