@@ -489,7 +489,7 @@ namespace CMUC.Form.Schedule
 
             // Only digits, Backspace and Delete get through. Every other character is swallowed
             // here, so pasted or typed letters never reach the minute box.
-            if ((e.KeyChar != Convert.ToChar(Keys.Back)) && (e.KeyChar != Convert.ToChar(Keys.Delete)) && ((e.KeyChar < '0') || (e.KeyChar > '9')))
+            if ((e.KeyChar != Convert.ToChar(Keys.Back)) && (e.KeyChar != (char)127) && ((e.KeyChar < '0') || (e.KeyChar > '9')))
             {
                 e.Handled = true;
                 return;
@@ -515,7 +515,7 @@ namespace CMUC.Form.Schedule
         {
             TextEdit editor = (TextEdit)sender;
 
-            if ((e.KeyChar != Convert.ToChar(Keys.Back)) && (e.KeyChar != Convert.ToChar(Keys.Delete)) && ((e.KeyChar < '0') || (e.KeyChar > '9')))
+            if ((e.KeyChar != Convert.ToChar(Keys.Back)) && (e.KeyChar != (char)127) && ((e.KeyChar < '0') || (e.KeyChar > '9')))
             {
                 e.Handled = true;
                 return;
