@@ -270,7 +270,8 @@ namespace CMUC.Form.Schedule
                 }
                 catch (Exception ex)
                 {
-                    LOG.Error("CMUC_LogOut Exception", ex);
+                    LOG.Error("RequestScheduler Exception", ex);
+                    MessageBox.Show(m_mainFrm.m_msg_main_scheduler_0010, MultiLanguageUtil.m_ResourceManager.GetString("text_notice"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
                 finally
