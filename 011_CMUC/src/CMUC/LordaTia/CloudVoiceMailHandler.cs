@@ -13,6 +13,7 @@ namespace CMUC.LordaTia
 {
     class CloudVoiceMailHandler
     {
+        [ThreadStatic]
         static HttpWebRequest httpWebRequest = null;
         private string cloudUrl;
         private string userId;
@@ -94,16 +95,17 @@ namespace CMUC.LordaTia
             newStream.Close();
 
             IAsyncResult result = (IAsyncResult)httpWebRequest.BeginGetResponse(new AsyncCallback(HttpResponseForOtpGet),
-                           this);
+                           Tuple.Create(this, httpWebRequest));
         }
 
         private static void HttpResponseForOtpGet(IAsyncResult asynchronousResult)
         {
             try
             {
-                CloudVoiceMailHandler httpMsgControl = (CloudVoiceMailHandler)asynchronousResult.AsyncState;
+                Tuple<CloudVoiceMailHandler, HttpWebRequest> state = (Tuple<CloudVoiceMailHandler, HttpWebRequest>)asynchronousResult.AsyncState;
+                CloudVoiceMailHandler httpMsgControl = state.Item1;
                 //진행중인 요청에 대한 응답을 처리함(비동기)
-                HttpWebResponse webResponse = (HttpWebResponse)httpWebRequest.EndGetResponse(asynchronousResult);
+                HttpWebResponse webResponse = (HttpWebResponse)state.Item2.EndGetResponse(asynchronousResult);
 
                 //응답 수신 스트림
                 Stream streamResponse = webResponse.GetResponseStream();     //수신 스트림 가져옴
@@ -211,16 +213,17 @@ namespace CMUC.LordaTia
             newStream.Close();
 
             IAsyncResult result = (IAsyncResult)httpWebRequest.BeginGetResponse(new AsyncCallback(HttpResponseForAuthentification),
-                           this);
+                           Tuple.Create(this, httpWebRequest));
         }
 
         private static void HttpResponseForAuthentification(IAsyncResult asynchronousResult)
         {
             try
             {
-                CloudVoiceMailHandler httpMsgControl = (CloudVoiceMailHandler)asynchronousResult.AsyncState;
+                Tuple<CloudVoiceMailHandler, HttpWebRequest> state = (Tuple<CloudVoiceMailHandler, HttpWebRequest>)asynchronousResult.AsyncState;
+                CloudVoiceMailHandler httpMsgControl = state.Item1;
                 //진행중인 요청에 대한 응답을 처리함(비동기)
-                HttpWebResponse webResponse = (HttpWebResponse)httpWebRequest.EndGetResponse(asynchronousResult);
+                HttpWebResponse webResponse = (HttpWebResponse)state.Item2.EndGetResponse(asynchronousResult);
 
                 //응답 수신 스트림
                 Stream streamResponse = webResponse.GetResponseStream();     //수신 스트림 가져옴
