@@ -155,6 +155,11 @@ namespace CMUC.Net.ChatFile {
                 asyncResult = request.BeginGetResponse((requestIR) => {
                     try {
                         var response = request.EndGetResponse(requestIR) as HttpWebResponse;
+                        if (cancel) {
+                            // Cancel already reported Finished before the response arrived.
+                            response.Close();
+                            return;
+                        }
                         var contentLength = response.ContentLength;
 
                         // A missing Content-Length (-1) is taken to mean the server replied with
@@ -177,9 +182,12 @@ namespace CMUC.Net.ChatFile {
                             var totalBytes = 0;
                             var buffer = new Byte[BUFFER_SIZE];
                             // Stops when the byte count reaches Content-Length; a stream that ends
-                            // early returns 0 bytes each time, so the loop keeps running.
+                            // early is reported as an error.
                             while (contentLength > totalBytes) {
                                 var bytes = remoteStream.Read(buffer, 0, buffer.Length);
+                                if (bytes == 0) {
+                                    throw new EndOfStreamException();
+                                }
                                 totalBytes += bytes;
                                 localStream.Write(buffer, 0, bytes);
 
@@ -215,7 +223,9 @@ namespace CMUC.Net.ChatFile {
                     }
                     catch (Exception e) {
                         dorroTra.ExceptionLog.Dump(e, "Execute");
-                        if (ChatFileTransferFinished != null) {
+                        // Skipped if a cancel was already reported, e.g. when the request fails
+                        // after Cancel, so Finished is not raised twice for that case.
+                        if (!cancel && ChatFileTransferFinished != null) {
                             // Errors are reported as cancelled, with the exception attached.
                             cancel = true;
                             ChatFileTransferFinished(this, new ChatFileTransferFinishedEventArgs(this, cancel, e));
