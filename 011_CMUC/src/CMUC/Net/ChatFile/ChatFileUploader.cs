@@ -176,6 +176,7 @@ namespace CMUC.Net.ChatFile
 
                 this.asyncResult = request.BeginGetRequestStream(requestIR =>
                     {
+                        bool reported = false;
                         try
                         {
                             using (Stream requestStream = request.EndGetRequestStream(requestIR) as Stream)
@@ -197,7 +198,11 @@ namespace CMUC.Net.ChatFile
                                 if (WriteFileDataToStream(localFileInfo, requestStream, ref totalFileWriteBytes, localFileInfo.Length, ref ex) == false)
                                 {
                                     this.cancel = true;
-                                    this.ChatFileTransferFinished(this, new ChatFileTransferFinishedEventArgs(this, this.cancel, ex));
+                                    reported = true;
+                                    if (ex != null && this.ChatFileTransferFinished != null)
+                                    {
+                                        this.ChatFileTransferFinished(this, new ChatFileTransferFinishedEventArgs(this, this.cancel, ex));
+                                    }
                                     return;
                                 }
                                 // totalFileWriteBytes counts only file bytes, so it is added to
@@ -271,7 +276,7 @@ namespace CMUC.Net.ChatFile
                         catch (Exception ex)
                         {
                             dorroTra.ExceptionLog.Dump(ex, "BeginGetRequestStream Exception");
-                            if (this.ChatFileTransferFinished != null)
+                            if (reported == false && this.ChatFileTransferFinished != null)
                             {
                                 this.cancel = true;
                                 this.ChatFileTransferFinished(this, new ChatFileTransferFinishedEventArgs(this, this.cancel, ex));
