@@ -54,8 +54,8 @@ namespace CMUC.Net.Sip
             {
                 if (string.IsNullOrWhiteSpace(ServerAddress))
                     return null;
-                else
-                    return new Uri(ServerAddress);
+                Uri uri;
+                return Uri.TryCreate(ServerAddress, UriKind.Absolute, out uri) ? uri : null;
             }
         }
 
@@ -93,7 +93,7 @@ namespace CMUC.Net.Sip
                 //HTTPS
                 if (BaseUri.Scheme == "https")
                 {
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                    ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
                     //ERROR: 1005 - 언트러스티드루팅(UnTrusted Root): Remote Certificate Authentication Error 발생하면서 다운로드 안 됨
                     string serverHost = BaseUri.Host;
                     ServicePointManager.ServerCertificateValidationCallback =
