@@ -349,7 +349,7 @@ namespace CMUC.Form.Common
 
 
 			//ini 파일에서 사용자 카메라 정보 읽기
-			string INI_NUM = iniControl.get_userOptionString("USER_INFO", "SELECT_CAMERA", "0", frmMain.userOptionINI_path);
+			string INI_NUM = frmMain != null ? iniControl.get_userOptionString("USER_INFO", "SELECT_CAMERA", "0", frmMain.userOptionINI_path) : "0";
 
 			//스트링 형을 int형으로 바꾸기
 			int iSelect_cam_Value = int.Parse(INI_NUM);
@@ -542,7 +542,8 @@ namespace CMUC.Form.Common
 
 				// Release COM objects
 				Marshal.FreeCoTaskMem(caGUID.pElems);
-				Marshal.ReleaseComObject(pProp);
+				if (!ReferenceEquals(dev, TheDevice))
+					Marshal.ReleaseComObject(pProp);
 
 				// QueryFilterInfo adds a reference to the graph when the filter belongs to one, so
 				// that reference is released here.
