@@ -538,9 +538,9 @@ namespace CMUC.Form.Common
 
                     this.TabPageOutlookControl.PageVisible = true;
 
-                    // This branch needs frmMain. When it is null, the dereference throws and the
-                    // outer catch ends the load.
-                    if (frmMain.m_frmLogin.termsService.Terms2 == null)
+                    // The terms come from the main form's login; without a main form the privacy
+                    // tab stays hidden.
+                    if (frmMain == null || frmMain.m_frmLogin.termsService.Terms2 == null)
                     {
                         this.TapPageInfoPolicy.PageVisible = false;
                     }
@@ -555,7 +555,7 @@ namespace CMUC.Form.Common
                 //init shortcut key list
                 cbSelectMode.SelectedIndex = 0;
 
-                string checkShortcutKey = iniControl.get_userOptionString("CALL_INFO", "chkCallEndAlert", "false", frmMain.userOptionINI_path);
+                string checkShortcutKey = frmMain != null ? iniControl.get_userOptionString("CALL_INFO", "chkCallEndAlert", "false", frmMain.userOptionINI_path) : "false";
                 if (checkShortcutKey == "true")
                 {
                     chkCallEndAlert.Checked = true;
