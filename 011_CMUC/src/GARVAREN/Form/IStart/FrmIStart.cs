@@ -52,8 +52,8 @@ namespace CMUC.Form.IStart
 
                 if (dRowCheck.Length > 0)
                 {
-                    // When the row already exists, the method returns while BeginLoadData is still
-                    // in effect. The matching EndLoadData call is reached only on the add path.
+                    // When the row already exists, load mode is ended before the method returns.
+                    dt_iStartEntry.EndLoadData();
                     return false;
                 }
                 else
