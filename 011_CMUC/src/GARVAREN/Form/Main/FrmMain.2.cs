@@ -214,9 +214,8 @@ namespace CMUC.Form.Main
                         {
                             LOG.Fatal("LoginToSipServer on TLS isInitial=" + isInitial);
 
-                            // On the TLS path only the initial login unregisters first; this
-                            // branch never calls sipRegister, and it returns true whatever the
-                            // certificate result was.
+                            // On the TLS path the initial login only unregisters and reports
+                            // success; later calls register with the computed expiry.
                             if (isInitial)
                             {
                                 LOG.Fatal("Nexus Lib LoginToSipServer before InitialiUnregister on TLS");
@@ -224,13 +223,16 @@ namespace CMUC.Form.Main
                                 this.InitialiUnregister(serverIP, serverInfo);
 
                                 LOG.Fatal("Nexus Lib LoginToSipServer after InitialiUnregister on TLS");
+                                return true;
                             }
+                            return this.sipRegister(serverIP, expires, serverInfo);
                         }
                         else
                         {
                             LOG.Fatal("TlsCertificate Fail Result -> " + result.ToString());
 
                             MessageBox.Show(m_msg_main_sip_tls_0001, m_msg_main_title_info, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return false;
                         }
                     }
                     else
