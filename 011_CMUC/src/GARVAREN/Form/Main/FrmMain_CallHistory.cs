@@ -108,7 +108,7 @@ namespace CMUC.Form.Main
                                    row2
                                };
                     var userIds = from b in rows
-                                  where (b.row1.Field<string>("Ipphone_Num") == otherParty && b.row1.Field<string>("Mpphone_Num") == otherParty && b.row1.Field<string>("Ldphone_Num") == otherParty && b.row2.Field<string>("Ldphone_Num") == otherParty)
+                                  where (b.row1.Field<string>("Ipphone_Num") == otherParty || b.row1.Field<string>("Mpphone_Num") == otherParty || b.row1.Field<string>("Ldphone_Num") == otherParty || b.row2.Field<string>("Ldphone_Num") == otherParty)
                                   select b.row1.Field<string>("User_Id");
                     if (userIds != null)
                     {
