@@ -594,7 +594,7 @@ namespace MyChatXtraGrid
                             // the tail ends paddingX before the cell's right edge. With the cell
                             // at X 0, width 400 and a 200 px span, startBounds.X becomes 190 and
                             // the tail ends at 390.
-                            startBounds.Offset((eventArgs.Bounds.X + (eventArgs.Bounds.Width - width)) - paddingX, paddingY);
+                            startBounds.Offset((eventArgs.Bounds.Width - width) - paddingX, paddingY);
                         }
                         else
                         {
@@ -683,10 +683,12 @@ namespace MyChatXtraGrid
 
                             if (string.IsNullOrEmpty(linkText))
                             {
-                                System.Drawing.SolidBrush brush1 = new System.Drawing.SolidBrush(frmIStart.chatTextBrush.Color);
-                                font = frmIStart.chatTextFont;
-                                brush = brush1;
-                                eventArgs.Cache.DrawString(this.textStr, font, brush, bounds, eventArgs.Appearance.GetStringFormat());
+                                using (System.Drawing.SolidBrush brush1 = new System.Drawing.SolidBrush(frmIStart.chatTextBrush.Color))
+                                {
+                                    font = frmIStart.chatTextFont;
+                                    brush = brush1;
+                                    eventArgs.Cache.DrawString(this.textStr, font, brush, bounds, eventArgs.Appearance.GetStringFormat());
+                                }
                             }
                             else
                             {
