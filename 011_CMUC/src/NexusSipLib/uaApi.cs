@@ -33,6 +33,7 @@ namespace NexusSipLib
             public sbyte channels;          /* Only relevant to audio. should be 0 for all other media. */
             public sbyte ptime;             /* The packet time length (per channel). */
         }
+        private audio audioFields;
 
         /* Video specific fields */
         private struct video
@@ -41,6 +42,7 @@ namespace NexusSipLib
             uint height;
             uint fps;
         }
+        private video videoFields;
     };
 
     #endregion
