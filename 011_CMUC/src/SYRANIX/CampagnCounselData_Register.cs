@@ -587,10 +587,10 @@ namespace SYRANIX
         string name;
         char autoset;
         /// <summary>
-        /// Declared as a single char while the attribute asks for a 2000-character inline string.
+        /// Declared as a string held as a 2000-character inline buffer.
         /// </summary>
         [MarshalAs(UnmanagedType.ByValTStr, SizeConst = (2000))]
-        char skill;
+        string skill;
     };
     public struct ctmpAgentReadyGet_rtn
     {
