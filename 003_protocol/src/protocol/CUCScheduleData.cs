@@ -23,6 +23,7 @@ namespace protocol
 			foreach(System.Xml.XmlNode node in parseEl.ChildNodes)
 			{
 				System.Xml.XmlElement temp = node as System.Xml.XmlElement;
+				if (temp == null) continue;
 
 				switch (temp.Name)
 				{
@@ -125,6 +126,7 @@ namespace protocol
 			foreach(System.Xml.XmlNode node in parseEl.ChildNodes)
 			{
 				System.Xml.XmlElement temp = node as System.Xml.XmlElement;
+				if (temp == null) continue;
 
 				switch (temp.Name)
 				{
@@ -181,6 +183,7 @@ namespace protocol
 			foreach(System.Xml.XmlNode node in parseEl.ChildNodes)
 			{
 				System.Xml.XmlElement temp = node as System.Xml.XmlElement;
+				if (temp == null) continue;
 
 				switch (temp.Name)
 				{
@@ -339,6 +342,7 @@ namespace protocol
 			foreach(System.Xml.XmlNode node in parseEl.ChildNodes)
 			{
 				System.Xml.XmlElement temp = node as System.Xml.XmlElement;
+				if (temp == null) continue;
 
 				switch (temp.Name)
 				{
