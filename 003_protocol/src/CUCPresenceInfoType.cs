@@ -19,6 +19,7 @@ public class CUCPresenceInfoType : protocol.CUCTypeElement
         foreach (System.Xml.XmlNode node in parseEl.ChildNodes)
         {
             System.Xml.XmlElement temp = node as System.Xml.XmlElement;
+            if (temp == null) continue;
 
 			switch (temp.Name)
 			{
