@@ -6,7 +6,11 @@ namespace dorroTra
     {
         public RequestSchedule(Connection con, string[] parm, string[] parm2 = null, string param3 = "", string param4 = "")
         {
-            if (parm.Length < 2) return;
+            if (parm.Length < 2)
+            {
+                requestStatus = "Request Error";
+                return;
+            }
 
             connect = con;
             m_verb = parm[0];
