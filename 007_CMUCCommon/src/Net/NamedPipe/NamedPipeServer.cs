@@ -114,17 +114,22 @@ namespace CMUC.Common.Net.NamedPipe
 
                 // 명령어의 데이터 크기 읽기
                 var dataSizeBytes = new byte[4];
+                int count;
+                readBytes = 0;
                 do
                 {
-                    readBytes = namedPipeServerStream.Read(dataSizeBytes, 0, dataSizeBytes.Length);
-                } while (readBytes > 0 && readBytes < dataSizeBytes.Length);
+                    count = namedPipeServerStream.Read(dataSizeBytes, readBytes, dataSizeBytes.Length - readBytes);
+                    readBytes += count;
+                } while (count > 0 && readBytes < dataSizeBytes.Length);
 
                 // 명령어의 데이터 읽기
                 var dataBytes = new byte[BitConverter.ToInt32(dataSizeBytes, 0)];
+                readBytes = 0;
                 do
                 {
-                    readBytes = namedPipeServerStream.Read(dataBytes, 0, dataBytes.Length);
-                } while (readBytes > 0 && readBytes < dataBytes.Length);
+                    count = namedPipeServerStream.Read(dataBytes, readBytes, dataBytes.Length - readBytes);
+                    readBytes += count;
+                } while (count > 0 && readBytes < dataBytes.Length);
 
                 // 새 외부 명령 받음 이벤트 호출
                 if(NamedPipeCommandReceived != null)
