@@ -72,6 +72,18 @@ public class PresenceListTests : IDisposable
     }
 
     [Fact]
+    public void GroupWithPhotoAndVideoOffHidesThePhotoAndVideoColumnsOnly()
+    {
+        var group = list.AddGroupPresence("Friends", "uuid-Friends", RelationTable(), "0", "0");
+        var view = (AdvBandedGridView)GridOf(group).MainView;
+
+        Assert.False(view.Columns["colPhoto"].Visible);
+        Assert.False(view.Columns["colIcon2"].Visible);
+        Assert.True(view.Columns["colMiniColor"].Visible && view.Columns["colMiniColor"].Width > 0);
+        Assert.True(view.Columns["colIcon1"].Visible && view.Columns["colIcon1"].Width > 0);
+    }
+
+    [Fact]
     public void PresenceChangeShowsOnTheUsersRow()
     {
         var grid = GridOf(AddGroup("Friends", "user1", "user2"));
