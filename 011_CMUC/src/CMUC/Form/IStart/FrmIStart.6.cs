@@ -427,7 +427,7 @@ namespace CMUC.Form.IStart
             switch (inviteEventTypes)
             {
                 case global::NexusSipLib.RvSipCallLegState.RVSIP_CALL_LEG_STATE_CONNECTED:
-                    LOG.Debug("++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++2->" + this.SessionCurrent.Id);
+                    LOG.Debug("++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++++2->" + (this.SessionCurrent != null ? this.SessionCurrent.Id.ToString() : string.Empty));
 
                     this.btnCallAnswer.SetBackImage = global::CMUC.Properties.Resources.call_answer_btn;
                     SetSkinButtonStatus(btnCallAnswer, false);
