@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BrabeVan;
+using CMUC.Class.Common;
 using CMUC.Form.IStart;
 using CMUC.Form.Main;
 using CMUC.Services.Impl;
@@ -63,6 +64,8 @@ namespace UCE.Tests
             WaitFor(() => form.IsCallConnected);
             Handler("btnCallHangup_MouseClick").Invoke(form, new object[] { form, null });
             WaitFor(() => form.SessionCurrent == null);
+            // The call kept the screen and the system awake; its end lets them sleep again.
+            Assert.True(SleepModeControl.isAllowSleepMode);
 
             form.m_frmMain.ctiService.CloseServer();
         }
@@ -84,8 +87,12 @@ namespace UCE.Tests
             WaitFor(() => form.SessionCurrent != null);
             Assert.Equal(0, NexusSipLibApi.nexusApiAcceptCall((int)form.SessionCurrent.Id + 1));
             WaitFor(() => form.IsCallConnected);
+            // The call's state line, set while the call rings and lasts, goes blank once it ends.
+            Control callInfo = (Control)typeof(FrmIStart).GetField("labelCallInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            Assert.NotEqual(string.Empty, callInfo.Text);
             Handler("btnCallHangup_MouseClick").Invoke(form, new object[] { form, null });
             WaitFor(() => form.SessionCurrent == null);
+            Assert.Equal(string.Empty, callInfo.Text);
 
             registration.UnRegister();
         }
