@@ -227,8 +227,8 @@ namespace CMUC.Form.Main
             switch (position)
             {
                 case ScreenPositionEnum.SCREEN_RELATIVE:
-                    location.X = x + offset.X;
-                    location.Y = y + offset.Y;
+                    location.X = x;
+                    location.Y = y;
                     break;
 
                 case ScreenPositionEnum.SCREEN_LEFT_TOP:
@@ -286,9 +286,8 @@ namespace CMUC.Form.Main
                     break;
             }
 
-            // The offset is added after the position switch. SCREEN_RELATIVE therefore receives it
-            // twice. Example: the offset (-160, 50) moves the form by (-320, 100) from the main
-            // window.
+            // The offset is added once, after the position switch. Example: the offset (-160, 50)
+            // moves the form by (-160, 50) from the main window.
             location.X += offset.X;
             location.Y += offset.Y;
 
