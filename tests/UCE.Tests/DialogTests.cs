@@ -165,6 +165,24 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void ServerAddressFromTheCustomerListWithNoPick_IsRefused()
+        {
+            Ini("set_iniProfileString", "SERVERIP", "10.0.0.9");
+            Ini("set_iniProfileStringINI", "IsIxneFen", "1", "Customize");
+            Ini("set_iniProfileStringINI", "IsServerName", "Seoul,Busan", "Customize");
+            Ini("set_iniProfileStringINI", "IsServerIp", "10.0.0.1,10.0.0.2", "Customize");
+            FrmServerIpSetting form = new FrmServerIpSetting("login", null);
+            // What Load puts in the hidden box: the saved address, which no list entry holds.
+            Field<Control>(form, "textEditIPInfo").Text = "10.0.0.9";
+            Field<Control>(form, "textEditPortInfo").Text = "5222";
+
+            List<string> shown = Answering(() => Call(form, "save_Click", null, EventArgs.Empty));
+
+            Assert.Single(shown);
+            Assert.Equal("10.0.0.9", Ini("get_iniProfileString", "SERVERIP", ""));
+        }
+
+        [Fact]
         public void Options_AreSavedAndReadBackOnReopening()
         {
             FrmOption form = new FrmOption(null, main);
