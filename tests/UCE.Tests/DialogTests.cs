@@ -217,6 +217,19 @@ namespace UCE.Tests
             Assert.Equal(keys, boxes.Select(b => Field<Control>(form, b).Text));
         }
 
+        [Fact]
+        public void OptionsOpenedFromTheLoginWindow_AreLoaded()
+        {
+            Ini("set_iniProfileString", "USE_CRM_POPUP", "1");
+            FrmOption form = new FrmOption(null, null);
+
+            Answering(() => Call(form, "FrmOption_Load", form, EventArgs.Empty));
+
+            // The last steps of the load: the shortcut key list and the CRM settings.
+            Assert.Equal(0, Field<DevExpress.XtraEditors.ComboBoxEdit>(form, "cbSelectMode").SelectedIndex);
+            Assert.True(Field<DevExpress.XtraEditors.CheckEdit>(form, "chkUseCRMPopUp").Checked);
+        }
+
         private FrmOption PasswordTab(string current, string changed)
         {
             Ini("set_iniProfileString", "UCE_LOGINPASSWORD", "pass1".ToAesEncryptString("AES_KEY_PLACEHOLDER"));
