@@ -793,6 +793,25 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void StorageBox_DeletesTheSelectedISmsNote()
+        {
+            MemoryAppender requests = Requests();
+            string uuid = ReceivedNote();
+            FrmStorage form = new FrmStorage(main);
+            Call(form, "sbtiSMS_MouseClick", null, null);
+            DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView view = (DevExpress.XtraGrid.Views.BandedGrid.AdvBandedGridView)Field<DevExpress.XtraGrid.GridControl>(form, "gridControlStorage").MainView;
+            view.SelectRow(Enumerable.Range(0, view.DataRowCount).First(h => view.GetDataRow(h)["datFileName"].ToString() == uuid));
+            DevExpress.XtraBars.BarItem delete = Field<DevExpress.XtraBars.BarItem>(form, "PopUpBtnItem_SelectedDelete");
+            delete.Tag = view;
+
+            Answering(() => Call(form, "PopUpBtnItem_SelectedDelete_ItemClick", delete, new DevExpress.XtraBars.ItemClickEventArgs(delete, null)), DialogResult.Yes);
+
+            string sent = Sent(requests, "ucISMS");
+            Assert.Contains("delete", sent);
+            Assert.Contains(uuid, sent);
+        }
+
+        [Fact]
         public void ContactsImportedFromExcel_LeaveOutRowsWithoutAPhone()
         {
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
