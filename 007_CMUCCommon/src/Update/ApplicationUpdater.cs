@@ -47,7 +47,7 @@ namespace CMUC.Common.Update
             string urlFormat = string.Empty;
             if (WebRequestKind.Equals("https"))
             {
-                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
             }
             urlFormat = WebRequestKind+"://{0}:" + WebRequestPort +string.Format(VersionUrlFormat, CurrentVersion);
             var updateCheckUri = new Uri(string.Format(urlFormat, ServerAddress));
@@ -89,7 +89,7 @@ namespace CMUC.Common.Update
             {
                 if (WebRequestKind.Equals("https"))
                 {
-                    ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls;
+                    ServicePointManager.SecurityProtocol |= SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
                 }
                 client = new WebClient();
                 client.DownloadProgressChanged += client_DownloadProgressChanged;
