@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
@@ -10,6 +12,7 @@ using System.Windows.Forms;
 using CMUC.DefineClass.Userinfo;
 using CMUC.Form.IStart;
 using CMUC.Form.Main;
+using CMUC.Net.ChatFile;
 using CMUC.Services.Impl;
 using dorroTra;
 using log4net.Appender;
@@ -307,6 +310,90 @@ namespace UCE.Tests
             }
             Assert.Equal("the plan", File.ReadAllText(line.LocalFilePath));
             receiver.Hide();
+        }
+
+        /// <summary>
+        /// A web server for one request: it reads the request, waits until answer is true, then sends
+        /// the head and body given and closes the connection. Returns the service URL.
+        /// </summary>
+        private static string OneReply(string head, string body, Func<bool> answer)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                {
+                    string request = "";
+                    byte[] buffer = new byte[4096];
+                    while (!request.Contains("\r\n\r\n"))
+                        request += System.Text.Encoding.ASCII.GetString(buffer, 0, stream.Read(buffer, 0, buffer.Length));
+                    for (int i = 0; i < 100 && !answer(); i++)
+                        Thread.Sleep(100);
+                    byte[] reply = System.Text.Encoding.ASCII.GetBytes(head + "\r\n\r\n" + body);
+                    stream.Write(reply, 0, reply.Length);
+                }
+                listener.Stop();
+            }) { IsBackground = true }.Start();
+            return "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port + "/chatfile/";
+        }
+
+        private static List<ChatFileTransferFinishedEventArgs> Finishes(ChatFileTransferServiceImpl service)
+        {
+            List<ChatFileTransferFinishedEventArgs> finishes = new List<ChatFileTransferFinishedEventArgs>();
+            service.ChatFileTransferFinished += (s, e) => { lock (finishes) finishes.Add(e); };
+            return finishes;
+        }
+
+        [Fact]
+        public void FileCutShortByTheServer_EndsTheDownloadWithAnError()
+        {
+            ChatFileTransferServiceImpl service = new ChatFileTransferServiceImpl();
+            List<ChatFileTransferFinishedEventArgs> finishes = Finishes(service);
+            // The server closes the connection after 8 of the 100 bytes its header announces.
+            service.SetUrlInfo(OneReply("HTTP/1.1 200 OK\r\nContent-Length: 100", "the plan", () => true), null);
+
+            service.Download("d-1", "f-1", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "-plan.txt"), "me", "1.1", "you", "chat");
+            for (int i = 0; i < 100 && finishes.Count == 0; i++)
+                Thread.Sleep(100);
+
+            Assert.NotNull(finishes.Single().Exception);
+            Assert.Empty(service.ChatFileTransferList);
+        }
+
+        [Fact]
+        public void DownloadCancelledBeforeTheReply_FinishesOnce()
+        {
+            ChatFileTransferServiceImpl service = new ChatFileTransferServiceImpl();
+            List<ChatFileTransferFinishedEventArgs> finishes = Finishes(service);
+            // The server answers only once the cancel has been reported.
+            service.SetUrlInfo(OneReply("HTTP/1.1 200 OK\r\nContent-Length: 8", "the plan", () => finishes.Count > 0), null);
+
+            service.Download("d-2", "f-2", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "-plan.txt"), "me", "1.1", "you", "chat");
+            service.Cancel("d-2");
+            Thread.Sleep(2000);
+
+            Assert.True(finishes.Single().IsCancel);
+        }
+
+        [Fact]
+        public void UploadCancelled_FinishesOnce()
+        {
+            ChatFileTransferServiceImpl service = new ChatFileTransferServiceImpl();
+            List<ChatFileTransferFinishedEventArgs> finishes = Finishes(service);
+            service.SetUrlInfo("http://127.0.0.1:9443/chatfile", null);
+            // The user cancels at the first progress report; the file is longer than one buffer.
+            service.ChatFileTransferring += (s, e) => service.Cancel(e.ChatFileTransfer.InvokeId);
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + "-photo.jpg");
+            File.WriteAllBytes(file, new byte[1000000]);
+
+            service.Upload("u-1", file, "me", "1.1", "chat");
+            for (int i = 0; i < 100 && finishes.Count == 0; i++)
+                Thread.Sleep(100);
+            Thread.Sleep(2000);
+
+            Assert.True(finishes.Single().IsCancel);
         }
     }
 }
