@@ -556,8 +556,10 @@ namespace CMUC.Form.Main
         {
             string userImgPath = "";
             // The upload base path comes from the MA_MEDIAINFO row with Media_Id 0 and Media_Type
-            // 10, column "NewUser".
-            string newUserImagePath = m_mainFrm.m_dsMaster.Tables["MA_MEDIAINFO"].AsEnumerable().FirstOrDefault(R => R.Field<int>("Media_Id").Equals(0) && R.Field<int>("Media_Type").Equals(10)).Field<string>("NewUser");
+            // 10, column "NewUser"; without that row there is nowhere to upload to.
+            DataRow drNewUser = m_mainFrm.m_dsMaster.Tables["MA_MEDIAINFO"].AsEnumerable().FirstOrDefault(R => R.Field<int>("Media_Id").Equals(0) && R.Field<int>("Media_Type").Equals(10));
+            if (drNewUser == null) return;
+            string newUserImagePath = drNewUser.Field<string>("NewUser");
 
             if (newUserImagePath != "")
                 userImgPath = newUserImagePath;
