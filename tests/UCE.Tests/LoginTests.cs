@@ -61,6 +61,26 @@ namespace UCE.Tests
         }
 
         /// <summary>
+        /// A login with the password saved but no automatic login (as a link's login starts UCE.exe) keeps the
+        /// password saved for the next start.
+        /// </summary>
+        [Fact]
+        public void LoginWithoutAutomaticLoginKeepsThePasswordSaved()
+        {
+            fixture.WriteSetup();
+            File.Delete(fixture.LogFile);
+            using (Process uce = Process.Start(new ProcessStartInfo("mono", "UCE.exe /id:" + SeededUserId + " /pw:" + SeededUserPassword)
+                { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false }))
+            {
+                WaitForLog(MainWindowShown);
+                if (!uce.HasExited)
+                    uce.Kill();
+            }
+            Assert.Contains(MainWindowShown, fixture.ReadLog());
+            Assert.Contains("SAVEPASSWORD=1", File.ReadAllText(Path.Combine(fixture.RootFolder, "INI", "setup.ini")));
+        }
+
+        /// <summary>
         /// A ucecall link given to a second launcher while the first one's UCE shows its login window reaches that
         /// window over the named pipe, and it logs in as the link's user.
         /// </summary>
