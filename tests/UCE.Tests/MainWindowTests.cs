@@ -119,6 +119,25 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void FavouritesListedWithADepartmentNoLongerInTheOrganizer_KeepsTheOtherEntries()
+        {
+            FrmMain main = NewMainWindow();
+            ReceiveUserRelationInfos ev = GroupCreated("r-2", "Team");
+            ev.Reply.ReplyCode = "0";
+            ReceiveUserRelationInfos.ucUserRelationInfo department = new ReceiveUserRelationInfos.ucUserRelationInfo();
+            department.userRelation.UUID = "r-1";
+            department.userRelation.UserId = "user1";
+            department.userRelation.TargetUserId = "9.9";
+            department.userRelation.GroupName = "Team";
+            department.userRelation.Option = "DEP";
+            ev.UserRelationInfos.userRelationInfo = new[] { department, ev.UserRelationInfos.userRelationInfo[0] };
+
+            Call(main, "ReceiveUserRelationInfos", null, new UCEventArgs(ev));
+
+            Assert.Equal(new[] { "user2" }, main.m_dsMaster.Tables["MA_RELATIONINFO"].Rows.Cast<DataRow>().Select(R => R["Relation_TargetUserId"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void MemberMovedToAnotherGroup_ChangesItsGroup()
         {
             FrmMain main = NewMainWindow();
