@@ -160,6 +160,28 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void PrivateContactsAddedWithOneAlreadyInFavourites_AddOnlyTheNewOne()
+        {
+            FrmMain main = NewMainWindow();
+            string privateGroup = MultiLanguageUtil.m_ResourceManager.GetString("text_dir_private");
+            foreach (string key in new[] { "k1", "k2" })
+            {
+                DataRow contact = main.m_dsMaster.Tables["ucAddressBookType_Private"].NewRow();
+                contact["Key"] = key;
+                contact["Name"] = "Contact " + key;
+                contact["MobilePhone"] = "";
+                contact["ThumbNailURI"] = "";
+                contact["User_Name_Hangle_Initial"] = "";
+                main.m_dsMaster.Tables["ucAddressBookType_Private"].Rows.Add(contact);
+            }
+            main.AddressBooksAddPresence(new System.Collections.Generic.List<string> { "k1" }, privateGroup);
+
+            main.AddressBooksAddPresence(new System.Collections.Generic.List<string> { "k1", "k2" }, privateGroup);
+
+            Assert.Equal(new[] { "$PrivateAddr_k1", "$PrivateAddr_k2" }, main.m_dsMaster.Tables["MA_RELATIONINFO"].Rows.Cast<DataRow>().Select(R => R["User_Id"].ToString()).ToArray());
+        }
+
+        [Fact]
         public void PresenceOfAnotherUser_IsShown()
         {
             FrmMain main = NewMainWindow();
