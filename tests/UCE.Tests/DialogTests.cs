@@ -814,25 +814,11 @@ namespace UCE.Tests
         [Fact]
         public void ContactsImportedFromExcel_LeaveOutRowsWithoutAPhone()
         {
-            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
-            NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook();
-            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("contacts");
-            string[][] lines =
-            {
+            FrmOption form = ExcelLoaded(
                 new[] { "Name", "Company", "OrganizerName", "Position", "MobilePhone", "OfficePhone", "FaxNumber", "HomePhone", "OfficeAddress", "HomeAddress", "Email" },
                 new[] { "Kim", "UCE", "Sales", "Staff", "010-1234-5678", "", "", "", "", "", "kim@uce.example" },
-                new[] { "Lee", "UCE", "Sales", "Staff", "", "", "", "", "", "", "lee@uce.example" },
-            };
-            for (int r = 0; r < lines.Length; r++)
-                for (int c = 0; c < lines[r].Length; c++)
-                    (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue(lines[r][c]);
-            using (System.IO.FileStream file = System.IO.File.Create(path))
-                book.Write(file);
-            FrmOption form = new FrmOption(null, main);
-            Field<Control>(form, "txtFilePath").Text = path;
-            Field<Control>(form, "btnSelectExcel").Text = MultiLanguageUtil.m_ResourceManager.GetString("text_ok");
-
-            Answering(() => Call(form, "btnSelectExcel_Click", null, EventArgs.Empty));
+                new[] { "Lee", "UCE", "Sales", "Staff", "", "", "", "", "", "", "lee@uce.example" }
+            );
 
             System.Data.DataTable imported = Field<System.Data.DataTable>(form, "excelImportData");
             Assert.Equal(new[] { "Kim|01012345678" }, imported.Rows.Cast<System.Data.DataRow>().Select(R => R["Name"] + "|" + R["MobilePhone"]));
@@ -841,15 +827,26 @@ namespace UCE.Tests
         [Fact]
         public void ContactsFromExcelWithoutNames_LeaveTheOptionsWindowUsable()
         {
+            FrmOption form = ExcelLoaded(
+                new[] { "Name", "Company", "OrganizerName", "Position", "MobilePhone", "OfficePhone", "FaxNumber", "HomePhone", "OfficeAddress", "HomeAddress", "Email" },
+                new[] { "", "UCE", "Sales", "Staff", "010-1234-5678", "", "", "", "", "", "" },
+                new[] { "", "UCE", "Sales", "Staff", "", "02-123-4567", "", "", "", "", "" }
+            );
+            Assert.Equal(2, Field<System.Data.DataTable>(form, "excelImportData").Rows.Count);
+
+            // The upload leaves out rows without a name, so there is nothing to send.
+            Answering(() => Call(form, "btnSelectExcel_Click", null, EventArgs.Empty));
+
+            Assert.True(form.Enabled);
+            Assert.False(Field<DevExpress.XtraSplashScreen.SplashScreenManager>(form, "splashScreenManager2").IsSplashFormVisible);
+        }
+
+        /// <summary>The options window with the given sheet (a header line, then contacts) read from an Excel file.</summary>
+        private FrmOption ExcelLoaded(params string[][] lines)
+        {
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             NPOI.XSSF.UserModel.XSSFWorkbook book = new NPOI.XSSF.UserModel.XSSFWorkbook();
             NPOI.SS.UserModel.ISheet sheet = book.CreateSheet("contacts");
-            string[][] lines =
-            {
-                new[] { "Name", "Company", "OrganizerName", "Position", "MobilePhone", "OfficePhone", "FaxNumber", "HomePhone", "OfficeAddress", "HomeAddress", "Email" },
-                new[] { "", "UCE", "Sales", "Staff", "010-1234-5678", "", "", "", "", "", "" },
-                new[] { "", "UCE", "Sales", "Staff", "", "02-123-4567", "", "", "", "", "" },
-            };
             for (int r = 0; r < lines.Length; r++)
                 for (int c = 0; c < lines[r].Length; c++)
                     (sheet.GetRow(r) ?? sheet.CreateRow(r)).CreateCell(c).SetCellValue(lines[r][c]);
@@ -859,13 +856,7 @@ namespace UCE.Tests
             Field<Control>(form, "txtFilePath").Text = path;
             Field<Control>(form, "btnSelectExcel").Text = MultiLanguageUtil.m_ResourceManager.GetString("text_ok");
             Answering(() => Call(form, "btnSelectExcel_Click", null, EventArgs.Empty));
-            Assert.Equal(2, Field<System.Data.DataTable>(form, "excelImportData").Rows.Count);
-
-            // The upload leaves out rows without a name, so there is nothing to send.
-            Answering(() => Call(form, "btnSelectExcel_Click", null, EventArgs.Empty));
-
-            Assert.True(form.Enabled);
-            Assert.False(Field<DevExpress.XtraSplashScreen.SplashScreenManager>(form, "splashScreenManager2").IsSplashFormVisible);
+            return form;
         }
 
         [Fact]
