@@ -5,7 +5,7 @@ using System.Linq;
 namespace CMUC.Form.Main
 {
     /// <summary>
-    /// dorroTra replies wired in FrmMain.7 that fill the master tables: conference rooms, tasks,
+    /// dorroTra replies wired in FrmMain.UserRelations.cs that fill the master tables: conference rooms, tasks,
     /// one user's details and images.
     /// </summary>
     public partial class FrmMain
