@@ -69,15 +69,20 @@ namespace UCE.Tests
         {
             fixture.WriteSetup();
             File.Delete(fixture.LogFile);
+            string setup = string.Empty;
             using (Process uce = Process.Start(new ProcessStartInfo("mono", "UCE.exe /id:" + SeededUserId + " /pw:" + SeededUserPassword)
                 { WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory, UseShellExecute = false }))
             {
                 WaitForLog(MainWindowShown);
+                // The client rewrites setup.ini as it saves each setting: read it while it runs, until the setting
+                // stands there, rather than after a kill that may fall into a rewrite.
+                for (int i = 0; i < 100 && !setup.Contains("SAVEPASSWORD=1"); i++, Thread.Sleep(100))
+                    try { setup = File.ReadAllText(Path.Combine(fixture.RootFolder, "INI", "setup.ini")); } catch (IOException) { }
                 if (!uce.HasExited)
                     uce.Kill();
             }
             Assert.Contains(MainWindowShown, fixture.ReadLog());
-            Assert.Contains("SAVEPASSWORD=1", File.ReadAllText(Path.Combine(fixture.RootFolder, "INI", "setup.ini")));
+            Assert.Contains("SAVEPASSWORD=1", setup);
         }
 
         /// <summary>
