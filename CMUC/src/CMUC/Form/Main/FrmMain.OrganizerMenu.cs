@@ -554,7 +554,7 @@ namespace CMUC.Form.Main
 
             foreach (DataRow dr in groups)
             {
-                retList.Add(dr["Relation_GroupName"].ToString() + '\x01' + dr["Relation_UUID"].ToString().Trim());
+                retList.Add(dr["Relation_GroupName"].ToString() + GROUP_TITLE_DELIMITER + dr["Relation_UUID"].ToString().Trim());
             }
 
             return retList;

@@ -247,7 +247,7 @@ namespace CMUC.Form.Main
             {
                 // Each stored group entry is "name\x1uuid". An entry without the separator makes
                 // groupArrays[1] throw.
-                string[] groupArrays = item.Split('\x1');
+                string[] groupArrays = item.Split(GROUP_TITLE_DELIMITER);
                 MakeNavBarGroup(groupArrays[0], groupArrays[1]);
             }
 
@@ -496,7 +496,7 @@ namespace CMUC.Form.Main
                 int i = 0;
                 for (; i < dbGroupArrays.Count; i++)
                 {
-                    string[] arrays = dbGroupArrays[i].Split('\x1');
+                    string[] arrays = dbGroupArrays[i].Split(GROUP_TITLE_DELIMITER);
                     if (arrays.Length != 2) continue;
                     if (arrays[0] != groupName) continue;
                     break;
