@@ -104,10 +104,10 @@ namespace CMUC.Common.Net.NamedPipe
                 var commandBytes = new byte[4];
                 do
                 {
-                    var n = namedPipeServerStream.Read(commandBytes, readBytes, commandBytes.Length - readBytes);
-                    if (n == 0)
+                    var chunkLength = namedPipeServerStream.Read(commandBytes, readBytes, commandBytes.Length - readBytes);
+                    if (chunkLength == 0)
                         return;
-                    readBytes += n;
+                    readBytes += chunkLength;
                 } while (readBytes < commandBytes.Length);
 
                 var command = (NamedPipeCommand)(BitConverter.ToInt32(commandBytes, 0));
