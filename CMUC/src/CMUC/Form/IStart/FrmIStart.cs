@@ -493,7 +493,7 @@ namespace CMUC.Form.IStart
             if (!CanFileUpload()) { return; }
             using (OpenFileDialog ofd = new OpenFileDialog())
             {
-                ofd.Title = (string)Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("msg_select_function_use");
+                ofd.Title = Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("msg_select_function_use");
                 ofd.Filter = "All Files (*.*)|*.*";
                 ofd.Multiselect = true;
                 if (ofd.ShowDialog() == DialogResult.OK)

@@ -807,8 +807,8 @@ namespace CMUC.Form.Login
 
                     if (!string.IsNullOrEmpty(signalingIPs))
                     {
-                        var arrayIps = ((string)signalingIPs).Split(',');
-                        var arrayEnvironmentSettings = ((string)environmentSetting).Split(',');
+                        var arrayIps = signalingIPs.Split(',');
+                        var arrayEnvironmentSettings = environmentSetting.Split(',');
 
                         for (int i = 0; i < arrayIps.Length; i++)
                         {

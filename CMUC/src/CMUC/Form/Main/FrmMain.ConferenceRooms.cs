@@ -638,7 +638,7 @@ namespace CMUC.Form.Main
                     }
                     else
                     {
-                        labelConfVideoText.Text = (String)CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("msg_move_video_conference_dedicated_screen");
+                        labelConfVideoText.Text = CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("msg_move_video_conference_dedicated_screen");
                         sbt_makeroom.Enabled = false;
                         sbt_makeroom.Visible = false;
                     }
