@@ -330,7 +330,7 @@ namespace CMUC.Form.Common
                     return;
                 }
 
-                if (!(bool)ValidationCheck.IsValidPassword(TextEditCurrentPassword.Text))
+                if (!ValidationCheck.IsValidPassword(TextEditCurrentPassword.Text))
                 { 
                     MessageBox.Show(tip_text,
                                     MultiLanguageUtil.m_ResourceManager.GetString("text_notice"),
@@ -365,7 +365,7 @@ namespace CMUC.Form.Common
                     return;
                 }
 
-                if (!(bool)ValidationCheck.IsValidPassword(TextEditNewPassword.Text))
+                if (!ValidationCheck.IsValidPassword(TextEditNewPassword.Text))
                 {                    
                     MessageBox.Show(tip_text,
                                     MultiLanguageUtil.m_ResourceManager.GetString("text_notice"),
@@ -399,7 +399,7 @@ namespace CMUC.Form.Common
                     return;
                 }
 
-                if (!(bool)ValidationCheck.IsValidPassword(TextEditNewPasswordAgain.Text))
+                if (!ValidationCheck.IsValidPassword(TextEditNewPasswordAgain.Text))
                 {                    
                     MessageBox.Show(tip_text,
                                     MultiLanguageUtil.m_ResourceManager.GetString("text_notice"),
