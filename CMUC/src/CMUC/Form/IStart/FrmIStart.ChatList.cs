@@ -817,7 +817,7 @@ namespace CMUC.Form.IStart
             {
                 try
                 {
-                    switch ((ENUM_CHAT_DISPLAY_TYPE)((int)select.ChatDisplayType))
+                    switch ((ENUM_CHAT_DISPLAY_TYPE)select.ChatDisplayType)
                     {
                         // Dummy lines and unknown types are skipped without adding a line break.
                         case ENUM_CHAT_DISPLAY_TYPE.DUMMYLINE:

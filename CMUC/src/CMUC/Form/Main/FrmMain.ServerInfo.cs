@@ -693,7 +693,7 @@ namespace CMUC.Form.Main
             // For example, 1005 rows with 5 groups gives 1000, which is not over a limit of 1000,
             // so the window still opens. The check uses > rather than >=, so the count may sit at
             // the limit.
-            if (_presenceCount - _presenceGroupCount > (int)m_iMaxPresneceMemberCount)
+            if (_presenceCount - _presenceGroupCount > m_iMaxPresneceMemberCount)
             {
                 MessageBox.Show(String.Format(m_msg_main_presence_0001, m_iMaxPresneceMemberCount),
                     CMUC.Class.Common.MultiLanguageUtil.m_ResourceManager.GetString("text_notice"),

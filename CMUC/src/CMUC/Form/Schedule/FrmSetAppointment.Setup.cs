@@ -379,7 +379,7 @@ namespace CMUC.Form.Schedule
                             // joined again by '\x0001'. This matches the value format of the
                             // presets, so alramSelectIntex can map it back to one of the eight
                             // preset indexes.
-                            this.cbAlarmTime1.SelectedIndex = (int)indexs;
+                            this.cbAlarmTime1.SelectedIndex = indexs;
                         }
                         this.panelAlarm1.Visible = true;
                     }
@@ -397,7 +397,7 @@ namespace CMUC.Form.Schedule
                         }
                         else
                         {
-                            this.cbAlarmTime2.SelectedIndex = (int)indexs;
+                            this.cbAlarmTime2.SelectedIndex = indexs;
                         }
                         this.panelAlarm2.Visible = true;
                     }
@@ -415,7 +415,7 @@ namespace CMUC.Form.Schedule
                         }
                         else
                         {
-                            this.cbAlarmTime3.SelectedIndex = (int)indexs;
+                            this.cbAlarmTime3.SelectedIndex = indexs;
                         }
                         this.panelAlarm3.Visible = true;
                     }
@@ -432,7 +432,7 @@ namespace CMUC.Form.Schedule
                         }
                         else
                         {
-                            this.cbAlarmTime4.SelectedIndex = (int)indexs;
+                            this.cbAlarmTime4.SelectedIndex = indexs;
                         }
                         this.panelAlarm4.Visible = true;
                     }
@@ -450,7 +450,7 @@ namespace CMUC.Form.Schedule
                         }
                         else
                         {
-                            this.cbAlarmTime5.SelectedIndex = (int)indexs;
+                            this.cbAlarmTime5.SelectedIndex = indexs;
                         }
                         this.panelAlarm5.Visible = true;
                     }
