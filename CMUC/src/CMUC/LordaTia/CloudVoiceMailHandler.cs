@@ -94,7 +94,7 @@ namespace CMUC.LordaTia
             newStream.Write(byteArry, 0, byteArry.Length);
             newStream.Close();
 
-            IAsyncResult result = (IAsyncResult)httpWebRequest.BeginGetResponse(new AsyncCallback(HttpResponseForOtpGet),
+            IAsyncResult result = httpWebRequest.BeginGetResponse(new AsyncCallback(HttpResponseForOtpGet),
                            Tuple.Create(this, httpWebRequest));
         }
 
@@ -212,7 +212,7 @@ namespace CMUC.LordaTia
             newStream.Write(byteArry, 0, byteArry.Length);
             newStream.Close();
 
-            IAsyncResult result = (IAsyncResult)httpWebRequest.BeginGetResponse(new AsyncCallback(HttpResponseForAuthentification),
+            IAsyncResult result = httpWebRequest.BeginGetResponse(new AsyncCallback(HttpResponseForAuthentification),
                            Tuple.Create(this, httpWebRequest));
         }
 

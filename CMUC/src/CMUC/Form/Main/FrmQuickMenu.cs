@@ -65,7 +65,7 @@ namespace CMUC.Form.Main
             UpdateUI();
 
             Owner = frmMain;
-            m_mainFrm = (FrmMain)frmMain;
+            m_mainFrm = frmMain;
             quickMenuList = m_quickMenuList;
             imageDownUrl = imageUrl;
             // MinimumSize uses defaultHeight as its width, and Size does too. The form is a narrow
