@@ -89,11 +89,11 @@ namespace CMUC.Form.Schedule
                 return;
             if (controller != null)
             {
-                if (((TextEdit)txSubject).Text.ToString().Trim() == "")
+                if (txSubject.Text.ToString().Trim() == "")
                 {
                     MessageBox.Show(m_mainFrm.m_msg_main_memo_0002, MultiLanguageUtil.m_ResourceManager.GetString("text_notice"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    ((TextEdit)txSubject).Text = "";
-                    ((TextEdit)txSubject).Focus();
+                    txSubject.Text = "";
+                    txSubject.Focus();
                     return;
 
                 }
@@ -178,9 +178,9 @@ namespace CMUC.Form.Schedule
                             supportUserIdString = supportUserIdString + (char)(1) + row["User_Id"].ToString().Trim() + (char)(2) + row["User_Name"].ToString().Trim() + (char)(2) + row["User_OrganizerId"].ToString().Trim();
                         }
                     }
-                    String subject = ((TextEdit)txSubject).Text.Trim();
+                    String subject = txSubject.Text.Trim();
                     String description = String.Join("\n", rtbDescription.Lines).Trim();
-                    String location = ((TextEdit)txLocation).Text.Trim();
+                    String location = txLocation.Text.Trim();
                     String dataType = "uc";
                     String sdk = "Personal Schedule";
                     String m_ScheduleType = "1";
@@ -191,7 +191,7 @@ namespace CMUC.Form.Schedule
                     else
                         m_ScheduleType = "2";
 
-                     String m_ClassID = ((TextEdit)txSubject).Text.ToString();
+                     String m_ClassID = txSubject.Text.ToString();
                     // When neither visibility radio is checked, m_ClassID keeps the subject text
                     // and m_ScheduleType is overwritten with "3".
                     if (radioOpenFlag1.Checked == true)
@@ -308,7 +308,7 @@ namespace CMUC.Form.Schedule
                 // the schedule server. Otherwise one of the two notices below explains why.
                 if (datarow_AP != null && mySchedule == true && scheServerUC)
                 {
-                    String uuid = ((TextEdit)UUID).Text.ToString();
+                    String uuid = UUID.Text.ToString();
                     String createrUser = "";
                     string supportUserId = "";
                     string sdk = "Asia/Seoul";
