@@ -55,8 +55,7 @@ namespace CMUC.Extensions
 		/// </summary>
 		public static string ToEscapeCharactorString(this string strTempEscapeCharactor)
 		{
-			var strReturnCharactor = strTempEscapeCharactor.Replace("%21", "!").Replace("%22", "\"").Replace("%23", "#").Replace("%24", "$").Replace("%25", "%").Replace("%26", "&").Replace("%27", "'").Replace("%28", "(").Replace("%29", ")").Replace("%2a", "*").Replace("%2b", "+").Replace("%2c", ",").Replace("%2d", "-").Replace("%2e", ".").Replace("%2f", "/");
-			return strReturnCharactor;
+			return strTempEscapeCharactor.Replace("%21", "!").Replace("%22", "\"").Replace("%23", "#").Replace("%24", "$").Replace("%25", "%").Replace("%26", "&").Replace("%27", "'").Replace("%28", "(").Replace("%29", ")").Replace("%2a", "*").Replace("%2b", "+").Replace("%2c", ",").Replace("%2d", "-").Replace("%2e", ".").Replace("%2f", "/");
 		}
 
         /// <summary>

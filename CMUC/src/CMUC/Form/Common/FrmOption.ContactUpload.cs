@@ -399,8 +399,7 @@ namespace CMUC.Form.Common
                 }
                 array.Add(this.shortkeyItems[i].ToString());
             }
-            object[] array2 = array.ToArray();
-            return array2;
+            return array.ToArray();
         }
 
         #endregion

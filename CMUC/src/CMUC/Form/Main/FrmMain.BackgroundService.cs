@@ -178,18 +178,14 @@ namespace CMUC.Form.Main
 
         public int presenceGroupCount()
         {
-            int groupCount = 0;
-            groupCount = this.cmucPresence.Groups.Count;
-            return groupCount;
+            return this.cmucPresence.Groups.Count;
         }
 
         public int detailGroupCount()
         {
-            int groupCount = 0;
             // One less than presenceGroupCount, for example 5 groups give 4; returns -1 when there
             // are no groups.
-            groupCount = this.cmucPresence.Groups.Count - 1;
-            return groupCount;
+            return this.cmucPresence.Groups.Count - 1;
         }
 
         private void istart_FormClosed(object sender, FormClosedEventArgs e)

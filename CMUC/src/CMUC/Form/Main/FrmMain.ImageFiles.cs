@@ -100,8 +100,7 @@ namespace CMUC.Form.Main
             Image img = GetImageFromFile(_uriImageFolder, _fileURI);
             if (img == null)
             {
-                Image rtimg = CMUC.Properties.Resources.chat_pic;
-                return rtimg;
+                return CMUC.Properties.Resources.chat_pic;
             }
 
             using (img)
