@@ -179,7 +179,7 @@ namespace CMUC.Net.ChatFile
                         bool reported = false;
                         try
                         {
-                            using (Stream requestStream = request.EndGetRequestStream(requestIR) as Stream)
+                            using (Stream requestStream = request.EndGetRequestStream(requestIR))
                             {
                                 long totalWriteBytes = 0;
                                 requestStream.Write(multipartHeaderData, 0, multipartHeaderData.Length);
@@ -330,7 +330,7 @@ namespace CMUC.Net.ChatFile
                     {
                         try
                         {
-                            Stream requestStream = request.EndGetRequestStream(requestIR) as Stream;
+                            Stream requestStream = request.EndGetRequestStream(requestIR);
                             long totalWriteBytes = 0;
 
                             // 파일 헤더 데이터를 스트림에 쓴다.
