@@ -100,36 +100,19 @@ namespace CMUC.Common.Net.NamedPipe
                 namedPipeServerStream.EndWaitForConnection(ar);
 
                 // 명령어 읽기
-                int readBytes = 0;
                 var commandBytes = new byte[4];
-                do
-                {
-                    var chunkLength = namedPipeServerStream.Read(commandBytes, readBytes, commandBytes.Length - readBytes);
-                    if (chunkLength == 0)
-                        return;
-                    readBytes += chunkLength;
-                } while (readBytes < commandBytes.Length);
+                if (ReadFully(namedPipeServerStream, commandBytes) < commandBytes.Length)
+                    return;
 
                 var command = (NamedPipeCommand)(BitConverter.ToInt32(commandBytes, 0));
 
                 // 명령어의 데이터 크기 읽기
                 var dataSizeBytes = new byte[4];
-                int count;
-                readBytes = 0;
-                do
-                {
-                    count = namedPipeServerStream.Read(dataSizeBytes, readBytes, dataSizeBytes.Length - readBytes);
-                    readBytes += count;
-                } while (count > 0 && readBytes < dataSizeBytes.Length);
+                ReadFully(namedPipeServerStream, dataSizeBytes);
 
                 // 명령어의 데이터 읽기
                 var dataBytes = new byte[BitConverter.ToInt32(dataSizeBytes, 0)];
-                readBytes = 0;
-                do
-                {
-                    count = namedPipeServerStream.Read(dataBytes, readBytes, dataBytes.Length - readBytes);
-                    readBytes += count;
-                } while (count > 0 && readBytes < dataBytes.Length);
+                ReadFully(namedPipeServerStream, dataBytes);
 
                 // 새 외부 명령 받음 이벤트 호출
                 if(NamedPipeCommandReceived != null)
@@ -159,6 +142,18 @@ namespace CMUC.Common.Net.NamedPipe
                         ExceptionThrown(this, new ExceptionThrownEventArgs(e));
                 }
             }
+        }
+
+        // Reads until the buffer is full or the client has closed its end; returns the bytes read.
+        private static int ReadFully(Stream stream, byte[] buffer)
+        {
+            int readBytes = 0, count;
+            do
+            {
+                count = stream.Read(buffer, readBytes, buffer.Length - readBytes);
+                readBytes += count;
+            } while (count > 0 && readBytes < buffer.Length);
+            return readBytes;
         }
 
         // Dispose
