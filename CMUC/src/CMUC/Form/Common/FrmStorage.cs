@@ -365,7 +365,7 @@ namespace CMUC.Form.Common
 
                 if (currentStorageType == StorageTypes.iSMS)
                 {
-                    m_mainFrm.RequestIsmsDelete(string.Join(((char)1).ToString(), selectedRowHandles.Select(h => view.GetDataRow(h)).Where(r => r != null).Select(r => r.Field<string>("datFileName")).ToArray()), "FrmStorage");
+                    RequestIsmsDelete(selectedRowHandles.Select(h => view.GetDataRow(h)).Where(r => r != null));
                     return;
                 }
 
@@ -378,6 +378,15 @@ namespace CMUC.Form.Common
                 LoadChatFileInfo();
             }
         }
+        /// <summary>
+        /// Message deletion is handed to FrmMain as one string of the rows' UUIDs separated by the
+        /// character code 1.
+        /// </summary>
+        private void RequestIsmsDelete(IEnumerable<DataRow> rows)
+        {
+            m_mainFrm.RequestIsmsDelete(string.Join(((char)1).ToString(), rows.Select(D => D.Field<string>("datFileName")).ToArray()), "FrmStorage");
+        }
+
         private void ToolStripMenuItemSmartWork_Click(object sender, EventArgs e)
         {
 
@@ -1167,10 +1176,8 @@ namespace CMUC.Form.Common
                 switch (currentStorageType)
                 {
                     case StorageTypes.iSMS:
-                        // Message deletion is handed to FrmMain as one string of UUIDs separated
-                        // by the character code 1. This form does not reload here; it relies on
-                        // the storage update event.
-                        m_mainFrm.RequestIsmsDelete(string.Join(((char)1).ToString(), wlist.Select(D => D.Field<string>("datFileName")).ToArray()), "FrmStorage");
+                        // This form does not reload here; it relies on the storage update event.
+                        RequestIsmsDelete(wlist);
                         break;
                     case StorageTypes.File:
                         foreach (DataRow row in wlist)
