@@ -13,7 +13,6 @@ namespace CMUC.LordaTia
 {
     class CloudVoiceMailHandler
     {
-        [ThreadStatic]
         static HttpWebRequest httpWebRequest = null;
         private string cloudUrl;
         private string userId;
