@@ -32,4 +32,22 @@ public class MessageParsingTests
         Assert.Equal(-1, Parse("<UcBody><OtherMessage><Header Context=\"ucLogin\"/></OtherMessage></UcBody>", out _));
         Assert.Equal(-1, Parse("<Body><RequestMessage><Header Context=\"ucLogin\"/></RequestMessage></Body>", out _));
     }
+
+    static XmlElement Element(string text)
+    {
+        var document = new XmlDocument();
+        document.LoadXml(text);
+        return document.DocumentElement;
+    }
+
+    [Fact]
+    public void FavoriteListWalkReturnsEachFavorite()
+    {
+        var favorites = new CUCFavoriteTypes();
+        favorites.Parsing(Element("<ucFavorites><ucFavorite><id>f1</id><title>Mail</title></ucFavorite><ucFavorite><id>f2</id></ucFavorite></ucFavorites>"));
+
+        Assert.Equal("Mail", Assert.IsType<CUCFavoriteType>(favorites.GetFirstProperty()).GetFavoriteTitle());
+        Assert.Equal("f2", Assert.IsType<CUCFavoriteType>(favorites.GetNextProperty()).GetFavoriteId());
+        Assert.Null(favorites.GetNextProperty());
+    }
 }

@@ -40,7 +40,7 @@ namespace protocol
         }
 
         //得到第一个节目属性
-        public CUCConfigType GetFirstProperty()
+        public CUCFavoriteType GetFirstProperty()
         {
             // Resets the cursor, so this restarts iteration for every caller that shares the
             // object.
@@ -49,7 +49,7 @@ namespace protocol
         }
 
         //得到下一个节目属性
-        public CUCConfigType GetNextProperty()
+        public CUCFavoriteType GetNextProperty()
         {
             // Returns null once the cursor passes the end; with an empty list the first call
             // already returns null.
@@ -58,9 +58,7 @@ namespace protocol
                 return null;
             }
 
-            // The cast with "as" gives null for any item that is not a CUCConfigType, and the
-            // cursor still advances.
-            return m_arrFavoriteType[m_iNextProperty++] as CUCConfigType;
+            return m_arrFavoriteType[m_iNextProperty++] as CUCFavoriteType;
         }
  
      }
