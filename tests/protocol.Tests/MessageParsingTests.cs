@@ -50,4 +50,15 @@ public class MessageParsingTests
         Assert.Equal("f2", Assert.IsType<CUCFavoriteType>(favorites.GetNextProperty()).GetFavoriteId());
         Assert.Null(favorites.GetNextProperty());
     }
+
+    [Fact]
+    public void ScheduleDateListWalkReturnsEachDate()
+    {
+        var dates = new CUCScheduleDateTypes();
+        dates.Parsing(Element("<scheduleDates><scheduleDate><tzDate>20240105</tzDate><Timezone>9</Timezone></scheduleDate><scheduleDate><tzDate>20240106</tzDate></scheduleDate></scheduleDates>"));
+
+        Assert.Equal("9", Assert.IsType<CUCRrepeatDateType>(dates.GetFirstProperty()).GetTimezone());
+        Assert.Equal("20240106", Assert.IsType<CUCRrepeatDateType>(dates.GetNextProperty()).GetTzDate());
+        Assert.Null(dates.GetNextProperty());
+    }
 }

@@ -579,17 +579,17 @@ namespace protocol
 			return 0;
         }
 
-		public CUCAlarmType GetFirstProperty()
+		public CUCRrepeatDateType GetFirstProperty()
 		{
 			m_iNextProperty = 0;
 			return GetNextProperty();
 		}
 
-		public CUCAlarmType GetNextProperty()
+		public CUCRrepeatDateType GetNextProperty()
 		{
 			if (m_iNextProperty >= m_arrScheduleDateTypes.Count) return null;
 
-			return m_arrScheduleDateTypes[m_iNextProperty++] as CUCAlarmType;		
+			return m_arrScheduleDateTypes[m_iNextProperty++] as CUCRrepeatDateType;		
 		}
     }
 
