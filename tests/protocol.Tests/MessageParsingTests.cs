@@ -61,4 +61,10 @@ public class MessageParsingTests
         Assert.Equal("20240106", Assert.IsType<CUCRrepeatDateType>(dates.GetNextProperty()).GetTzDate());
         Assert.Null(dates.GetNextProperty());
     }
+
+    [Fact]
+    public void EntityNameInTextSurvivesSafeAndUnsafe()
+    {
+        Assert.Equal("a &lt; b & c", XML.xml_unsafe(XML.xml_safe("a &lt; b & c")));
+    }
 }

@@ -152,8 +152,8 @@ namespace protocol
         }
 
         /// <summary>
-        /// Order matters: "&amp;amp;" is replaced after the numeric forms so "&amp;amp;#63;" turns
-        /// into "&amp;#63;" and not "?".
+        /// Order matters: "&amp;amp;" is replaced last, after the numeric and named forms, so
+        /// "&amp;amp;#63;" turns into "&amp;#63;" and "&amp;amp;lt;" into "&amp;lt;", not "?" or "&lt;".
         /// </summary>
         public static string xml_unsafe(this string str)
         {
@@ -171,11 +171,11 @@ namespace protocol
             retStr = retStr.Replace("&nbsp;", " ");      // 去除nbsp后加空格,防止grid表头过长
             retStr = retStr.Replace("&#160;", " ");             //去除nbsp后加空格,防止grid表头过长
             
-            retStr = retStr.Replace("&amp;", "&");
             retStr = retStr.Replace("&lt;", "<");
             retStr = retStr.Replace("&gt;", ">");
             retStr = retStr.Replace("&quot;", "\"");
             retStr = retStr.Replace("&apos;", "\'");
+            retStr = retStr.Replace("&amp;", "&");
             
 
             // This loop copies every character unchanged on both branches; the result equals
