@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -7,8 +8,9 @@ using Xunit;
 
 public class ApplicationUpdaterTests
 {
-    // Answers one update check on loopback with the given text and returns what the updater makes of it.
-    static UpdateCheckInfo Check(string currentVersion, string answer)
+    // Answers one update check on loopback with the given text while the call runs against its port;
+    // returns the path asked for, or null when no request came.
+    static string Serve(string answer, Action<int> call)
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -27,11 +29,18 @@ public class ApplicationUpdaterTests
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
             });
-            var info = new ApplicationUpdater("127.0.0.1", currentVersion, "http", port.ToString()).GetUpdateCheckInfo(5000);
-            serve.Wait();
-            Assert.Equal("/xml/client/version/pc/" + currentVersion, path);
-            return info;
+            call(port);
+            return serve.Wait(5000) ? path : null;
         }
+    }
+
+    // Returns what the updater makes of the answer to its update check.
+    static UpdateCheckInfo Check(string currentVersion, string answer)
+    {
+        UpdateCheckInfo info = null;
+        var path = Serve(answer, port => info = new ApplicationUpdater("127.0.0.1", currentVersion, "http", port.ToString()).GetUpdateCheckInfo(5000));
+        Assert.Equal("/xml/client/version/pc/" + currentVersion, path);
+        return info;
     }
 
     [Fact]
@@ -56,5 +65,19 @@ public class ApplicationUpdaterTests
     {
         Assert.False(new UpdateCheckInfo("PC|A-UCE-4.3|H|u|NORMAL", "A-UCE-4.2.2").UpdateAvailable);
         Assert.Throws<System.ArgumentException>(() => new UpdateCheckInfo("MAC|A-UCE-4.3.0|H|u", "A-UCE-4.2.2"));
+    }
+
+    [Fact]
+    public void AsyncCheckAsksTheServerAndReportsANewerVersion()
+    {
+        bool? available = null;
+        var done = new System.Threading.ManualResetEvent(false);
+        var path = Serve("PC|A-UCE-Rls1908-4.2.3|0A1B|http://x/SetupUCE.msi|NORMAL", port =>
+        {
+            new ApplicationUpdater("127.0.0.1", "", "http", port.ToString()).IsUpdateAvailableAsync("A-UCE-Rls1908-4.2.2", result => { available = result; done.Set(); });
+            done.WaitOne(5000);
+        });
+        Assert.Equal("/xml/client/version/pc/A-UCE-Rls1908-4.2.2", path);
+        Assert.True(available);
     }
 }

@@ -209,7 +209,7 @@ namespace CMUC.Common.Update
         {
             try
             {
-                var updateCheckUri = new Uri(string.Format(VersionUrlFormat, ServerAddress));
+                var updateCheckUri = new Uri(WebRequestKind + "://" + ServerAddress + ":" + WebRequestPort + string.Format(VersionUrlFormat, currentVersion));
                 var req = WebRequest.Create(updateCheckUri);
                 req.Timeout = 1000;
                 req.BeginGetResponse(
