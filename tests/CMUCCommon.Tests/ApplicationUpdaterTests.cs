@@ -43,6 +43,20 @@ public class ApplicationUpdaterTests
         return info;
     }
 
+    // Returns what the asynchronous update check reports for the answer, null when it never reports.
+    static bool? CheckAsync(string currentVersion, string answer)
+    {
+        bool? available = null;
+        var done = new System.Threading.ManualResetEvent(false);
+        var path = Serve(answer, port =>
+        {
+            new ApplicationUpdater("127.0.0.1", "", "http", port.ToString()).IsUpdateAvailableAsync(currentVersion, result => { available = result; done.Set(); });
+            done.WaitOne(5000);
+        });
+        Assert.Equal("/xml/client/version/pc/" + currentVersion, path);
+        return available;
+    }
+
     [Fact]
     public void NewerServerVersionOffersTheUpdate()
     {
@@ -70,14 +84,12 @@ public class ApplicationUpdaterTests
     [Fact]
     public void AsyncCheckAsksTheServerAndReportsANewerVersion()
     {
-        bool? available = null;
-        var done = new System.Threading.ManualResetEvent(false);
-        var path = Serve("PC|A-UCE-Rls1908-4.2.3|0A1B|http://x/SetupUCE.msi|NORMAL", port =>
-        {
-            new ApplicationUpdater("127.0.0.1", "", "http", port.ToString()).IsUpdateAvailableAsync("A-UCE-Rls1908-4.2.2", result => { available = result; done.Set(); });
-            done.WaitOne(5000);
-        });
-        Assert.Equal("/xml/client/version/pc/A-UCE-Rls1908-4.2.2", path);
-        Assert.True(available);
+        Assert.True(CheckAsync("A-UCE-Rls1908-4.2.2", "PC|A-UCE-Rls1908-4.2.3|0A1B|http://x/SetupUCE.msi|NORMAL"));
+    }
+
+    [Fact]
+    public void AsyncCheckComparesVersionPartsAsNumbers()
+    {
+        Assert.True(CheckAsync("A-UCE-Rls1908-4.2.9", "PC|A-UCE-Rls1908-4.2.10|0A1B|http://x/SetupUCE.msi|NORMAL"));
     }
 }

@@ -222,9 +222,9 @@ namespace CMUC.Common.Update
                             using (var sr = new StreamReader(resp.GetResponseStream()))
                             {
                                 var content = sr.ReadToEnd();
-                                var info = new UpdateCheckInfo(content, CurrentVersion);
+                                var info = new UpdateCheckInfo(content, currentVersion);
                                 // 현재버전과 서버버전 비교
-                                action((string.CompareOrdinal(info.Version, currentVersion) > 0));
+                                action(info.UpdateAvailable);
                             }
                         }
                         catch (Exception e)
