@@ -10,8 +10,7 @@ namespace dorroTra
 	public class XmlParser
 	{
 		/// <summary>
-		/// Returns null when no element carries the attribute; elementName is passed on but ignores
-		/// nothing, because GetAttributes collects every element.
+		/// Returns null when no elementName element carries the attribute.
 		/// </summary>
 		public static string GetAttribute(string xml, string elementName, string attributeName)
 		{
@@ -26,8 +25,8 @@ namespace dorroTra
 		}
 
 		/// <summary>
-		/// Collects attributes from every element in the document, not just elementName; when a
-		/// name repeats, the first value kept wins.
+		/// Collects the attributes of the elements named elementName; when a name repeats, the
+		/// first value kept wins.
 		/// </summary>
 		public static Dictionary<string, string> GetAttributes(string xml, string elementName)
 		{
@@ -42,7 +41,7 @@ namespace dorroTra
 				{
 					case XmlNodeType.Element:
 						n = reader.Name;
-						if (reader.HasAttributes)
+						if (n == elementName && reader.HasAttributes)
 						{
 							while (reader.MoveToNextAttribute())
 							{

@@ -128,4 +128,13 @@ namespace dorroTra.Tests
             new InvalidOperationException("never thrown").Dump("test");
         }
     }
+
+    public class XmlParserTests
+    {
+        [Fact]
+        public void GetAttributeReadsTheNamedElementNotAnEarlierOne()
+        {
+            Assert.Equal("2", XmlParser.GetAttribute("<ucChat id='1'><ucUser id='2'/></ucChat>", "ucUser", "id"));
+        }
+    }
 }
