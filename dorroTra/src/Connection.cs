@@ -644,7 +644,7 @@ namespace dorroTra
         }
 
         /// <summary>
-        /// Returns the current UTC time in "s" format, followed by the local offset rounded up to
+        /// Returns the current local time in "s" format, followed by the local offset rounded up to
         /// whole hours.
         /// </summary>
         public static string getTimeStamp()
@@ -652,17 +652,15 @@ namespace dorroTra
             DateTime localTime = System.DateTime.Now;
             DateTime universalTime = System.DateTime.UtcNow;
             // Example: a local offset of +9 hours gives "9", which is padded to "09" and written
-            // as "+09:00". A value of -5 already carries its sign and is two characters long, so
-            // it is written as "-5:00".
-            string szMinutes = Convert.ToString(Math.Ceiling((localTime - universalTime).TotalHours));
-            // A zero offset takes the else branch and gives "00:00" with no sign.
-            if (Math.Ceiling((localTime - universalTime).TotalHours) > 0)
+            // as "+09:00"; -5 is written as "-05:00" and a zero offset as "+00:00".
+            string szMinutes = Convert.ToString(Math.Abs(Math.Ceiling((localTime - universalTime).TotalHours)));
+            if (Math.Ceiling((localTime - universalTime).TotalHours) >= 0)
             {
-                return universalTime.ToString("s") + "+" + (szMinutes.Length == 1 ? "0" + szMinutes : szMinutes) + ":00";
+                return localTime.ToString("s") + "+" + (szMinutes.Length == 1 ? "0" + szMinutes : szMinutes) + ":00";
             }
             else
             {
-                return universalTime.ToString("s") + (szMinutes.Length == 1 ? "0" + szMinutes : szMinutes) + ":00";
+                return localTime.ToString("s") + "-" + (szMinutes.Length == 1 ? "0" + szMinutes : szMinutes) + ":00";
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Xml;
@@ -135,6 +136,16 @@ namespace dorroTra.Tests
         public void GetAttributeReadsTheNamedElementNotAnEarlierOne()
         {
             Assert.Equal("2", XmlParser.GetAttribute("<ucChat id='1'><ucUser id='2'/></ucChat>", "ucUser", "id"));
+        }
+    }
+
+    public class TimeStampTests
+    {
+        [Fact]
+        public void TimeStampNamesTheCurrentInstant()
+        {
+            DateTimeOffset stamp = DateTimeOffset.ParseExact(Connection.getTimeStamp(), "yyyy-MM-dd'T'HH:mm:sszzz", CultureInfo.InvariantCulture);
+            Assert.InRange((stamp - DateTimeOffset.Now).Duration(), TimeSpan.Zero, TimeSpan.FromMinutes(1));
         }
     }
 }
