@@ -119,8 +119,8 @@ namespace dorroTra
 		}
 
 		/// <summary>
-		/// Returns only the first text node that follows a matching start tag; an empty element
-		/// yields the text of a later node, and no match returns null.
+		/// Returns only the first text node inside a matching element; an empty element yields no
+		/// text, and no match returns null.
 		/// </summary>
 		public static string GetText(string xml, string elementName)
 		{
@@ -132,8 +132,12 @@ namespace dorroTra
 				switch (reader.NodeType)
 				{
 					case XmlNodeType.Element:
-						if (reader.Name == elementName)
+						if (reader.Name == elementName && !reader.IsEmptyElement)
 							n = reader.Name;
+						break;
+					case XmlNodeType.EndElement:
+						if (reader.Name == elementName)
+							n = "";
 						break;
 					case XmlNodeType.Text:
 						if (n == elementName)

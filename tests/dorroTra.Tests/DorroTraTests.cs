@@ -137,6 +137,13 @@ namespace dorroTra.Tests
         {
             Assert.Equal("2", XmlParser.GetAttribute("<ucChat id='1'><ucUser id='2'/></ucChat>", "ucUser", "id"));
         }
+
+        [Fact]
+        public void GetTextOfAnEmptyElementIsNotTheTextOfTheNextElement()
+        {
+            Assert.Null(XmlParser.GetText("<ucChat><Title/><Message>hi</Message></ucChat>", "Title"));
+            Assert.Null(XmlParser.GetText("<ucChat><Title></Title><Message>hi</Message></ucChat>", "Title"));
+        }
     }
 
     public class TimeStampTests
