@@ -298,6 +298,23 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void ExtensionFileRowWithSeveralFields_AddsOneExtension()
+        {
+            FrmMain main = NewMainWindow();
+            typeof(FrmMain).GetField("userDictionary", BindingFlags.Instance | BindingFlags.NonPublic)
+                .SetValue(main, new System.Collections.Generic.Dictionary<string, DataRow> { { "user2", main.m_dsMaster.Tables["MA_USERS"].Rows[1] } });
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uce-extension-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(folder, FrmMain.MASTER_FILE_EXTENSION), "<table name=\"uc_extension\"><row count=\"1\">" +
+                "<field name=\"extension_id\">2002</field><field name=\"user_id\">user2</field><field name=\"extension_type\">1</field></row></table>");
+
+            Assert.True((bool)Call(main, "ExtensionLoader_New", folder, ""));
+
+            DataRow extension = Assert.Single(main.m_dsMaster.Tables["MA_EXTENSION"].Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "2002", "1", "user2" }, new[] { extension["Extension_Id"], extension["Extension_Type"], extension["User_Id"] });
+        }
+
+        [Fact]
         public void Logout_ArmsTheCloseByLogout()
         {
             FrmMain main = NewMainWindow();

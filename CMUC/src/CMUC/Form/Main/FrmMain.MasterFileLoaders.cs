@@ -662,6 +662,8 @@ namespace CMUC.Form.Main
                     string oCid = string.Empty;
                     string type = "";
 
+                    dr = m_dsMaster.Tables["MA_EXTENSION"].NewRow();
+
                     foreach (var node in el.Nodes())
                     {
                         if (node.NodeType == System.Xml.XmlNodeType.Element)
@@ -670,8 +672,6 @@ namespace CMUC.Form.Main
                             System.Xml.Linq.XElement fd_el = (System.Xml.Linq.XElement)node;
                             if (fd_el.Name != "field") return false;
                             type = fd_el.Value;
-
-                            dr = m_dsMaster.Tables["MA_EXTENSION"].NewRow();
 
                             switch (fd_el.Attribute("name").Value)
                             {
@@ -738,9 +738,6 @@ namespace CMUC.Form.Main
                             // The user's row is updated with the values gathered so far on every
                             // field. After the last field of the row, it holds the complete
                             // extension id, type and cids.
-                            if (dr != null)
-                                m_dsMaster.Tables["MA_EXTENSION"].Rows.Add(dr);
-
                             if (string.IsNullOrEmpty(uId))
                             {
                                 continue;
@@ -774,6 +771,7 @@ namespace CMUC.Form.Main
                         }
                     }
 
+                    m_dsMaster.Tables["MA_EXTENSION"].Rows.Add(dr);
                 }
                 catch (Exception ex)
                 {
