@@ -315,6 +315,34 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void ScheduleWithoutUtcBounds_IsListedOnItsDate()
+        {
+            FrmMain main = NewMainWindow();
+            main.frmSchedule = new CMUC.Form.Schedule.FrmScheduleManager(main);
+            typeof(FrmMain).GetField("SchedulEvents", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, new System.Collections.Generic.List<ReceiveSchedule>());
+            ReceiveSchedule ev = new ReceiveSchedule { MessageType = "ResponseMessage", Verb = "get", scheduleCount = "1" };
+            ev.Reply.ReplyCode = "0";
+            ev.Reply.Option.CurrentCount = "1";
+            ev.Reply.Option.TotalDataCount = "1";
+            ReceiveSchedule.ucScheduleInfo entry = new ReceiveSchedule.ucScheduleInfo();
+            entry.master.UserId = "user1";
+            entry.scheduleData.scheduleUUID = "s-1";
+            entry.scheduleData.title = "Review";
+            entry.scheduleData.wholeDayFlag = "0";
+            entry.scheduleData.datePeriod = new ReceiveSchedule.ucPeriodDate { From = "2030-05-06", To = "2030-05-06" };
+            entry.scheduleData.timePeriod = new ReceiveSchedule.ucPeriodDate { From = "10:00:00", To = "11:00:00" };
+            entry.scheduleData.alarmCount = "1";
+            entry.scheduleData.alarm = new[] { new ReceiveSchedule.ucAlarm { alarmType = "1", alarmTimeType = "2", alarmTime = "1" } };
+            ev.scheduleList = new[] { entry };
+
+            Call(main, "ReceiveSchedule_Thread", ev);
+
+            DataRow row = Assert.Single(main.m_dsMaster.Tables["MA_SCHEDULE"].Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "2030-05-06 10:00:00", "2030-05-06 11:00:00" }, new[] { row["StartTime"], row["EndTime"] });
+            Assert.Equal("2030-05-06 09:00", Assert.Single(main.m_dsMaster.Tables["MA_SCHEDULE_ALARMS"].Rows.Cast<DataRow>())["ALARM_TIME_CAL"]);
+        }
+
+        [Fact]
         public void Logout_ArmsTheCloseByLogout()
         {
             FrmMain main = NewMainWindow();

@@ -302,8 +302,8 @@ namespace CMUC.Form.Main
                             String endTime = String.Empty;
 
                             // Both UTC bounds must be present; if either is missing the row falls
-                            // back to timePeriod values, and the UTC columns are left empty to
-                            // mark this.
+                            // back to the datePeriod and timePeriod values, and the UTC columns
+                            // are left empty to mark this.
                             if (!string.IsNullOrEmpty(tempStartTime) && !string.IsNullOrEmpty(tempEndTime))
                             {
                                 tempStartTime = SetUtcTime(tempStartTime);
@@ -323,10 +323,11 @@ namespace CMUC.Form.Main
                             }
                             else //local Time.
                             {
+                                startTime = ev.scheduleList[n].scheduleData.datePeriod.From;
+                                endTime = ev.scheduleList[n].scheduleData.datePeriod.To;
+
                                 if (!(string.IsNullOrEmpty(ev.scheduleList[n].scheduleData.timePeriod.From)))
                                 {
-                                    // startTime is still empty here, so the value is a leading
-                                    // space followed by only the time part, with no date.
                                     startTime = startTime + " " + ev.scheduleList[n].scheduleData.timePeriod.From;
                                 }
                                 else
