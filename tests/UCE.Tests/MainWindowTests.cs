@@ -343,6 +343,19 @@ namespace UCE.Tests
         }
 
         [Fact]
+        public void ServerAlarmsStoredInTheSettings_FireAtTheirOffsets()
+        {
+            FrmMain main = NewMainWindow();
+            main.userOptionINI_path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "uce-alarms-" + Guid.NewGuid().ToString("N") + ".ini");
+            DateTime start = new DateTime(2030, 5, 6, 10, 0, 0);
+
+            // Minutes, hours, days and weeks, as the server's alarms number them.
+            main.insertAlarmListToIni("2030-05-06 10:00", new System.Collections.Generic.List<string> { "1\u00011\u000130", "1\u00012\u00012", "1\u00013\u00011", "1\u00014\u00011" });
+
+            Assert.Equal(string.Concat(new[] { start.AddMinutes(-30), start.AddHours(-2), start.AddDays(-1), start.AddDays(-7) }.Select(T => T.ToString() + (char)1)), main.m_schedulerAlarmListINI);
+        }
+
+        [Fact]
         public void Logout_ArmsTheCloseByLogout()
         {
             FrmMain main = NewMainWindow();

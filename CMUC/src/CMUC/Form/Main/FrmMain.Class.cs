@@ -738,8 +738,8 @@ namespace CMUC.Form.Main
 
 		/// <summary>
 		/// Writes the firing times of type-1 alarms to the user settings file as one string, with
-		/// (char)1 after each time. This method uses a different time-type code set than
-		/// getCalAlarmTime: 0 minutes, 1 hours, 2 weeks and 3 months.
+		/// (char)1 after each time. Time types are those of getCalAlarmTime: 1 minutes, 2 hours,
+		/// 3 days and 4 weeks.
 		/// </summary>
 		public void insertAlarmListToIni(string str_StartTime, List<string> alarmList)
 		{
@@ -766,23 +766,23 @@ namespace CMUC.Form.Main
                     int time = Convert.ToInt32(al[1]);
                     if (Convert.ToInt32(al[0]) == 1)
                     {
-                        switch (time) //알림 타입 0:분,1:시간,2:주,3:월
+                        switch (time) //알림 타입 1:분,2:시간,3:일,4:주
                         {
-                            case 0:
-                                // 알림 0:분
+                            case 1:
+                                // 알림 1:분
                                 dt = dt.AddMinutes(-Convert.ToInt32(al[2]));
                                 break;
-                            case 1:
-                                // 알림 1:시간
+                            case 2:
+                                // 알림 2:시간
                                 dt = dt.AddHours(-Convert.ToInt32(al[2]));
                                 break;
-                            case 2:
-                                // 알림 2:주
-                                dt = dt.AddDays(-Convert.ToInt32(al[2]) * 7);
-                                break;
                             case 3:
-                                // 알림 3:월
-                                dt = dt.AddMonths(-Convert.ToInt32(al[2]));
+                                // 알림 3:일
+                                dt = dt.AddDays(-Convert.ToInt32(al[2]));
+                                break;
+                            case 4:
+                                // 알림 4:주
+                                dt = dt.AddDays(-Convert.ToInt32(al[2]) * 7);
                                 break;
                             default:
                                 dt = dt.AddMinutes(-5);
