@@ -624,6 +624,30 @@ namespace UCE.Tests
             Assert.DoesNotContain(ListedRooms(), R => R.StartsWith("Standup|"));
         }
 
+        [Fact]
+        public void CallInfo_IsWaitedForPastAnotherConferenceEvent()
+        {
+            ReceiveConference room = new ReceiveConference { MessageType = "EventMessage", PacketType = "ucConfEventRoom" };
+            ReceiveConference reply = new ReceiveConference { MessageType = "ResponseMessage", PacketType = "ucCallInfo" };
+            reply.Reply.ReplyCode = "0";
+            reply.Conference.CallMode = "1";
+            // What the server sends while the main window waits: a room event, then the reply.
+            Thread server = new Thread(() =>
+            {
+                for (int i = 0; i < 100 && Field<UCEventHandler>(main.m_dorroTra, "ReceiveConference") == null; i++)
+                    Thread.Sleep(50);
+                foreach (ReceiveConference conf in new[] { room, reply })
+                {
+                    Field<UCEventHandler>(main.m_dorroTra, "ReceiveConference")?.Invoke(main.m_dorroTra, new UCEventArgs(conf));
+                    Thread.Sleep(300);
+                }
+            });
+            server.Start();
+
+            Assert.Equal("1", main.RequestGetCallInfoSync());
+            server.Join();
+        }
+
         /// <summary>A file received from user2, recorded as FrmMain records each download for the storage box.</summary>
         private string ReceivedFile()
         {

@@ -428,23 +428,19 @@ namespace CMUC.Form.Main
             {
                 dorroTra.ReceiveConference conf = args.eventor as dorroTra.ReceiveConference;
 
-                // Only a successful (ReplyCode "0") ucCallInfo response stores a value. Other
-                // conference traffic leaves callInfo null.
+                // Only a successful (ReplyCode "0") ucCallInfo response stores a value and releases
+                // the waiting caller. Other conference traffic leaves it waiting.
                 if (conf.MessageType == "ResponseMessage" &&
                     conf.Reply.ReplyCode == "0" &&
                     conf.PacketType == "ucCallInfo")
                 {
                     callInfo = conf.Conference.CallMode;
+                    callInfoMre.Set();
                 }
             }
             catch (Exception e)
             {
                 this.LOG.Error("ReceiveConferenceSync Exception", e);
-            }finally
-            {
-                // Set in finally, so a failed cast or a malformed reply still releases the waiting
-                // caller instead of holding it until the timeout.
-                callInfoMre.Set();
             }
         }
 
