@@ -199,11 +199,11 @@ namespace CMUC.Form.Main
                 {
                     if (UCServiceManager.SharedManager.UseNexusLib)
                     {
-                        string localKey = "C:\\Users\\devuser\\Desktop\\cert\\local_key_macaddr.key.pem";
-                        string calCert = "C:\\Users\\devuser\\Desktop\\cert\\local_ca_macaddr.pem";
+                        string localKey = Class.Lib.UceLibrary.GetCertifyFolder() + "\\local_key_macaddr.key.pem";
+                        string calCert = Class.Lib.UceLibrary.GetCertifyFolder() + "\\local_ca_macaddr.pem";
 
-                        string rootcCert = "C:\\Users\\devuser\\Desktop\\cert\\rootca.pem";
-                        string chainCert = "C:\\Users\\devuser\\Desktop\\cert\\chain.pem";
+                        string rootcCert = Class.Lib.UceLibrary.GetCertifyFolder() + "\\rootca.pem";
+                        string chainCert = Class.Lib.UceLibrary.GetCertifyFolder() + "\\chain.pem";
 
                         // A result of zero means the certificates were accepted; any other code is
                         // logged and shown to the user, and no registration is attempted in that
