@@ -105,6 +105,73 @@ namespace UCE.Tests
         [Fact]
         public void DialPadCall_FromTheMainWindow_IsAnsweredAndHungUp()
         {
+            NexusSipRegControler registration;
+            FrmMain main = NewSipMainWindow(out registration);
+
+            main.btnKeypad_Click(main, EventArgs.Empty);
+            FrmIDialpad pad = (FrmIDialpad)typeof(FrmMain).GetField("frmiDial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            ((Control)typeof(FrmIDialpad).GetField("txtDialNumber", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pad)).Text = "1001";
+            typeof(FrmIDialpad).GetMethod("btnCall_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pad, new object[] { pad, EventArgs.Empty });
+
+            FrmIStart form = null;
+            WaitFor(() => (form = main.m_iStartFormList.FirstOrDefault(F => F.SessionCurrent != null)) != null);
+            Assert.Equal("User One", form.Text);
+            AnswerAndHangUp(form, registration);
+        }
+
+        /// <summary>
+        /// The main window's call box and video button dial the typed number of a known user in a
+        /// new window, while an idle call window of another member stays idle.
+        /// </summary>
+        [Theory]
+        [InlineData("sButtonBottomCall_Click")]
+        [InlineData("sButtonBottomVideo_Click")]
+        public void CallBox_WithAnotherMembersIdleWindow_DialsTheTypedNumber(string button)
+        {
+            NexusSipRegControler registration;
+            FrmMain main = NewSipMainWindow(out registration);
+            FrmIStart other = IdleWindowOf(main);
+
+            main.txtCallNumber.Text = "1001";
+            typeof(FrmMain).GetMethod(button, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
+
+            FrmIStart form = null;
+            WaitFor(() => (form = main.m_iStartFormList.FirstOrDefault(F => F.SessionCurrent != null)) != null);
+            Assert.NotSame(other, form);
+            AnswerAndHangUp(form, registration);
+        }
+
+        /// <summary>
+        /// An idle call window of the member "you" (2002), listed by the main window and told of
+        /// its calls' events as each call window is.
+        /// </summary>
+        private static FrmIStart IdleWindowOf(FrmMain main)
+        {
+            FrmIStart form = NewCallWindow();
+            form.m_frmMain = main;
+            main.GetNexusSipEvent += (FrmMain.NexusSipEventHandler)Handler("GetCallCallBackEvent").CreateDelegate(typeof(FrmMain.NexusSipEventHandler), form);
+            main.m_iStartFormList.Add(form);
+            return form;
+        }
+
+        private static void AnswerAndHangUp(FrmIStart form, NexusSipRegControler registration)
+        {
+            Assert.Equal(0, NexusSipLibApi.nexusApiAcceptCall((int)form.SessionCurrent.Id + 1));
+            WaitFor(() => form.IsCallConnected);
+            Handler("btnCallHangup_MouseClick").Invoke(form, new object[] { form, null });
+            // Both legs end, so that the next call's legs take the first free indexes again.
+            WaitFor(() => form.m_frmMain.m_iStartFormList.All(F => F.SessionCurrent == null));
+
+            registration.UnRegister();
+            typeof(UCServiceManager).GetProperty("UseNexusLib").SetValue(UCServiceManager.SharedManager, false);
+        }
+
+        /// <summary>
+        /// A main window on SIP whose own number 1001 is registered: the number is looked up as its
+        /// user's (through the national code of config 400) and the sound device is there.
+        /// </summary>
+        private static FrmMain NewSipMainWindow(out NexusSipRegControler registration)
+        {
             FrmMain main = MainWindowTests.NewMainWindow();
             PropertyInfo useNexusLib = typeof(UCServiceManager).GetProperty("UseNexusLib");
             useNexusLib.SetValue(UCServiceManager.SharedManager, true);
@@ -116,7 +183,7 @@ namespace UCE.Tests
             master.Tables["MA_SERVERINFO"].Rows.Add(me);
             master.Tables["MA_EXTENSION"].Rows.Add("1001", "1", "user1");
 
-            NexusSipRegControler registration = new NexusSipRegControler();
+            registration = new NexusSipRegControler();
             typeof(FrmMain).GetField("regControler", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, registration);
             main.subControler = new NexusSipSubControler { BLA_State = UaBLAState.UA_BLA_IDLE };
             main.callControler = new NexusSipCallControler();
@@ -124,22 +191,7 @@ namespace UCE.Tests
             main.callControler.SetCallCallBack(E => onCall.Invoke(main, new object[] { E }));
             registration.RegisterInit("1001", "", "", "", "127.0.0.1:5060");
             Assert.Equal(0, registration.Register());
-
-            main.btnKeypad_Click(main, EventArgs.Empty);
-            FrmIDialpad pad = (FrmIDialpad)typeof(FrmMain).GetField("frmiDial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
-            ((Control)typeof(FrmIDialpad).GetField("txtDialNumber", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pad)).Text = "1001";
-            typeof(FrmIDialpad).GetMethod("btnCall_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pad, new object[] { pad, EventArgs.Empty });
-
-            FrmIStart form = null;
-            WaitFor(() => (form = main.m_iStartFormList.FirstOrDefault(F => F.SessionCurrent != null)) != null);
-            Assert.Equal("User One", form.Text);
-            Assert.Equal(0, NexusSipLibApi.nexusApiAcceptCall((int)form.SessionCurrent.Id + 1));
-            WaitFor(() => form.IsCallConnected);
-            Handler("btnCallHangup_MouseClick").Invoke(form, new object[] { form, null });
-            WaitFor(() => form.SessionCurrent == null);
-
-            registration.UnRegister();
-            useNexusLib.SetValue(UCServiceManager.SharedManager, false);
+            return main;
         }
     }
 }

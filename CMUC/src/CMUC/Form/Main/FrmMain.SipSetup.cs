@@ -408,14 +408,14 @@ namespace CMUC.Form.Main
                             lock (this.iStartFormListLocker)
                             {
                                 // An idle call window, one with no session, is reused for a known
-                                // user, so each press does not open a new window. Note that the
-                                // first idle window is reused whatever user it belongs to.
-                                beforeFormIStart = this.m_iStartFormList.FirstOrDefault(b => b.SessionCurrent == null);
+                                // user when that user alone is in it, so each press does not open a
+                                // new window.
+                                beforeFormIStart = this.m_iStartFormList.FirstOrDefault(b => b.SessionCurrent == null && b.EqualsUsersInEntryTable(new[] { userId }));
                             }
 
                             if (beforeFormIStart != null)
                             {
-                                beforeFormIStart.CallExecute(null);
+                                beforeFormIStart.CallExecute(destinationTel);
                                 beforeFormIStart.SetForeground();
 
                                 return;
@@ -487,12 +487,12 @@ namespace CMUC.Form.Main
                             {
                                 // An idle window is reused here the same way as for voice calls,
                                 // but it is started as a video call.
-                                beforeFormIStart = this.m_iStartFormList.FirstOrDefault(b => b.SessionCurrent == null);
+                                beforeFormIStart = this.m_iStartFormList.FirstOrDefault(b => b.SessionCurrent == null && b.EqualsUsersInEntryTable(new[] { userId }));
                             }
 
                             if (beforeFormIStart != null)
                             {
-                                beforeFormIStart.VideoCallExecute();
+                                beforeFormIStart.VideoCallExecute(destinationTel);
                                 beforeFormIStart.SetForeground();
 
                                 return;
