@@ -142,6 +142,25 @@ namespace UCE.Tests
         }
 
         /// <summary>
+        /// A number called while the selected member's idle window is open, as the voice mail
+        /// button does, is the number that window dials.
+        /// </summary>
+        [Fact]
+        public void NumberCall_InTheSelectedMembersIdleWindow_DialsThatNumber()
+        {
+            NexusSipRegControler registration;
+            FrmMain main = NewSipMainWindow(out registration);
+            FrmIStart form = IdleWindowOf(main);
+            form.GroupUUID = "room";
+            typeof(FrmMain).GetField("m_selectedUser", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, "you");
+
+            typeof(FrmMain).GetMethod("MakeCall", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { "1001" });
+
+            WaitFor(() => form.SessionCurrent != null);
+            AnswerAndHangUp(form, registration);
+        }
+
+        /// <summary>
         /// An idle call window of the member "you" (2002), listed by the main window and told of
         /// its calls' events as each call window is.
         /// </summary>

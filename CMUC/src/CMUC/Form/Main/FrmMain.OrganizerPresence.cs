@@ -531,7 +531,7 @@ namespace CMUC.Form.Main
                 if (frmiStart != null)
                 {
 
-                    frmiStart.CallExecute();
+                    frmiStart.CallExecute(strCallNum);
                     frmiStart.SetForeground();
 
                 }
