@@ -160,6 +160,17 @@ namespace UCE.Tests
             AnswerAndHangUp(form, registration);
         }
 
+        [Fact]
+        public void EntryRowsShowingTheRemoveButton_AreTheOnesListedWithoutAll()
+        {
+            FrmIStart form = NewCallWindow();
+            form.dt_iStartEntry.Rows.Add("0", "other", "2003", "2003", "Other");
+            form.UpdateEntryTableDeleteImage("you", false);
+            form.UpdateEntryTableDeleteImage("other", true);
+
+            Assert.Equal(new[] { "you" }, form.GetUserDataRowsFromEntryTable(false).Select(D => D["User_Id"]));
+        }
+
         /// <summary>
         /// An idle call window of the member "you" (2002), listed by the main window and told of
         /// its calls' events as each call window is.

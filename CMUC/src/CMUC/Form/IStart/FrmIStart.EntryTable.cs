@@ -485,9 +485,8 @@ namespace CMUC.Form.IStart
             }
             else
             {
-                // This compares image references, so only rows whose image is the very object
-                // returned by Resources.delete_btn_1 are kept.
-                return dt_iStartEntry.AsEnumerable().Where(D => D.Field<Object>("Delete_Image") == Resources.delete_btn_1);
+                // Only rows showing the remove button (delete_btn_1, tagged "S") are kept.
+                return dt_iStartEntry.AsEnumerable().Where(D => "S".Equals((D.Field<Object>("Delete_Image") as System.Drawing.Image)?.Tag));
             }
         }
 
