@@ -78,14 +78,16 @@ namespace UCE.Tests
             // The stack reports each call event on the thread that set the callback, as the main window hands it to the chat window.
             MethodInfo onCall = Handler("GetCallCallBackEvent");
             form.m_frmMain.callControler = new NexusSipCallControler();
-            form.m_frmMain.callControler.SetCallCallBack(E => onCall.Invoke(form, new object[] { E }));
+            calledLeg = 0;
+            form.m_frmMain.callControler.SetCallCallBack(E => { NoteCalledLeg(E); onCall.Invoke(form, new object[] { E }); });
             NexusSipRegControler registration = new NexusSipRegControler();
             registration.RegisterInit("1001", "", "", "", "127.0.0.1:5060");
             Assert.Equal(0, registration.Register());
 
             form.CallExecute("1001");
-            WaitFor(() => form.SessionCurrent != null);
-            Assert.Equal(0, NexusSipLibApi.nexusApiAcceptCall((int)form.SessionCurrent.Id + 1));
+            // The called leg rings once the stand-in has delivered the invite.
+            WaitFor(() => form.SessionCurrent != null && calledLeg != 0);
+            Assert.Equal(0, NexusSipLibApi.nexusApiAcceptCall(calledLeg));
             WaitFor(() => form.IsCallConnected);
             // The call's state line, set while the call rings and lasts, goes blank once it ends.
             Control callInfo = (Control)typeof(FrmIStart).GetField("labelCallInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
@@ -184,13 +186,26 @@ namespace UCE.Tests
             return form;
         }
 
+        /// <summary>The called leg while it lasts, as the stand-in reports it.</summary>
+        private static volatile int calledLeg;
+
+        private static void NoteCalledLeg(uaCallEv e)
+        {
+            if (e.state == RvSipCallLegState.RVSIP_CALL_LEG_STATE_OFFERING)
+                calledLeg = e.callIndex;
+            else if (e.state == RvSipCallLegState.RVSIP_CALL_LEG_STATE_TERMINATED && e.callIndex == calledLeg)
+                calledLeg = 0;
+        }
+
         private static void AnswerAndHangUp(FrmIStart form, NexusSipRegControler registration)
         {
-            Assert.Equal(0, NexusSipLibApi.nexusApiAcceptCall((int)form.SessionCurrent.Id + 1));
+            // The called leg rings once the stand-in has delivered the invite.
+            WaitFor(() => calledLeg != 0);
+            Assert.Equal(0, NexusSipLibApi.nexusApiAcceptCall(calledLeg));
             WaitFor(() => form.IsCallConnected);
             Handler("btnCallHangup_MouseClick").Invoke(form, new object[] { form, null });
             // Both legs end, so that the next call's legs take the first free indexes again.
-            WaitFor(() => form.m_frmMain.m_iStartFormList.All(F => F.SessionCurrent == null));
+            WaitFor(() => form.SessionCurrent == null && calledLeg == 0);
 
             registration.UnRegister();
             typeof(UCServiceManager).GetProperty("UseNexusLib").SetValue(UCServiceManager.SharedManager, false);
@@ -218,7 +233,8 @@ namespace UCE.Tests
             main.subControler = new NexusSipSubControler { BLA_State = UaBLAState.UA_BLA_IDLE };
             main.callControler = new NexusSipCallControler();
             MethodInfo onCall = typeof(FrmMain).GetMethod("GetCallCallBackEvent", BindingFlags.Instance | BindingFlags.NonPublic);
-            main.callControler.SetCallCallBack(E => onCall.Invoke(main, new object[] { E }));
+            calledLeg = 0;
+            main.callControler.SetCallCallBack(E => { NoteCalledLeg(E); onCall.Invoke(main, new object[] { E }); });
             registration.RegisterInit("1001", "", "", "", "127.0.0.1:5060");
             Assert.Equal(0, registration.Register());
             return main;
