@@ -144,11 +144,14 @@ namespace UCE.Tests
         }
 
         /// <summary>
-        /// A number called while the selected member's idle window is open, as the voice mail
-        /// button does, is the number that window dials.
+        /// A number called while the member's idle window is open, as the voice mail button does for
+        /// the selected member (MakeCall) and the dial pad for a number it finds to be a member's
+        /// (CallExecute), is the number that window dials.
         /// </summary>
-        [Fact]
-        public void NumberCall_InTheSelectedMembersIdleWindow_DialsThatNumber()
+        [Theory]
+        [InlineData("MakeCall", new[] { "1001" })]
+        [InlineData("CallExecute", new[] { "you", "1001" })]
+        public void NumberCall_InTheMembersIdleWindow_DialsThatNumber(string method, string[] arguments)
         {
             NexusSipRegControler registration;
             FrmMain main = NewSipMainWindow(out registration);
@@ -156,7 +159,7 @@ namespace UCE.Tests
             form.GroupUUID = "room";
             typeof(FrmMain).GetField("m_selectedUser", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, "you");
 
-            typeof(FrmMain).GetMethod("MakeCall", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { "1001" });
+            typeof(FrmMain).GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, arguments.Select(A => typeof(string)).ToArray(), null).Invoke(main, arguments);
 
             WaitFor(() => form.SessionCurrent != null);
             AnswerAndHangUp(form, registration);

@@ -593,7 +593,7 @@ namespace CMUC.Form.Main
 
                     if (sessionCurrent != null)
                     {
-                        sessionCurrent.CallExecute(null);
+                        sessionCurrent.CallExecute(phoneNumber);
 
                         sessionCurrent.SetForeground();
 

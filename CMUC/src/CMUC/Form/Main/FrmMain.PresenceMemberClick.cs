@@ -713,7 +713,7 @@ namespace CMUC.Form.Main
 
                 if (selFrmIStart != null)
                 {
-                    selFrmIStart.CallExecute();
+                    selFrmIStart.CallExecute(userDn);
                     selFrmIStart.SetForeground();
                 }
                 else
