@@ -199,11 +199,12 @@ namespace CMUC.Form.Main
                 {
                     if (UCServiceManager.SharedManager.UseNexusLib)
                     {
-                        string localKey = Class.Lib.UceLibrary.GetCertifyFolder() + "\\local_key_macaddr.key.pem";
-                        string calCert = Class.Lib.UceLibrary.GetCertifyFolder() + "\\local_ca_macaddr.pem";
+                        string certifyFolder = Class.Lib.UceLibrary.GetCertifyFolder();
+                        string localKey = certifyFolder + "\\local_key_macaddr.key.pem";
+                        string calCert = certifyFolder + "\\local_ca_macaddr.pem";
 
-                        string rootcCert = Class.Lib.UceLibrary.GetCertifyFolder() + "\\rootca.pem";
-                        string chainCert = Class.Lib.UceLibrary.GetCertifyFolder() + "\\chain.pem";
+                        string rootcCert = certifyFolder + "\\rootca.pem";
+                        string chainCert = certifyFolder + "\\chain.pem";
 
                         // A result of zero means the certificates were accepted; any other code is
                         // logged and shown to the user, and no registration is attempted in that
